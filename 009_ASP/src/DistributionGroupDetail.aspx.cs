@@ -1,0 +1,2 @@
+using System;using System.Collections.Generic;using System.Text;using System.Data;using System.Threading;using System.Web.UI.WebControls;using Com.SelveDex.Common.DB;using Com.SelveDex.Common.Entities;using Com.SelveDex.Common.Filters;using Com.SelveDex.Common.Controls;using Com.SelveDex.Common.Controls.Items;using Com.SelveDex.BL;using Com.SelveDex.Common.Controls.Grids;using Com.SelveDex.Common.Controls.Filters;using Com.SelveDex.Common.Controls.Buttons;using Com.SelveDex.Controls.Dns; namespace Com.SelveDex {
+public partial class DistributionGroupDetail : PageBase {}}

@@ -1,0 +1,15 @@
+namespace Com.SelveDex
+{
+  public partial class ClassDefMDRelations
+  {
+    protected global::Com.SelveDex.Common.Controls.Buttons.BackToListButton backToListButton;
+    protected global::Com.SelveDex.Common.Controls.Buttons.NewButton newButton2;
+    protected global::Com.SelveDex.Common.Controls.Buttons.ReloadGridButton ReloadGridButton1;
+    protected global::Com.SelveDex.Controls.Dns.DnModel dnModel;
+    protected global::Com.SelveDex.Controls.Dns.DnClassDef dnClassDef;
+    protected global::Com.SelveDex.Controls.Dns.DnClassDefMasterDetailRelation dnMDRelation;
+    protected global::Com.SelveDex.Common.Controls.InfoPanel ip;
+    protected global::Com.SelveDex.Common.Controls.GridViewFce gvData;
+    protected global::Com.SelveDex.Common.Controls.EntityObjectDataSource odsData;
+  }
+}

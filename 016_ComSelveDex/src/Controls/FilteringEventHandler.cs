@@ -1,0 +1,4 @@
+namespace Com.SelveDex.Controls
+{
+	public delegate void FilteringEventHandler(object sender, FilteringEventArgs e);
+}

@@ -1,0 +1,22 @@
+using System.Web.UI.WebControls;
+using Com.SelveDex.Common.Helpers;
+
+namespace Com.SelveDex.Controls
+{
+    public class LocalizeStringBoundField : BoundField
+    {
+        public LocalizeStringBoundField()
+            : base()
+        {
+        }
+        protected override string FormatDataValue(object dataValue, bool encode)
+        {
+            if (dataValue != null)
+            {
+                string s = dataValue.ToString();
+                return LocalizeString.GetActualLocalize(s);
+            }
+            return base.FormatDataValue(dataValue, encode);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace Com.SelveDex.WebParts.Systems
+{
+  public partial class ClockSourceData
+  {
+    protected global::Com.SelveDex.Common.Controls.Buttons.BackToListButton backToListButton;
+    protected global::Com.SelveDex.Common.Controls.Buttons.SaveButton saveButton;
+    protected global::Com.SelveDex.Controls.Dns.DnContentPage dnContentPage;
+    protected global::Com.SelveDex.Controls.Dns.DnContentPageDesign dnPageDesign;
+    protected global::System.Web.UI.HtmlControls.HtmlAnchor dnWebPart;
+    protected global::System.Web.UI.WebControls.Localize Localize2;
+    protected global::Com.SelveDex.Common.Controls.Items.TitleItem tCode;
+    protected global::Com.SelveDex.Common.Controls.Items.TextItem Code;
+    protected global::Com.SelveDex.Common.Controls.Items.TitleItem tTitle;
+    protected global::Com.SelveDex.Common.Controls.Items.TextItem cTitle;
+    protected global::Com.SelveDex.Common.Controls.Items.TitleItem tTitleClock;
+    protected global::Com.SelveDex.Common.Controls.Items.TextItem TitleClock;
+    protected global::Com.SelveDex.Common.Controls.Items.TitleItem tTimeZone;
+    protected global::Com.SelveDex.Common.Controls.Items.DropDownItem TimeZone;
+  }
+}

@@ -1,0 +1,31 @@
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+using Com.SelveDex.Common.Entities;
+
+namespace Com.SelveDex.Common.Controls.DataBoundFields
+{
+  public class DCIntegerBoundField : DataBoundFieldBase
+  {
+    public DCIntegerBoundField()
+      : base()
+    {
+      ItemStyle.HorizontalAlign = HorizontalAlign.Right;
+    }
+
+    protected override object GetValue(System.Web.UI.Control controlContainer)
+    {
+      DataRow row = (DataRow)((GridViewRow)controlContainer).DataItem;
+      return row.GetIntegerAsString(ColumnId, FormatValue);
+    }
+
+    /// <summary>
+    /// Formátovací ľtring s cislem
+    /// </summary>
+    public string FormatValue
+    {
+      get { return (string)ViewState["FormatValue"]; }
+      set { ViewState["FormatValue"] = value; }
+    }
+  }
+}

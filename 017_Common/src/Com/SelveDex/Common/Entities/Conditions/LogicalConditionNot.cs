@@ -1,0 +1,32 @@
+using System.Text;
+using System.Collections.Generic;
+
+namespace Com.SelveDex.Common.Entities.Conditions
+{
+	[System.Serializable]
+	public sealed class LogicalConditionNot : LogicalCondition
+	{
+		public LogicalConditionNot(ConditionBase c)
+		{
+			conditions = new List<ConditionBase>();
+			conditions.Add(c);
+		}
+
+		/// <summary>
+		/// A null or empty child gives an empty string, not an empty negation.
+		/// </summary>
+		public override string GetSql(List<System.Data.SqlClient.SqlParameter> par)
+		{
+			if ((conditions != null) && (conditions.Count == 1) && (conditions[0] != null))
+			{
+				string sql = conditions[0].GetSql(par);
+				if (!string.IsNullOrEmpty(sql))
+				{
+					return string.Format(ResourceStrings3.GetString(-608132484), sql);
+				}
+			}
+			return string.Empty;
+
+		}
+	}
+}
