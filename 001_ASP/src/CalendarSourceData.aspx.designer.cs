@@ -84,19 +84,16 @@ namespace ASP {
     #line hidden
 
     #line 13 "Controls/ScriptsAndStyles.ascx"
-    using Com.SelveDex.Common.Data;
 
     #line default
     #line hidden
 
     #line 14 "Controls/ScriptsAndStyles.ascx"
-    using Com.SelveDex.Controls.Datasources;
 
     #line default
     #line hidden
 
     #line 15 "Controls/ScriptsAndStyles.ascx"
-    using Com.SelveDex.Controls.Datetimes;
 
     #line default
     #line hidden
@@ -108,19 +105,16 @@ namespace ASP {
     #line hidden
 
     #line 17 "Controls/ScriptsAndStyles.ascx"
-    using Com.SelveDex.Controls.Wf;
 
     #line default
     #line hidden
 
     #line 18 "Controls/ScriptsAndStyles.ascx"
-    using Com.SelveDex.Data.Model;
 
     #line default
     #line hidden
 
     #line 19 "Controls/ScriptsAndStyles.ascx"
-    using Com.SelveDex.Util;
 
     #line default
     #line hidden
@@ -181,7 +175,6 @@ namespace ASP {
     #line hidden
 
     #line 32 "CalendarSourceData.aspx"
-    using Com.SelveDex.Util;
 
     #line default
     #line hidden

@@ -194,7 +194,7 @@ namespace ASP
             @__ctrl.ID = "tbObjRef";
             // The reference and archive buttons both use the notification object type, so they
             // look up records of the same kind as this page edits.
-            @__ctrl.ObjectType = global::Com.SelveDex.Common.Entities.AllObjectType.NotificationObject;
+            @__ctrl.ObjectType = global::Com.SelveDex.Common.Entities.AllObjectType.Notification;
             return @__ctrl;
         }
         
@@ -206,7 +206,7 @@ namespace ASP
             this.bArchive = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ID = "bArchive";
-            @__ctrl.ObjectType = global::Com.SelveDex.Common.Entities.AllObjectType.NotificationObject;
+            @__ctrl.ObjectType = global::Com.SelveDex.Common.Entities.AllObjectType.Notification;
             return @__ctrl;
         }
         

@@ -5,7 +5,6 @@ namespace ASP {
     using System.Globalization;
     using System.Web;
     using System.Web.Caching;
-    using System.Web.HtmlControls;
     using System.Web.Profile;
     using System.Web.SessionState;
     using System.Web.Security;

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Com.SelveDex.Common;
 using Com.SelveDex.Common.Entities;
-using DtoLocal = Com.SelveDex.Entities;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Controls.Dns;
 using Com.SelveDex.Common.Controls;

@@ -186,7 +186,7 @@ namespace ASP {
             @__ctrl.ID = "date";
             // Datetime is passed here, so the picker works with a date and time value, not only a
             // date.
-            @__ctrl.DateTimeType = Com.SelveDex.Common.Entities.DateTimeType.Datetime;
+            @__ctrl.DateTimeType = Com.SelveDex.Common.Entities.DateTimeType.DateTime;
             return @__ctrl;
         }
         

@@ -225,9 +225,9 @@ namespace ASP {
             return @__ctrl;
         }
         
-        private Com.SelveDex.Controls.PersonBoundField __BuildControl__control4() {
-            Com.SelveDex.Controls.PersonBoundField @__ctrl;
-            @__ctrl = new Com.SelveDex.Controls.PersonBoundField();
+        private Com.SelveDex.Common.Controls.PersonBoundField __BuildControl__control4() {
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl;
+            @__ctrl = new Com.SelveDex.Common.Controls.PersonBoundField();
             @__ctrl.DataField = "Person";
             @__ctrl.HeaderText = "Zastupovaná osoba";
             @__ctrl.SortExpression = "Person";
@@ -235,9 +235,9 @@ namespace ASP {
             return @__ctrl;
         }
         
-        private Com.SelveDex.Controls.PersonBoundField __BuildControl__control5() {
-            Com.SelveDex.Controls.PersonBoundField @__ctrl;
-            @__ctrl = new Com.SelveDex.Controls.PersonBoundField();
+        private Com.SelveDex.Common.Controls.PersonBoundField __BuildControl__control5() {
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl;
+            @__ctrl = new Com.SelveDex.Common.Controls.PersonBoundField();
             @__ctrl.DataField = "DeputyPerson";
             @__ctrl.HeaderText = "Zástup";
             @__ctrl.SortExpression = "DeputyPerson";
@@ -320,10 +320,10 @@ namespace ASP {
             System.Web.UI.WebControls.HyperLinkField @__ctrl1;
             @__ctrl1 = this.__BuildControl__control3();
             @__ctrl.Add(@__ctrl1);
-            Com.SelveDex.Controls.PersonBoundField @__ctrl2;
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl2;
             @__ctrl2 = this.__BuildControl__control4();
             @__ctrl.Add(@__ctrl2);
-            Com.SelveDex.Controls.PersonBoundField @__ctrl3;
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl3;
             @__ctrl3 = this.__BuildControl__control5();
             @__ctrl.Add(@__ctrl3);
             System.Web.UI.WebControls.BoundField @__ctrl4;

@@ -10,6 +10,6 @@ namespace ASP {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::Com.SelveDex.Common.Controls.ScriptsAndStyles ScriptsAndStyles;
+        protected global::Com.SelveDex.Controls.ScriptsAndStyles ScriptsAndStyles;
     }
 }

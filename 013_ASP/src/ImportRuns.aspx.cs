@@ -205,9 +205,9 @@ namespace ASP {
         /// <summary>
         /// __BuildControl__control8
         /// </summary>
-        private global::Com.SelveDex.Controls.PersonBoundField __BuildControl__control8() {
-            global::Com.SelveDex.Controls.PersonBoundField @__ctrl;
-            @__ctrl = new global::Com.SelveDex.Controls.PersonBoundField();
+        private global::Com.SelveDex.Common.Controls.PersonBoundField __BuildControl__control8() {
+            global::Com.SelveDex.Common.Controls.PersonBoundField @__ctrl;
+            @__ctrl = new global::Com.SelveDex.Common.Controls.PersonBoundField();
             ((System.Web.UI.WebControls.BoundField)(@__ctrl)).DataField = "Person";
             ((System.Web.UI.WebControls.DataControlField)(@__ctrl)).HeaderText = "Spustil";
             ((System.Web.UI.WebControls.DataControlField)(@__ctrl)).SortExpression = "Person";
@@ -274,7 +274,7 @@ namespace ASP {
             @__ctrl.Add(@__ctrl3);
             System.Web.UI.WebControls.BoundField @__ctrl4 = this.__BuildControl__control7();
             @__ctrl.Add(@__ctrl4);
-            global::Com.SelveDex.Controls.PersonBoundField @__ctrl5 = this.__BuildControl__control8();
+            global::Com.SelveDex.Common.Controls.PersonBoundField @__ctrl5 = this.__BuildControl__control8();
             @__ctrl.Add(@__ctrl5);
             global::Com.SelveDex.Controls.ResultStatusImportRunBoundField @__ctrl6 = this.__BuildControl__control9();
             @__ctrl.Add(@__ctrl6);

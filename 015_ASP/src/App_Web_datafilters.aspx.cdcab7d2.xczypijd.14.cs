@@ -31,11 +31,9 @@ namespace ASP {
 
     
     #line 1 "/Dns/System/DataFilters.aspx"
-    using Com.SelveDex.Common.Controls.Dialogs.Meta;
     
     #line default
     #line hidden
-    using Com.SelveDex.Common.Controls.Boxes;
 
     
     #line 1 "/Dns/System/DataFilters.aspx"
@@ -43,43 +41,34 @@ namespace ASP {
     
     #line default
     #line hidden
-    using Com.SelveDex.Common.Controls.Captcha;
 
     
     #line 1 "/Dns/System/DataFilters.aspx"
-    using Com.SelveDex.Common.Controls.Dialogs;
     
     #line default
     #line hidden
 
     
     #line 1 "/Dns/System/DataFilters.aspx"
-    using Com.SelveDex.Common.Controls.Dialogs.Modal;
-    
-    #line default
-    #line hidden
-    using Com.SelveDex.Common.Controls.Dialogs.Tooltip;
-
-    
-    #line 1 "/Dns/System/DataFilters.aspx"
-    using Com.SelveDex.Common.Controls.Editors;
     
     #line default
     #line hidden
 
     
     #line 1 "/Dns/System/DataFilters.aspx"
-    using Com.SelveDex.Common.Controls.Galleries;
+    
+    #line default
+    #line hidden
+
+    
+    #line 1 "/Dns/System/DataFilters.aspx"
     
     #line default
     #line hidden
     using Com.SelveDex.Common.Controls.Items;
-    using Com.SelveDex.Common.Controls.Picture;
-    using Com.SelveDex.Common.Controls.Sliders;
 
     
     #line 1 "/Dns/System/DataFilters.aspx"
-    using Com.SelveDex.Common.Controls.Tabs;
     
     #line default
     #line hidden

@@ -16,7 +16,6 @@ namespace ASP {
     using System.Web.UI.MobileControls;
     using System.Globalization;
     using Com.SelveDex;
-    using Com.SelveDex.Common.Controls.DataGrids;
     using Com.SelveDex.Controls.Dns;
     using Com.SelveDex.Common.Controls;
     
@@ -136,7 +135,6 @@ namespace ASP {
     using System.Web.UI.MobileControls;
     using System.Globalization;
     using Com.SelveDex;
-    using Com.SelveDex.Common.Controls.DataGrids;
     using Com.SelveDex.Controls.Dns;
     using Com.SelveDex.Common.Controls;
     

@@ -96,8 +96,8 @@ namespace ASP {
             // Removing the handler before adding it keeps bSave_Click attached exactly once, even
             // if this builder runs more than once for the same control. Without the removal, a
             // second run would make one click save twice.
-            __ctrl.Click -= new System.EventHandler(((Com.SelveDex.PageBase)(this)).bSave_Click);
-            __ctrl.Click += new System.EventHandler(((Com.SelveDex.PageBase)(this)).bSave_Click);
+            __ctrl.Click -= new System.EventHandler(this.bSave_Click);
+            __ctrl.Click += new System.EventHandler(this.bSave_Click);
             return __ctrl;
         }
         

@@ -1,10 +1,5 @@
 using Com.SelveDex.Common;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.Diag;
-using Com.SelveDex.Common.ErrorManager;
-using Com.SelveDex.Common.Security;
-using Com.SelveDex.Controls.Menu;
-using Com.SelveDex.Modules;
 using System;
 using System.Data.SqlClient;
 using System.Web;

@@ -3,7 +3,6 @@ using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Security;
 using Com.SelveDex.Controls.Dns;
 using System;
 using System.Collections.Generic;
@@ -52,8 +51,8 @@ namespace Com.SelveDex
 
                 // The links are saved after the script text, so a failure here leaves the new
                 // scripts stored with the old links.
-                BL.Instance.ScriptBlock.SaveLinks(null, 0, ScriptBlockType.Start, linksStart);
-                BL.Instance.ScriptBlock.SaveLinks(null, 0, ScriptBlockType.User, linksUser);
+                BL.Instance.ScriptBlock.SaveLinks(null, 0, ScriptBlockType.ApplicationEventStart, linksStart);
+                BL.Instance.ScriptBlock.SaveLinks(null, 0, ScriptBlockType.ApplicationEventLogin, linksUser);
 
                 InfoPanel.SetSuccess(Str.SaveSuccess);
             }

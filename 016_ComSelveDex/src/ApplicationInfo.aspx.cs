@@ -1,9 +1,7 @@
 using Com.SelveDex.Common;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.Controls.ControlUsers;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Security;
 using Com.SelveDex.Controls.Dns;
 using System;
 using System.Web;
@@ -12,13 +10,13 @@ namespace Com.SelveDex
 {
     public partial class ApplicationInfo : PageBase
     {
-        private ApInfo appInfo;
+        private SettingsPageHandlers appInfo;
 
         protected override void OnInit(EventArgs e)
         {
             // Created before base.OnInit so the helper exists before the page's own init work
             // runs.
-            appInfo = new ApInfo(this);
+            appInfo = new SettingsPageHandlers(this);
             base.OnInit(e);
             // The list is filled in OnInit, before view state loads, so the posted choice can be
             // restored on postback.
@@ -29,24 +27,24 @@ namespace Com.SelveDex
         {
             // All loading and every button's work happen in ApInfo; the page only forwards its
             // events to it.
-            appInfo.LoadData(sender, e);
+            appInfo.OnPageLoad(sender, e);
         }
 
         #region button events
 
         protected void checkDB_Click(object sender, EventArgs e)
         {
-            appInfo.CheckDBClick(sender, e);
+            appInfo.OnCheckDbStructureClick(sender, e);
         }
 
         protected void clearCache_Click(object sender, EventArgs e)
         {
-            appInfo.ClearCacheClick(sender, e);
+            appInfo.OnReloadCacheClick(sender, e);
         }
 
         protected void saveButton_Click(object sender, EventArgs e)
         {
-            appInfo.SaveButtonClick(sender, e);
+            appInfo.OnSaveSettingsClick(sender, e);
         }
 
         #endregion

@@ -1,7 +1,6 @@
 using Com.SelveDex.Common;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls.Buttons;
-using Com.SelveDex.Common.Security;
 using Com.SelveDex.Controls.Dns;
 using System;
 

@@ -5,9 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 using Com.SelveDex.Common;
-using Com.SelveDex.Common.AppConfigs;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.Configs;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
@@ -225,8 +223,8 @@ namespace Com.SelveDex
             // A saved query has no class definition, so its columns are taken from the query; a
             // class definition takes precedence when both could apply.
             ColumnClassDefList clmlst = classDef == null
-                                    ? BL.Instance.ColumnClassDef.GetColumnsByHierarchy(query)
-                                    : BL.Instance.ColumnClassDef.GetColumnsByHierarchy(classDef);
+                                    ? BL.Instance.ColumnClassDef.GetColumnsByHierarchy(null, query)
+                                    : BL.Instance.ColumnClassDef.GetColumnsByHierarchy(null, classDef);
             clmlstD = new ColumnClassDefList();
 
             for (int i = 0; i < clmlst.Count; i++)
@@ -237,7 +235,7 @@ namespace Com.SelveDex
                 #region date column setting
                 // Date columns are offered even when they are system columns, unlike the
                 // identifier and e-mail lists below.
-                if (colType == ColumnType.Date)
+                if (colType == ColumnType.DateTime)
                 {
                     clmlstD.Add(col);
                 }    
@@ -248,16 +246,16 @@ namespace Com.SelveDex
                     #region identifier column setting
                     // String, Integer and Decimal columns can act both as e-mail source and as
                     // identifier; Boolean and Select columns can only identify.
-                    if (colType == ColumnType.String || colType == ColumnType.Integer || colType == ColumnType.Decimal)
+                    if (colType == ColumnType.SmallText || colType == ColumnType.Integer || colType == ColumnType.Double)
                     {
                         cList.Add(col);
                         clmlstI.Add(col);
                     }
-                    else if (colType == ColumnType.Boolean || colType == ColumnType.Select)
+                    else if (colType == ColumnType.Boolean || colType == ColumnType.Guid)
                     {
                         clmlstI.Add(col);
                     }
-                    else if (colType == ColumnType.Class)
+                    else if (colType == ColumnType.ClassLink)
                     {
                         // ClassLinkIsPerson is read with .Value, so a Class column must always
                         // carry a value here; only links to persons can supply an e-mail
@@ -344,7 +342,7 @@ namespace Com.SelveDex
         {
             // An entity is created only for the Excel format download; returning null leaves other
             // creation paths to the form.
-            if (e.CreateEntityType != CreateEntityType.Format)
+            if (e.CreateEntityType != CreateEntityType.BindToNewEntity)
             {
                 return null; // Excelフォーマット・ダウンロード処理ではない場合
             }
@@ -381,7 +379,7 @@ namespace Com.SelveDex
                                      : Const.FORM_PARAM_QUERY_ID;
 
             // シート項目CODEのReadOnly制御
-            Int32? id = this.entityForm.GetEntityId<Int32>();  // ID
+            Int32? id = this.entityForm.GetEntityId();  // ID
 
             // A null ID means the form is showing a record that has not been saved yet.
             Boolean isNew = (id == null); // 新規レコードかどうか
@@ -467,7 +465,7 @@ namespace Com.SelveDex
         {
             // 操作項目の抽出条件のReadOnly制御
 
-            if (e.BindType == BindType.ToControl)
+            if (e.BindType == BindType.ToItems)
             {
                 AutomaticTimeOperation entity = (AutomaticTimeOperation) e.Entity;
 
@@ -482,7 +480,7 @@ namespace Com.SelveDex
         protected void entityForm_AfterSave(object sender, EventArgs e)
         {
             // 最終処理履歴を更新する
-            AppObject.SetLastShowObjectId(LastShowObjectType.AutomaticTimeOperation, this.entityForm.GetEntityId<Int32>());
+            AppObject.SetLastShowObjectId(LastShowObjectType.AutomaticTimeOperation, this.entityForm.GetEntityId());
         }
         /// <summary>
         /// 保存処理

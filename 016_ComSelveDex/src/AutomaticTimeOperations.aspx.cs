@@ -1,7 +1,6 @@
 using System;
 using System.Web.UI.WebControls;
 using Com.SelveDex.Common;
-using Com.SelveDex.Common.AppUtils;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;

@@ -190,8 +190,8 @@ namespace Com.SelveDex
                 // GetByParentId.
                 ColumnClassDefList listColumns = new ColumnClassDefList();
                 listColumns.AddRange(list);
-                listColumns.DeleteColumnsWithNotType(ColumnType.Text, ColumnType.LinkMultiple,
-                                                     ColumnType.String, ColumnType.Boolean, ColumnType.Decimal);
+                listColumns.DeleteColumnsWithNotType(ColumnType.MiddleText, ColumnType.LongText, ColumnType.ClassLink,
+                                                     ColumnType.SmallText, ColumnType.Boolean, ColumnType.Double);
                 listColumns.DeleteSystemColumns();
 
                 Level1ColumnId1.FillItems(listColumns);
@@ -225,7 +225,7 @@ namespace Com.SelveDex
             ShowParentLevelType.FillItems(BL.Instance.WebPart.GetAllShowParentLevelType());
 
             // Первый уровень
-            int modelId = cp.ModelId;
+            int? modelId = cp.ModelId;
             Level1ClassDefId.FillItems(BL.Instance.ClassDef.GetInfoByModelId(modelId, false));
         }
         
@@ -243,7 +243,7 @@ namespace Com.SelveDex
 
                 ColumnClassDefList listColumns = new ColumnClassDefList();
                 listColumns.AddRange(list);
-                listColumns.DeleteColumnsWithNotType(ColumnType.Lookup);
+                listColumns.DeleteColumnsWithNotType(ColumnType.ClassLink);
 
                 // Оставим только одиночные связи без главной колонки, не указывающие на персону
                 for (int i = listColumns.Count - 1; i >=0; --i)
@@ -252,7 +252,7 @@ namespace Com.SelveDex
                     // is reached. Every other path falls through to RemoveAt.
                     if (!listColumns[i].ClassLinkMasterColumnClassDefId.HasValue)
                     {
-                        if (listColumns[i].ClassLinkType == (int) ColumnLinkType.One &&
+                        if (listColumns[i].ClassLinkType == (int) ClassLinkType.SingleLink &&
                             listColumns[i].ClassLinkType.HasValue)
                         {
                             if (!listColumns[i].ClassLinkIsPerson.Value)
@@ -284,7 +284,7 @@ namespace Com.SelveDex
 
                 ColumnClassDefList listColumns = new ColumnClassDefList();
                 listColumns.AddRange(list);
-                listColumns.DeleteColumnsWithNotType(ColumnType.Text);
+                listColumns.DeleteColumnsWithNotType(ColumnType.MiddleText, ColumnType.LongText);
                 listColumns.DeleteSystemColumns();
 
                 drop.FillItems(listColumns);
@@ -309,7 +309,7 @@ namespace Com.SelveDex
 
                 ColumnClassDefList listColumns = new ColumnClassDefList();
                 listColumns.AddRange(list);
-                listColumns.DeleteColumnsWithNotType(ColumnType.Decimal);
+                listColumns.DeleteColumnsWithNotType(ColumnType.Double);
                 listColumns.DeleteSystemColumns();
 
                 drop.FillItems(listColumns);
@@ -337,7 +337,7 @@ namespace Com.SelveDex
                 // сделаем копии коллекции
                 ColumnClassDefList listString = new ColumnClassDefList();
                 listString.AddRange(lstAll);
-                listString.DeleteColumnsWithNotType(ColumnType.String, ColumnType.LinkMultiple, ColumnType.Text);
+                listString.DeleteColumnsWithNotType(ColumnType.SmallText, ColumnType.ClassLink, ColumnType.MiddleText, ColumnType.LongText);
 
                 drop1.FillItems(listString);
                 if (drop2 != null)
@@ -347,14 +347,14 @@ namespace Com.SelveDex
                 {
                     ColumnClassDefList listDate = new ColumnClassDefList();
                     listDate.AddRange(lstAll);
-                    listDate.DeleteColumnsWithNotType(ColumnType.Date);
+                    listDate.DeleteColumnsWithNotType(ColumnType.DateTime);
                     listDate.DeleteSystemColumns();
                     drop3.FillItems(listDate);
                 }
 
                 ColumnClassDefList listImage = new ColumnClassDefList();
                 listImage.AddRange(lstAll);
-                listImage.DeleteColumnsWithNotType(ColumnType.Image);
+                listImage.DeleteColumnsWithNotType(ColumnType.ServerImage);
 
                 drop4.FillItems(listImage);
             }

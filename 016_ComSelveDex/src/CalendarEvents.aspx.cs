@@ -75,7 +75,7 @@ namespace Com.SelveDex
                 _colDateFrom = _idcb.DateFromColumnClassDef;
                 _colDateTo = _idcb.DateToColumnClassDef;
 
-                DataRowFilter rf = AppObject.DatasFilter;
+                DatasContainerFilter rf = AppObject.DatasFilter;
 
                 _model = BL.Instance.Model.GetById(_idcb.ModelId);
                 if (!_model.Enabled) { ShowMessage(String.Format(Proj.MSG_MODEL_IS_NOT_ENABLED, _model.Name)); }
@@ -312,7 +312,7 @@ namespace Com.SelveDex
                 rFilter.Condition = _condition;
                 rFilter.PropertiesLoad = _propertiesLoad;
 
-                return BL.Instance.DataRow.GetByFilter(rFilter);
+                return (DataRowList)BL.Instance.DataRow.GetByFilter(rFilter);
             }
         }
 
@@ -603,7 +603,7 @@ namespace Com.SelveDex
             if (!_check_cwt)
             {
                 this.checkUserPermissionOfModel(_idcb.ModelId);
-                this.checkUserPermissionOfClassDef(_idcb.Id, ClassDefRoleOperation.Read);
+                this.checkUserPermissionOfClassDef(_idcb.Id, ClassDefRoleOperation.ReadList);
 
                 if (!_idcb.EnableShowList && !_idcb.EnableShowDetailInList)
                 {

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Com.SelveDex.Applications.Helpers;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.Config;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.WebParts.Helpers;
 using Com.SelveDex.WebParts.Systems;
 
 namespace Com.SelveDex
@@ -176,16 +173,16 @@ namespace Com.SelveDex
 
                 for (var i = columns1.Count - 1; i >= 0; i--)
                 {
-                    if (columns1[i].DateTimeType != DateTimeType.DateTime &&
-                        columns1[i].DateTimeType != DateTimeType.Date &&
-                        columns1[i].DateTimeType != DateTimeType.DateTimeWithSeconds)
+                    if (columns1[i].DateTimeType != (int)DateTimeType.DateTime &&
+                        columns1[i].DateTimeType != (int)DateTimeType.Date &&
+                        columns1[i].DateTimeType != (int)DateTimeType.DateTimeSec)
                     {
                         columns1.RemoveAt(i);
                     }
                 }
 
-                columns2.DeleteColumnsWithNotType(ColumnType.String, ColumnType.Text, ColumnType.Boolean);
-                columns3.DeleteColumnsWithNotType(ColumnType.WorkflowSeqState);
+                columns2.DeleteColumnsWithNotType(ColumnType.SmallText, ColumnType.MiddleText, ColumnType.LongText, ColumnType.Boolean);
+                columns3.DeleteColumnsWithNotType(ColumnType.Color);
 
                 DateFromColumnClassDefId.FillItems(columns1);
                 DateToColumnClassDefId.FillItems(columns1);

@@ -19,7 +19,7 @@ namespace Com.SelveDex
             var instanceId = Request.QueryString.GetInt("instanceid");
             var rowDataId = Request.QueryString.GetInt("rowdataid");
 
-            var result = BL.Instance.WorkFlowSeq.CallEvent(opdElementName,instanceId,rowDataId, Common.Entities.WorkflowSeqActivityEventTypeCallFrom.WebForm );
+            var result = BL.Instance.WorkFlowSeq.CallEvent(opdElementName,instanceId,rowDataId, Common.Entities.WorkflowSeqActivityEventTypeCallFrom.HttpRequest );
 			Page.Response.Clear();
 			Page.Response.Write(result);
 			Page.Response.End();

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Com.SelveDex.Applications.Helpers;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.Config;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.WebParts.Helpers;
 using Com.SelveDex.WebParts.Systems;
 
 namespace Com.SelveDex
@@ -119,10 +116,10 @@ namespace Com.SelveDex
                 columns3.DeleteSystemColumns();
                 columns4.DeleteSystemColumns();
 
-                columns1.DeleteColumnsWithNotType(ColumnType.String, ColumnType.Text, ColumnType.Boolean);
+                columns1.DeleteColumnsWithNotType(ColumnType.SmallText, ColumnType.MiddleText, ColumnType.LongText, ColumnType.Boolean);
                 columns2.DeleteColumnsWithNotType(ColumnType.Integer);
-                columns3.DeleteColumnsWithNotType(ColumnType.WorkflowSeqState);
-                columns4.DeleteColumnsWithNotType(ColumnType.String, ColumnType.Text, ColumnType.Boolean,
+                columns3.DeleteColumnsWithNotType(ColumnType.Color);
+                columns4.DeleteColumnsWithNotType(ColumnType.SmallText, ColumnType.MiddleText, ColumnType.LongText, ColumnType.Boolean,
                                                   ColumnType.Integer, ColumnType.Double, ColumnType.DateTime);
 
                 DataTitleColumnId.FillItems(columns1);

@@ -109,7 +109,7 @@ namespace Com.SelveDex
         {
             // Only a normal creation request gets a new ClassDef. Every other CreateEntityType
             // returns null, so no entity is built for it.
-            if (e.CreateEntityType != Common.Controls.CreateEntityType.Normal) { return null; }
+            if (e.CreateEntityType != Common.Controls.CreateEntityType.BindToNewEntity) { return null; }
             return new ClassDef();
         }
         /// <summary>
@@ -126,7 +126,7 @@ namespace Com.SelveDex
         /// <param name="e">Data události.</param>
         protected void entityForm_BeforeBinding(object sender, Common.Controls.EntityBindingEventArgs e)
         {
-            if (e.BindType == Com.SelveDex.Common.Controls.BindType.Show)
+            if (e.BindType == Com.SelveDex.Common.Controls.BindType.ToItems)
             {
                 ClassDef entity = (ClassDef)e.Entity;
                 //
@@ -144,15 +144,15 @@ namespace Com.SelveDex
                 {
                     ColumnType columnType = a.ColumnType;
                     bool isTextOrNumberOrMemo = (
-                        (columnType == ColumnType.Text) ||
-                        (columnType == ColumnType.Number) ||
-                        (columnType == ColumnType.Memo));
+                        (columnType == ColumnType.SmallText) || (columnType == ColumnType.MiddleText) ||
+                        (columnType == ColumnType.Integer) || (columnType == ColumnType.Double) ||
+                        (columnType == ColumnType.LongText));
                     //
                     if (
                         (columnType == ColumnType.DateTime) ||
                         ((columnType == ColumnType.ClassLink) && (a.ClassLinkType == 1)) ||
-                        (columnType == ColumnType.Date) ||
-                        (columnType == ColumnType.Time) ||
+                        (columnType == ColumnType.DateTime) ||
+                        (columnType == ColumnType.DateTime) ||
                         (columnType == ColumnType.File) ||
                         (columnType == ColumnType.Boolean)
                         || isTextOrNumberOrMemo
@@ -180,20 +180,20 @@ namespace Com.SelveDex
                         }
                     }
                     //
-                    if (columnType == ColumnType.Image)
+                    if (columnType == ColumnType.ServerImage)
                     {
                         classDefsImage.Add(a);
                     }
                     //
                     if (
-                        (columnType == ColumnType.Date) ||
-                        (columnType == ColumnType.Time) ||
+                        (columnType == ColumnType.DateTime) ||
+                        (columnType == ColumnType.DateTime) ||
                         (columnType == ColumnType.File) ||
                         (columnType == ColumnType.Boolean) || isTextOrNumberOrMemo||
-                        (columnType == ColumnType.Image) ||
-                        (columnType == ColumnType.Menu) ||
+                        (columnType == ColumnType.ServerImage) ||
+                        (columnType == ColumnType.Guid) ||
                         (columnType == ColumnType.DateTime) ||
-                        (columnType == ColumnType.Connector)
+                        (columnType == ColumnType.Color)
                         )
                     {
                         classDefsUnique.Add(a);
@@ -226,11 +226,11 @@ namespace Com.SelveDex
         {
             // A new entity only refreshes its links. Show also reloads the roles and notification
             // sets for the stored class.
-            if (e.BindType == Com.SelveDex.Common.Controls.BindType.Create)
+            if (e.BindType == Com.SelveDex.Common.Controls.BindType.ToEntity)
             {
                 this.InitProperties();
             }
-            else if (e.BindType == Com.SelveDex.Common.Controls.BindType.Show)
+            else if (e.BindType == Com.SelveDex.Common.Controls.BindType.ToItems)
             {
                 ClassDef entity = (ClassDef)e.Entity;
                 this.InitProperties(entity);
@@ -414,7 +414,7 @@ namespace Com.SelveDex
             {
                 var modelIdStr = modelId.Value.ToString();
                 this.backToListButton.NavigateUrl = Globals.LinkClassDefList + modelIdStr;
-                this.newButton.NavigateUrl = Globals.LinkClassDefDetail + modelIdStr;
+                this.newButton.NavigateUrl = Globals.LinkClassDefNew + modelIdStr;
                 this.saveButton.NavigateBackUrl = Globals.LinkClassDefList + modelIdStr;
             }
         }
@@ -484,10 +484,10 @@ namespace Com.SelveDex
                 TypeBaseList list = new TypeBaseList();
                 // "This" is always offered. ThisThenParent is offered only when the structure has
                 // a parent column, because that level needs a parent to climb to.
-                list.Add((int)OrgStructureAccessLevel.This, BL.Instance.OrgStructure.GetAccessLevelDisplayName(OrgStructureAccessLevel.This));
+                list.Add((int)OrgStructureAccessLevel.OneLevel, BL.Instance.OrgStructure.GetAccessLevelDisplayName(OrgStructureAccessLevel.OneLevel));
                 if (org.ParentColumnClassDefId != null)
                 {
-                    list.Add((int)OrgStructureAccessLevel.ThisThenParent, BL.Instance.OrgStructure.GetAccessLevelDisplayName(OrgStructureAccessLevel.ThisThenParent));
+                    list.Add((int)OrgStructureAccessLevel.Parent, BL.Instance.OrgStructure.GetAccessLevelDisplayName(OrgStructureAccessLevel.Parent));
                 }
                 newAccessLevel.FillItems(list);
                 //
@@ -506,14 +506,14 @@ namespace Com.SelveDex
                                 // structures accept only non-person links whose target class is
                                 // the structure's class. Links that depend on a master column are
                                 // skipped in both cases.
-                                if (org.Type == OrgStructurePermissionType.Person)
+                                if (org.Type == (int)OrgStructureType.PersonManager)
                                 {
                                     if (a.ClassLinkIsPerson.Value)
                                     {
                                         columns2.Add(a);
                                     }
                                 }
-                                else if ((org.Type == OrgStructurePermissionType.LinkThenClass) || (org.Type == OrgStructurePermissionType.ClassThenLink))
+                                else if ((org.Type == (int)OrgStructureType.Team) || (org.Type == (int)OrgStructureType.Unit))
                                 {
                                     if (!a.ClassLinkIsPerson.Value)
                                     {
@@ -589,7 +589,7 @@ namespace Com.SelveDex
                             }
                             // Person and LinkThenClass structures need a linking column.
                             // ClassThenLink can be added without one, and conn then stays null.
-                            if ((org.Type == OrgStructurePermissionType.Person) || (org.Type == OrgStructurePermissionType.LinkThenClass))
+                            if ((org.Type == (int)OrgStructureType.PersonManager) || (org.Type == (int)OrgStructureType.Team))
                             {
                                 if (this.newOrgStrColumn.IsAnySelected == false)
                                 {

@@ -204,7 +204,7 @@ namespace Com.SelveDex
 		protected EntityBase entityForm_CreateEntity(object sender, Com.SelveDex.Common.Controls.CreateEntityEventArgs e)
 		{
 			// An entity is created only for the detail form. Other requests get null.
-			if(e.CreateEntityType != Com.SelveDex.Common.Controls.CreateEntityType.Detail)
+			if(e.CreateEntityType != Com.SelveDex.Common.Controls.CreateEntityType.BindToNewEntity)
 				return null;
 
 			ClassDefMDRelation n1 = new ClassDefMDRelation();
@@ -264,9 +264,9 @@ namespace Com.SelveDex
             // tab, position and description and needs no linking column or display mode.
             Nullable<int> type = this.Type.SelectedId;
             ClassDefMDRelationType? ui = type.HasValue ? (ClassDefMDRelationType)this.Type.SelectedId.Value : (ClassDefMDRelationType?)null;
-            bool isOneToMany = ui.HasValue && ui.Value == ClassDefMDRelationType.OneToMany;
-            bool isLink = ui.HasValue && ui.Value == ClassDefMDRelationType.Link;
-            bool isManyToMany = ui.HasValue && ui.Value == ClassDefMDRelationType.ManyToMany;
+            bool isOneToMany = ui.HasValue && ui.Value == ClassDefMDRelationType.ClassDef;
+            bool isLink = ui.HasValue && ui.Value == ClassDefMDRelationType.Query;
+            bool isManyToMany = ui.HasValue && ui.Value == ClassDefMDRelationType.ArchiveDetail;
 
 
 			trRow1.Visible = isOneToMany || isLink;
@@ -298,7 +298,7 @@ namespace Com.SelveDex
             }
             // ManyToMany has no linking column, so any value left in the hidden drop-down is
             // dropped before saving.
-            if (md.Type == (int)ClassDefMDRelationType.ManyToMany)
+            if (md.Type == (int)ClassDefMDRelationType.ArchiveDetail)
             {
                 md.ColumnClassDefId = null;
             }
@@ -322,7 +322,7 @@ namespace Com.SelveDex
             // When an existing relation is loaded into the form, the lists must be built in this
             // order: linking columns for its type, then checkboxes for its column, and only then
             // the saved columns ticked. Each step needs the previous one.
-            if (e.BindType == BindType.EntityToDataForm)
+            if (e.BindType == BindType.ToItems)
             {
                 ClassDefMDRelation md = (ClassDefMDRelation)e.Entity;
                 FilCblColumnClassDef(md.Type);
@@ -360,7 +360,7 @@ namespace Com.SelveDex
 
             ClassDefMDRelationType type = (ClassDefMDRelationType)mdRelationType.Value;
 
-            if (type == ClassDefMDRelationType.OneToMany)
+            if (type == ClassDefMDRelationType.ClassDef)
             {
                 ColumnClassDefList list = BL.Instance.ColumnClassDef.GetColumnsByHierarchy(null, this.classDef);
                 if (list != null)
@@ -379,7 +379,7 @@ namespace Com.SelveDex
                     }
                 }
             }
-            else if (type == ClassDefMDRelationType.Link)
+            else if (type == ClassDefMDRelationType.Query)
             {
                 int currentClassDefId = this.classDef.Id;
                 QueryList qs = BL.Instance.Query.GetAll();

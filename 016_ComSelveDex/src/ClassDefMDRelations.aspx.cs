@@ -6,7 +6,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-
+using Com.SelveDex.Common;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Entities;

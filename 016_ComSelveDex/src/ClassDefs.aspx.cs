@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Xml.Linq;
 using System.Collections.Specialized;
-
+using Com.SelveDex.Common;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.BusinessLayers;

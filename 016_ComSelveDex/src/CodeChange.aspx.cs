@@ -175,7 +175,7 @@ namespace Com.SelveDex
                         currentCode = currentRole.Code;
                     }
                     break;
-                case EntityCodeType.ContentPage:
+                case EntityCodeType.Page:
                     currentContentPage = BL.Instance.ContentPage.GetById(currentId);
                     if (currentContentPage != null)
                     {
@@ -336,7 +336,7 @@ namespace Com.SelveDex
                         modelId = currentClassDef.ModelId;
                     }
                     break;
-                case EntityCodeType.WorkflowSeq:
+                case EntityCodeType.WorkFlowSeq:
                     this.currentWFSeq = BL.Instance.WorkFlowSeq.GetAll().GetById(currentId);
                     if (this.currentWFSeq != null)
                     {
@@ -612,7 +612,7 @@ namespace Com.SelveDex
                 {
                     BL.Instance.Role.ChangeCode(this.CurrentId, code);
                 }
-                else if (this.CurrentCodeType == EntityCodeType.ContentPage)
+                else if (this.CurrentCodeType == EntityCodeType.Page)
                 {
                     BL.Instance.ContentPage.ChangeCode(this.CurrentId, code);
                 }
@@ -656,7 +656,7 @@ namespace Com.SelveDex
                 {
                     BL.Instance.OrgStructure.ChangeCode(this.CurrentId, code);
                 }
-                else if(this.CurrentCodeType==EntityCodeType.WorkflowSeq)
+                else if(this.CurrentCodeType==EntityCodeType.WorkFlowSeq)
                 {
                     BL.Instance.WorkFlowSeq.ChangeCode(this.CurrentId, code);
                 }

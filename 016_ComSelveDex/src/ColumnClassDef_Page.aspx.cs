@@ -10,7 +10,6 @@ using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.I18N;
 
 namespace Com.SelveDex
 {
@@ -28,7 +27,7 @@ namespace Com.SelveDex
 			PageBase.SelectMenuTabForModel(mCurrentClassDefModelId);
 			newButton2.NavigateUrl = Defs.Page.ColumnClassDef.Create.Url + mCurrentClassDefId;
 
-			if (mCurrentClassDefEntityType == ClassDefEntityType.Class)
+			if (mCurrentClassDefEntityType == ClassDefEntityType.ClassDef)
 			{
 				backToListButton.NavigateUrl = Defs.Page.ClassDef.List.Url + mCurrentClassDef.ModelId;
 			}
@@ -50,8 +49,8 @@ namespace Com.SelveDex
 
 			// The remembered id is read and then reset at once, so the grid jumps back to the last
 			// shown row only once.
-			gvData.LastShowId = AppObject.GetLastShowObjectId(LastShowObjectType.ClassDefEditor, null);
-			AppObject.SetLastShowObjectId(LastShowObjectType.ClassDefEditor, null);
+			gvData.LastShowId = AppObject.GetLastShowObjectId(LastShowObjectType.ColumnClassDef, null);
+			AppObject.SetLastShowObjectId(LastShowObjectType.ColumnClassDef, null);
 		}
 
 		private void Load_Otherss()
@@ -138,7 +137,7 @@ namespace Com.SelveDex
 				{
 					mCurrentClassDefModelId = cdl[0].ModelId;
 					mCurrentClassDefId = cdl[0].Id;
-					mCurrentClassDefEntityType = ClassDefEntityType.Class;
+					mCurrentClassDefEntityType = ClassDefEntityType.ClassDef;
 					mCurrentClassDef = cdl[0];
 				}
 			}
@@ -238,7 +237,7 @@ namespace Com.SelveDex
 					}
 					else if (e.CommandName == "ShowInFilter")
 					{
-						BL.Instance.ColumnClassDef.ChangeShowInFilter(null, tempId);
+						BL.Instance.ColumnClassDef.ChangeShowInFilter(null, tempId, BL.Instance.ColumnClassDef.GetById(tempId).ShowInFilter != true);
 						gvData.DataBind();
 					}
 				}
@@ -383,7 +382,7 @@ namespace Com.SelveDex
 
 		protected void gvData_RowDeleting(object sender, GridViewDeleteEventArgs e)
 		{
-			if (mCurrentClassDefEntityType == ClassDefEntityType.Class)
+			if (mCurrentClassDefEntityType == ClassDefEntityType.ClassDef)
 			{
 				try
 				{
@@ -414,7 +413,7 @@ namespace Com.SelveDex
 
 		protected override void OnPreRender(EventArgs e)
 		{
-			if (mCurrentClassDefEntityType == ClassDefEntityType.Class)
+			if (mCurrentClassDefEntityType == ClassDefEntityType.ClassDef)
 			{
 				backToListButton.Text = Defs.Page.ClassDef.List.Title.Get();
 				SetPageTitle(Defs.Page.ColumnClassDef.List.Title.Get() + Constants.ClassDefsHeaderName + mCurrentClassDef.Name);
@@ -437,7 +436,7 @@ namespace Com.SelveDex
 			dnQuery.Query = mCurrentQuery;
 			dnColumnClassDef.ClassDef = mCurrentClassDef;
 			dnColumnClassDef.Query = mCurrentQuery;
-			if (mCurrentClassDefEntityType == ClassDefEntityType.Class)
+			if (mCurrentClassDefEntityType == ClassDefEntityType.ClassDef)
 			{
 				dnNextDatasA.HRef = Defs.Page.ObjectDef.List.Url + mCurrentClassDef.Id;
 			}
@@ -447,7 +446,7 @@ namespace Com.SelveDex
 			}
 
 			// Only classes can get new columns from this page.
-			newButton2.Visible = mCurrentClassDefEntityType == ClassDefEntityType.Class;
+			newButton2.Visible = mCurrentClassDefEntityType == ClassDefEntityType.ClassDef;
 		}
 
 		private void Check_PopUpWindow()
@@ -475,7 +474,7 @@ namespace Com.SelveDex
 				if (!flag)
 				{
 					//neexistuje
-					if (mCurrentClassDefEntityType == ClassDefEntityType.Class)
+					if (mCurrentClassDefEntityType == ClassDefEntityType.ClassDef)
 					{
 						tempError.Messages.Add(SelveDex_Strings.AtLeastOneColumnAppearsInClassDef);
 					}

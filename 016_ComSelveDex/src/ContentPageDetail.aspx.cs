@@ -57,7 +57,7 @@ namespace Com.SelveDex
 		protected EntityBase entityForm_CreateEntity(object sender, CreateEntityEventArgs e)
 		{
 		    // Only a normal create gives a new page; other kinds return null.
-		    if (e.CreateEntityType != CreateEntityType.Normal)
+		    if (e.CreateEntityType != CreateEntityType.BindToNewEntity)
 		    {
 		        return null;
 		    }
@@ -68,7 +68,7 @@ namespace Com.SelveDex
 
 		protected void entityForm_BeforeBinding(object sender, EntityBindingEventArgs e)
 		{
-			if (e.BindType == BindType.ToForm)
+			if (e.BindType == BindType.ToItems)
 			{
 				ContentPage o = (ContentPage) e.Entity;
 				SetModelRights(o.ModelId);
@@ -77,7 +77,7 @@ namespace Com.SelveDex
 		
 		protected void entityForm_AfterBinding(object sender, EntityBindingEventArgs e)
 		{		
-			if( e.BindType == BindType.ToForm )
+			if( e.BindType == BindType.ToItems )
 			{
 				// Type, design fields and roles are filled after the entity is bound so they
 				// reflect the loaded page.
@@ -93,7 +93,7 @@ namespace Com.SelveDex
 
 		protected override void OnPreRender(EventArgs e)
 		{
-            string title = fTitle.GetDataAsString().GetActualLocalize();
+            string title = LocalizeString.GetActualLocalize(fTitle.GetDataAsString());
 
             SetTitle(Resource.Key_ContentPage + ": " + title);
 
@@ -257,10 +257,10 @@ namespace Com.SelveDex
 					    // New rows use id -1 until saved; the row is enabled only when both the
 					    // model role and the role are enabled.
 					    fRoles.Add( 
-					        id: -1,
+					        contentPageId: -1,
                             roleId: newRole.SelectedId.Value,
                             roleName: newRole.SelectedText,
-                            operations: ContentPageRoleOperation.Show,
+                            operation: ContentPageRoleOperation.Show,
                             enabled: mrl[0].Enabled && mrl[0].RoleEnabled );
 					}
 					

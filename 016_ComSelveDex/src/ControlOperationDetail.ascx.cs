@@ -11,7 +11,6 @@ using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Controls.Items;
-using Com.SelveDex.Common.Controls.Search;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Controls.Dns;
@@ -177,14 +176,14 @@ namespace Com.SelveDex
         /// <summary>
         /// The list URL parameter depends on the owner type: twId for a class, qwId for a query,
         /// cpwId otherwise. For example, an owner query with id 12 gives
-        /// "List_ControlOperation.aspx?qwId=12".
+        /// "ControlOperations.aspx?qwId=12".
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
             //
             // After save forwards back to list from the ClassDefRole specific tab
             //
-            string listUrl = "List_ControlOperation.aspx?"
+            string listUrl = "ControlOperations.aspx?"
                 + (controlOperationOwnerType == ControlOperationOwnerType.ClassDef
                     ? "twId="
                     : controlOperationOwnerType == ControlOperationOwnerType.Query
@@ -329,7 +328,7 @@ namespace Com.SelveDex
         /// </summary>
         protected EntityBase entityForm_CreateEntity(object sender, CreateEntityEventArgs e)
         {
-            if (e.CreateEntityType != CreateEntityType.Default) { return null; }
+            if (e.CreateEntityType != CreateEntityType.BindToNewEntity) { return null; }
             
             return new ControlOperation();
         }
@@ -464,14 +463,14 @@ namespace Com.SelveDex
         {
             // When the form is cleared for a new entity, the type-dependent rows and lists must be
             // rebuilt for the empty type.
-            if (e.BindType == BindType.Clear && e.FieldName == "EntityForm_CtrSetEntity")
+            if (e.BindType == BindType.FromEntityToItem && e.FieldName == "EntityForm_CtrSetEntity")
             {
                 this.ReloadAccessByType();
 
                 return;
             }
 
-            if (e.BindType == BindType.Data)
+            if (e.BindType == BindType.ToItems)
             {
                 ControlOperation controlOperation = (ControlOperation) e.Entity;
 
@@ -505,7 +504,7 @@ namespace Com.SelveDex
             //
             // Add nodes that are necessary for actual selection in Deco
             //
-            if (typeValue == (int)ControlOperationType.Deco)
+            if (typeValue == (int)ControlOperationType.Script)
             {
                 // Deco scripts get the extra help nodes only when Deco is the selected type.
                 this.Script.ScriptHelp.AddXYNode();
@@ -516,14 +515,14 @@ namespace Com.SelveDex
             this.trQueryId.Visible = typeValue == (Int32) ControlOperationType.Query;
             this.trContentPageId.Visible = typeValue == (Int32)ControlOperationType.ContentPage;
             
-            this.trExportId.Visible = typeValue == (Int32) ControlOperationType.ExportToFile;
-            this.trImportId.Visible = typeValue == (Int32) ControlOperationType.ImportFromFile;
+            this.trExportId.Visible = typeValue == (Int32) ControlOperationType.Export;
+            this.trImportId.Visible = typeValue == (Int32) ControlOperationType.Import;
             this.trWWWLink.Visible = typeValue == (Int32) ControlOperationType.WWWLink;
-            this.trDataSchemeId.Visible = typeValue == (Int32)ControlOperationType.Method;
+            this.trDataSchemeId.Visible = typeValue == (Int32)ControlOperationType.DataScheme;
 
-            this.trWorkflowSeqId.Visible = typeValue == (Int32)ControlOperationType.WorkflowSequence;
+            this.trWorkflowSeqId.Visible = typeValue == (Int32)ControlOperationType.WorkflowSeq;
 
-            this.trScript.Visible = typeValue == (int) ControlOperationType.Deco;
+            this.trScript.Visible = typeValue == (int) ControlOperationType.Script;
 
             //
             // SubTypes
@@ -540,24 +539,24 @@ namespace Com.SelveDex
 
                         this.ClassDefId.FillItems(BL.Instance.ClassDef.GetAll().GetByModelId(this.modelId));
 
-                        types.Add((Int32)ControlOperationTypeSubTypes.New, WorkPlaceRes.StandardActionNew);
-                        types.Add((Int32)ControlOperationTypeSubTypes.Remove, WorkPlaceRes.StandardActionDelete);
+                        types.Add((Int32)ControlOperationSubType.ClassDefShowNew, WorkPlaceRes.StandardActionNew);
+                        types.Add((Int32)ControlOperationSubType.ClassDefShowList, WorkPlaceRes.StandardActionDelete);
                         break;
                     case ControlOperationType.Query:
 
                         this.QueryId.FillItems(BL.Instance.Query.GetAll().GetByModelId(this.modelId));
 
-                        types.Add((Int32)ControlOperationTypeSubTypes.Modify, WorkPlaceRes.StandardActionModify);
+                        types.Add((Int32)ControlOperationSubType.None, WorkPlaceRes.StandardActionModify);
                         break;
 
                     case ControlOperationType.ContentPage:
 
                         this.ContentPageId.FillItems(BL.Instance.ContentPage.GetAll().GetByModelId(this.modelId));
 
-                        types.Add((int)ControlOperationTypeSubTypes.Modify, WorkPlaceRes.StandardActionModify);
+                        types.Add((int)ControlOperationSubType.None, WorkPlaceRes.StandardActionModify);
                         break;
 
-                    case ControlOperationType.ExportToFile:
+                    case ControlOperationType.Export:
 
                         //umožniť výber Queriek pre ClassDefy
                         List<Int32> classDefIds = BL.Instance.ClassDef.GetAll().GetByModelId(this.modelId).GetIds();
@@ -567,24 +566,24 @@ namespace Com.SelveDex
                         // their parent id.
                         this.ExportId.FillItems(BL.Instance.Export.GetAll(null).GetByParentId(classDefIds, queryIds));
 
-                        types.Add((int) ControlOperationTypeSubTypes.Export_CSV         , WorkPlaceRes.ExportToFile_CSV);
+                        types.Add((int) ControlOperationSubType.ExportRun         , WorkPlaceRes.ExportToFile_CSV);
 
-                        types.Add((int) ControlOperationTypeSubTypes.Export_Word        , WorkPlaceRes.ExportToFile_Word);
+                        types.Add((int) ControlOperationSubType.ExportShowLog        , WorkPlaceRes.ExportToFile_Word);
                         break;
 
-                    case ControlOperationType.ImportFromFile:
+                    case ControlOperationType.Import:
 
                         List<Int32> classDefIds2 = BL.Instance.ClassDef.GetAll().GetByModelId(this.modelId).GetIds();
 
                         this.ImportId.FillItems(BL.Instance.Import.GetAll(null).GetByClassDefIds(classDefIds2));
 
 
-                        types.Add((int) ControlOperationTypeSubTypes.Import_GridDataHandMapping, WorkPlaceRes.ImportFromFile_GridDataHandMapping);
-                        types.Add((int) ControlOperationTypeSubTypes.Import_GridDataBySchema, WorkPlaceRes.ImportFromFile_GridDataBySchema);
+                        types.Add((int) ControlOperationSubType.ImportRun, WorkPlaceRes.ImportFromFile_GridDataHandMapping);
+                        types.Add((int) ControlOperationSubType.ImportShowLog, WorkPlaceRes.ImportFromFile_GridDataBySchema);
                         break;
 
 
-                    case ControlOperationType.Method:
+                    case ControlOperationType.DataScheme:
                         // The data scheme lookup takes the class id, or the query id when there is
                         // no class owner. With a content page owner there is no id, and the list
                         // is emptied.
@@ -599,26 +598,26 @@ namespace Com.SelveDex
                             this.DataSchemeId.ClearItems();
                         }
                         
-                        types.Add((Int32)ControlOperationTypeSubTypes.Modify, WorkPlaceRes.StandardActionModify);
+                        types.Add((Int32)ControlOperationSubType.None, WorkPlaceRes.StandardActionModify);
                         break;
 
                     case ControlOperationType.WWWLink:
-                        types.Add((int)ControlOperationTypeSubTypes.Modify, WorkPlaceRes.StandardActionModify);
+                        types.Add((int)ControlOperationSubType.None, WorkPlaceRes.StandardActionModify);
                         break;
 
-                    case ControlOperationType.WorkflowSequence:
+                    case ControlOperationType.WorkflowSeq:
                         // Without a model no workflow sequences are listed and no subtype is
                         // offered, so SubType stays empty.
                         if (this.modelId != null)
                         {
                             this.WorkflowSeqId.FillItems(BL.Instance.WorkFlowSeq.GetAll().GetByModelId(this.modelId.Value));
 
-                            types.Add((int) ControlOperationTypeSubTypes.Modify, WorkPlaceRes.StandardActionModify);
+                            types.Add((int) ControlOperationSubType.None, WorkPlaceRes.StandardActionModify);
                         }
                         break;
 
-                    case ControlOperationType.Deco:
-                            types.Add((int) ControlOperationTypeSubTypes.Modify, WorkPlaceRes.StandardActionModify);
+                    case ControlOperationType.Script:
+                            types.Add((int) ControlOperationSubType.None, WorkPlaceRes.StandardActionModify);
                         break;
 
                     default:

@@ -33,29 +33,29 @@ namespace Com.SelveDex
             {
                 backToListButton.Text = Translator.Translate("DNTBackToClassDef");
                 this.SetToolbarTitle(Translator.Translate("DNTManageClassDef") + ": " + classDef.Name);
-                this.newButton2.NavigateUrl = "~/Reports/ControlOperation.aspx?" + QueryStringNames.owner_id + "=" + ownerId;
-                this.backToListButton.NavigateUrl = "~/Reports/ClassDefs.aspx?" + QueryStringNames.model_id + "=" + classDef.ModelId;
+                this.newButton2.NavigateUrl = "~/ControlOperationDetail.aspx?" + QueryStringNames.owner_id + "=" + ownerId;
+                this.backToListButton.NavigateUrl = "~/ClassDefs.aspx?" + QueryStringNames.model_id + "=" + classDef.ModelId;
             }
             else if (ownerType == ControlOperationOwnerType.Query)
             {
                 backToListButton.Text = Translator.Translate("DNTBackToQry");
                 this.SetToolbarTitle(Translator.Translate("DNTManageQry") + ": " + query.Name);
-                this.newButton2.NavigateUrl = "~/Reports/ControlOperation.aspx?" + QueryStringNames.owner_query_id + "=" + ownerId;
-                this.backToListButton.NavigateUrl = "~/Reports/Queries.aspx?" + QueryStringNames.model_id + "=" + query.ModelId;
+                this.newButton2.NavigateUrl = "~/ControlOperationDetail.aspx?" + QueryStringNames.owner_query_id + "=" + ownerId;
+                this.backToListButton.NavigateUrl = "~/Queries.aspx?" + QueryStringNames.model_id + "=" + query.ModelId;
             }
             else
             {
                 backToListButton.Text = Translator.Translate("DNTBackToContentPage");
                 this.SetToolbarTitle(Translator.Translate("DNTManageContentPage") + ": " + contentPage.Title);
-                this.newButton2.NavigateUrl = "~/Reports/ControlOperation.aspx?" + QueryStringNames.owner_content_page_id + "=" + ownerId;
+                this.newButton2.NavigateUrl = "~/ControlOperationDetail.aspx?" + QueryStringNames.owner_content_page_id + "=" + ownerId;
                 // A content page may have no model; the back link then carries model id 0.
-                this.backToListButton.NavigateUrl = "~/Reports/ContentPages.aspx?" + QueryStringNames.model_id + "=" + (contentPage.ModelId ?? 0);
+                this.backToListButton.NavigateUrl = "~/ContentPages.aspx?" + QueryStringNames.model_id + "=" + (contentPage.ModelId ?? 0);
             }
 
             // The stored last-shown id is read once and then cleared, so the grid marks that row
             // only on the first load after returning.
-            gvData.LastShowId = AppObject.GetLastShowObjectId(LastShowObjectType.ControlOperations, null);
-            AppObject.SetLastShowObjectId(LastShowObjectType.ControlOperations, null, null);
+            gvData.LastShowId = AppObject.GetLastShowObjectId(LastShowObjectType.ControlOperation, null);
+            AppObject.SetLastShowObjectId(LastShowObjectType.ControlOperation, null, null);
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace Com.SelveDex
 
             if (classDefId != null)
             {
-                ClassDefList xcds = BL.Instance.ClassDef.GetByFilter(new ClassDefFilter { Id = classDefId.Value });
+                ClassDefList xcds = (ClassDefList)BL.Instance.ClassDef.GetByFilter(new ClassDefFilter { Id = classDefId.Value });
                 // An owner is accepted only when the filter returns exactly one match; zero or
                 // several leave the fields unset and trigger the view error below.
                 if (xcds != null && xcds.Count == 1)
@@ -83,7 +83,7 @@ namespace Com.SelveDex
             }
             else if (queryId != null)
             {
-                QueryList qs = BL.Instance.Query.GetByFilter(new QueryFilter { Id = queryId.Value });
+                QueryList qs = (QueryList)BL.Instance.Query.GetByFilter(new QueryFilter { Id = queryId.Value });
                 if (qs != null && qs.Count == 1)
                 {
                     this.modelId = qs[0].ModelId;
@@ -94,7 +94,7 @@ namespace Com.SelveDex
             }
             else if (contentPageId != null)
             {
-                ContentPageList cps = BL.Instance.ContentPage.GetByFilter(new ContentPageFilter { Id = contentPageId.Value });
+                ContentPageList cps = (ContentPageList)BL.Instance.ContentPage.GetByFilter(new ContentPageFilter { Id = contentPageId.Value });
                 if (cps != null && cps.Count == 1)
                 {
                     this.modelId = cps[0].ModelId ?? 0;

@@ -106,9 +106,9 @@ namespace Com.SelveDex {
         private TypeBaseList GetUICountDownShowType() {
             TypeBaseList list = new TypeBaseList();
 
-            list.Add( ( int )UICountDownShowType.Day, Resources.Calendar.Day );
-            list.Add( ( int )UICountDownShowType.Occupied, Resources.Calendar.Occupied );
-            list.Add( ( int )UICountDownShowType.DayAndOccupied, Resources.Calendar.DayAndOccupied );
+            list.Add( ( int )UICountDownShowType.Date, Resources.Calendar.Day );
+            list.Add( ( int )UICountDownShowType.Time, Resources.Calendar.Occupied );
+            list.Add( ( int )UICountDownShowType.DateTime, Resources.Calendar.DayAndOccupied );
 
             return list;
         }
@@ -118,8 +118,8 @@ namespace Com.SelveDex {
         }
 
         private void FillDropDowns() {
-            this.ddlClassDef.FillItems( BL.Instance.ClassDef.GetInfoByModelId( this.ContentPage.ModelId, false ) );
-            this.ddlQuery.FillItems( BL.Instance.Query.GetInfoByModelId( this.ContentPage.ModelId, false ) );
+            this.ddlClassDef.FillItems( BL.Instance.ClassDef.GetInfoByModelId( this.cp.ModelId, false ) );
+            this.ddlQuery.FillItems( BL.Instance.Query.GetInfoByModelId( this.cp.ModelId, false ) );
         }
 
         protected void ddlClassDef_SelectedIndexChanged( object sender, System.EventArgs e ) {
@@ -163,9 +163,9 @@ namespace Com.SelveDex {
 
                 // Title and description accept only string kinds; dates accept only DateTime;
                 // ordering accepts strings, numbers and dates.
-                sourceTitleColumnsTemp.DeleteColumnsWithNotType( new ColumnType [] { ColumnType.ShortString, ColumnType.ShortStringLocal, ColumnType.String } );
+                sourceTitleColumnsTemp.DeleteColumnsWithNotType( new ColumnType [] { ColumnType.SmallText, ColumnType.MiddleText, ColumnType.LongText } );
                 sourceDateTimeColumnsTemp.DeleteColumnsWithNotType( new ColumnType [] { ColumnType.DateTime } );
-                sourceOrderColumnsTemp.DeleteColumnsWithNotType( new ColumnType [] { ColumnType.ShortString, ColumnType.ShortStringLocal, ColumnType.String, ColumnType.Integer, ColumnType.Decimal, ColumnType.DateTime } );
+                sourceOrderColumnsTemp.DeleteColumnsWithNotType( new ColumnType [] { ColumnType.SmallText, ColumnType.MiddleText, ColumnType.LongText, ColumnType.Integer, ColumnType.Double, ColumnType.DateTime } );
 
                 this.DataTitleColumnId.FillItems( sourceTitleColumnsTemp );
                 this.DataDescriptionColumnId.FillItems( sourceTitleColumnsTemp );
@@ -213,7 +213,7 @@ namespace Com.SelveDex {
                 if ( this.Code.Validate() && this.cTitle.Validate() && this.MaxColumnCount.Validate() && this.DataDate.Validate() && this.DataTitle.Validate() && this.DataShowType.Validate() ) {
                     WPCountDown WPCountDown = new WPCountDown();
                     WPCountDown.Id = this.id.Value;
-                    WPCountDown.ContentPageId = this.ContentPage.Id;
+                    WPCountDown.ContentPageId = this.cp.Id;
 
                     WPCountDown.Code = this.Code.GetDataAsString();
                     WPCountDown.Title = this.cTitle.GetDataAsString();

@@ -571,7 +571,7 @@ namespace Com.SelveDex
         protected void entityForm_BeforeBinding(object sender, EntityBindingEventArgs e)
         {
             #region - js - before show -
-            if (e.BindType == BindType.Edit)
+            if (e.BindType == BindType.ToItems)
             {
                 if (!string.IsNullOrEmpty(classDefBase.ScriptDetailFlag) && classDefBase.ScriptDetailFlag.Contains('B'))
                 {
@@ -583,7 +583,7 @@ namespace Com.SelveDex
 
         protected void entityForm_AfterBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.Edit)
+            if (e.BindType == BindType.ToItems)
             {
                 navigationUC.ActualId = entityForm.GetEntityId();
                 // Binding the grids here clears lazyLoadPending, so OnPreRender does not bind them
@@ -626,7 +626,7 @@ namespace Com.SelveDex
             }
 
             #region - StyleSheet/JS - Create new object -
-            if (e.CreateEntityType == CreateEntityType.NewRow && !entityForm.IsModeArchive && !entityForm.IsModeAsNew && !isMassChange)
+            if (e.CreateEntityType == CreateEntityType.CreateNew && !entityForm.IsModeArchive && !entityForm.IsModeAsNew && !isMassChange)
             {
                 // pro nové data row nejprve volám Rule
                 #region - volání RULE - pro nový objekt - 

@@ -59,7 +59,7 @@ namespace Com.SelveDex
 
         if (paramId != null)
         {
-          Parameter = BL.Instance.DataParameter.GetFirst(BL.Instance.DataParameter.GetByFilter(new DataParameterFilter() { Id = paramId }));
+          Parameter = BL.Instance.DataParameter.GetFirst<DataParameter>(BL.Instance.DataParameter.GetByFilter(new DataParameterFilter() { Id = paramId }));
 
           if (Parameter != null)
           {
@@ -172,7 +172,7 @@ namespace Com.SelveDex
       {
         int id = (int)gvData.DataKeys[gvData.SelectedRow.RowIndex].Value;
 
-        DataParameter Parameter = BL.Instance.DataParameter.GetFirst(BL.Instance.DataParameter.GetByFilter(new DataParameterFilter() { Id = id }));
+        DataParameter Parameter = BL.Instance.DataParameter.GetFirst<DataParameter>(BL.Instance.DataParameter.GetByFilter(new DataParameterFilter() { Id = id }));
 
         if (Parameter != null)
         {

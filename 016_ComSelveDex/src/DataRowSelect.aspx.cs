@@ -16,7 +16,7 @@ using Com.SelveDex.Controls;
 
 namespace Com.SelveDex
 {
-    public class DataRowSelect : PageBase
+    public partial class DataRowSelect : PageBase
     {
         #region For ReferenceType = Query or SelectEntity
         private ColumnClassDef _ccd;

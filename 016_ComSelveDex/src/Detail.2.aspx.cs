@@ -72,7 +72,7 @@ namespace Com.SelveDex
 		}
 		protected Common.Entities.EntityBase entityForm_CreateEntity(object sender, Common.Controls.CreateEntityEventArgs e)
 		{
-			if (e.CreateEntityType != Common.Controls.CreateEntityType.New)
+			if (e.CreateEntityType != Common.Controls.CreateEntityType.BindToNewEntity)
 				return null;
 
 			return new Common.Entities.UserUsed();
@@ -83,7 +83,7 @@ namespace Com.SelveDex
 		}
 		protected void entityForm_BeforeBinding(object sender, Com.SelveDex.Common.Controls.EntityBindingEventArgs e)
 		{
-			if (e.BindType == Com.SelveDex.Common.Controls.BindType.FillCtrls)
+			if (e.BindType == Com.SelveDex.Common.Controls.BindType.ToItems)
 			{
 				UserUsed entity = (UserUsed)e.Entity;
 

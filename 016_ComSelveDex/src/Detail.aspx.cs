@@ -57,7 +57,7 @@ namespace Com.SelveDex
 
         protected EntityBase entityForm_CreateEntity(object sender, CreateEntityEventArgs e)
         {
-            if (e.CreateEntityType != CreateEntityType.CreateFilter)
+            if (e.CreateEntityType != CreateEntityType.BindToNewEntity)
             {
                 return null;
             }
@@ -134,7 +134,7 @@ namespace Com.SelveDex
 
         protected void entityForm_AfterBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.ToGui)
+            if (e.BindType == BindType.ToItems)
             {
                 // zde vymenim nalezeny status za naky text
                 Job job = ((Job)e.Entity);

@@ -82,8 +82,8 @@ namespace Com.SelveDex
             }
 
             ShowMenu(this.ModelId.SelectedId);
-            gvData.LastShowId = AppObject.GetLastShowObjectId(LastShowObjectType.DistributionGroupPage, null);
-            AppObject.SetLastShowObjectId(LastShowObjectType.DistributionGroupPage, null, null);
+            gvData.LastShowId = AppObject.GetLastShowObjectId(LastShowObjectType.DistributionGroup, null);
+            AppObject.SetLastShowObjectId(LastShowObjectType.DistributionGroup, null, null);
         }
 
         protected void ModelId_SelectedIndexChanged(object sender, EventArgs e)

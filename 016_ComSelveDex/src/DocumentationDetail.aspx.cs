@@ -142,7 +142,7 @@ namespace Com.SelveDex
                         DisplayErrorMessageAndTerminatePage(Texts.CannotEnterDocumentationSystemAttributes);
 
                     refValue = this.columnClassDef.Name;
-                    if (this.columnClassDef.ParentColumnType == ClassDefEntityType.Class)
+                    if (this.columnClassDef.ParentColumnType == ClassDefEntityType.ClassDef)
                     {
                         refName = Texts.Attribute;
                         this.classDef = BL.Instance.ClassDef.GetById(this.columnClassDef.ParentId);
@@ -167,7 +167,7 @@ namespace Com.SelveDex
                     refValue = this.role.Name;
                 }
             }
-            if (this.docType == DocumentationType.ContentPage)
+            if (this.docType == DocumentationType.Page)
             {
                 this.contentPage = BL.Instance.ContentPage.GetById(idNullable);
                 if (this.contentPage != null)

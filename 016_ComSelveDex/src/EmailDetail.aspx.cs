@@ -64,7 +64,7 @@ namespace Com.SelveDex
             {                
                 EmailMessageFilter emailFilter = new EmailMessageFilter();
                 emailFilter.ErrorLogId = id;
-                EmailMessageList entries = BL.Instance.Email.GetByFilter(emailFilter);
+                EmailMessageList entries = (EmailMessageList)BL.Instance.Email.GetByFilter(emailFilter);
 
 
                 if (entries != null && entries.Count == 1)

@@ -8,18 +8,19 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
-
+using Com.SelveDex.Common;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Controls.Buttons;
-using Com.SelveDex.Common.Controls.Reports;
 using System.Text;
 using Com.SelveDex.Controls.Dns;
 using Com.SelveDex.Controls;
 using Entities = Com.SelveDex.Common.Entities;
+using ExportTypeEnum = Com.SelveDex.Common.Entities.ExportType;
+using ExportResultTypeEnum = Com.SelveDex.Common.Entities.ExportResultType;
 
 namespace Com.SelveDex
 {
@@ -244,7 +245,7 @@ namespace Com.SelveDex
 
         protected EntityBase entityForm_CreateEntity(object sender, CreateEntityEventArgs e)
         {
-            if (e.CreateEntityType != CreateEntityType.Property)
+            if (e.CreateEntityType != CreateEntityType.BindToNewEntity)
                 return null;
 
             return new Entities.Export();
@@ -302,7 +303,7 @@ namespace Com.SelveDex
             trCsv3.Visible = isCsv;
 
             // The header-row option applies to CSV and Excel only.
-            tr1.Visible = trCsv1.Visible || exportType == (int)ExportTypeEnum.Excel;
+            tr1.Visible = trCsv1.Visible || exportType == (int)ExportTypeEnum.Html;
 
             tpXml.Visible = isXml;
             giXml.Visible = isXml;
@@ -342,7 +343,7 @@ namespace Com.SelveDex
 
         private void PostProcessing_ExportResultType()
         {
-            bool isExportResFile = ExportResultType.IsAnySelected && ExportResultType.SelectedId.Value == (int)ExportResultTypeEnum.File;
+            bool isExportResFile = ExportResultType.IsAnySelected && ExportResultType.SelectedId.Value == (int)ExportResultTypeEnum.ToFile;
 
             trExportResultTypeDir.Visible = isExportResFile;
 
@@ -352,7 +353,7 @@ namespace Com.SelveDex
 
         protected void entityForm_BeforeBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.Add)
+            if (e.BindType == BindType.FromItemToEntity)
             {
                 // This fires when the class or query binds during an add, that is, on a postback
                 // caused by switching between them. The model drop-down is set from the chosen
@@ -394,7 +395,7 @@ namespace Com.SelveDex
 
         protected void entityForm_AfterBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.Select)
+            if (e.BindType == BindType.ToItems)
             {
                 Entities.Export export = (Entities.Export)e.Entity;
 
@@ -437,7 +438,7 @@ namespace Com.SelveDex
 
                             // Reference columns start with the referenced name exported by
                             // default.
-                            ec.Ex_Name = col.ColumnType == ColumnType.Reference;
+                            ec.Ex_Name = col.ColumnType == ColumnType.ClassLink;
 
                             CurrentExportColumns.Add(ec);
                         }
@@ -623,7 +624,7 @@ namespace Com.SelveDex
                         ec.ColumnClassDefId = col.Id;
                         ec.ColumnOrder = ++order;
 
-                        ec.Ex_Name = col.ColumnType == ColumnType.Reference;
+                        ec.Ex_Name = col.ColumnType == ColumnType.ClassLink;
 
                         CurrentExportColumns.Add(ec);
                     }
@@ -672,7 +673,7 @@ namespace Com.SelveDex
 
                         // SystemInner columns stay in the list and are saved, but they get no
                         // editor row.
-                        if (columnClassDefParam.ColumnType == ColumnType.SystemInner)
+                        if (columnClassDefParam.ColumnType == ColumnType.TabPage || columnClassDefParam.ColumnType == ColumnType.EndTabPage || columnClassDefParam.ColumnType == ColumnType.GroupItem || columnClassDefParam.ColumnType == ColumnType.EmptyItem)
                             continue;
 
                         ExportColumnUC ec = (ExportColumnUC)Page.LoadControl("~/Controls/ExportColumnUC.ascx");
@@ -790,7 +791,7 @@ namespace Com.SelveDex
 
                     // The Ex_ fields are read only for reference columns and the color format only
                     // for color columns. Other types keep their stored values for these fields.
-                    if (columnClassDefParam.ColumnType == ColumnType.Reference)
+                    if (columnClassDefParam.ColumnType == ColumnType.ClassLink)
                     {
                         item.Ex_Id = ec.Ex_Id;
                         item.Ex_Name = ec.Ex_Name;
@@ -877,7 +878,7 @@ namespace Com.SelveDex
                     {
                         // The entry is shown as enabled only when both the model role and the role
                         // are enabled. Disabled entries are drawn in italics by RowDataBound.
-                        CurrentExportRoles.Add(-1, newRole.SelectedId.Value, newRole.SelectedText, ExportRoleOperation.Show, modelRole[0].Enabled && modelRole[0].RoleEnabled);
+                        CurrentExportRoles.Add(-1, newRole.SelectedId.Value, newRole.SelectedText, ExportRoleOperation.ShowLog, modelRole[0].Enabled && modelRole[0].RoleEnabled);
                     }
                     if (chbOperRun.Checked)
                     {

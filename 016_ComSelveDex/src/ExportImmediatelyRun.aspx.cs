@@ -5,14 +5,11 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
 using Com.SelveDex.Common;
-using Com.SelveDex.Common.Auxiliary;
-using Com.SelveDex.Common.Auxiliary.Enums;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Exceptions;
 using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Controls.Dns;
 
@@ -42,7 +39,7 @@ namespace Com.SelveDex
 
             // Only the Exec right may run an export from here; users without it are sent to the
             // model error page for the export's model.
-            if (!BL.Instance.Right.HaveUserRightByExport(export.Id, ExportRoleOperation.Exec))
+            if (!BL.Instance.Right.HaveUserRightByExport(export.Id, ExportRoleOperation.Run))
             {
                 ToModelIdError(export.ModelId);
             }
@@ -75,7 +72,7 @@ namespace Com.SelveDex
 
             // The "original" choice is offered only for table results; for any other result type
             // the return option is preselected, so one radio button is always checked.
-            bool visible = export.ExportResultType == ComBoxType.Table;
+            bool visible = export.ExportResultType == (int)ExportResultType.ToPage;
             this.rbOriginal.Visible = visible;
             if (!visible) this.rbReturn.Checked = true;
         }

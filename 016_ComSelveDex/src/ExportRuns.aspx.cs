@@ -1,13 +1,10 @@
 using System;
 using System.Web.UI.HtmlControls;
 using Com.SelveDex.Common;
-using Com.SelveDex.Common.Auxiliary;
-using Com.SelveDex.Common.Auxiliary.Enums;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Exceptions;
 using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Controls.Dns;
 
@@ -32,8 +29,8 @@ namespace Com.SelveDex
 
             // Either Exec or View is enough to see the run history; the error page needs a model
             // id, taken from the class definition when set, otherwise from the query.
-            if (!BL.Instance.Right.HaveUserRightByExport(this.export.Id, ExportRoleOperation.Exec) &&
-                !BL.Instance.Right.HaveUserRightByExport(this.export.Id, ExportRoleOperation.View))
+            if (!BL.Instance.Right.HaveUserRightByExport(this.export.Id, ExportRoleOperation.Run) &&
+                !BL.Instance.Right.HaveUserRightByExport(this.export.Id, ExportRoleOperation.ShowLog))
             {
                 if (this.export.ClassDefId.HasValue)
                 {

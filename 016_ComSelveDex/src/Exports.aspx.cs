@@ -5,12 +5,10 @@ using System.Web.UI.WebControls;
 using Com.SelveDex.Common;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Exceptions;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.Auxiliary;
 using Com.SelveDex.Controls.Dns;
 
 namespace Com.SelveDex

@@ -111,9 +111,9 @@ namespace Com.SelveDex
                 newList.AddRange(list);
                 // Only the column types listed here stay in the list offered for indexing.
                 newList.DeleteColumnsWithNotType(
-                    ColumnType.SpecialReference,
+                    ColumnType.LongText,
                     ColumnType.File,
-                    ColumnType.Image);
+                    ColumnType.ServerImage);
                 this.ColumnClassDefId.FillItems(newList);
             }
             else

@@ -7,7 +7,7 @@ using Com.SelveDex.Common.Helpers;
 
 namespace Com.SelveDex
 {
-	public class GenerateDocumentation : PageBase
+	public partial class GenerateDocumentation : PageBase
 	{
 		protected System.Web.UI.HtmlControls.HtmlForm form1;
 		protected System.Web.UI.WebControls.Literal content;
@@ -264,7 +264,7 @@ namespace Com.SelveDex
 					foreach (ContentPage page in pages)
 					{
 						AppendBlackRow(page.Title + " (" + page.Code + ")", sb);
-						Load(DocumentationType.ContentPage, page.Id, sb);
+						Load(DocumentationType.Page, page.Id, sb);
 					}
 				}
 				else

@@ -72,15 +72,15 @@ namespace Com.SelveDex
 								}
 								else
 								{
-									RoleRight roleRight = BL.Instance.Right.HaveUserRightByClassDef(columnDef.ParentId, ClassDefRoleOperation.Show);
+									RoleRight roleRight = BL.Instance.Right.HaveUserRightByClassDef(columnDef.ParentId, ClassDefRoleOperation.ReadDetail);
 
-									if (roleRight == RoleRight.Enabled)
+									if (roleRight == RoleRight.OnlyRole)
 									{
 										haveRight = true;
 									}
-									else if (roleRight == RoleRight.Conditional)
+									else if (roleRight == RoleRight.RoleWithOrgStructure)
 									{
-										haveRight = (BL.Instance.DataRow.GetById(null, rowFile.DataRowId.Value, columnDef.ParentId, ClassDefEntityType.Main, ClassDefRoleOperation.Show) != null);
+										haveRight = (BL.Instance.DataRow.GetById(null, rowFile.DataRowId.Value, columnDef.ParentId, ClassDefEntityType.ClassDef, ClassDefRoleOperation.ReadDetail) != null);
 									}
 								}
 							}
@@ -110,10 +110,10 @@ namespace Com.SelveDex
                     scriptParameters.Add("classDef", tmpClassDef);
                     scriptParameters.Add("currentColumn", columnDef);
                     scriptParameters.Add("currentFileRow", rowFile);
-                    string scriptText = BL.Instance.ScriptBlock.GetScriptByObject(columnDef.Id, ScriptBlockType.FileScriptBeforeReadContent);
+                    string scriptText = BL.Instance.ScriptBlock.GetScriptByObject(columnDef.Id, ScriptBlockType.ColumnFileScriptBeforeReadContent);
 
                     object scriptExecution = BL.Instance.JSScript.Run("serverside column script", BL.Instance.ScriptBlock.AppendScript(scriptText, columnDef.FileScriptBeforeReadContent), true, true
-                        , scriptParameters, tmpModel.Id, null, ErrorLogSourceObjectType.Column, columnDef.Id);
+                        , scriptParameters, tmpModel.Id, null, ErrorLogSourceObjectType.ColumnClassDefDetail, columnDef.Id);
 
                     if ((scriptExecution == null) || !(scriptExecution is bool) || !(bool)scriptExecution)
                     {

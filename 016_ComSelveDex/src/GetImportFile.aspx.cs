@@ -57,8 +57,8 @@ namespace Com.SelveDex
 
 		private bool HaveImportRight(int importId)
 		{
-			return BL.Instance.Right.HaveUserRightByImport(importId, ImportRoleOperation.Show) ||
-				BL.Instance.Right.HaveUserRightByImport(importId, ImportRoleOperation.Edit);
+			return BL.Instance.Right.HaveUserRightByImport(importId, ImportRoleOperation.ShowLog) ||
+				BL.Instance.Right.HaveUserRightByImport(importId, ImportRoleOperation.Run);
 		}
 	}
 }

@@ -1,11 +1,12 @@
 using System;
 using System.Web.SessionState;
 using Com.SelveDex.Common;
+using EGlobal = Com.SelveDex.Global;
 
 namespace Com.SelveDex
 {
 
-    public class Global : System.Web.HttpApplication
+    public partial class Global : System.Web.HttpApplication
     {
         #region global events
 

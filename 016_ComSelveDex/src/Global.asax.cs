@@ -22,7 +22,7 @@ using Com.SelveDex.Common.Helpers;
 
 namespace Com.SelveDex
 {
-    internal sealed class Global
+    public partial class Global
     {
         internal static void Application_Start()
         {
@@ -619,12 +619,11 @@ namespace Com.SelveDex
         internal static Boolean CheckUrlAddress()
         {
             HttpRequest request = HttpContext.Current.Request;
-            // Only requests whose path ends with css.ashx or WebResource.axd, in any letter case,
-            // pass this check; every other path returns false, and the begin, authenticate, log
-            // and language handlers then skip their work.
+            // Requests whose path ends with css.ashx, in any letter case, skip the begin,
+            // authenticate, log and language handlers; other paths are processed.
             if (request.Url.AbsolutePath.EndsWith("css.ashx", StringComparison.OrdinalIgnoreCase))
             {
-                return true;
+                return false;
             }
             if (request.Url.AbsolutePath.EndsWith("WebResource.axd", StringComparison.OrdinalIgnoreCase))
             {
@@ -637,7 +636,7 @@ namespace Com.SelveDex
                 }
                 return true;
             }
-            return false;
+            return true;
         }
 
         internal static DateTime GetActualDate()

@@ -13,6 +13,9 @@ using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Controls;
+using DestinationalTypeIm_Enum = Com.SelveDex.Common.Entities.ImportDestinationalType;
+using FormatType_Enum = Com.SelveDex.Common.Entities.ImportFormatType;
+using SourceType_Enum = Com.SelveDex.Common.Entities.ImportSourceType;
 
 namespace Com.SelveDex
 {
@@ -47,13 +50,13 @@ namespace Com.SelveDex
                 CsvHasHeader.SetData(true);
                 CsvSeparator.SetData(AppObject.ImportCsvDefaultSeparator);
 
-                DestinationalTypeIm.SetData((int)DestinationalTypeIm_Enum.ClassDef); // As default it is import into ClassDef
+                DestinationalTypeIm.SetData((int)DestinationalTypeIm_Enum.ToClassDef); // As default it is import into ClassDef
             }
             else
             {
                 // Column count is required only for the FixedColumn format, and it is set on each
                 // postback before validation runs.
-                CsvColumnCount.Mandatory = FormatType.IsAnySelected && FormatType.SelectedId.Value == (int)FormatType_Enum.FixedColumn;
+                CsvColumnCount.Mandatory = FormatType.IsAnySelected && FormatType.SelectedId.Value == (int)FormatType_Enum.Csv;
                 FillColumns();
             }
         }
@@ -79,7 +82,7 @@ namespace Com.SelveDex
         
         protected EntityBase entityForm_CreateEntity(object sender, CreateEntityEventArgs e)
         {
-            if (e.CreateEntityType != CreateEntityType.New) return null;
+            if (e.CreateEntityType != CreateEntityType.BindToNewEntity) return null;
             
             return new Import();
         }
@@ -116,14 +119,14 @@ namespace Com.SelveDex
             int selType = FormatType.SelectedId == null ? -1 : FormatType.SelectedId.Value;
 
             bool xlm = selType == (int)FormatType_Enum.Xml;
-            bool csv = selType == (int)FormatType_Enum.FixedColumn;
+            bool csv = selType == (int)FormatType_Enum.Csv;
 
             trCsv1.Visible = csv;
             trCsv2.Visible = false;
             trCsv3.Visible = false;
             trCsv4.Visible = csv;
 
-            tSourcePath.Visible = SourceType.IsAnySelected && (SourceType.SelectedId.Value == (int)SourceType_Enum.Web || SourceType.SelectedId.Value == (int)SourceType_Enum.FullPath);
+            tSourcePath.Visible = SourceType.IsAnySelected && (SourceType.SelectedId.Value == (int)SourceType_Enum.FileUrl || SourceType.SelectedId.Value == (int)SourceType_Enum.FileDiskPath);
             SourcePath.Visible = tSourcePath.Visible;
             // The empty cell fills the spot of the hidden path field so the FixedColumn layout
             // keeps its shape.
@@ -141,7 +144,7 @@ namespace Com.SelveDex
             // as the default on first load, and AfterBinding sets it on load, to keep a value
             // always present.
             int destinationalType = DestinationalTypeIm.SelectedId.Value;
-            bool ctImport = destinationalType == (int)DestinationalTypeIm_Enum.ClassDef;
+            bool ctImport = destinationalType == (int)DestinationalTypeIm_Enum.ToClassDef;
 
             trModel.Visible = ctImport;
             trFilter.Visible = ctImport;
@@ -165,7 +168,7 @@ namespace Com.SelveDex
         {
             // The form is filled while the ModelId field binds, so the model list is selected
             // before ClassDef and workflow lists that depend on it.
-            if (e.BindType == BindType.InitNewEntity && e.FieldName == "ModelId")
+            if (e.BindType == BindType.FromEntityToItem && e.FieldName == "ModelId")
             {
                 Import import = (Import)e.Entity;
                 if (import.ClassDefId != null)
@@ -188,7 +191,7 @@ namespace Com.SelveDex
                 }
                 SetLastShowModelId(ModelId.SelectedId);
             }
-            else if (e.BindType == BindType.Load)
+            else if (e.BindType == BindType.ToItems)
             {
                 Import import = (Import)e.Entity;
                 UpdateClassDefChanged(import.ClassDefId);
@@ -197,14 +200,14 @@ namespace Com.SelveDex
 
         protected void entityForm_AfterBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.Load)
+            if (e.BindType == BindType.ToItems)
             {
                 Import import = (Import)e.Entity;
                 bool ctImport = (import.ClassDefId != null);
 
                 // The destination type is not read from the entity. It follows from ClassDefId:
                 // null means a role import.
-                DestinationalTypeIm.SetData((ctImport) ? (int)DestinationalTypeIm_Enum.ClassDef : (int)DestinationalTypeIm_Enum.Role);
+                DestinationalTypeIm.SetData((ctImport) ? (int)DestinationalTypeIm_Enum.ToClassDef : (int)DestinationalTypeIm_Enum.ToPerson);
                 SetImportColumnSet(import.ImportColumns);
                 // The ids are copied right after loading, before the set is changed in any way.
                 GetImportColumnSet().CopyIdToIdTemp();
@@ -267,7 +270,7 @@ namespace Com.SelveDex
 
             int selType = DestinationalTypeIm.SelectedId.Value;
 
-            if (selType == (int)DestinationalTypeIm_Enum.Role)
+            if (selType == (int)DestinationalTypeIm_Enum.ToPerson)
             {
                 ModelId.SetData(null);
                 ClassDefId.SetData(null);
@@ -346,7 +349,7 @@ namespace Com.SelveDex
             // user has already typed are not lost when the column set is rebuilt.
             MarkImportColumnsAsChanged(false); // Changes do not need to be saved
 
-            if ((int)DestinationalTypeIm.SelectedId == (int)DestinationalTypeIm_Enum.ClassDef)
+            if ((int)DestinationalTypeIm.SelectedId == (int)DestinationalTypeIm_Enum.ToClassDef)
             {
                 ClassDef classDef = BL.Instance.ClassDef.GetAll().GetById(ClassDefId.SelectedId.Value);
 
@@ -427,7 +430,7 @@ namespace Com.SelveDex
                 // must adjust both lists to match.
                 ColumnClassDefList.DeleteSystemColumns(true, ImportDeletedRow.GetDataAsBool(), false);
                 ColumnClassDefList.DeleteColumnsByType(ColumnType.File);
-                ColumnClassDefList.DeleteColumnsByType(ColumnType.Image);
+                ColumnClassDefList.DeleteColumnsByType(ColumnType.ServerImage);
             }
         }
 
@@ -535,7 +538,7 @@ namespace Com.SelveDex
             // the control events run.
             pColumns.Controls.Clear();
 
-            if (!ClassDefId.IsAnySelected && DestinationalTypeIm.SelectedId.Value != (int)DestinationalTypeIm_Enum.Role) // If the classDef is not selected and it's not a role import, no columns appear
+            if (!ClassDefId.IsAnySelected && DestinationalTypeIm.SelectedId.Value != (int)DestinationalTypeIm_Enum.ToPerson) // If the classDef is not selected and it's not a role import, no columns appear
             {
                 pColumns.Controls.Add(new LiteralControl(@"<p/>") { EnableViewState = false });
                 return;
@@ -552,7 +555,7 @@ namespace Com.SelveDex
             }
             var list = GetImportColumnSet();
 
-            bool ctImport = (int)DestinationalTypeIm.SelectedId.Value == (int)DestinationalTypeIm_Enum.ClassDef;
+            bool ctImport = (int)DestinationalTypeIm.SelectedId.Value == (int)DestinationalTypeIm_Enum.ToClassDef;
             if (ctImport)
             {
                 FillClassDef();

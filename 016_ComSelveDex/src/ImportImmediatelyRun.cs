@@ -9,10 +9,6 @@ using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Controls.Items;
-using Com.SelveDex.Common.Controls.Ajax;
-using Com.SelveDex.Common.Security;
-using Com.SelveDex.Common.Guidances;
-using Com.SelveDex.Common.Exceptions;
 using Com.SelveDex.Controls.Dns;
 
 #endregion
@@ -59,7 +55,7 @@ namespace Com.SelveDex
 		{
 			loadInput();
 
-			if (!BL.Instance.Right.HaveUserRightByImport(_import.Id, ImportRoleOperation.Read))
+			if (!BL.Instance.Right.HaveUserRightByImport(_import.Id, ImportRoleOperation.Run))
 			{
 				ClassDef classDef = BL.Instance.ClassDef.GetById(_import.ClassDefId);
 				PageBase.NoRightPage(classDef != null ? (int?)classDef.ModelId : null);
@@ -84,7 +80,7 @@ namespace Com.SelveDex
 
 			if (!IsPostBack)
 			{
-				if (_import.SourceType == ImportSourceType.AsOnlySource)
+				if (_import.SourceType == ImportSourceType.FileUpload)
 				{
 					this.rbOriginal.Visible = false;
 					this.rbOriginal.Checked = false;
@@ -107,10 +103,10 @@ namespace Com.SelveDex
 			base.OnPreRender(e);
 
 			dnImport.Import = _import;
-			dnImportImme.HRef = QueryStringList.IdtId + "=" + _import.Id;
-			backButton.NavigateUrl = QueryStringList.IdtId + "=" + _import.Id;
+			dnImportImme.HRef = "ImportImmediatelyRun.aspx?" + QueryStringList.IdtId + "=" + _import.Id;
+			backButton.NavigateUrl = "ImportDetail.aspx?" + QueryStringList.IdtId + "=" + _import.Id;
 
-			history.NavigateUrl = QueryStringList.IdtId + "=" + _import.Id;
+			history.NavigateUrl = "ImportRuns.aspx?" + QueryStringList.IdtId + "=" + _import.Id;
 		}
 
 		#endregion

@@ -9,10 +9,6 @@ using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Controls.Items;
-using Com.SelveDex.Common.Controls.Ajax;
-using Com.SelveDex.Common.Security;
-using Com.SelveDex.Common.Guidances;
-using Com.SelveDex.Common.Exceptions;
 using Com.SelveDex.Controls.Dns;
 
 #endregion
@@ -46,7 +42,7 @@ namespace Com.SelveDex
 		{
 			loadInput();
 
-			if (BL.Instance.Right.HaveUserRightByImport(_import.Id, ImportRoleOperation.Read) || BL.Instance.Right.HaveUserRightByImport(_import.Id, ImportRoleOperation.Write))
+			if (BL.Instance.Right.HaveUserRightByImport(_import.Id, ImportRoleOperation.ShowLog) || BL.Instance.Right.HaveUserRightByImport(_import.Id, ImportRoleOperation.Run))
 			{ }
 			else
 			{
@@ -107,9 +103,9 @@ namespace Com.SelveDex
 			base.OnPreRender(e);
 
 			dnImport.Import = _import;
-			dnImportRun.HRef = QueryStringList.IdtId + "=" + _import.Id;
+			dnImportRun.HRef = "ImportRuns.aspx?" + QueryStringList.IdtId + "=" + _import.Id;
 
-			backButton.NavigateUrl = QueryStringList.IdtId + "=" + _import.Id;
+			backButton.NavigateUrl = "ImportDetail.aspx?" + QueryStringList.IdtId + "=" + _import.Id;
 		}
 		#endregion
 

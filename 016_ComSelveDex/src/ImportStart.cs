@@ -12,9 +12,6 @@ using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Controls.Items;
-using Com.SelveDex.Common.Security;
-using Com.SelveDex.Common.Guidances;
-using Com.SelveDex.Common.Exceptions;
 using Com.SelveDex.Controls.Dns;
 
 #endregion

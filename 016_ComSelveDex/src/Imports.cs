@@ -8,10 +8,6 @@ using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Controls.Items;
-using Com.SelveDex.Common.Controls.Ajax;
-using Com.SelveDex.Common.Security;
-using Com.SelveDex.Common.Guidances;
-using Com.SelveDex.Common.Exceptions;
 using Com.SelveDex.Controls.Dns;
 using System.Web.UI.WebControls;
 
@@ -64,7 +60,7 @@ namespace Com.SelveDex
 
             // LastShowObject
             gvData.LastShowId = AppObject.GetLastShowObjectId(LastShowObjectType.Import);
-            AppObject.SetLastShowObjectId(LastShowObjectType.Import);
+            AppObject.SetLastShowObjectId(LastShowObjectType.Import, null, null);
         }
 
         protected void odsData_AfterCreateFilter(object sender, FilterEventArgs e)

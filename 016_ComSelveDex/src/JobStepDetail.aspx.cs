@@ -102,7 +102,7 @@ namespace Com.SelveDex
             // LoadJob must run before the URLs are built, because they read job.Id.
             LoadJob();
 
-            backToListButton.NavigateUrl = "Default.aspx?" + PQ.JOB_ID + "=" + job.Id;
+            backToListButton.NavigateUrl = "JobSteps.aspx?" + PQ.JOB_ID + "=" + job.Id;
             newButton       .NavigateUrl = "JobStepDetail.aspx?" + PQ.JOB_ID + "=" + job.Id;
             saveButton      .NavigateBackUrl = backToListButton.NavigateUrl;
             deleteButton    .NavigateBackUrl = backToListButton.NavigateUrl;
@@ -159,13 +159,13 @@ namespace Com.SelveDex
 
         protected EntityBase entityForm_CreateEntity(object sender, CreateEntityEventArgs e)
         {
-            if (e.CreateEntityType != CreateEntityType.UserInputForm) return null;
+            if (e.CreateEntityType != CreateEntityType.BindToNewEntity) return null;
             return new JobStep();
         }
 
         protected void entityForm_BeforeBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.EntityToControls)
+            if (e.BindType == BindType.ToItems)
             {
                 var jobStep = (JobStep)e.Entity;
 
@@ -203,7 +203,7 @@ namespace Com.SelveDex
 
         protected void entityForm_AfterBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.EntityToControls)
+            if (e.BindType == BindType.ToItems)
             {
                 // Row visibility is set again after binding, because the bound Type value may
                 // differ from the value present when the page loaded.

@@ -113,10 +113,10 @@ namespace Com.SelveDex
             // CommandArgument is the row index, and the step id is taken from DataKeys.
             var index = int.Parse((string)e.CommandArgument);
             var id = (int)gvData.DataKeys[index].Value;
-            if (e.CommandName == Com.SelveDex.Common.Constants.COMMAND_STEP_UP ||
-                e.CommandName == Com.SelveDex.Common.Constants.COMMAND_STEP_DOWN)
+            if (e.CommandName == Constants.COMMAND_STEP_UP ||
+                e.CommandName == Constants.COMMAND_STEP_DOWN)
             {
-                var direction = e.CommandName == Com.SelveDex.Common.Constants.COMMAND_STEP_UP;               
+                var direction = e.CommandName == Constants.COMMAND_STEP_UP;               
                 BL.Instance.JobStep.ChangeStepOrder(id, direction);
                 // The moved step stays highlighted at its new position.
                 gvData.LastShowId = id;

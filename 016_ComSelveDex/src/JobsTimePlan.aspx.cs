@@ -6,6 +6,7 @@ using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Controls;
 using System.Drawing;
 using Com.SelveDex.Common.Controls;
+using Com.SelveDex.Common.Controls.PlanControl;
 
 namespace Com.SelveDex
 {
@@ -41,7 +42,7 @@ namespace Com.SelveDex
 
                 PlanDefinition plan = new PlanDefinition();
                 plan.CssClass = "analitzy";
-                plan.Plans = new List<PlanList>();
+                plan.PlanList = new List<PlanList>();
 
                 // The week is always shown from Monday, whatever day was picked; the control is
                 // then reset to that Monday.
@@ -52,13 +53,13 @@ namespace Com.SelveDex
 
                 date.SetData(d);
 
-                plan.Plans.Add(new PlanList() { Width = 150, Title = Resources.Events.Monday + ": " + d.ToString("d.M.yyyy") });
-                plan.Plans.Add(new PlanList() { Width = 150, Title = Resources.Events.Tuesday + ": " + d.AddDays(1).ToString("d.M.yyyy") });
-                plan.Plans.Add(new PlanList() { Width = 150, Title = Resources.Events.Wednesday + ": " + d.AddDays(2).ToString("d.M.yyyy") });
-                plan.Plans.Add(new PlanList() { Width = 150, Title = Resources.Events.Thursday + ": " + d.AddDays(3).ToString("d.M.yyyy") });
-                plan.Plans.Add(new PlanList() { Width = 150, Title = Resources.Events.Friday + ": " + d.AddDays(4).ToString("d.M.yyyy") });
-                plan.Plans.Add(new PlanList() { Width = 150, Title = Resources.Events.Saturday + ": " + d.AddDays(5).ToString("d.M.yyyy"), BackgroundColor = Color.FromArgb(240, 243, 249) });
-                plan.Plans.Add(new PlanList() { Width = 150, Title = Resources.Events.Sunday + ": " + d.AddDays(6).ToString("d.M.yyyy"), BackgroundColor = Color.FromArgb(240, 243, 249) });
+                plan.PlanList.Add(new PlanList() { Width = 150, Title = Resources.Events.Monday + ": " + d.ToString("d.M.yyyy") });
+                plan.PlanList.Add(new PlanList() { Width = 150, Title = Resources.Events.Tuesday + ": " + d.AddDays(1).ToString("d.M.yyyy") });
+                plan.PlanList.Add(new PlanList() { Width = 150, Title = Resources.Events.Wednesday + ": " + d.AddDays(2).ToString("d.M.yyyy") });
+                plan.PlanList.Add(new PlanList() { Width = 150, Title = Resources.Events.Thursday + ": " + d.AddDays(3).ToString("d.M.yyyy") });
+                plan.PlanList.Add(new PlanList() { Width = 150, Title = Resources.Events.Friday + ": " + d.AddDays(4).ToString("d.M.yyyy") });
+                plan.PlanList.Add(new PlanList() { Width = 150, Title = Resources.Events.Saturday + ": " + d.AddDays(5).ToString("d.M.yyyy"), BackgroundColor = Color.FromArgb(240, 243, 249) });
+                plan.PlanList.Add(new PlanList() { Width = 150, Title = Resources.Events.Sunday + ": " + d.AddDays(6).ToString("d.M.yyyy"), BackgroundColor = Color.FromArgb(240, 243, 249) });
 
                 if (list != null)
                 {
@@ -68,54 +69,54 @@ namespace Com.SelveDex
                         if (job.IsDeleted) { continue; }
                         // Start-of-app and one-time jobs have no weekly slot, so they go to their
                         // own grids instead of the timetable.
-                        if (job.FrequencyType == (int)Job.FType.AtStartOfApp)
+                        if (job.FrequencyType == (int)JobFrequencyType.AfterStartApplication)
                         {
                             jobsBetweedRules.Add(job);
                         }
-                        else if (job.FrequencyType == (int)Job.FType.OneTime)
+                        else if (job.FrequencyType == (int)JobFrequencyType.OneTime)
                         {
                             jobsOneTime.Add(job);
                         }
-                        else if (job.FrequencyType == (int)Job.FType.Daily)
+                        else if (job.FrequencyType == (int)JobFrequencyType.Daily)
                         {
                             // Each weekday flag maps to a fixed column: index 0 is Monday through
                             // 6 Sunday, matching the column order added above.
                             if (job.FrequencyDailyMo)
                             {
-                                DoDay(job, plan.Plans[0], d);
+                                DoDay(job, plan.PlanList[0], d);
                             }
 
                             if (job.FrequencyDailyTu)
                             {
-                                DoDay(job, plan.Plans[1], d.AddDays(1));
+                                DoDay(job, plan.PlanList[1], d.AddDays(1));
                             }
 
                             if (job.FrequencyDailyWe)
                             {
-                                DoDay(job, plan.Plans[2], d.AddDays(2));
+                                DoDay(job, plan.PlanList[2], d.AddDays(2));
                             }
 
                             if (job.FrequencyDailyTh)
                             {
-                                DoDay(job, plan.Plans[3], d.AddDays(3));
+                                DoDay(job, plan.PlanList[3], d.AddDays(3));
                             }
 
                             if (job.FrequencyDailyFr)
                             {
-                                DoDay(job, plan.Plans[4], d.AddDays(4));
+                                DoDay(job, plan.PlanList[4], d.AddDays(4));
                             }
 
                             if (job.FrequencyDailySa)
                             {
-                                DoDay(job, plan.Plans[5], d.AddDays(5));
+                                DoDay(job, plan.PlanList[5], d.AddDays(5));
                             }
 
                             if (job.FrequencyDailySu)
                             {
-                                DoDay(job, plan.Plans[6], d.AddDays(6));
+                                DoDay(job, plan.PlanList[6], d.AddDays(6));
                             }
                         }
-                        else if (job.FrequencyType == (int)Job.FType.Monthly)
+                        else if (job.FrequencyType == (int)JobFrequencyType.Monthly)
                         {
                             if (job.FrequencyMonthDayInMonth != null)
                             {
@@ -124,26 +125,26 @@ namespace Com.SelveDex
                                 // 1st, so 31 in a 30-day month rolls into the next month.
                                 DateTime date2 = (job.FrequencyMonthDayInMonth == -1 ? dateMonth.AddMonths(1).AddDays(-1) : dateMonth.AddDays(job.FrequencyMonthDayInMonth.Value - 1)).Date;
 
-                                if (date2 == d) { DoDay(job, plan.Plans[0], date2); }
-                                if (date2 == d.AddDays(1)) { DoDay(job, plan.Plans[1], date2); }
-                                if (date2 == d.AddDays(2)) { DoDay(job, plan.Plans[2], date2); }
-                                if (date2 == d.AddDays(3)) { DoDay(job, plan.Plans[3], date2); }
-                                if (date2 == d.AddDays(4)) { DoDay(job, plan.Plans[4], date2); }
-                                if (date2 == d.AddDays(5)) { DoDay(job, plan.Plans[5], date2); }
-                                if (date2 == d.AddDays(6)) { DoDay(job, plan.Plans[6], date2); }
+                                if (date2 == d) { DoDay(job, plan.PlanList[0], date2); }
+                                if (date2 == d.AddDays(1)) { DoDay(job, plan.PlanList[1], date2); }
+                                if (date2 == d.AddDays(2)) { DoDay(job, plan.PlanList[2], date2); }
+                                if (date2 == d.AddDays(3)) { DoDay(job, plan.PlanList[3], date2); }
+                                if (date2 == d.AddDays(4)) { DoDay(job, plan.PlanList[4], date2); }
+                                if (date2 == d.AddDays(5)) { DoDay(job, plan.PlanList[5], date2); }
+                                if (date2 == d.AddDays(6)) { DoDay(job, plan.PlanList[6], date2); }
 
                                 // A week can span two months, so the same day in the following
                                 // month is also checked, e.g. the 3rd of next month when the week
                                 // runs 29th to 4th.
                                 date2 = date2.AddMonths(1);
 
-                                if (date2 == d) { DoDay(job, plan.Plans[0], date2); }
-                                if (date2 == d.AddDays(1)) { DoDay(job, plan.Plans[1], date2); }
-                                if (date2 == d.AddDays(2)) { DoDay(job, plan.Plans[2], date2); }
-                                if (date2 == d.AddDays(3)) { DoDay(job, plan.Plans[3], date2); }
-                                if (date2 == d.AddDays(4)) { DoDay(job, plan.Plans[4], date2); }
-                                if (date2 == d.AddDays(5)) { DoDay(job, plan.Plans[5], date2); }
-                                if (date2 == d.AddDays(6)) { DoDay(job, plan.Plans[6], date2); }
+                                if (date2 == d) { DoDay(job, plan.PlanList[0], date2); }
+                                if (date2 == d.AddDays(1)) { DoDay(job, plan.PlanList[1], date2); }
+                                if (date2 == d.AddDays(2)) { DoDay(job, plan.PlanList[2], date2); }
+                                if (date2 == d.AddDays(3)) { DoDay(job, plan.PlanList[3], date2); }
+                                if (date2 == d.AddDays(4)) { DoDay(job, plan.PlanList[4], date2); }
+                                if (date2 == d.AddDays(5)) { DoDay(job, plan.PlanList[5], date2); }
+                                if (date2 == d.AddDays(6)) { DoDay(job, plan.PlanList[6], date2); }
                             }
                         }
                     }

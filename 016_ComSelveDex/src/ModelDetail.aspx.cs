@@ -38,10 +38,10 @@ namespace Com.SelveDex
       {
         // A first request starts with no default view target, which hides all three target lists.
         // Editing an existing model rebinds them in entityForm_BeforeBinding.
-        this.BindDefaultShow(ModelDefaultShowType.None, null);
+        this.BindDefaultShow(ModelDefaultShowType.Default, null);
       }
 
-      if (this.InitScript(SystemPageScript.Script_ModelDetail, ErrorLogSourceObjectType.Model, id, 0, ScriptBlockType.Model_Detail))
+      if (this.InitScript(SystemPageScript.Script_ModelDetail, ErrorLogSourceObjectType.SystemPageScriptModelDetail, id, 0, ScriptBlockType.ModelDetail))
       {
         this.RunScriptFunction("Script_PageLoad");
       }
@@ -75,7 +75,7 @@ namespace Com.SelveDex
     protected EntityBase entityForm_CreateEntity(object sender, CreateEntityEventArgs e)
     {
       // A new entity is created only for inserts. For other requests the form receives null.
-      if (e.CreateEntityType != CreateEntityType.Insert)
+      if (e.CreateEntityType != CreateEntityType.BindToNewEntity)
         return null;
 
       return new Com.SelveDex.Common.Entities.Model();
@@ -155,7 +155,7 @@ namespace Com.SelveDex
     //-------------------------------------------------------------------------
     protected void entityForm_AfterBinding(object sender, EntityBindingEventArgs e)
     {
-      if (e.BindType == BindType.Edit)
+      if (e.BindType == BindType.ToItems)
       {
         this.BindRoleGrid();
         this.BindMCDLink();
@@ -165,7 +165,7 @@ namespace Com.SelveDex
     //-------------------------------------------------------------------------
     protected void entityForm_BeforeBinding(object sender, EntityBindingEventArgs e)
     {
-      if (e.BindType == BindType.Edit)
+      if (e.BindType == BindType.ToItems)
       {
         Model model = (Model)e.Entity;
 
@@ -187,7 +187,7 @@ namespace Com.SelveDex
         // ever passed with a null id.
         this.DefaultShowContentPageId.FillItems(BL.Instance.ContentPage.GetByModelId(modelId.Value));
       }
-      else if (type == ModelDefaultShowType.ClassDefList || type == ModelDefaultShowType.ClassDefDetail)
+      else if (type == ModelDefaultShowType.ClassDefList || type == ModelDefaultShowType.ClassDefNew)
       {
         ClassDefList classDefs = new ClassDefList();
         classDefs.AddRange(BL.Instance.ClassDef.GetAll().GetByModelId(modelId.Value));
@@ -195,7 +195,7 @@ namespace Com.SelveDex
 
         this.DefaultShowClassDefId.FillItems(classDefs);
       }
-      else if (type == ModelDefaultShowType.QueryHtml)
+      else if (type == ModelDefaultShowType.QueryList)
       {
         QueryList querys = new QueryList();
         querys.AddRange(BL.Instance.Query.GetAll().GetByModelId(modelId.Value));
@@ -208,19 +208,19 @@ namespace Com.SelveDex
       this.DefaultShowContentPageId.Visible = type == ModelDefaultShowType.ContentPage;
 
       this.tDefaultShowClassDefId.Visible = type == ModelDefaultShowType.ClassDefList ||
-        type == ModelDefaultShowType.ClassDefDetail;
+        type == ModelDefaultShowType.ClassDefNew;
       this.DefaultShowClassDefId.Visible = type == ModelDefaultShowType.ClassDefList ||
-        type == ModelDefaultShowType.ClassDefDetail;
+        type == ModelDefaultShowType.ClassDefNew;
 
-      this.tDefaultShowQueryId.Visible = type == ModelDefaultShowType.QueryHtml;
-      this.DefaultShowQueryId.Visible = type == ModelDefaultShowType.QueryHtml;
+      this.tDefaultShowQueryId.Visible = type == ModelDefaultShowType.QueryList;
+      this.DefaultShowQueryId.Visible = type == ModelDefaultShowType.QueryList;
     }
     //-------------------------------------------------------------------------
     protected void DefaultShowType_SelectedIndexChanged(object sender, EventArgs e)
     {
       // An empty selection counts as None, which hides every target list.
       ModelDefaultShowType type = this.DefaultShowType.SelectedId == null ?
-        ModelDefaultShowType.None : (ModelDefaultShowType)this.DefaultShowType.SelectedId;
+        ModelDefaultShowType.Default : (ModelDefaultShowType)this.DefaultShowType.SelectedId;
       this.BindDefaultShow(type, this.entityForm.GetEntityId());
     }
     //-------------------------------------------------------------------------

@@ -9,7 +9,7 @@ namespace Com.SelveDex
     using Com.SelveDex.Common.Entities;
     using Com.SelveDex.Common.Helpers;
 
-    public class ModelInfo : PageBase
+    public partial class ModelInfo : PageBase
     {
         private Model _model;
         private string _modelDesc;
@@ -80,7 +80,7 @@ namespace Com.SelveDex
             {
                 // The IT owner links pass false, so a null owner gives null rather than the "no
                 // info" text, and the joining below treats that as empty.
-                var emailITOwner1 = FillEmailOwner(
+                string emailITOwner1 = FillEmailOwner(
                     this._model.ITOwnerId1,
                     this.GetLocalResourceObject("ExpertisePersonEmailSubj") + " " + this._model.Name,
                     false),
@@ -169,7 +169,7 @@ namespace Com.SelveDex
                 {
                     // The class view uses its plain page only for NotUseDefaultView; any other
                     // show type goes to ShowClass with docDisplayType=4.
-                    if (this._model.DefaultShowType == (int)ShowTypeEnum.NotUseDefaultView)
+                    if (this._model.DefaultShowType == (int)ModelDefaultShowType.ClassDefNew)
                     {
                         PageBase.AddActiveShowLink("ShowClassNotUseView.aspx?classDefId=" + this._model.DefaultShowClassDefId.Value);
                     }
@@ -182,7 +182,7 @@ namespace Com.SelveDex
                 {
                     // For queries the plain page is chosen by QueryNotUseDefaultView, a different
                     // enum value from the class case.
-                    if (this._model.DefaultShowType == (int)ShowTypeEnum.QueryNotUseDefaultView)
+                    if (this._model.DefaultShowType == (int)ModelDefaultShowType.QueryList)
                     {
                         PageBase.AddActiveShowLink("ShowQueryNotUseView.aspx?queryId=" + this._model.DefaultShowQueryId.Value);
                     }
@@ -200,7 +200,7 @@ namespace Com.SelveDex
             // away when the model is null.
             this.FillPageTitle(this.GetLocalResourceObject("PageTitle") + ": " + this._model.Name);
             base.OnPreRender(e);
-            this.dnModelInfo.HRef = "FullModelInfo.aspx?m=" + this._model.Id;
+            this.dnModelInfo.HRef = "ModelInfo.aspx?" + enTokens.M + "=" + this._model.Id;
         }
 
         /// <summary>

@@ -8,7 +8,6 @@ using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Resources;
 using System.Data.SqlClient;
 
 namespace Com.SelveDex

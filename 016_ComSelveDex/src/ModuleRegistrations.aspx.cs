@@ -9,7 +9,6 @@ using Com.SelveDex.Common;
 
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls.Items;
-using Com.SelveDex.Common.Controls.Screens;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
 using Module = Com.SelveDex.Common.Entities.Module;

@@ -66,8 +66,8 @@ namespace Com.SelveDex
 
             // The id is read once and then cleared, so the grid highlights the last shown
             // notification only on the first display after returning to this page.
-            this.gvData.LastShowId = AppObject.GetLastShowObjectId(Common.Entities.LastShowObjectType.EmailNotification);
-            AppObject.SetLastShowObjectId(Common.Entities.LastShowObjectType.EmailNotification, null, null);
+            this.gvData.LastShowId = AppObject.GetLastShowObjectId(Common.Entities.LastShowObjectType.Notification);
+            AppObject.SetLastShowObjectId(Common.Entities.LastShowObjectType.Notification, null, null);
         }
 
         protected void ModelId_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -49,7 +49,7 @@ namespace Com.SelveDex
 
         protected EntityBase entityForm_CreateEntity(object sender, CreateEntityEventArgs e)
         {
-            if (e.CreateEntityType == CreateEntityType.Default)
+            if (e.CreateEntityType == CreateEntityType.BindToNewEntity)
             {
                 return new OrgStructure();
             }
@@ -70,7 +70,7 @@ namespace Com.SelveDex
         /// </summary>
         protected void entityForm_BeforeBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.EntityToGUI && e.FieldName == "AuditUser")
+            if (e.BindType == BindType.FromEntityToItem && e.FieldName == "AuditUser")
             {
                 OrgStructure os = (OrgStructure)e.Entity;
 
@@ -241,7 +241,7 @@ namespace Com.SelveDex
         /// </summary>
         private void FillCloums(int? classDefId, OrgStructureType orgStructureType)
         {
-            bool showPersonColumn = (orgStructureType == OrgStructureType.Person || orgStructureType == OrgStructureType.Organization);
+            bool showPersonColumn = (orgStructureType == OrgStructureType.PersonManager || orgStructureType == OrgStructureType.Team);
 
             ParentColumnClassDefId.ClearItems();
 
@@ -268,22 +268,22 @@ namespace Com.SelveDex
 
                 foreach (ColumnClassDef cc in columns)
                 {
-                    if (orgStructureType == OrgStructureType.Person)
+                    if (orgStructureType == OrgStructureType.PersonManager)
                     {
-                        if (cc.ColumnType == ColumnType.ClassLink && cc.ClassLinkIsPerson.Value && cc.ClassLinkType == (int)ReferenceType.NM)
+                        if (cc.ColumnType == ColumnType.ClassLink && cc.ClassLinkIsPerson.Value && cc.ClassLinkType == (int)ClassLinkType.MultiLink)
                         {
                             columnsPerson.Add(cc);
                             columnsUnit.Add(cc);
                         }
                     }
-                    else if (orgStructureType == OrgStructureType.Organization || orgStructureType == OrgStructureType.Unit)
+                    else if (orgStructureType == OrgStructureType.Team || orgStructureType == OrgStructureType.Unit)
                     {
                         if (cc.ColumnType == ColumnType.ClassLink && cc.ClassLinkIsPerson.Value)
                         {
                             columnsPerson.Add(cc);
                         }
 
-                        if (cc.ColumnType == ColumnType.ClassLink && !cc.ClassLinkIsPerson.Value && cc.ClassLinkType == (int)ReferenceType.NM && cc.ClassLinkForeingClassDefId.Value == cd.Id && !cc.ClassLinkMasterColumnClassDefId.HasValue)
+                        if (cc.ColumnType == ColumnType.ClassLink && !cc.ClassLinkIsPerson.Value && cc.ClassLinkType == (int)ClassLinkType.MultiLink && cc.ClassLinkForeingClassDefId.Value == cd.Id && !cc.ClassLinkMasterColumnClassDefId.HasValue)
                         {
                             columnsUnit.Add(cc);
                         }
@@ -329,7 +329,7 @@ namespace Com.SelveDex
 
                     foreach (ColumnClassDef cc in columns)
                     {
-                        if (cc.ColumnType == ColumnType.ClassLink && cc.ClassLinkIsPerson.Value && cc.ClassLinkType == (int)ReferenceType.NM)
+                        if (cc.ColumnType == ColumnType.ClassLink && cc.ClassLinkIsPerson.Value && cc.ClassLinkType == (int)ClassLinkType.MultiLink)
                         {
                             columnsPerson.Add(cc);
                         }

@@ -93,7 +93,7 @@ namespace Com.SelveDex
 
         protected EntityBase entityForm_CreateEntity(object sender, Common.Controls.CreateEntityEventArgs e)
         {
-            if (e.CreateEntityType != CreateEntityType.Insert)
+            if (e.CreateEntityType != CreateEntityType.BindToNewEntity)
                 return null;
             return new PersonDeputy();
         }
@@ -105,7 +105,7 @@ namespace Com.SelveDex
 
         protected void entityForm_BeforeBinding(object sender, Common.Controls.EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.FillControls)
+            if (e.BindType == BindType.ToItems)
             {
                 PersonDeputy pd = (PersonDeputy)e.Entity;
 

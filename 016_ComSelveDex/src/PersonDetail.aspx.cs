@@ -14,7 +14,7 @@ using System.Web.UI.WebControls;
 
 namespace Com.SelveDex
 {
-    public class PersonDetail : PageBase
+    public partial class PersonDetail : PageBase
     {
         protected Com.SelveDex.Controls.Dns.DnPerson dnPerson;
 
@@ -44,7 +44,7 @@ namespace Com.SelveDex
                 this.PersonInfoItemsUC.AreYouAdmin();
             }
 
-            if (this.InitScript("PersonDetail_Page_Load", ScriptBlockType.PageAndLoad))
+            if (this.InitScript("PersonDetail_Page_Load", ScriptBlockType.PersonDetail))
             {
                 this.RunScriptFunction("PersonDetail_Page_Load");
             }
@@ -58,7 +58,7 @@ namespace Com.SelveDex
 
         protected EntityBase entityForm_CreateEntity(object sender, Common.Controls.CreateEntityEventArgs e)
         {
-            if (e.CreateEntityType != CreateEntityType.Insert)
+            if (e.CreateEntityType != CreateEntityType.BindToNewEntity)
                 return null;
             return new Person();
         }
@@ -70,7 +70,7 @@ namespace Com.SelveDex
 
         protected void entityForm_AfterBinding(object sender, Common.Controls.EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.FillControls)
+            if (e.BindType == BindType.ToItems)
             {
                 this._personRole_fillNew();
             }

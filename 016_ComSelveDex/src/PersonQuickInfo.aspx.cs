@@ -128,7 +128,7 @@ namespace Com.SelveDex
 
                 // Runs the ContentPage script for the person profile only when InitScript
                 // succeeds, with the person exposed as a script parameter.
-                if (InitScript(Constants.PersonProfile, ErrorLogSourceObjectType.ContentPage, null, 0, ScriptBlockType.ContentPage))
+                if (InitScript(Constants.PersonProfile, ErrorLogSourceObjectType.ContentPage, null, 0, ScriptBlockType.PersonQuickInfo))
                 {
                     PageScript.AddParameter(Constants.ParameterXPerson, person);
                     RunScriptFunction(Constants.ScriptFunctionAfterLoadForm);

@@ -39,10 +39,10 @@ namespace Com.SelveDex
             AppObject.SetLastShowObjectId(LastShowObjectType.Person, null, null);
             setPersonpropertiesButton.Visible = AppObject.PersonClassDefId != null;
             if (InitScript("89a359b6-05a4-4c74-9766-b769853928f3",
-                ErrorLogSourceObjectType.Navigation,
+                ErrorLogSourceObjectType.SystemPageScriptPersons,
                 null,
                 0,
-                ScriptBlockType.AfterBody))
+                ScriptBlockType.Persons))
             {
                 // Registers the name box and the two filter handlers with the page script before
                 // "OG_OnRequestLoad" runs, so that script can already use them.

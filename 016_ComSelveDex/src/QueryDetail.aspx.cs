@@ -92,7 +92,7 @@ namespace Com.SelveDex
         protected EntityBase entityForm_CreateEntity(object sender, CreateEntityEventArgs e)
         {
             // Only a default new entity is created here. Any other creation type returns null.
-            if (e.CreateEntityType == CreateEntityType.DefaultNew)
+            if (e.CreateEntityType == CreateEntityType.BindToNewEntity)
             {
                 var entity = new Query();
 
@@ -111,7 +111,7 @@ namespace Com.SelveDex
 
         protected void entityForm_BeforeBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.Load)
+            if (e.BindType == BindType.ToItems)
             {
                 Query entity = (Query)e.Entity;
 
@@ -167,11 +167,11 @@ namespace Com.SelveDex
 
         protected void entityForm_AfterBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.Refresh)
+            if (e.BindType == BindType.ToEntity)
             {
                 LoadNotSpecificFromQueryString();
             }
-            else if (e.BindType == BindType.Load)
+            else if (e.BindType == BindType.ToItems)
             {
                 LoadRoles();
             }

@@ -9,7 +9,6 @@ using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
 using System.Collections.Generic;
-using LiteralSelveDex = Com.SelveDex.Common.Controls.Literal;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.WebParts.Systems;

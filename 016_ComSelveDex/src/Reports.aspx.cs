@@ -14,7 +14,6 @@ using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
 using System.Text;
 using Com.SelveDex.Common.Controls.Items;
-using Com.SelveDex.Common.Controls.ReportControls;
 using Com.SelveDex.Controls.Dns;
 
 namespace Com.SelveDex

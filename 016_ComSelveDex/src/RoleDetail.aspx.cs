@@ -38,7 +38,7 @@ namespace Com.SelveDex
 
         protected EntityBase entityForm_CreateEntity(object sender, CreateEntityEventArgs e)
         {
-            if (e.CreateEntityType == CreateEntityType.CreateEntityByType)
+            if (e.CreateEntityType == CreateEntityType.BindToNewEntity)
             {
                 return new Role();
             }
@@ -52,7 +52,7 @@ namespace Com.SelveDex
 
         protected void entityForm_AfterBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == SelveDex.Common.Controls.BindType.BindForEdit)
+            if (e.BindType == SelveDex.Common.Controls.BindType.ToItems)
             {
                 // The functional flag lives in view state so later postbacks and PreRender still
                 // know it without rebinding the entity.

@@ -8,7 +8,6 @@ using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Controls.Dns;
-using Com.SelveDex.Resources;
 
 namespace Com.SelveDex
 {
@@ -110,7 +109,7 @@ namespace Com.SelveDex
         /// </summary>
         protected EntityBase entityForm_CreateEntity(object sender, CreateEntityEventArgs e)
         {
-            if (e.CreateEntityType != CreateEntityType.Copy)
+            if (e.CreateEntityType != CreateEntityType.BindToNewEntity)
             {
                 return null;
             }
@@ -128,7 +127,7 @@ namespace Com.SelveDex
         /// </summary>
         protected void entityForm_BeforeBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.Save)
+            if (e.BindType == BindType.ToItems)
             {
                 var scriptCall = (ScriptCall)e.Entity;
 
@@ -138,13 +137,13 @@ namespace Com.SelveDex
 
         protected void entityForm_AfterBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.Create)
+            if (e.BindType == BindType.ToEntity)
             {
                 SetModelIdToPage();
                 return;
             }
 
-            if (e.BindType == BindType.Save)
+            if (e.BindType == BindType.ToItems)
             {
                 BindingScriptCallRoleListAndNewRoles();
             }

@@ -10,7 +10,6 @@ using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Controls.Dns;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Resources;
 using System.Collections.Specialized;
 
 namespace Com.SelveDex

@@ -7,7 +7,6 @@ using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Controls.Dns;
 using Com.SelveDex.WebParts.Systems;
-using Com.SelveDex.Resources;
 using Com.SelveDex.Common.Helpers;
 
 namespace Com.SelveDex

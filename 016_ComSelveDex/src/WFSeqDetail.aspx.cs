@@ -284,7 +284,7 @@ namespace Com.SelveDex
         protected EntityBase entityForm_CreateEntity(object sender, CreateEntityEventArgs e)
         {
             // Only a single item is created here; any other kind of request gets null.
-            if (e.CreateEntityType != CreateEntityType.Item)
+            if (e.CreateEntityType != CreateEntityType.BindToNewEntity)
             {
                 return null;
             }
@@ -308,7 +308,7 @@ namespace Com.SelveDex
         /// <param name="e">EventArgs.</param>
         protected void entityForm_BeforeBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.ToControls)
+            if (e.BindType == BindType.ToItems)
             {
                 WorkflowSeq entity = (WorkflowSeq)e.Entity;
                 // The model context is set from the entity before its values reach the controls,
@@ -326,13 +326,13 @@ namespace Com.SelveDex
         {
             // For a new entity only the navigation links are refreshed, and the role list is left
             // as it is.
-            if (e.BindType == BindType.NewEntity)
+            if (e.BindType == BindType.ToEntity)
             {
                 this.CheckSetActive();
                 return;
             }
 
-            if (e.BindType == BindType.ToControls)
+            if (e.BindType == BindType.ToItems)
             {
                 WorkflowSeq entity = (WorkflowSeq)e.Entity;
                 this.CheckSetActive(entity);

@@ -1,5 +1,6 @@
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
+using Com.SelveDex.Common.DataLayers;
 using System.Data;
 using System.Data.SqlClient;
 using System;

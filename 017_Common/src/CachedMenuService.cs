@@ -1,4 +1,3 @@
-using Com.SelveDex.Common.Caching;
 using Com.SelveDex.Common.DataLayers;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
@@ -8,7 +7,7 @@ using System.Data.SqlClient;
 /// <summary>
 /// Keeps one shared menu list and drops it after every change made through this service.
 /// </summary>
-internal sealed class CachedMenuService : IMenuRepository, IInitializable
+internal sealed partial class CachedMenuService : IMenuRepository, IInitializable
 {
     private MenuDataAccess menuDL;
     /// <summary>
@@ -34,7 +33,7 @@ internal sealed class CachedMenuService : IMenuRepository, IInitializable
             this.cachedMenuList = ListMenusByFilter(filter);
 
             // The cached list is marked read-only because every caller receives the same object.
-            this.cachedMenuList.AuOnlyReadCachedLists(true);
+            this.cachedMenuList.SetReadOnly(true);
         }
         return this.cachedMenuList;
     }

@@ -33,7 +33,7 @@ internal sealed class CachedOrgStructureRepository : IOrgStructureDao, IInitiali
 		{
 			mItems = GetOrgStructuresByFilter(null);
 
-			mItems.MakeReadOnly(true);
+			mItems.SetReadOnly(true);
 		}
 		return mItems;
 	}

@@ -7,7 +7,7 @@ using Com.SelveDex.Common.Helpers;
 /// Caches the unfiltered class definition list; filtered reads and table or index changes go
 /// straight to the repository.
 /// </summary>
-internal sealed class ClassDefCache : IClassDefRepository, IInitializable
+internal sealed partial class ClassDefCache : IClassDefRepository, IInitializable
 {
     #region Cached Entities
     // Server

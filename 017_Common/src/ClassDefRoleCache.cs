@@ -6,7 +6,7 @@ using Com.SelveDex.Common.Helpers;
 /// Caches the full ClassDefRole list. Every write goes to the data access first and then drops the
 /// cache, so the next read reloads.
 /// </summary>
-internal sealed class ClassDefRoleCache : IClassDefRoleRepository, IInitializable
+internal sealed partial class ClassDefRoleCache : IClassDefRoleRepository, IInitializable
 {
     private ClassDefRoleDataAccess dataAccess;
 
@@ -32,7 +32,7 @@ internal sealed class ClassDefRoleCache : IClassDefRoleRepository, IInitializabl
             if (transaction == null)
             {
                 ClassDefRoleList = versions;
-                ClassDefRoleList.SetHasData(true);
+                ClassDefRoleList.SetReadOnly(true);
             }
         }
 

@@ -8,7 +8,7 @@ using Entities = Com.SelveDex.Common.Entities;
 /// Caches the full page-role list until any write goes through this class; every write then clears
 /// the cache.
 /// </summary>
-internal sealed class ContentPageRoleCache : IContentPageRoleRepository, IInitializable
+internal sealed partial class ContentPageRoleCache : IContentPageRoleRepository, IInitializable
 {
 	private ContentPageRoleService dataAccessHandler;
 	private Entities.ContentPageRoleList list;

@@ -28,7 +28,7 @@ internal sealed class ControlOperationRoleCache : IControlOperationRoleRepositor
 			if (trans == null)
 			{
 				_controlOperationRoleListCache = toReturn;
-				_controlOperationRoleListCache.IsFromCache = true;
+				_controlOperationRoleListCache.IsReadOnly = true;
 			}
 		}
 		return toReturn;
@@ -75,7 +75,7 @@ internal sealed class ControlOperationRoleCache : IControlOperationRoleRepositor
 		Initialize();
 	}
 
-	public void RemoveControlOperationRoles(SqlTransaction trans, int columnClassDefId)
+	public void RemoveControlOperationRole(SqlTransaction trans, int columnClassDefId)
 	{
 		_service.DeleteByColumnClassDefId(trans, columnClassDefId);
 		Initialize();

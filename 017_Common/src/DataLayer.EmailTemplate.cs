@@ -22,9 +22,9 @@ internal sealed class EmailTemplateService : EntityManagerBase<EmailTemplate, Em
     {
         // The localized model-name function is joined so each template carries its model's name.
         SqlBuilder sql = new SqlBuilder(filter, string.Empty, @"[EmailTemplate]
-LEFT JOIN " + GetDataLayer().Model.FT_NAME_LOC(ParentLocalizeType.Model, "Name") + @" on [Model].[Id] = [EmailTemplate].[ModelId]");
+LEFT JOIN " + GetDataLayer().GetLocalizer().FT_NAME_LOC(ParentLocalizeType.Model, "Name") + @" on [Model].[Id] = [EmailTemplate].[ModelId]");
         sql.MappingColumnSeparator = ';';
-        sql.SubSelect = "SELECT [EmailTemplate].*, " + GetDataLayer().Model.FT_NAME_LOC(ParentLocalizeType.Model, "Name") + ResourceStrings3.GetString(-607823153);
+        sql.SubSelect = "SELECT [EmailTemplate].*, " + GetDataLayer().GetLocalizer().FT_NAME_LOC(ParentLocalizeType.Model, "Name") + ResourceStrings3.GetString(-607823153);
 
         if (filter != null)
         {

@@ -9,7 +9,7 @@ using Entities = Com.SelveDex.Common.Entities;
 /// <summary>
 /// Data access for sort-order settings, each tied to a parent by id and parent type.
 /// </summary>
-internal sealed class DataOrderDataAccess : EntityManagerBase<Entities.DataOrder,
+internal sealed partial class DataOrderDataAccess : EntityManagerBase<Entities.DataOrder,
     DataOrderList, DataOrderFilter, DataLayer>
 {
     #region Constructor

@@ -343,7 +343,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
         {
           // Only instance-type class links are multi-value. Single links already came through the
           // main select.
-          if (cd.ColumnType == ColumnType.ClassLink && cd.ClassLinkType == (int)ClassDefTypeList.Instance)
+          if (cd.ColumnType == ColumnType.ClassLink && cd.ClassLinkType == (int)ClassLinkType.MultiLink)
           {
             ColumnClassDef sourceCd = null;
             if (cd.ClassLinkMasterColumnClassDefId.HasValue)
@@ -437,7 +437,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
               {
                 if (row.OrgStructureAccesslevel == OrgStructureAccessLevel.OneLevel)
                 {
-                  if (cdForPerson.ClassLinkType == (int)ClassDefTypeList.Entity)
+                  if (cdForPerson.ClassLinkType == (int)ClassLinkType.SingleLink)
                   {
                     createdSql.AppendFormat(ResourceStrings3.GetString(-607830059),
                       structure.ClassDefId, filter.ParentId, cdForPerson.DBColumnName, cdForOrgPerson.DBColumnName, AppObject.LoginUserId.Value, cdForPerson.Id, row.Id);
@@ -454,7 +454,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
                     AppObject.LoginUserId.Value, aliasName, structure.ClassDefId, cdForOrgPerson.DBColumnName, cd1.DBColumnName, level);
                   preSelect.AppendLine();
 
-                  if (cdForPerson.ClassLinkType == (int)ClassDefTypeList.Entity)
+                  if (cdForPerson.ClassLinkType == (int)ClassLinkType.SingleLink)
                   {
                     createdSql.AppendFormat(ResourceStrings3.GetString(-607830711), aliasName, filter.ParentId, cdForPerson.DBColumnName);
                   }
@@ -469,9 +469,9 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
               {
                 if (row.OrgStructureAccesslevel == OrgStructureAccessLevel.OneLevel)
                 {
-                  if (cdForPerson.ClassLinkType == (int)ClassDefTypeList.Entity)
+                  if (cdForPerson.ClassLinkType == (int)ClassLinkType.SingleLink)
                   {
-                    if (cdForOrgPerson.ClassLinkType == (int)ClassDefTypeList.Entity)
+                    if (cdForOrgPerson.ClassLinkType == (int)ClassLinkType.SingleLink)
                     {
                       createdSql.AppendFormat(ResourceStrings3.GetString(-607830974),
                         structure.ClassDefId, filter.ParentId, cdForPerson.DBColumnName, cdForOrgPerson.DBColumnName, AppObject.LoginUserId.Value, cdForPerson.Id, row.Id);
@@ -484,7 +484,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
                   }
                   else
                   {
-                    if (cdForOrgPerson.ClassLinkType == (int)ClassDefTypeList.Entity)
+                    if (cdForOrgPerson.ClassLinkType == (int)ClassLinkType.SingleLink)
                     {
                       createdSql.AppendFormat(ResourceStrings3.GetString(-607831321),
                         structure.ClassDefId, filter.ParentId, cdForPerson.DBColumnName, cdForOrgPerson.DBColumnName, AppObject.LoginUserId.Value, cdForPerson.Id, row.Id);
@@ -499,7 +499,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
                 else if (row.OrgStructureAccesslevel == OrgStructureAccessLevel.Parent)
                 {
                   string cmp1 = string.Empty;
-                  if (cdForOrgPerson.ClassLinkType == (int)ClassDefTypeList.Entity)
+                  if (cdForOrgPerson.ClassLinkType == (int)ClassLinkType.SingleLink)
                   {
                     cmp1 = ResourceStrings3.GetString(-607831713);
                   }
@@ -512,7 +512,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
                     AppObject.LoginUserId.Value, aliasName, structure.ClassDefId, cdForOrgPerson.DBColumnName, cd1.DBColumnName, cdForOrgPerson.Id, level);
                   preSelect.AppendLine();
 
-                  if (cdForPerson.ClassLinkType == (int)ClassDefTypeList.Entity)
+                  if (cdForPerson.ClassLinkType == (int)ClassLinkType.SingleLink)
                   {
                     createdSql.AppendFormat(ResourceStrings3.GetString(-607830711), aliasName, filter.ParentId, cdForPerson.DBColumnName);
                   }
@@ -531,10 +531,10 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
 
                 // Through-column structures require the org person column to be a single entity
                 // link. Other link types are rejected.
-                if (cdForOrgPerson.ClassLinkType.Value != (int)ClassDefTypeList.Entity)
+                if (cdForOrgPerson.ClassLinkType.Value != (int)ClassLinkType.SingleLink)
                   throw new ApplicationException(ResourceStrings3.GetString(-607832678));
 
-                if (cdUnit.ClassLinkType.Value == (int)ClassDefTypeList.Entity)
+                if (cdUnit.ClassLinkType.Value == (int)ClassLinkType.SingleLink)
                 {
                   unitClause = string.Format(ResourceStrings3.GetString(-607832783),
                     cdForOrgPerson.ParentId, cdForOrgPerson.DBColumnName, AppObject.LoginUserId.Value, cdUnit.DBColumnName);
@@ -547,7 +547,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
 
                 if (row.OrgStructureAccesslevel == OrgStructureAccessLevel.OneLevel)
                 {
-                  if (cdForPerson.ClassLinkType == (int)ClassDefTypeList.Entity)
+                  if (cdForPerson.ClassLinkType == (int)ClassLinkType.SingleLink)
                   {
                     createdSql.AppendFormat(ResourceStrings3.GetString(-607832869),
                       structure.ClassDefId, filter.ParentId, cdForPerson.DBColumnName, unitClause);
@@ -564,7 +564,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
                     unitClause, aliasName, structure.ClassDefId, cdForOrgPerson.DBColumnName, cd1.DBColumnName, cdForOrgPerson.Id, level);
                   preSelect.AppendLine();
 
-                  if (cdForPerson.ClassLinkType == (int)ClassDefTypeList.Entity)
+                  if (cdForPerson.ClassLinkType == (int)ClassLinkType.SingleLink)
                   {
                     createdSql.AppendFormat(ResourceStrings3.GetString(-607830711), aliasName, filter.ParentId, cdForPerson.DBColumnName);
                   }
@@ -827,7 +827,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
 
         ClassDef classDef = GetDataLayer().GetClassDefs().GetList().GetById(cd.ClassLinkForeingClassDefId);
         int modelId = classDef.ModelId;
-        if (query.ModelId != modelId && !GetDataLayer().GetModelClassDefs().GetList().IsShared(classDef.Id, query.ModelId))
+        if (query.ModelId != modelId && !GetDataLayer().GetModelClassDefs().GetList().HasEnabledLink(classDef.Id, query.ModelId))
         {
           throw new ApplicationException(string.Format(ResourceStrings2.ClassLinkOutsideModel(), columnClassDef.Name));
         }
@@ -917,7 +917,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
             if (classLinkIds != null && classLinkIds.Count > 0)
             {
               // Multi!
-              if (cd.ClassLinkType == (int)ClassDefTypeList.Instance)
+              if (cd.ClassLinkType == (int)ClassLinkType.MultiLink)
               {
                 if (cd.ClassLinkIsPerson.Value)
                 {
@@ -939,7 +939,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
             {
               int? classLinkId = filter.GetColumnDataNullInteger(cd.Id);
 
-              if (cd.ClassLinkType == (int)ClassDefTypeList.Instance)
+              if (cd.ClassLinkType == (int)ClassLinkType.MultiLink)
               {
                 if (classLinkId.HasValue)
                 {
@@ -1180,7 +1180,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
           {
             // A link whose target has a deletion date is flagged as deleted, so the UI can show
             // it.
-            entity.SetClassLinkState(colId, (int)ReturnRecordState.ID_DELETE);
+            entity.SetClassLinkState(colId, (int)DataRowState.Deleted);
           }
         }
       }
@@ -1204,7 +1204,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
     entity.Deleted = reader.GetNullDateTime("Deleted");
 
     if (entity.IsDeleted)
-      entity.State = (int)ReturnRecordState.ID_DELETE;
+      entity.State = (int)DataRowState.Deleted;
 
     return entity;
   }
@@ -1221,7 +1221,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
     entity.Deleted = reader.GetNullDateTime("Deleted");
 
     if (entity.IsDeleted)
-      entity.State = (int)ReturnRecordState.ID_DELETE;
+      entity.State = (int)DataRowState.Deleted;
 
     return entity;
   }
@@ -1288,7 +1288,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
     if (string.IsNullOrEmpty(orderBy))
       orderBy = ResourceStrings3.GetString(-607836335);
 
-    if (masterCd != null && masterCd.ClassLinkType == (int)ClassDefTypeList.Entity)
+    if (masterCd != null && masterCd.ClassLinkType == (int)ClassLinkType.SingleLink)
     {
       sql = string.Concat(ResourceStrings3.GetString(-607836486), cd.ClassLinkForeingClassDefId.Value, ResourceStrings3.GetString(-607836454), sortColumns,
         ResourceStrings3.GetString(-607836546), cd.ClassLinkForeingClassDefId.Value, ResourceStrings3.GetString(-607836765), masterCd.DBColumnName,
@@ -1441,7 +1441,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
       for (int i = 0; i < cdList.Count; i++)
       {
         ColumnClassDef cd = cdList[i];
-        if (cd.ColumnType == ColumnType.ClassLink && cd.ClassLinkType == (int)ClassDefTypeList.Instance)
+        if (cd.ColumnType == ColumnType.ClassLink && cd.ClassLinkType == (int)ClassLinkType.MultiLink)
         {
           if (cd.ClassLinkIsPerson.Value)
           {
@@ -1468,7 +1468,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
     for (int i = 0; i < cdList.Count; i++)
     {
       ColumnClassDef cd = cdList[i];
-      if (cd.ColumnType == ColumnType.ClassLink && cd.ClassLinkType == (int)ClassDefTypeList.Instance)
+      if (cd.ColumnType == ColumnType.ClassLink && cd.ClassLinkType == (int)ClassLinkType.MultiLink)
       {
         if (cd.ClassLinkIsPerson.Value)
         {
@@ -1658,7 +1658,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
       ColumnClassDef cd = cdList[m];
       // Only multi-value links that belong to this table are handled. Links driven by a master
       // column are not stored here.
-      if (cd.ColumnType == ColumnType.ClassLink && cd.ClassLinkType == (int)ClassDefTypeList.Instance && !cd.IsSystemColumn && !cd.ClassLinkMasterColumnClassDefId.HasValue)
+      if (cd.ColumnType == ColumnType.ClassLink && cd.ClassLinkType == (int)ClassLinkType.MultiLink && !cd.IsSystemColumn && !cd.ClassLinkMasterColumnClassDefId.HasValue)
       {
         if (cd.ClassLinkIsPerson.HasValue && cd.ClassLinkIsPerson.Value)
         {
@@ -1732,7 +1732,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
   /// </summary>
   internal void DeleteLinkedColumnData(SqlTransaction transaction, ColumnClassDef cd)
   {
-    if (cd.ColumnType == ColumnType.ClassLink && cd.ClassLinkType == (int)ClassDefTypeList.Instance)
+    if (cd.ColumnType == ColumnType.ClassLink && cd.ClassLinkType == (int)ClassLinkType.MultiLink)
     {
       Utils.CheckIsForClassDef(cd);
       if (cd.ClassLinkIsPerson.Value)
@@ -1875,7 +1875,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
         for (int k = 0; k < cdList.Count; k++)
         {
           ColumnClassDef cd = cdList[k];
-          if (cd.ColumnType == ColumnType.ClassLink && cd.ClassLinkType == (int)ClassDefTypeList.Instance && !cd.ClassLinkMasterColumnClassDefId.HasValue)
+          if (cd.ColumnType == ColumnType.ClassLink && cd.ClassLinkType == (int)ClassLinkType.MultiLink && !cd.ClassLinkMasterColumnClassDefId.HasValue)
           {
             sql = string.Empty;
             string allRowsCondition = string.Concat(ResourceStrings3.GetString(-607839120), classDef.Id, ResourceStrings3.GetString(-607835348));
@@ -2242,7 +2242,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
         sql.AppendLine(ResourceStrings3.GetString(-607840984));
       isFirst = false;
 
-      if (cd.ClassLinkType == (int)ClassDefTypeList.Entity)
+      if (cd.ClassLinkType == (int)ClassLinkType.SingleLink)
         sql.AppendFormat(ResourceStrings3.GetString(-607840968), cd.ParentId, cd.DBColumnName);
       else
         sql.AppendFormat(ResourceStrings3.GetString(-607840910), cd.ParentId, cd.ClassLinkForeingClassDefId.Value, cd.Id);

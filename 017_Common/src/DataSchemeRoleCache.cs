@@ -32,7 +32,7 @@ internal sealed class DataSchemeRoleCache : IDataSchemeRoleRepository, IInitiali
             if (transaction == null)
             {
                 DataSchemeRoleList = versions;
-                DataSchemeRoleList.SetHasData(true);
+                DataSchemeRoleList.SetReadOnly(true);
             }
         }
 

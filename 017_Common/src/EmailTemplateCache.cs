@@ -58,7 +58,7 @@ internal sealed class EmailTemplateCache :
       {
         _list = list;
         // The shared list is marked read-only because every caller receives the same instance.
-        _list.ReadOnly = true;
+        _list.IsReadOnly = true;
       }
     }
     return list;

@@ -7,14 +7,13 @@ using Microsoft.ApplicationBlocks.Data;
 using Com.SelveDex.Common.DataLayers;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.Utilities;
 #endregion
 
 /// <summary>
 /// Keeps one read-only list of all export roles and clears it after every change it passes through
 /// to the data layer.
 /// </summary>
-internal sealed class ExportRoleCache : IExportRoleRepository, IInitializable
+internal sealed partial class ExportRoleCache : IExportRoleRepository, IInitializable
 {
 	private ExportRoleDataLayer _dl;
 	public ExportRoleCache(ExportRoleDataLayer dl)

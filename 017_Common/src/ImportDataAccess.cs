@@ -9,7 +9,6 @@ using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.DataLayers;
-using Com.SelveDex.Common.DAL;
 using Com.SelveDex.Common;
 
 internal sealed class ImportDataAccess : EntityManagerBase<Import, ImportList, ImportFilter, DataLayer>
@@ -1409,7 +1408,7 @@ WHERE m.ImportId = @ImportId";
         if (ids != null && ids.Count > 0)
         {
           foreach (int id in ids)
-            GetDataLayer().GetDataRowAccess().ArchiveDataRow(transaction, id, classDef, personId, now, false);
+            GetDataLayer().GetDataRowAccess().ArchiveRows(transaction, id, classDef, personId, now, false);
         }
       }
 
@@ -1592,7 +1591,7 @@ WHERE m.ImportId = @ImportId";
             step = ResourceStrings3.GetString(-607744017);
             Query query = BusinessLayerRegistry.Instance.Query.GetById(column.RemapColumnQueryId.Value);
             step = ResourceStrings3.GetString(-607744025);
-            source = ResourceStrings3.GetString(-607874358) + GetDataLayer().GetDataRowAccess().GetQuerySql(query) + ResourceStrings3.GetString(-607716418);
+            source = ResourceStrings3.GetString(-607874358) + GetDataLayer().GetDataRowAccess().BuildQuerySql(query) + ResourceStrings3.GetString(-607716418);
             step = ResourceStrings3.GetString(-607744001);
 
             if (string.Compare(returnColumn.Code, ResourceStrings3.GetString(-607864836), true) == 0)

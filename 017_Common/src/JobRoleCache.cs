@@ -34,7 +34,7 @@ internal sealed class JobRoleCache : IInitializable, IJobRoleRepository
 			if (tran == null)
 			{
 				this.list = result;
-				this.list.Prepared = true;
+				this.list.IsReadOnly = true;
 			}
 		}
 

@@ -22,7 +22,7 @@ internal sealed class LanguageCache : ILanguageRepository, IInitializable
         if (tableList == null)
         {
             tableList = repository.GetAll();
-            tableList.SetCached(true);
+            tableList.SetReadOnly(true);
         }
         return tableList;
     }

@@ -7,7 +7,6 @@ using Microsoft.ApplicationBlocks.Data;
 using Com.SelveDex.Common.DataLayers;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.Utilities;
 using System.Text;
 
 #endregion
@@ -167,7 +166,7 @@ internal sealed class MailboxRepository : EntityManagerBase<Mailbox, MailboxList
     /// <summary>
     /// Updates a mailbox with an optimistic version check.
     /// </summary>
-    protected override void Update(SqlTransaction tx, Mailbox entity)
+    protected override void OnUpdating(SqlTransaction tx, Mailbox entity)
     {
 
         // Holds two more parameters than the insert, Id and Version, which select the row and

@@ -22,7 +22,7 @@ internal sealed class MessageLocListCache : IMessageLocRepository, IInitializabl
           {
             // Only unfiltered results are kept, so the held list always stands for every message.
             _cache = result;
-            _cache.evr(true);
+            _cache.SetReadOnly(true);
           }
       }
     return result;

@@ -34,7 +34,7 @@ internal sealed class ModelListCache : IModelDao, IInitializable
         // reloads.
         if (_modelList == null) {
             _modelList = GetModelsByFilter(null, null);
-            _modelList.evr(true);
+            _modelList.SetReadOnly(true);
         }
         return _modelList;
     }

@@ -10,7 +10,7 @@ using Com.SelveDex.Common.DataLayers;
 ///<summary> 
 /// ModelRole
 ///</summary> 
-internal sealed class ModelRoleRepository : EntityManagerBase<ModelRole, ModelRoleList, ModelRoleFilter, DataLayer>
+internal sealed partial class ModelRoleRepository : EntityManagerBase<ModelRole, ModelRoleList, ModelRoleFilter, DataLayer>
 {
 
 	internal ModelRoleRepository(DataLayer dl) : base(dl)

@@ -4,7 +4,7 @@ using Com.SelveDex.Common.Entities;
 /// <summary>
 /// Caches the multi-column layouts; every write clears the cache so the next read reloads.
 /// </summary>
-internal sealed class MultiColumnCache : IMultiColumnDao, IInitializable
+internal sealed partial class MultiColumnCache : IMultiColumnDao, IInitializable
 {
     private MultiColumnRepository repository;
     private MultiColumnList multiColumnList;
@@ -27,7 +27,7 @@ internal sealed class MultiColumnCache : IMultiColumnDao, IInitializable
             if (sqlTran == null)
             {
                 multiColumnList = multiColumns;
-                multiColumnList.SetCached(true);
+                multiColumnList.SetReadOnly(true);
             }
         }
         return multiColumns;

@@ -38,7 +38,7 @@ internal sealed class NotificationSetCache : INotificationSetDao, IInitializable
     }
     public NotificationSetList GetNotificationSetsByFilter(SqlTransaction transaction, NotificationSetFilter filter)
     {
-        return dataAccess.GetNotificationSets(transaction, filter);
+        return dataAccess.GetList(transaction, filter);
     }
     public void DeleteNotificationSetEntity(SqlTransaction transaction, EntityBase notificationSet)
     {
@@ -49,12 +49,12 @@ internal sealed class NotificationSetCache : INotificationSetDao, IInitializable
     }
     public void SetNotificationSetType(SqlTransaction transaction, NotificationSetType notificationSetType, int entityID)
     {
-        dataAccess.SetNotificationSetType(transaction, notificationSetType, entityID);
+        dataAccess.Remove(transaction, notificationSetType, entityID);
         Initialize();
     }
     public void SaveNotificationSets(SqlTransaction transaction, NotificationSetList notificationSetList, NotificationSetType notificationSetType, int entityID)
     {
-        dataAccess.SaveNotificationSets(transaction, notificationSetList, notificationSetType, entityID);
+        dataAccess.Create(transaction, notificationSetList, notificationSetType, entityID);
         Initialize();
     }
     #endregion

@@ -15,7 +15,7 @@ using Com.SelveDex.Common.Helpers;
 /// <summary>
 /// This class defines the Notification Set entity operations
 /// </summary>
-internal sealed class NotificationSetDataAccess : EntityManagerBase<NotificationSet, NotificationSetList, NotificationSetFilter, DataLayer>
+internal sealed partial class NotificationSetDataAccess : EntityManagerBase<NotificationSet, NotificationSetList, NotificationSetFilter, DataLayer>
 {
 	#region Constructors
 

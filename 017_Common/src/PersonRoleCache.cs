@@ -9,7 +9,7 @@ using Microsoft.ApplicationBlocks.Data;
 /// Caches the full, unfiltered role list and drops it after every write made through this class.
 /// Changes made elsewhere are not seen until Initialize is called.
 /// </summary>
-internal sealed class PersonRoleCache : IPersonRoleDao, IInitializable {
+internal sealed partial class PersonRoleCache : IPersonRoleDao, IInitializable {
 
     private PersonRoleRepository repository;
     private PersonRoleList prl;
@@ -25,7 +25,7 @@ internal sealed class PersonRoleCache : IPersonRoleDao, IInitializable {
         // assigned is kept.
         if (prl == null) {
             prl = SearchPersonRoles((PersonRoleFilter)null);
-            prl.evr(true);
+            prl.SetReadOnly(true);
         }
         return prl;
     }

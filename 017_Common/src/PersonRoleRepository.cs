@@ -7,7 +7,6 @@ using Microsoft.ApplicationBlocks.Data;
 using Com.SelveDex.Common.DataLayers;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.Utilities;
 using System.Text;
 #endregion
 

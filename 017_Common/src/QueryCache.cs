@@ -31,7 +31,7 @@ internal sealed class QueryCache : IInitializable, IQueryDao
 			if (tran == null)
 			{
 				this.list = result;
-				this.list.Prepared = true;
+				this.list.IsReadOnly = true;
 			}
 		}
 

@@ -199,7 +199,7 @@ internal sealed class QueryDataLayer : EntityManagerBase<Entities.Query, Entitie
 
         GetDataLayer().Localization().Localize(transaction, entity.Id, ParentLocalizeType.ClassDef, entity.Name_Ls, false);
         
-        GetDataLayer().EntityTypePermission().UpdatePermissions(transaction, entity);
+        GetDataLayer().EntityTypePermission().SaveClassDefBase(transaction, entity);
     }
 
     protected override void OnUpdating(SqlTransaction transaction, Entities.Query entity)
@@ -266,7 +266,7 @@ internal sealed class QueryDataLayer : EntityManagerBase<Entities.Query, Entitie
 
         GetDataLayer().Localization().Localize(transaction, entity.Id, ParentLocalizeType.ClassDef, entity.Name_Ls, true);
         
-        GetDataLayer().EntityTypePermission().UpdatePermissions(transaction, entity);
+        GetDataLayer().EntityTypePermission().SaveClassDefBase(transaction, entity);
     }
 
     internal void SetQueryCode(int id, string reasonOfError)

@@ -35,11 +35,11 @@ internal sealed partial class ReportRepository : EntityManagerBase<Report, Repor
     {
         // The three localized texts (name, group name, description) are pulled in through the same
         // localization helper. The same select text is reused by SearchReportLogs.
-        SqlBuilder builder = new SqlBuilder(filter, String.Empty, ResourceStrings3.GetString(-607670361) + GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(ParentLocalizeType.ReportName, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607670524) + GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(ParentLocalizeType.ReportGroupName, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607670438) + GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(ParentLocalizeType.ReportDescription, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607670550));
+        SqlBuilder builder = new SqlBuilder(filter, String.Empty, ResourceStrings3.GetString(-607670361) + GetDataLayer().GetLocalizer().Localize(ParentLocalizeType.ReportName, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607670524) + GetDataLayer().GetLocalizer().Localize(ParentLocalizeType.ReportGroupName, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607670438) + GetDataLayer().GetLocalizer().Localize(ParentLocalizeType.ReportDescription, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607670550));
         // Mapping columns in the select text are separated by ';' rather than the default
         // separator.
         builder.MappingColumnSeparator = ';';
-        builder.SubSelect = ResourceStrings3.GetString(-607670843) + GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(ParentLocalizeType.ReportName, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607671213) + GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(ParentLocalizeType.ReportGroupName, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607671421) + GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(ParentLocalizeType.ReportDescription, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607671352);
+        builder.SubSelect = ResourceStrings3.GetString(-607670843) + GetDataLayer().GetLocalizer().Localize(ParentLocalizeType.ReportName, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607671213) + GetDataLayer().GetLocalizer().Localize(ParentLocalizeType.ReportGroupName, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607671421) + GetDataLayer().GetLocalizer().Localize(ParentLocalizeType.ReportDescription, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607671352);
         // A null filter runs the base select with no conditions and skips loading sub-entities.
         if (filter != null)
         {
@@ -203,9 +203,9 @@ internal sealed partial class ReportRepository : EntityManagerBase<Report, Repor
         // The formatted id string selects which localized texts are removed for each of the three
         // localize types. The same parameter array then serves both delete statements that follow.
         string flp = String.Format(ResourceStrings3.GetString(-607673253), id);
-        GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(transaction, flp, ParentLocalizeType.ReportName);
-        GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(transaction, flp, ParentLocalizeType.ReportGroupName);
-        GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(transaction, flp, ParentLocalizeType.ReportDescription);
+        GetDataLayer().GetLocalizer().Localize(transaction, flp, ParentLocalizeType.ReportName);
+        GetDataLayer().GetLocalizer().Localize(transaction, flp, ParentLocalizeType.ReportGroupName);
+        GetDataLayer().GetLocalizer().Localize(transaction, flp, ParentLocalizeType.ReportDescription);
         SqlParameter[] parameters = new SqlParameter[1];
         parameters[0] = SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607907766), id);
         GetAccessor().ExecuteNonQueryInTransaction(transaction, ResourceStrings3.GetString(-607673450), parameters);
@@ -268,9 +268,9 @@ internal sealed partial class ReportRepository : EntityManagerBase<Report, Repor
 
         // Inserts pass false as the last argument, while updates pass true. Localized texts are
         // written only after the report row exists, so entity.Id is valid.
-        GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(transaction, entity.Id, ParentLocalizeType.ReportName, entity.Name_Ls, false);
-        GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(transaction, entity.Id, ParentLocalizeType.ReportGroupName, entity.GroupName_Ls, false);
-        GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(transaction, entity.Id, ParentLocalizeType.ReportDescription, entity.Description_Ls, false);
+        GetDataLayer().GetLocalizer().Localize(transaction, entity.Id, ParentLocalizeType.ReportName, entity.Name_Ls, false);
+        GetDataLayer().GetLocalizer().Localize(transaction, entity.Id, ParentLocalizeType.ReportGroupName, entity.GroupName_Ls, false);
+        GetDataLayer().GetLocalizer().Localize(transaction, entity.Id, ParentLocalizeType.ReportDescription, entity.Description_Ls, false);
         // Every child save below deletes the existing rows for the report and then re-inserts
         // them. After an insert the delete finds nothing, and a null or empty list leaves the
         // report with no rows of that kind.
@@ -286,7 +286,7 @@ internal sealed partial class ReportRepository : EntityManagerBase<Report, Repor
     /// </summary>
     /// <param name="transaction"></param>
     /// <param name="entity"></param>
-    protected override void __n0ef41effe51d3f4ce7abefb3(SqlTransaction transaction, Report entity)
+    protected override void OnUpdating(SqlTransaction transaction, Report entity)
     {
         // The update sends Id and the loaded Version together with the Modifier. Owner comes last
         // here, unlike the insert order, but the parameters are matched by name.
@@ -331,9 +331,9 @@ internal sealed partial class ReportRepository : EntityManagerBase<Report, Repor
 
         // The children are rewritten after the main row update and inside the same transaction. A
         // failure in any of them rolls the whole save back.
-        GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(transaction, entity.Id, ParentLocalizeType.ReportName, entity.Name_Ls, true);
-        GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(transaction, entity.Id, ParentLocalizeType.ReportGroupName, entity.GroupName_Ls, true);
-        GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(transaction, entity.Id, ParentLocalizeType.ReportDescription, entity.Description_Ls, true);
+        GetDataLayer().GetLocalizer().Localize(transaction, entity.Id, ParentLocalizeType.ReportName, entity.Name_Ls, true);
+        GetDataLayer().GetLocalizer().Localize(transaction, entity.Id, ParentLocalizeType.ReportGroupName, entity.GroupName_Ls, true);
+        GetDataLayer().GetLocalizer().Localize(transaction, entity.Id, ParentLocalizeType.ReportDescription, entity.Description_Ls, true);
         SaveColumns(transaction, entity);
         SaveReadAccess(transaction, entity);
         SaveFilter(transaction, entity);
@@ -536,7 +536,7 @@ internal sealed partial class ReportRepository : EntityManagerBase<Report, Repor
                 DataFilterFilter filterFilter = new DataFilterFilter();
                 filterFilter.ParentId = report.Id;
                 filterFilter.ParentType = DataFilterParentType.Report;
-                DataFilterList dataFilterList = GetDataLayer().glh().cac(null, filterFilter);
+                DataFilterList dataFilterList = GetDataLayer().GetDataFilter().GetList(null, filterFilter);
                 // Only the first filter found is kept. Any further filters stored for the same
                 // report are ignored here.
                 report.Filter = dataFilterList != null && dataFilterList.Count > 0 ? dataFilterList[0] : null;
@@ -557,12 +557,12 @@ internal sealed partial class ReportRepository : EntityManagerBase<Report, Repor
         {
             report.Filter.ParentId = report.Id;
             report.Filter.ParentType = DataFilterParentType.Report;
-            GetDataLayer().glh().Save(transaction, report.Filter);
+            GetDataLayer().GetDataFilter().Save(transaction, report.Filter);
         }
         else
         {
             // A null Filter removes any filter already stored for the report.
-            GetDataLayer().glh().cac(transaction, report.Id, DataFilterParentType.Report);
+            GetDataLayer().GetDataFilter().Delete(transaction, report.Id, DataFilterParentType.Report);
         }
     }
 
@@ -580,7 +580,7 @@ internal sealed partial class ReportRepository : EntityManagerBase<Report, Repor
                 filter = new DataOrderFilter();
                 filter.ParentId = report.Id;
                 filter.ParentType = DataOrderParentType.Report;
-                report.Orders = GetDataLayer().glo().cpq(filter);
+                report.Orders = GetDataLayer().GetDataOrders().Load(filter);
             }
         }
     }
@@ -594,14 +594,14 @@ internal sealed partial class ReportRepository : EntityManagerBase<Report, Repor
     {
         // Existing orders are deleted first. Each order is then re-parented and saved, so a null
         // or empty Orders list clears them.
-        GetDataLayer().glo().cpq(transaction, report.Id, DataOrderParentType.Report);
+        GetDataLayer().GetDataOrders().Delete(transaction, report.Id, DataOrderParentType.Report);
         if (report.Orders != null && report.Orders.Count > 0)
         {
             foreach (DataOrder order in report.Orders)
             {
                 order.ParentId = report.Id;
                 order.ParentType = DataOrderParentType.Report;
-                GetDataLayer().glo().Save(transaction, order);
+                GetDataLayer().GetDataOrders().Save(transaction, order);
             }
         }
     }
@@ -675,7 +675,7 @@ internal sealed partial class ReportRepository : EntityManagerBase<Report, Repor
     /// <returns></returns>
     internal ReportLogList SearchReportLogs(ReportLogFilter filter)
     {
-        SqlBuilder sb = new SqlBuilder(filter, String.Empty, ResourceStrings3.GetString(-607670361) + GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(ParentLocalizeType.ReportName, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607670524) + GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(ParentLocalizeType.ReportGroupName, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607670438) + GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(ParentLocalizeType.ReportDescription, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607676301));
+        SqlBuilder sb = new SqlBuilder(filter, String.Empty, ResourceStrings3.GetString(-607670361) + GetDataLayer().GetLocalizer().Localize(ParentLocalizeType.ReportName, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607670524) + GetDataLayer().GetLocalizer().Localize(ParentLocalizeType.ReportGroupName, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607670438) + GetDataLayer().GetLocalizer().Localize(ParentLocalizeType.ReportDescription, ResourceStrings3.GetString(-607670519)) + ResourceStrings3.GetString(-607676301));
         sb.MappingColumnSeparator = ';';
         // Logs use their own sub-select but share the report select text with SearchReports.
         sb.SubSelect = ResourceStrings3.GetString(-607676472);
@@ -758,7 +758,7 @@ internal sealed partial class ReportRepository : EntityManagerBase<Report, Repor
         {
             // The column class definitions are fetched once and used to resolve master columns for
             // every class-link column.
-            ColumnClassDefList ccdl = GetDataLayer().gjh().__n9b030a5969a654bc112089c6();
+            ColumnClassDefList ccdl = GetDataLayer().GetColumnClassDefs().GetList();
             for (int i = 0; i < context.Columns.Count; i++)
             {
                 ReportColumn column = context.Columns[i];
@@ -778,7 +778,7 @@ internal sealed partial class ReportRepository : EntityManagerBase<Report, Repor
                         }
                         // Values are matched to the column through column.IdTemp, which
                         // LoadColumns generated.
-                        GetDataLayer().gjk().oc(null, dataRowList, columnClassDef, column.IdTemp, masterColumnClassDef, null, null, null, true);
+                        GetDataLayer().DataRowRepository.SaveClassLinkValues(null, dataRowList, columnClassDef, column.IdTemp, masterColumnClassDef, null, null, null, true);
                     }
                 }
             }

@@ -11,7 +11,7 @@ using System.Resources;
 // with the /str option, or rebuild your VS project.
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-internal sealed class ResourceStrings2
+internal sealed partial class ResourceStrings2
 {
 
     /// <summary>

@@ -6,7 +6,7 @@ using Com.SelveDex.Common.Helpers;
 /// Caches the full role list; Initialize also clears the model-role cache because it is built on
 /// roles.
 /// </summary>
-internal sealed class RoleCache : IRoleDao, IInitializable
+internal sealed partial class RoleCache : IRoleDao, IInitializable
 {
     private RoleRepository repository;
     private RoleList roleList;
@@ -24,7 +24,7 @@ internal sealed class RoleCache : IRoleDao, IInitializable
         {
             // Only the unfiltered list is cached; SearchRoles with a filter always queries.
             roleList = SearchRoles((RoleFilter)null);
-            roleList.SetCached(true);
+            roleList.SetReadOnly(true);
         }
         return roleList;
     }

@@ -116,7 +116,7 @@ select scope_identity()", sColumn, sParameter);
         obj.Id = (int)(decimal)GetAccessor().ExecuteScalarInTransactionWithInfo(transaction, sql, parameters, null);
 
         /// localizations
-        GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(transaction, obj.Id, ParentLocalizeType.RoleDescription, obj.Description_Ls, false);
+        GetDataLayer().GetLocalizer().Localize(transaction, obj.Id, ParentLocalizeType.RoleDescription, obj.Description_Ls, false);
     }
 
     /// <summary>
@@ -152,7 +152,7 @@ where id = @Id";
         CheckVersion(GetAccessor().ExecuteNonQueryInTransaction(transaction, sql, parameters), "RoleL", obj);
 
         /// localizations
-        GetDataLayer().gkf().__nfb9afa62e9fbffaa6245f9ee(transaction, obj.Id, ParentLocalizeType.RoleDescription, obj.Description_Ls, true);
+        GetDataLayer().GetLocalizer().Localize(transaction, obj.Id, ParentLocalizeType.RoleDescription, obj.Description_Ls, true);
     }
 
     /// <summary>

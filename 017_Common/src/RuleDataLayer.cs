@@ -6,6 +6,7 @@ using Com.SelveDex.Common.DataLayers;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
 using Microsoft.ApplicationBlocks.Data;
+using Rule = Com.SelveDex.Common.Entities.Rule;
 
 internal sealed class RuleDataLayer : EntityManagerBase<Rule, RuleList, RuleFilter, DataLayer>
 {

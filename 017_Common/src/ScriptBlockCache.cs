@@ -29,7 +29,7 @@ sealed class ScriptBlockCache : IScriptBlockDao, IInitializable
 		if(_list == null)
 		{
 			_list = (ScriptBlockList)GetScriptBlocksByFilter(null);
-			_list.SetLocked(true);
+			_list.SetReadOnly(true);
 		}
 		return _list;
 	}

@@ -4,7 +4,7 @@ using Com.SelveDex.Common.Entities;
 /// <summary>
 /// Keeps the full list of script calls in memory and clears it whenever the script calls change.
 /// </summary>
-internal sealed class ScriptCallListCache : IScriptCallDao, IInitializable
+internal sealed partial class ScriptCallListCache : IScriptCallDao, IInitializable
 {
     private ScriptCallAccess scriptCallAccess;
     /// <summary>

@@ -8,7 +8,7 @@ using Com.SelveDex.Common.Entities;
 /// Caches the full, unfiltered role list read outside any transaction; every write through this
 /// class clears that cache so the next plain read reloads it.
 /// </summary>
-internal sealed class ScriptCallRoleCache : IScriptCallRoleDao, IInitializable {
+internal sealed partial class ScriptCallRoleCache : IScriptCallRoleDao, IInitializable {
    #region Private Fields
    private ScriptCallRoleDataAccess scriptCallRoleData = null;
    private ScriptCallRoleList _ScriptCallRollList = null;
@@ -28,7 +28,7 @@ internal sealed class ScriptCallRoleCache : IScriptCallRoleDao, IInitializable {
          if(transaction == null) {
             _ScriptCallRollList = list;
             // Marks the stored list as shared, so callers can tell it apart from a fresh copy.
-            _ScriptCallRollList.IsCachedCopy = true;
+            _ScriptCallRollList.IsReadOnly = true;
          }
       }
       return list;

@@ -26,7 +26,7 @@ internal sealed class UserUsedCache : IUserUsedDao, IInitializable
         {
             // Only the unfiltered list is cached; filtered queries always go to the repository.
             userUsedList = GetUserUsedByFilter((UserUsedFilter)null);
-            userUsedList.SetCached(true);
+            userUsedList.SetReadOnly(true);
         }
         return userUsedList;
     }

@@ -9,7 +9,7 @@ using System.Data.SqlClient;
 /// Caches the unfiltered sequence list and the per-sequence in-use answers; every other call passes
 /// through to the store unchanged.
 /// </summary>
-internal sealed class WorkflowSeqCache : IWorkflowSeqDao, IInitializable
+internal sealed partial class WorkflowSeqCache : IWorkflowSeqDao, IInitializable
 {
     // Server
     private WorkflowSeqStore _seqRepository;

@@ -11,7 +11,7 @@ using System.Data.SqlClient;
 /// <summary>
 /// Caches the workflow sequence role list read outside a transaction; every write drops the cache.
 /// </summary>
-sealed class WorkflowSeqRoleCache : IWorkflowSeqRoleDao, IInitializable
+sealed partial class WorkflowSeqRoleCache : IWorkflowSeqRoleDao, IInitializable
 {
 	private WorkflowSeqRoleRepository _dl;
 	private WorkflowSeqRoleList _list;
@@ -37,7 +37,7 @@ sealed class WorkflowSeqRoleCache : IWorkflowSeqRoleDao, IInitializable
             if (tran == null)
             {
                 _list = buffer;
-                _list.SetLocked(true);
+                _list.SetReadOnly(true);
             }
         }
 

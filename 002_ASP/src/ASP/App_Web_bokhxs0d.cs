@@ -448,7 +448,7 @@ namespace ASP {
         }
     }
 }
-namespace ASP {
+namespace Com.SelveDex {
     
     using Com.SelveDex.Common.Controls.Buttons;
     using System;
@@ -459,7 +459,7 @@ namespace ASP {
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
     
-    public partial class scriptblocks_aspx {
+    public partial class ScriptBlocks {
         
         protected global::Com.SelveDex.Common.Controls.Buttons.ReloadGridButton ReloadGridButton1;
         

@@ -19,19 +19,9 @@ namespace ASP {
     using System.Data.SqlClient;
     using Com.SelveDex;
     using Com.SelveDex.Controls;
-    using Com.SelveDex.Controls.Files;
-    using Com.SelveDex.Controls.Conditions;
     using Com.SelveDex.Controls.Dns;
-    using Com.SelveDex.Controls.Pickers;
-    using Com.SelveDex.Controls.Queries;
-    using Com.SelveDex.Common.Controls.Forms;
-    using Com.SelveDex.Common.Controls.Pickers;
-    using Com.SelveDex.Common.Controls.Containers;
-    using Com.SelveDex.Common.Controls.Conditions;
-    using Com.SelveDex.Common.Controls.Panels;
     using Com.SelveDex.Common.Controls.Buttons;
     using Com.SelveDex.Common.Controls;
-    using Com.SelveDex.Common.Controls.FormMenu;
     using Com.SelveDex.Common.Controls.Items;
     using Com.SelveDex.Common;
     
@@ -467,19 +457,9 @@ namespace ASP {
     using System.Data.SqlClient;
     using Com.SelveDex;
     using Com.SelveDex.Controls;
-    using Com.SelveDex.Controls.Files;
-    using Com.SelveDex.Controls.Conditions;
     using Com.SelveDex.Controls.Dns;
-    using Com.SelveDex.Controls.Pickers;
-    using Com.SelveDex.Controls.Queries;
-    using Com.SelveDex.Common.Controls.Forms;
-    using Com.SelveDex.Common.Controls.Pickers;
-    using Com.SelveDex.Common.Controls.Containers;
-    using Com.SelveDex.Common.Controls.Conditions;
-    using Com.SelveDex.Common.Controls.Panels;
     using Com.SelveDex.Common.Controls.Buttons;
     using Com.SelveDex.Common.Controls;
-    using Com.SelveDex.Common.Controls.FormMenu;
     using Com.SelveDex.Common.Controls.Items;
     using Com.SelveDex.Common;
     

@@ -14,42 +14,8 @@ namespace ASP {
     using Com.SelveDex;
     using Com.SelveDex.Common;
     using Com.SelveDex.Common.Controls.Buttons;
-    using Com.SelveDex.Common.Controls.Grids;
     using Com.SelveDex.Common.Controls.Items;
-    using Com.SelveDex.Common.Controls.Menu;
-    using Com.SelveDex.Common.Controls.Messages;
-    using Com.SelveDex.Common.Controls.Navigator;
-    using Com.SelveDex.Common.Controls.Panels;
-    using Com.SelveDex.Common.Controls.Pdf;
-    using Com.SelveDex.Common.Controls.RadioButtons;
-    using Com.SelveDex.Common.Controls.Scripts;
-    using Com.SelveDex.Common.Grids;
-    using Com.SelveDex.Common.ORMapping;
-    using Com.SelveDex.Common.ORMapping.DbFilters;
-    using Com.SelveDex.Common.ORMapping.DbInfo;
-    using Com.SelveDex.Common.ORMapping.Dialects;
-    using Com.SelveDex.Common.ORMapping.Filters;
-    using Com.SelveDex.Common.ORMapping.Joins;
-    using Com.SelveDex.Common.ORMapping.Sorts;
-    using Com.SelveDex.Common.Pdf;
-    using Com.SelveDex.Common.Profile;
-    using Com.SelveDex.Common.Web;
-    using Com.SelveDex.Components;
     using Com.SelveDex.Controls;
-    using Com.SelveDex.Controls.Extenders;
-    using Com.SelveDex.Controls.UIComponents;
-    using Com.SelveDex.Datasets;
-    using Com.SelveDex.Helpers;
-    using Com.SelveDex.Pages;
-    using Com.SelveDex.Profile;
-    using Com.SelveDex.Schema;
-    using Com.SelveDex.Trace;
-    using Com.SelveDex.Utils;
-    using Com.SelveDex.Validation;
-    using Com.SelveDex.WebServices;
-    using Com.SelveDex.Workflow;
-    using Com.SelveDex.Workflow.Nodes;
-    using Com.SelveDex.Components.CommonUserControls.TabularData;
     
     
     /// <summary>

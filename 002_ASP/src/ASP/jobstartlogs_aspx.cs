@@ -13,7 +13,6 @@ namespace ASP {
     using Com.SelveDex.Common.Controls;
     using Com.SelveDex.Common.Controls.Items;
     using Com.SelveDex.Common.Controls.Buttons;
-    using Com.SelveDex.Common.Security;
     using Com.SelveDex.Common.BusinessLayers;
     using Com.SelveDex.Common.Entities;
     using Com.SelveDex.Controls;
@@ -226,7 +225,7 @@ namespace ASP {
             @__ctrl = new global::Com.SelveDex.Common.Controls.Items.DateTimeItem();
             this.dFrom = @__ctrl;
             @__ctrl.ID = "dFrom";
-            @__ctrl.DateTimeType = global::Com.SelveDex.Common.Entities.DateTimeType.Unspecified;
+            @__ctrl.DateTimeType = global::Com.SelveDex.Common.Entities.DateTimeType.DateTime;
             @__ctrl.Mandatory = false;
             return @__ctrl;
         }
@@ -237,7 +236,7 @@ namespace ASP {
             @__ctrl = new global::Com.SelveDex.Common.Controls.Items.DateTimeItem();
             this.dTo = @__ctrl;
             @__ctrl.ID = "dTo";
-            @__ctrl.DateTimeType = global::Com.SelveDex.Common.Entities.DateTimeType.Unspecified;
+            @__ctrl.DateTimeType = global::Com.SelveDex.Common.Entities.DateTimeType.DateTime;
             return @__ctrl;
         }
         

@@ -1,21 +1,16 @@
 using System;
 using Com.SelveDex;
-using Com.SelveDex.Data;
 using Com.SelveDex.Common;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.Logger;
-using Com.SelveDex.Common.Logger.History;
 
 using System.Globalization;
 using System.Web.Security;
 using System.Web;
 using System.Web.SessionState;
 using Com.SelveDex.Common.Controls;
-using Com.SelveDex.Common.Controls.Data;
 using Com.SelveDex.Controls;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Controls.Buttons;
-using Com.SelveDex.Data.DataRequest;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI;

@@ -2,7 +2,6 @@ namespace __ASP {
     using System.Web;
     using System.Web.Caching;
     using System.Web.DynamicData;
-    using System.Web.HtmlControls;
     using System.Web.Profile;
     using System.Web.SessionState;
     using System.Web.Security;

@@ -117,13 +117,13 @@ namespace ASP {
         /// Auto-generated method.
         /// </remarks>
         private global::Com.SelveDex.Common.Controls.Buttons.DocumentationButton __BuildControldocumentationButton() {
-            // Builds the help button, which points at the administration documentation.
+            // Builds the help button, which points at the documentation of the edited column.
             global::Com.SelveDex.Common.Controls.Buttons.DocumentationButton @__ctrl;
             @__ctrl = new global::Com.SelveDex.Common.Controls.Buttons.DocumentationButton();
             this.documentationButton = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ID = "documentationButton";
-            @__ctrl.DocumentationType = global::Com.SelveDex.Common.Entities.DocumentationType.Administration;
+            @__ctrl.DocumentationType = global::Com.SelveDex.Common.Entities.DocumentationType.ColumnClassDef;
             return @__ctrl;
         }
         
@@ -337,7 +337,7 @@ namespace ASP {
             this.tbObjRef = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ID = "tbObjRef";
-            @__ctrl.ObjectType = global::Com.SelveDex.Common.Entities.AllObjectType.Column;
+            @__ctrl.ObjectType = global::Com.SelveDex.Common.Entities.AllObjectType.ColumnClassDef;
             return @__ctrl;
         }
         
@@ -353,7 +353,7 @@ namespace ASP {
             this.bArchive = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ID = "bArchive";
-            @__ctrl.ObjectType = global::Com.SelveDex.Common.Entities.AllObjectType.Column;
+            @__ctrl.ObjectType = global::Com.SelveDex.Common.Entities.AllObjectType.ColumnClassDef;
             return @__ctrl;
         }
         

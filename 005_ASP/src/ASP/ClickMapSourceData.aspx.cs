@@ -7,7 +7,6 @@ using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Constants;
-using Com.SelveDex.Common.Res;
 
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -22,7 +21,7 @@ namespace ASP
     /// and a form table for code, title, image, size and link definitions. It gets session state by
     /// implementing IRequiresSessionState.
     /// </summary>
-    public class clickmapsourcedata_aspx : Com.SelveDex.ClickMapSourceData, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler
+    public class clickmapsourcedata_aspx : Com.SelveDex.WebParts.Systems.ClickMapSourceData, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler
     {
         #region Controls
         #region backToListButton

@@ -54,7 +54,7 @@ namespace ASP {
         private global::System.Web.UI.WebControls.Localize @__BuildControldn() {
             global::System.Web.UI.WebControls.Localize @__ctrl;
             @__ctrl = new global::System.Web.UI.WebControls.Localize();
-            this.dn = @__ctrl;
+            this.ResultLocalize = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ID = "dn";
             @__ctrl.Text = "Globální hledání";
@@ -88,7 +88,7 @@ namespace ASP {
         private global::System.Web.UI.HtmlControls.HtmlImage @__BuildControlps() {
             global::System.Web.UI.HtmlControls.HtmlImage @__ctrl;
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlImage();
-            this.ps = @__ctrl;
+            this.SavedSearchIcon = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.Src = "Images/ar2.png";
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("class", "MCB");

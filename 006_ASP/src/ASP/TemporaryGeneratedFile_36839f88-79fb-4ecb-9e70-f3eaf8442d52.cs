@@ -200,7 +200,7 @@ namespace ASP {
     /// Request handler for ~/ClockSourceData.aspx, the edit form for a clock data source. It has
     /// read and write access to session state.
     /// </summary>
-    public class clocksourcedata_aspx : Com.SelveDex.ClockSourceData, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
+    public class clocksourcedata_aspx : Com.SelveDex.WebParts.Systems.ClockSourceData, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {
         
         private static bool @__initialized;
         

@@ -332,9 +332,9 @@ namespace ASP {
         }
         
         [DebuggerNonUserCode()]
-        private Com.SelveDex.Controls.PersonBoundField @__BuildControl__control8() {
-            Com.SelveDex.Controls.PersonBoundField @__ctrl;
-            @__ctrl = new Com.SelveDex.Controls.PersonBoundField();
+        private Com.SelveDex.Common.Controls.PersonBoundField @__BuildControl__control8() {
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl;
+            @__ctrl = new Com.SelveDex.Common.Controls.PersonBoundField();
             @__ctrl.DataField = "TaskAssignTo";
             @__ctrl.HeaderText = "Přiřazeno";
             @__ctrl.SortExpression = "TaskAssignTo";
@@ -407,7 +407,7 @@ namespace ASP {
             Com.SelveDex.Controls.WorkflowSeqTaskAssignGroupToBoundField @__ctrl5;
             @__ctrl5 = this.@__BuildControl__control7();
             @__ctrl.Add(@__ctrl5);
-            Com.SelveDex.Controls.PersonBoundField @__ctrl6;
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl6;
             @__ctrl6 = this.@__BuildControl__control8();
             @__ctrl.Add(@__ctrl6);
             System.Web.UI.WebControls.BoundField @__ctrl7;

@@ -891,8 +891,8 @@ namespace ASP {
                 @__ctrl = new Com.SelveDex.Common.Controls.Items.DateTimeItem();
                 this.dateTimeValue = @__ctrl;
                 @__ctrl.ID = "dateTimeValue";
-                // FullDateTime makes the date default include a time part, not only the date.
-                @__ctrl.DateTimeType = Com.SelveDex.Common.Entities.DateTimeType.FullDateTime;
+                // DateTime makes the date default include a time part, not only the date.
+                @__ctrl.DateTimeType = Com.SelveDex.Common.Entities.DateTimeType.DateTime;
             return @__ctrl;
         }
         

@@ -203,9 +203,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private Com.SelveDex.Controls.PersonBoundField @__BuildControl__control8() {
-            Com.SelveDex.Controls.PersonBoundField @__ctrl;
-            @__ctrl = new Com.SelveDex.Controls.PersonBoundField();
+        private Com.SelveDex.Common.Controls.PersonBoundField @__BuildControl__control8() {
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl;
+            @__ctrl = new Com.SelveDex.Common.Controls.PersonBoundField();
             @__ctrl.DataField = "ITOwnerId1";
             @__ctrl.HeaderText = "IT vlastník";
             @__ctrl.SortExpression = "ITOwnerId1";
@@ -216,9 +216,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private Com.SelveDex.Controls.PersonBoundField @__BuildControl__control9() {
-            Com.SelveDex.Controls.PersonBoundField @__ctrl;
-            @__ctrl = new Com.SelveDex.Controls.PersonBoundField();
+        private Com.SelveDex.Common.Controls.PersonBoundField @__BuildControl__control9() {
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl;
+            @__ctrl = new Com.SelveDex.Common.Controls.PersonBoundField();
             @__ctrl.DataField = "ITOwnerId2";
             @__ctrl.HeaderText = "IT vlastník";
             @__ctrl.SortExpression = "ITOwnerId2";
@@ -227,9 +227,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private Com.SelveDex.Controls.PersonBoundField @__BuildControl__control10() {
-            Com.SelveDex.Controls.PersonBoundField @__ctrl;
-            @__ctrl = new Com.SelveDex.Controls.PersonBoundField();
+        private Com.SelveDex.Common.Controls.PersonBoundField @__BuildControl__control10() {
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl;
+            @__ctrl = new Com.SelveDex.Common.Controls.PersonBoundField();
             @__ctrl.DataField = "ITOwnerId3";
             @__ctrl.HeaderText = "IT vlastník";
             @__ctrl.SortExpression = "ITOwnerId3";
@@ -238,9 +238,9 @@ namespace ASP {
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
-        private Com.SelveDex.Controls.PersonBoundField @__BuildControl__control11() {
-            Com.SelveDex.Controls.PersonBoundField @__ctrl;
-            @__ctrl = new Com.SelveDex.Controls.PersonBoundField();
+        private Com.SelveDex.Common.Controls.PersonBoundField @__BuildControl__control11() {
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl;
+            @__ctrl = new Com.SelveDex.Common.Controls.PersonBoundField();
             @__ctrl.DataField = "BusinessOwnerId";
             @__ctrl.HeaderText = "Business vlastník";
             @__ctrl.SortExpression = "BusinessOwnerId";
@@ -287,16 +287,16 @@ namespace ASP {
             System.Web.UI.WebControls.BoundField @__ctrl3;
             @__ctrl3 = this.@__BuildControl__control7();
             @__ctrl.Add(@__ctrl3);
-            Com.SelveDex.Controls.PersonBoundField @__ctrl4;
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl4;
             @__ctrl4 = this.@__BuildControl__control8();
             @__ctrl.Add(@__ctrl4);
-            Com.SelveDex.Controls.PersonBoundField @__ctrl5;
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl5;
             @__ctrl5 = this.@__BuildControl__control9();
             @__ctrl.Add(@__ctrl5);
-            Com.SelveDex.Controls.PersonBoundField @__ctrl6;
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl6;
             @__ctrl6 = this.@__BuildControl__control10();
             @__ctrl.Add(@__ctrl6);
-            Com.SelveDex.Controls.PersonBoundField @__ctrl7;
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl7;
             @__ctrl7 = this.@__BuildControl__control11();
             @__ctrl.Add(@__ctrl7);
             Com.SelveDex.Controls.BoolBoundField @__ctrl8;

@@ -170,7 +170,7 @@ namespace ASP {
             #line 41 "D:\CSharp\Pages\ModelProcessImages\SelectImage.aspx"
 
             @__ctrl = new System.Web.UI.WebControls.FileUpload();
-            this.fu = @__ctrl;
+            this.FileUpload = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "fu";
             return @__ctrl;
@@ -206,7 +206,7 @@ namespace ASP {
             #line 36 "D:\CSharp\Pages\ModelProcessImages\SelectImage.aspx"
             
             @__ctrl = new Com.SelveDex.Common.Controls.Items.GroupItem();
-            this.gi = @__ctrl;
+            this.ImageGroup = @__ctrl;
             ((System.Web.UI.Control)(@__ctrl)).TemplateControl = this;
             ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
             ((System.Web.UI.Control)(@__ctrl)).ID = "gi";

@@ -226,9 +226,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private Com.SelveDex.Controls.PersonBoundField __BuildControl__control6() {
-            Com.SelveDex.Controls.PersonBoundField @__ctrl;
-            @__ctrl = new Com.SelveDex.Controls.PersonBoundField();
+        private Com.SelveDex.Common.Controls.PersonBoundField __BuildControl__control6() {
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl;
+            @__ctrl = new Com.SelveDex.Common.Controls.PersonBoundField();
             // ContactPerson is shown through PersonBoundField rather than a plain BoundField. The
             // grid still sorts it by the raw "ContactPerson" expression.
             @__ctrl.DataField = "ContactPerson";
@@ -262,7 +262,7 @@ namespace ASP {
             __ctrl.Add(@__ctrl2);
             System.Web.UI.WebControls.HyperLinkField @__ctrl3 = this.__BuildControl__control5();
             __ctrl.Add(@__ctrl3);
-            Com.SelveDex.Controls.PersonBoundField @__ctrl4 = this.__BuildControl__control6();
+            Com.SelveDex.Common.Controls.PersonBoundField @__ctrl4 = this.__BuildControl__control6();
             __ctrl.Add(@__ctrl4);
             System.Web.UI.WebControls.CommandField @__ctrl5 = this.__BuildControl__control7();
             __ctrl.Add(@__ctrl5);

@@ -18,11 +18,7 @@ namespace ASP {
     using Com.SelveDex.Common;
     using Com.SelveDex.Common.Controls;
     using Com.SelveDex.Common.Controls.Buttons;
-    using Com.SelveDex.Common.Controls.DataFilter;
-    using Com.SelveDex.Common.Controls.DataGrid;
-    using Com.SelveDex.Common.Controls.DataGrid.Buttons;
     using Com.SelveDex.Common.Controls.Items;
-    using Com.SelveDex.Common.Controls.Tabs;
     using Com.SelveDex.Common.DatabaseAccess;
     using Com.SelveDex.Common.ObjectModel;
     using Com.SelveDex.Common.ObjectPersister;
@@ -413,11 +409,7 @@ namespace __ASP {
     using Com.SelveDex.Common;
     using Com.SelveDex.Common.Controls;
     using Com.SelveDex.Common.Controls.Buttons;
-    using Com.SelveDex.Common.Controls.DataFilter;
-    using Com.SelveDex.Common.Controls.DataGrid;
-    using Com.SelveDex.Common.Controls.DataGrid.Buttons;
     using Com.SelveDex.Common.Controls.Items;
-    using Com.SelveDex.Common.Controls.Tabs;
     using Com.SelveDex.Common.DatabaseAccess;
     using Com.SelveDex.Common.ObjectModel;
     using Com.SelveDex.Common.ObjectPersister;

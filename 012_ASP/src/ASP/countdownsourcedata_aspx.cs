@@ -12,14 +12,12 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Globalization;
     using Com.SelveDex;
-    using Com.SelveDex.Common.Controls.UI;
     using Com.SelveDex.Reports;
     using Com.SelveDex.Api;
     using Com.SelveDex.Common;
     using Com.SelveDex.Common.Reflection;
     using Com.SelveDex.Common.Connections;
     using Com.SelveDex.Common.Entities;
-    using Com.SelveDex.Common.Controls.Extensions;
     using Com.SelveDex.Common.Search;
     using Com.SelveDex.Common.Session;
     using Com.SelveDex.Common.Controls.Buttons;

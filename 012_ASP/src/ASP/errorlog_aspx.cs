@@ -17,9 +17,6 @@ namespace ASP
     using System.Web.Profile;
     using System.Web.Security;
     using System.Web.UI.WebControls;
-    using wwwselvedexcom.MasterPages;
-    using wwwselvedexcom;
-    using wwwselvedexcom;
     using System.Web.UI.WebControls.WebParts;
     
     #line 27 "ErrorLog.aspx"

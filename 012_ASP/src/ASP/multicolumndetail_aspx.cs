@@ -128,7 +128,6 @@ namespace ASP {
     #line hidden
     
     #line 1 "~/MultiColumnDetail.aspx"
-    using Com.SelveDex.Common.Controls.Buttons.Controls;
     
     #line default
     #line hidden

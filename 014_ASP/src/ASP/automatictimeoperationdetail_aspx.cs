@@ -630,7 +630,7 @@ namespace ASP {
             @__ctrl.DataField = "ActiveFromDate";
             // Only the date part is edited; the active range is defined by calendar dates, not
             // times.
-            @__ctrl.DateTimeType = Com.SelveDex.Common.Entities.DateTimeType.DateOnly;
+            @__ctrl.DateTimeType = Com.SelveDex.Common.Entities.DateTimeType.Date;
             return @__ctrl;
         }
 
@@ -680,7 +680,7 @@ namespace ASP {
             @__ctrl.DataField = "ActiveToDate";
             // Date only, matching the start of the active range so both ends are compared at the
             // same granularity.
-            @__ctrl.DateTimeType = Com.SelveDex.Common.Entities.DateTimeType.DateOnly;
+            @__ctrl.DateTimeType = Com.SelveDex.Common.Entities.DateTimeType.Date;
             return @__ctrl;
         }
 

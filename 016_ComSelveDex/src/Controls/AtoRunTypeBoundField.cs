@@ -23,9 +23,9 @@ namespace Com.SelveDex.Controls
                 AutomaticTimeOperationRunType runType = (AutomaticTimeOperationRunType)(int)dataValue;
                 switch (runType)
                 {
-                    case AutomaticTimeOperationRunType.OnlyOnce:
+                    case AutomaticTimeOperationRunType.RunOnlyOnePerId:
                         return Translator.Translate("DNTAORunTypeOnlyOnce");
-                    case AutomaticTimeOperationRunType.Everyday:
+                    case AutomaticTimeOperationRunType.RunEveryDay:
                         return Translator.Translate("DNTAORunTypeEverydayNotHolidayWeekend");
                 }
             }

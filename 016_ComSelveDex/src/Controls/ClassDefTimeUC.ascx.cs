@@ -53,11 +53,11 @@ namespace Com.SelveDex.Controls
                 {
                     calendarColorColumns.Add(col);
                 }
-                else if (col.ColumnType == ColumnType.Text || col.ColumnType == ColumnType.LongText || col.ColumnType == ColumnType.XmlGSFormIntegrated)
+                else if (col.ColumnType == ColumnType.SmallText || col.ColumnType == ColumnType.LongText || col.ColumnType == ColumnType.MiddleText)
                 {
                     descriptionColumnClassDefs.Add(col);
                 }
-                else if (col.ColumnType == ColumnType.ClassLink && !col.ClassLinkIsPerson.Value && col.ClassLinkType.Value == (int)ClassLinkType.OneToMany && col.ClassLinkForeingClassDefId != null)
+                else if (col.ColumnType == ColumnType.ClassLink && !col.ClassLinkIsPerson.Value && col.ClassLinkType.Value == (int)ClassLinkType.SingleLink && col.ClassLinkForeingClassDefId != null)
                 {
                     calendarClassLinks.Add(col);
                 }
@@ -66,10 +66,10 @@ namespace Com.SelveDex.Controls
                 // system columns and those without a database column name never are.
                 if (!col.IsSystemColumn && !col.IsEmptyDBColumnName)
                 {
-                    if (col.ColumnType == ColumnType.Color || col.ColumnType == ColumnType.DateTime || col.ColumnType == ColumnType.Image
-                        || col.ColumnType == ColumnType.Integer || col.ColumnType == ColumnType.XmlGSFormIntegrated
+                    if (col.ColumnType == ColumnType.Color || col.ColumnType == ColumnType.DateTime || col.ColumnType == ColumnType.ServerImage
+                        || col.ColumnType == ColumnType.Integer || col.ColumnType == ColumnType.MiddleText
                         || col.ColumnType == ColumnType.Boolean || col.ColumnType == ColumnType.LongText || col.ColumnType == ColumnType.Double
-                        || (col.ColumnType == ColumnType.ClassLink && col.ClassLinkType.Value == (int)ClassLinkType.OneToMany && col.ClassLinkForeingClassDefId != null))
+                        || (col.ColumnType == ColumnType.ClassLink && col.ClassLinkType.Value == (int)ClassLinkType.SingleLink && col.ClassLinkForeingClassDefId != null))
                     {
                         timeGroupColumns.Add(col);
                     }

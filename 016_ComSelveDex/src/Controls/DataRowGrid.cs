@@ -327,7 +327,7 @@ namespace Com.SelveDex.Controls
                                     dtf.FormatValue = ccd.FormatValue;
                                     bf = dtf;
                                 }
-                                else if (ccd.ColumnType == ColumnType.Bool)
+                                else if (ccd.ColumnType == ColumnType.Boolean)
                                 {
                                     bf = new DCBoolBoundField();
                                 }
@@ -341,13 +341,13 @@ namespace Com.SelveDex.Controls
                                     clbf.IsPerson = ccd.ClassLinkIsPerson.HasValue && ccd.ClassLinkIsPerson.Value;
                                     // ClassLinkType is read through .Value, so every ClassLink
                                     // column is expected to carry a link type.
-                                    clbf.MultiSelect = (ccd.ClassLinkType.Value == (int)ClassLinkType.MultiSelect);
+                                    clbf.MultiSelect = (ccd.ClassLinkType.Value == (int)ClassLinkType.MultiLink);
                                     clbf.NavigateBackUrl = returnUrl;
 
                                     // A missing setting defaults to showing no link at all.
                                     if (ccd.ClassLinkShowLinkInGrid == null)
                                     {
-                                        clbf.ShowLinkInGrid = ClassLinkShowLinkInGridType.NoLink;
+                                        clbf.ShowLinkInGrid = ClassLinkShowLinkInGridType.No;
                                     }
                                     else
                                     {
@@ -381,7 +381,7 @@ namespace Com.SelveDex.Controls
                                     clbf.RedirectUrlIdName = ccd.ClassLinkRedirectUrlIdName;
                                     bf = clbf;
                                 }
-                                else if (ccd.ColumnType == ColumnType.ClassDefLink)
+                                else if (ccd.ColumnType == ColumnType.ClassDef)
                                 {
                                     DCClassDefBoundField cdlbf = new DCClassDefBoundField();
                                     bf = cdlbf;
@@ -393,7 +393,7 @@ namespace Com.SelveDex.Controls
                                     cbf.ShowRGB = ccd.ColorShowRGB;
                                     bf = cbf;
                                 }
-                                else if (ccd.ColumnType == ColumnType.Image)
+                                else if (ccd.ColumnType == ColumnType.ServerImage)
                                 {
                                     DCServerImageBoundField cimgBf = new DCServerImageBoundField();
                                     bf = cimgBf;
@@ -411,7 +411,7 @@ namespace Com.SelveDex.Controls
                                     // File columns and multi-select class links get no sort
                                     // expression, so their headers cannot be used for sorting.
                                     if ((ccd.ColumnType != ColumnType.File)
-                                        && !(ccd.ColumnType == ColumnType.ClassLink && ccd.ClassLinkType.Value == (int)ClassLinkType.MultiSelect))
+                                        && !(ccd.ColumnType == ColumnType.ClassLink && ccd.ClassLinkType.Value == (int)ClassLinkType.MultiLink))
                                     {
                                         // The sort key is the prefix plus the column id, and class
                                         // links get an extra suffix. For example, prefix "c", id
@@ -458,14 +458,14 @@ namespace Com.SelveDex.Controls
             bool show = true;
 
             isObvdc = colsUs.GetByCode(TI.dCh6);
-            // With no class definition the id column is hidden. For Node classes with a column
-            // list it follows the visibility and ShowInList of the id column's settings. In every
-            // other case it is shown.
+            // With no class definition the id column is hidden. For a class with a column list it
+            // follows the visibility and ShowInList of the id column's settings. In every other
+            // case it is shown.
             if (classDef == null)
             {
                 show = false;
             }
-            else if (classDef.EntityType == ClassDefEntityType.Node && colsUs != null && colsUs.Count > 0)
+            else if (classDef.EntityType == ClassDefEntityType.ClassDef && colsUs != null && colsUs.Count > 0)
             {
                 show = (isObvdc != null && (isObvdc.Visible && isObvdc.Entity.ShowInList));
             }

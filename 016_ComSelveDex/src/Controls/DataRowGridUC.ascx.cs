@@ -222,11 +222,11 @@ namespace Com.SelveDex.Controls
                 if (this.m_rules == null) //obsahuje pravidla formatu
                 {
                     // nejdriv ziskame vsechna pravidla pro tuto classDef, bud objektova 
-                    this.m_rules = BL.Instance.Rule.GetAll().GetByParentId(this.m_classDef.Id, this.m_classDef.EntityType == ClassDefEntityType.OBJECT ? RuleParentType.ClassDef : RuleParentType.IntegrationRootClassDef);
+                    this.m_rules = BL.Instance.Rule.GetAll().GetByParentId(this.m_classDef.Id, this.m_classDef.EntityType == ClassDefEntityType.ClassDef ? RuleParentType.ClassDef : RuleParentType.Query);
 
                     // pro akci formatovani filtrujeme pravidla, ktera jsou aktivni a maji spravny typ, prip. zaznamename ze se mame vubec zabyvat formatovanim
                     // abychom to v cyklu zbytecne nepocitali kompare RuleActionType
-                    this.m_rcf_rules = this.m_rules.GetByActionType(RuleActionType.FormatRowColumn);
+                    this.m_rcf_rules = this.m_rules.GetByActionType(RuleActionType.Format);
                     // Evaluated once, so rows skip all rule work when no format rules exist.
                     this.m_rcf_exists = this.m_rcf_rules.Count > 0;
                 }
@@ -315,8 +315,8 @@ namespace Com.SelveDex.Controls
         {
             if (m_classDef != null)
             {
-                // Only OBJECT class definitions with delete permission can delete rows.
-                if (m_classDef.EntityType == ClassDefEntityType.OBJECT && BL.Instance.ClassDef.CanDeleteEntity((ClassDef)m_classDef))
+                // Only class definitions (not queries) with delete permission can delete rows.
+                if (m_classDef.EntityType == ClassDefEntityType.ClassDef && BL.Instance.ClassDef.CanDeleteEntity((ClassDef)m_classDef))
                 {
                     try
                     {

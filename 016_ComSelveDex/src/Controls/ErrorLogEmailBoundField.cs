@@ -15,7 +15,7 @@ namespace Com.SelveDex.Controls
 
         protected override object GetValue(Control controlContainer)
         {
-            ErrorLog email = (ErrorLog)((GridViewRow)controlContainer).DataItem;
+            Com.SelveDex.Common.Entities.ErrorLog email = (Com.SelveDex.Common.Entities.ErrorLog)((GridViewRow)controlContainer).DataItem;
             if (email.EmailId != null)
             {
                 return "<a href=\"Email.aspx?Id=" + email.EmailId.Value + "\">Detail</a>";

@@ -18,7 +18,7 @@ namespace Com.SelveDex.Controls
 
         protected override object GetValue(Control controlContainer)
         {
-            ErrorLog data = (ErrorLog)((GridViewRow)controlContainer).DataItem;
+            Com.SelveDex.Common.Entities.ErrorLog data = (Com.SelveDex.Common.Entities.ErrorLog)((GridViewRow)controlContainer).DataItem;
             return string.Format("<img src=\"{0}\">", BL.Instance.Log.ConvertLogTypeToIconUrl(data.LogType));
         }
     }

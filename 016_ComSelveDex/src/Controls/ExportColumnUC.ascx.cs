@@ -8,12 +8,14 @@ using System.Web.UI.WebControls.WebParts;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.Tools;
 
 namespace Com.SelveDex.Controls
 {
     public partial class ExportColumnUC : UserControlBaseUC
     {
+        /// <summary>Value of the colour list's empty item: no colour format.</summary>
+        private const string NO_COLOR = "-";
+
         #region Events
 
         private event EventHandler m_upCommand;
@@ -52,14 +54,14 @@ namespace Com.SelveDex.Controls
             Selected = column.Ex_Selected;
             Ex_Id = column.Ex_Id;
             Ex_Name = column.Ex_Name;
-            bool visibleExId = def.ColumnType == ColumnType.InstanceLink;
+            bool visibleExId = def.ColumnType == ColumnType.ClassLink;
             this.chbId.Visible = visibleExId;
             this.chbName.Visible = visibleExId;
             if (visibleExId)
             {
                 if (def.ClassLinkIsPerson.Value)
                 {
-                    this.nameType.Text += " na " + AL.Instance.ColumnClassDef.GetDisplayTextForClassLinkIsPerson();
+                    this.nameType.Text += " na " + BL.Instance.ColumnClassDef.GetDisplayTextForClassLinkIsPerson();
                 }
                 else
                 {

@@ -159,7 +159,7 @@ namespace Com.SelveDex.Controls
                     list.AddRange(BL.Instance.ColumnClassDef.GetAll().GetByParentId(column.ClassLinkForeingClassDefId.Value));
                     list.DeleteSystemColumns(true, false, false);
        				// Only these types can be used to identify the linked record by value.
-       				list.DeleteColumnsWithNotType(new ColumnType[] { ColumnType.Color, ColumnType.Double, ColumnType.Guid, ColumnType.Integer, ColumnType.Text, ColumnType.Memo, ColumnType.StringInternet, ColumnType.ServerImage });
+       				list.DeleteColumnsWithNotType(new ColumnType[] { ColumnType.Color, ColumnType.Double, ColumnType.Guid, ColumnType.Integer, ColumnType.SmallText, ColumnType.LongText, ColumnType.MiddleText, ColumnType.ServerImage });
                     this.ddlClassLinkColumn.DataSource = list;
                     this.ddlClassLinkColumn.DataBind();
 				}
@@ -168,11 +168,11 @@ namespace Com.SelveDex.Controls
             ColumnType type = column.ColumnType;
             // Exactly one null-value editor is shown, matching the column type; the Data setter
             // and getter use the same type split.
-            this.tbNullValue.Visible = type == ColumnType.Text || type == ColumnType.Memo || type == ColumnType.StringInternet;
+            this.tbNullValue.Visible = type == ColumnType.SmallText || type == ColumnType.LongText || type == ColumnType.MiddleText;
             this.inNullValue.Visible = type == ColumnType.Integer || type == ColumnType.ClassLink;
             this.douNullValue.Visible = type == ColumnType.Double;
             this.dateNullValue.Visible = type == ColumnType.DateTime;
-            this.ynNullValue.Visible = type == ColumnType.Bool;
+            this.ynNullValue.Visible = type == ColumnType.Boolean;
             this.guidNullValue.Visible = type == ColumnType.Guid;
             this.colNullValue.Visible = type == ColumnType.Color;
             this.siNullValue.Visible = type == ColumnType.ServerImage;
@@ -264,9 +264,9 @@ namespace Com.SelveDex.Controls
                 ColumnType type = _column.ColumnType;
                 switch (type)
                 {
-                    case ColumnType.Text:
-                    case ColumnType.Memo:
-                    case ColumnType.StringInternet:
+                    case ColumnType.SmallText:
+                    case ColumnType.LongText:
+                    case ColumnType.MiddleText:
                         this.tbNullValue.Text = value.NullValueText;
                         break;
                     case ColumnType.Integer:
@@ -279,7 +279,7 @@ namespace Com.SelveDex.Controls
                     case ColumnType.DateTime:
                         this.dateNullValue.SetData(value.NullValueDateTIme);
                         break;
-                    case ColumnType.Bool:
+                    case ColumnType.Boolean:
                             // Bool null values are stored in NullValueInt as 1 for true and 0 for
                             // false; any other number reads back as false, and null means no value
                             // chosen.
@@ -298,11 +298,11 @@ namespace Com.SelveDex.Controls
                     case ColumnType.ServerImage:
                         this.siNullValue.SetData(value.NullValueText);                        
                         break;
-                    // FileLink and ClassLinks have no null-value editor, so nothing is loaded; any
+                    // File and ClassDef have no null-value editor, so nothing is loaded; any
                     // other unlisted type throws.
-                    case ColumnType.FileLink:
+                    case ColumnType.File:
                         break;
-                    case ColumnType.ClassLinks:
+                    case ColumnType.ClassDef:
                         break;
                     default:
                         throw new ApplicationException("Column type not implemented: " + this._column.ColumnType.ToString());
@@ -362,9 +362,9 @@ namespace Com.SelveDex.Controls
                 ColumnType type = _column.ColumnType;
                 switch (type)
                 {
-                    case ColumnType.Text:
-                    case ColumnType.Memo:
-                    case ColumnType.StringInternet:
+                    case ColumnType.SmallText:
+                    case ColumnType.LongText:
+                    case ColumnType.MiddleText:
                         curr.NullValueText = this.tbNullValue.Text;
                         break;
                     case ColumnType.Integer:
@@ -377,7 +377,7 @@ namespace Com.SelveDex.Controls
                     case ColumnType.DateTime:
                         curr.NullValueDateTIme = (DateTime?)dateNullValue.GetData();
                         break;
-                    case ColumnType.Bool:
+                    case ColumnType.Boolean:
                         var bval = ynNullValue.GetValueNullBool();
                         // Mirrors the setter: true is saved as 1, false as 0, no choice as null.
                         curr.NullValueInt = bval == null ? null : (int?)(bval.Value ? 1 : 0);
@@ -391,8 +391,8 @@ namespace Com.SelveDex.Controls
                     case ColumnType.ServerImage:
                         curr.NullValueText = this.siNullValue.GetDataAsString();
                         break;
-                    case ColumnType.FileLink:
-                    case ColumnType.ClassLinks:
+                    case ColumnType.File:
+                    case ColumnType.ClassDef:
 
                         break;
                     default:
@@ -417,9 +417,9 @@ namespace Com.SelveDex.Controls
             pClassLink.Visible = false;
             pColor.Visible = false;
 
-            pText.Visible = _column.ColumnType == ColumnType.Text || _column.ColumnType == ColumnType.Memo || _column.ColumnType == ColumnType.StringInternet;
+            pText.Visible = _column.ColumnType == ColumnType.SmallText || _column.ColumnType == ColumnType.LongText || _column.ColumnType == ColumnType.MiddleText;
             pDate.Visible = _column.ColumnType == ColumnType.DateTime;
-            pBool.Visible = _column.ColumnType == ColumnType.Bool;
+            pBool.Visible = _column.ColumnType == ColumnType.Boolean;
             pClassLink.Visible = _column.ColumnType == ColumnType.ClassLink;
             pColor.Visible = _column.ColumnType == ColumnType.Color;
         }
@@ -533,8 +533,8 @@ namespace Com.SelveDex.Controls
                     // Text-like targets accept any text-like source; Integer also accepts Color
                     // and ClassLink, Color accepts Integer, and ClassLink accepts Integer; other
                     // types need an exact match.
-                    if (this._column.ColumnType == ColumnType.Text || this._column.ColumnType == ColumnType.Memo || this._column.ColumnType == ColumnType.ServerImage || this._column.ColumnType == ColumnType.StringInternet)
-                        listCl.DeleteColumnsWithNotType(ColumnType.Text, ColumnType.Memo, ColumnType.ServerImage, ColumnType.StringInternet);
+                    if (this._column.ColumnType == ColumnType.SmallText || this._column.ColumnType == ColumnType.LongText || this._column.ColumnType == ColumnType.ServerImage || this._column.ColumnType == ColumnType.MiddleText)
+                        listCl.DeleteColumnsWithNotType(ColumnType.SmallText, ColumnType.LongText, ColumnType.ServerImage, ColumnType.MiddleText);
                     else if (this._column.ColumnType == ColumnType.Integer)
                         listCl.DeleteColumnsWithNotType(ColumnType.Integer, ColumnType.Color, ColumnType.ClassLink);
                     else if (this._column.ColumnType == ColumnType.Color)

@@ -25,7 +25,7 @@ namespace Com.SelveDex.Controls
             string imageUrl = (jsl.ResultInfo == null) ? "/Skins/Default/Information16.gif" : "/Skins/Default/Tip16.gif";
             string infoValue = (jsl.ResultInfo == null) ? null
                 : "title='" + HttpUtility.HtmlEncode(jsl.ResultInfo).Replace(Environment.NewLine, "<br />") + "'";
-            string resultText = (jsl.Result == JobStartResult.Successfully) ? "OK" : "Error";
+            string resultText = (jsl.Result == JobStartResult.OK) ? "OK" : "Error";
             if (jsl.ResultErrorId.HasValue == true)
             {
                 return string.Format("<a href='{3}' {2}><img src='{0}' alt='' {1} />", resultText, infoValue, imageUrl, jsl.ResultErrorId);

@@ -12,7 +12,7 @@ using Com.SelveDex.Common.Helpers;
 
 namespace Com.SelveDex.Controls
 {
-    public class LengthLocalizePropertyUC : UserControlBaseUC
+    public partial class LengthLocalizePropertyUC : UserControlBaseUC
     {
         protected Label lObject;
         protected Label lProperty;

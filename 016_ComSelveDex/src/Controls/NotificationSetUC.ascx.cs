@@ -9,7 +9,6 @@ using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Web.MasterPages;
 
 namespace Com.SelveDex.Controls
 {
@@ -65,9 +64,9 @@ namespace Com.SelveDex.Controls
 		{
 			// Sub-types depend on ParentType, so they are refilled on every request.
 			ddlNotificationSubType.FillItems(BL.Instance.NotificationSet.GetAllSubTypeByType(ParentType));
-			// Only Level3 parents get a record-data filter; its columns come from the parent class
-			// definition.
-			if (fParentType == NotificationSetType.Level3)
+			// Only class definition parents get a record-data filter; its columns come from the
+			// parent class definition.
+			if (fParentType == NotificationSetType.ClassDef)
 			{
 				int? tmpId = ParentTypeId;
 				if (tmpId.HasValue)
@@ -234,9 +233,9 @@ namespace Com.SelveDex.Controls
 			mNotificationSet.ParentType = ParentType;
 			mNotificationSet.ParentSubType = (NotificationSetSubType)ddlNotificationSubType.SelectedId.Value;
 			mNotificationSet.Enabled = enabled.Checked;
-			// The filter is only taken for Level3; for other types any earlier filter on an edited
-			// row is kept.
-			if (fParentType == NotificationSetType.Level3)
+			// The filter is only taken for class definitions; for other types any earlier filter on
+			// an edited row is kept.
+			if (fParentType == NotificationSetType.ClassDef)
 			{
 				mNotificationSet.Filter = DFilter.GetDataAsFilter();
 			}

@@ -145,9 +145,10 @@ namespace Com.SelveDex.Controls {
                         continue;
                     }
                     ColumnClassDef column = allColumns.GetById(quickFilter.ColumnClassDefId);
-                    // Skips every filter when the class is of entity type CLASS, and skips two
-                    // specific system columns unless the class uses DeleteType.DELETE.
-                    if ((classDefBase.EntityType == ClassDefEntityType.CLASS) || ((this.parentClassDef.DeleteType != DeleteType.DELETE) && ((string.Compare(column.DBColumnName, af.arn(-232226882)) == 0) || (string.Compare(column.DBColumnName, af.arn(-232226936)) == 0)))) {
+                    // Skips every filter when the parent is a query (it has no class to read the
+                    // delete type from), and skips two specific system columns unless the class
+                    // deletes logically.
+                    if ((classDefBase.EntityType == ClassDefEntityType.Query) || ((this.parentClassDef.DeleteType != (int)ClassDefDeleteType.LogicalDelete) && ((string.Compare(column.DBColumnName, af.arn(-232226882)) == 0) || (string.Compare(column.DBColumnName, af.arn(-232226936)) == 0)))) {
                         continue;
                     }
                     object value = null;
@@ -194,7 +195,7 @@ namespace Com.SelveDex.Controls {
                     this.AddHeaderCell(headerRow, string.IsNullOrEmpty(quickFilter.Title) ? column.Name : quickFilter.Title, quickFilter.ColSpan);
                     // Text-like types all get a plain text box; the typed parsing happens later in
                     // CreateContainerFilter.
-                    if ((column.ColumnType == ColumnType.TEXT) || (column.ColumnType == ColumnType.STRING) || (column.ColumnType == ColumnType.FLOAT) || (column.ColumnType == ColumnType.NUMBER) || (column.ColumnType == ColumnType.DATA_LENGTH) || (column.ColumnType == ColumnType.GUID)) {
+                    if ((column.ColumnType == ColumnType.SmallText) || (column.ColumnType == ColumnType.MiddleText) || (column.ColumnType == ColumnType.LongText) || (column.ColumnType == ColumnType.Integer) || (column.ColumnType == ColumnType.Double) || (column.ColumnType == ColumnType.Guid)) {
                         TextBox box = new TextBox {
                             ID = af.arn(-232235758) + column.Id
                         };
@@ -210,7 +211,7 @@ namespace Com.SelveDex.Controls {
                         }
                         this.filterControls[column.Id] = box;
                     }
-                    else if (column.ColumnType == ColumnType.BOOL) {
+                    else if (column.ColumnType == ColumnType.Boolean) {
                         YesNoDropDownItem yesNoItem = new YesNoDropDownItem();
                         yesNoItem.ID = af.arn(-232235758) + column.Id;
                         this.AddCell(controlRow, yesNoItem, quickFilter.ColSpan);
@@ -222,7 +223,7 @@ namespace Com.SelveDex.Controls {
                         }
                         this.filterControls[column.Id] = yesNoItem;
                     }
-                    else if (column.ColumnType == ColumnType.COLOR) {
+                    else if (column.ColumnType == ColumnType.Color) {
                         ColorItem colorItem = new ColorItem();
                         colorItem.ID = af.arn(-232235758) + column.Id;
                         colorItem.ShowHexa = column.ColorShowHexa;
@@ -233,10 +234,10 @@ namespace Com.SelveDex.Controls {
                         }
                         this.filterControls[column.Id] = colorItem;
                     }
-                    else if (column.ColumnType == ColumnType.DATETIME) {
+                    else if (column.ColumnType == ColumnType.DateTime) {
                         DateTimeItem dateItem = new DateTimeItem();
                         dateItem.ID = af.arn(-232235758) + column.Id;
-                        dateItem.DateTimeType = column.DateTimeType;
+                        dateItem.DateTimeType = (DateTimeType)column.DateTimeType;
                         this.AddCell(controlRow, dateItem, quickFilter.ColSpan);
                         if (hasRowFilter) {
                             if (value != null) {
@@ -248,8 +249,8 @@ namespace Com.SelveDex.Controls {
                         }
                         this.filterControls[column.Id] = dateItem;
                     }
-                    else if (column.ColumnType == ColumnType.CLASS_LINK) {
-                        // ClassLinkIsPerson is read with .Value, so a CLASS_LINK column must have
+                    else if (column.ColumnType == ColumnType.ClassLink) {
+                        // ClassLinkIsPerson is read with .Value, so a class link column must have
                         // it set.
                         if (column.ClassLinkIsPerson.Value) {
                             UserItem userItem = new UserItem();
@@ -305,7 +306,7 @@ namespace Com.SelveDex.Controls {
                                         DataRowFilter rowFilter = new DataRowFilter {
                                             ParentId = column.ClassLinkForeingClassDefId.Value,
                                             Id = selectedId,
-                                            ParentColumnType = ClassDefEntityType.DATA,
+                                            ParentColumnType = ClassDefEntityType.ClassDef,
                                             PropertiesLoad = new DataRowPropertiesLoad {
                                                 Audit = false,
                                                 ParentShortDescription = false,
@@ -489,16 +490,16 @@ namespace Com.SelveDex.Controls {
                                 filter.DataRowFilter.ArchiveId = new int?(archiveId);
                             }
                         }
-                        else if ((column.ColumnType == ColumnType.TEXT) || (column.ColumnType == ColumnType.STRING) || (column.ColumnType == ColumnType.FLOAT)) {
+                        else if ((column.ColumnType == ColumnType.SmallText) || (column.ColumnType == ColumnType.MiddleText) || (column.ColumnType == ColumnType.LongText)) {
                             filter.DataRowFilter.SetColumnData(columnId, str);
                         }
-                        else if (column.ColumnType == ColumnType.NUMBER) {
+                        else if (column.ColumnType == ColumnType.Integer) {
                             int number;
                             if (int.TryParse(str, out number)) {
                                 filter.DataRowFilter.SetColumnData(columnId, number);
                             }
                         }
-                        else if (column.ColumnType == ColumnType.DATA_LENGTH) {
+                        else if (column.ColumnType == ColumnType.Double) {
                             double length;
                             if (double.TryParse(str, out length)) {
                                 filter.DataRowFilter.SetColumnData(columnId, length);
@@ -506,7 +507,7 @@ namespace Com.SelveDex.Controls {
                         }
                         else {
                             Guid guid;
-                            if ((column.ColumnType == ColumnType.GUID) && Guid.TryParse(str, out guid)) {
+                            if ((column.ColumnType == ColumnType.Guid) && Guid.TryParse(str, out guid)) {
                                 filter.DataRowFilter.SetColumnData(columnId, guid);
                             }
                         }
@@ -591,24 +592,24 @@ namespace Com.SelveDex.Controls {
                 foreach (int columnId in containerFilter.DataRowFilter.GetColumnKey()) {
                     object columnData = containerFilter.DataRowFilter.GetColumnData(columnId);
                     if (columnData != null) {
-                        ColumnClassDef column = BL.Instance.ColumnClassDef.GetAll().GetById(new int?(columnId));
-                        // Text, string and float columns match with LIKE; every other type matches
-                        // with EQUAL on the value's string form.
-                        bool isText = (column.ColumnType == ColumnType.TEXT) || ((column.ColumnType == ColumnType.STRING) || (column.ColumnType == ColumnType.FLOAT));
+                        ColumnClassDef column = BL.Instance.ColumnClassDef.GetAll().GetById(columnId);
+                        // Text columns match with Contains; every other type matches with Rovno
+                        // (equal) on the value's string form.
+                        bool isText = (column.ColumnType == ColumnType.SmallText) || ((column.ColumnType == ColumnType.MiddleText) || (column.ColumnType == ColumnType.LongText));
                         DataFilterColumn item = new DataFilterColumn {
                             ParentIndex = 0,
                             Index = dataAsFilter.FilterColumns.GetMaxIndex() + 1,
                             ColumnClassDefId = new int?(columnId),
                             AndOr = true,
-                            Operator = isText ? DataFilterOperatorType.LIKE : DataFilterOperatorType.EQUAL,
+                            Operator = isText ? DataFilterOperatorType.Contains : DataFilterOperatorType.Rovno,
                             Data = columnData.ToString()
                         };
                         // Date and class-link values are converted from their default string form
                         // into what the filter expects for those types.
-                        if (column.ColumnType == ColumnType.DATETIME) {
+                        if (column.ColumnType == ColumnType.DateTime) {
                             BL.Instance.DataFilter.ConvertDataForDateTime(item, column);
                         }
-                        else if (column.ColumnType == ColumnType.CLASS_LINK) {
+                        else if (column.ColumnType == ColumnType.ClassLink) {
                             BL.Instance.DataFilter.ConvertDataForClassLink(item, column);
                         }
                         dataAsFilter.FilterColumns.Add(item);

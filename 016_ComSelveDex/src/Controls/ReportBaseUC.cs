@@ -7,15 +7,9 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Xml.Serialization;
 
-using Com.SelveDex.Environment;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.Contracts;
-using Com.SelveDex.Common.Contracts.Attributes;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.ErrorHandle.BusinessExceptions;
-using Com.SelveDex.Common.Encryption;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.Logs;
 
 namespace Com.SelveDex.Controls
 {
@@ -88,21 +82,21 @@ namespace Com.SelveDex.Controls
             // enum value needs a case here.
             switch ((ReportShowType)r.ShowType)
             {
-                case ReportShowType.Grid:
-                    ucc = (ReportGridUC)page.LoadControl("~/UC/ReportGridUC.ascx");
+                case ReportShowType.List:
+                    ucc = (ReportGridUC)page.LoadControl("~/Controls/ReportGridUC.ascx");
                     break;
                 case ReportShowType.Pivot:
-                    ucc = (ReportPivotUC)page.LoadControl("~/UC/ReportPivotUC.ascx");
+                    ucc = (ReportPivotUC)page.LoadControl("~/Controls/ReportPivotUC.ascx");
                     break;
-                case ReportShowType.Point:
+                case ReportShowType.BarVertical:
                 case ReportShowType.Bubble:
                 case ReportShowType.Line:
-                case ReportShowType.Area:
+                case ReportShowType.BarHorizontal:
                 case ReportShowType.Pie:
-                case ReportShowType.Doughnut:
-                case ReportShowType.Funnel:
-                case ReportShowType.Pyramid:
-                    ucc = (ReportGraphUC)page.LoadControl("~/UC/ReportGraphUC.ascx");
+                case ReportShowType.BarStacked:
+                case ReportShowType.Radar:
+                case ReportShowType.PieDataInRow:
+                    ucc = (ReportGraphUC)page.LoadControl("~/Controls/ReportGraphUC.ascx");
                     break;
                 default:
                     throw new ApplicationException("UnknowReportType:" + r.ShowType);

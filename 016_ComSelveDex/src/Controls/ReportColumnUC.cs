@@ -7,16 +7,10 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Xml.Serialization;
 
-using Com.SelveDex.Environment;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.Contracts;
-using Com.SelveDex.Common.Contracts.Attributes;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.ErrorHandle.BusinessExceptions;
-using Com.SelveDex.Common.Encryption;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.Logs;
 
 namespace Com.SelveDex.Controls
 {
@@ -24,7 +18,7 @@ namespace Com.SelveDex.Controls
     /// Edits one report column. The column object lives in ViewState, so it must stay serializable
     /// and survive postbacks without SetData being called again.
     /// </summary>
-    public class ReportColumnUC : UserControl
+    public partial class ReportColumnUC : UserControl
     {
         #region Controls
 
@@ -178,33 +172,33 @@ namespace Com.SelveDex.Controls
                         rc.Name = ccd.Name;
                     }
                     SetDataError(false);
-                    // Object links, and fixed columns linked to a view, cannot be aggregated or
-                    // grouped. ClassLinkType.Value is read for every fixed column, so it must be
-                    // set on those.
-                    bool b = ccd.ColumnType != ColumnType.ObjectLink
-                        && (ccd.ColumnType != ColumnType.Fixed || ccd.ClassLinkType.Value != (int)ClassLinkType.View);
+                    // Class definition links, and class links to several rows, cannot be
+                    // aggregated or grouped. ClassLinkType.Value is read for every class link, so
+                    // it must be set on those.
+                    bool b = ccd.ColumnType != ColumnType.ClassDef
+                        && (ccd.ColumnType != ColumnType.ClassLink || ccd.ClassLinkType.Value != (int)ClassLinkType.MultiLink);
                     ddlAgr.Visible = b && ShowAggregationFunction;
                     chbGroup.Visible = b && ShowGroup;
-                    if (ccd.ColumnType == ColumnType.String
-                        || ccd.ColumnType == ColumnType.Translation
+                    if (ccd.ColumnType == ColumnType.SmallText
+                        || ccd.ColumnType == ColumnType.MiddleText
                         || ccd.ColumnType == ColumnType.Boolean
-                        || ccd.ColumnType == ColumnType.Date
-                        || ccd.ColumnType == ColumnType.Password)
+                        || ccd.ColumnType == ColumnType.DateTime
+                        || ccd.ColumnType == ColumnType.LongText)
                     {
                         // Disabling items assumes the bound list contains these values.
                         // FindByValue returning null would throw here.
-                        ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Maximum).ToString()).Enabled = false;
-                        ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Minimum).ToString()).Enabled = false;
+                        ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Max).ToString()).Enabled = false;
+                        ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Min).ToString()).Enabled = false;
                     }
-                    else if (ccd.ColumnType == ColumnType.Fixed
+                    else if (ccd.ColumnType == ColumnType.ClassLink
                         || ccd.ColumnType == ColumnType.File
-                        || ccd.ColumnType == ColumnType.Image
-                        || ccd.ColumnType == ColumnType.Html)
+                        || ccd.ColumnType == ColumnType.ServerImage
+                        || ccd.ColumnType == ColumnType.Guid)
                     {
-                        ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Maximum).ToString()).Enabled = false;
-                        ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Average).ToString()).Enabled = false;
+                        ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Max).ToString()).Enabled = false;
+                        ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Avg).ToString()).Enabled = false;
                         ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Sum).ToString()).Enabled = false;
-                        ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Minimum).ToString()).Enabled = false;
+                        ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Min).ToString()).Enabled = false;
                     }
                 }
                 else

@@ -7,7 +7,6 @@ namespace Com.SelveDex.Controls
     using System.Web;
     using System.Web.UI;
     using Com.SelveDex.Common.BusinessLayers;
-    using Com.SelveDex.Common.Settings;
     using Com.SelveDex.Common.Entities;
     using Com.SelveDex.Common.Helpers;
     using System.Web.UI.HtmlControls;
@@ -16,6 +15,7 @@ namespace Com.SelveDex.Controls
     using Com.SelveDex.Common.Controls.Items;
     using Com.SelveDex.Common;
     using System.Data;
+    using DataRow = System.Data.DataRow;
 
     /// <summary>
     /// User control for displaying report grapgh.
@@ -154,7 +154,7 @@ namespace Com.SelveDex.Controls
             ColumnClassDef clsDefX = BL.Instance.ColumnClassDef.GetById(Report.DataColumnId);
             // String and rich-text X columns are category labels. Their values are replaced by
             // indexes, and the names go into a separate label list.
-            bool isDbColumnX = clsDefX != null && (clsDefX.ColumnType == ColumnType.String || clsDefX.ColumnType == ColumnType.RichText);
+            bool isDbColumnX = clsDefX != null && (clsDefX.ColumnType == ColumnType.SmallText || clsDefX.ColumnType == ColumnType.LongText);
             bool isDateTimeColumnX = clsDefX != null && clsDefX.ColumnType == ColumnType.DateTime;
             bool isDbColumnY = false;
             bool isDateTimeColumnY = false;
@@ -164,7 +164,7 @@ namespace Com.SelveDex.Controls
             // uses labels.
             var ticksX = "ticks:0,";
             DataTable dtDataGraph = null;
-            if (showType == ReportShowType.PieChartSerial2)
+            if (showType == ReportShowType.PieDataInRow)
             {
                 // The second series is only loaded for this chart type. For every other type
                 // dtDataGraph stays null.
@@ -174,9 +174,9 @@ namespace Com.SelveDex.Controls
             // The graph is only built when some data exists. For this chart type an empty first
             // series is allowed if the second series has rows; otherwise nothing is rendered, not
             // even the script.
-            if ((dtData.Rows != null && dtData.Rows.Count > 0) || ((dtDataGraph != null) && (dtDataGraph.Rows != null) && (dtDataGraph.Rows.Count > 0) && showType == ReportShowType.PieChartSerial2))
+            if ((dtData.Rows != null && dtData.Rows.Count > 0) || ((dtDataGraph != null) && (dtDataGraph.Rows != null) && (dtDataGraph.Rows.Count > 0) && showType == ReportShowType.PieDataInRow))
             {
-                if (showType == ReportShowType.PieChartSerial2)
+                if (showType == ReportShowType.PieDataInRow)
                 {
                     #region processing for pie chart
                     // hasData records whether this series opened a bracket. The closing "]" is
@@ -245,7 +245,7 @@ namespace Com.SelveDex.Controls
                                 bool hasData2 = hasData;
                                 hasData = false;
                                 ColumnClassDef clsDefY = BL.Instance.ColumnClassDef.GetById(this.Report.DataColumnIdB);
-                                isDbColumnY = clsDefY != null && (clsDefY.ColumnType == ColumnType.String || clsDefY.ColumnType == ColumnType.RichText);
+                                isDbColumnY = clsDefY != null && (clsDefY.ColumnType == ColumnType.SmallText || clsDefY.ColumnType == ColumnType.LongText);
                                 isDateTimeColumnY = clsDefY != null && clsDefY.ColumnType == ColumnType.DateTime;
                                 for (int i = 0; i < dtDataGraph.Rows.Count; i++)
                                 {
@@ -315,7 +315,7 @@ namespace Com.SelveDex.Controls
                     }
                     #endregion
                 }
-                else if (showType == ReportShowType.HistogramSimple)
+                else if (showType == ReportShowType.BarHorizontal)
                 {
                     #region histogram simply
                     bool first3 = false;
@@ -355,7 +355,7 @@ namespace Com.SelveDex.Controls
                     }
                     #endregion
                 }
-                else if (showType == ReportShowType.PieChartMulti2)
+                else if (showType == ReportShowType.Pie)
                 {
                     #region multi pie chart
                     bool first3 = false;
@@ -497,7 +497,7 @@ namespace Com.SelveDex.Controls
 
                                     // Bar charts write the points as {x,y} objects, while line and
                                     // point charts write flat x,y pairs.
-                                    if (Report.ShowType == (int)ReportShowType.BarChart)
+                                    if (Report.ShowType == (int)ReportShowType.BarVertical)
                                     {
                                         builder.AppendFormat("{{x:{0},y:{1}}}", x, y);
                                     }
@@ -526,7 +526,7 @@ namespace Com.SelveDex.Controls
                         {
                             dataSetList.AppendFormat("{{data: [{0}]", builder.ToString());
                         }
-                        if (showType == ReportShowType.HistogramSerial2)
+                        if (showType == ReportShowType.BarStacked)
                         {
                             // Fill only has an effect together with ShowLine. Without ShowLine no
                             // bar options are written.
@@ -569,18 +569,18 @@ namespace Com.SelveDex.Controls
                 string ticksXY = isDbColumnX || isDateTimeColumnX || isDbColumnY || isDateTimeColumnY ? elemId + "data," : "ticks:0,";
                 string controlOptions = string.Empty;
                 string xAxisOptions = string.Empty;
-                if (showType == ReportShowType.BarChart || showType == ReportShowType.LineChart || showType == ReportShowType.PointChart)
+                if (showType == ReportShowType.BarVertical || showType == ReportShowType.Line || showType == ReportShowType.Bubble)
                 {
                     xAxisOptions = "xaxis: {" + ticksXY + "},";
-                    string showBars = showType == ReportShowType.BarChart ? "true" : "false";
-                    string showPoints = showType == ReportShowType.PointChart ? ", points: {show: true}" : string.Empty;
+                    string showBars = showType == ReportShowType.BarVertical ? "true" : "false";
+                    string showPoints = showType == ReportShowType.Bubble ? ", points: {show: true}" : string.Empty;
                     string labelOptions = string.Empty;
                     if (isDbColumnX || isDateTimeColumnX)
                     {
                         labelOptions = "grid: {hoverable: true},";
                         // A bar chart with a label X axis is drawn horizontally. Its ticks move to
                         // the Y axis.
-                        if (Report.ShowType == (int)ReportShowType.BarChart)
+                        if (Report.ShowType == (int)ReportShowType.BarVertical)
                         {
                             axisY.Options.Add("ticks", elemId);
                             ticksXY = elemId + "horizontal,";
@@ -594,7 +594,7 @@ namespace Com.SelveDex.Controls
                     }
                     controlOptions = string.Format("series: {{bars: {{show: {0}, barWidth: 0.6, align: 'center'}}{1}}},{2}", showBars, showPoints, labelOptions);
                 }
-                else if (showType == ReportShowType.HistogramSerial2)
+                else if (showType == ReportShowType.BarStacked)
                 {
                     xAxisOptions = "xaxis: {" + ticksXY + "},";
                     if (isDbColumnX || isDateTimeColumnX)
@@ -604,7 +604,7 @@ namespace Com.SelveDex.Controls
                         axisX.Options.Add("tickSize", tickSize);
                     }
                 }
-                else if (showType == ReportShowType.PieChartSerial2)
+                else if (showType == ReportShowType.PieDataInRow)
                 {
                     xAxisOptions = "xaxis: {" + ticksX + "tickColor: '" + t.km() + "'},";
                     controlOptions = "series: {lines: {show: true}, points: {show: true}},";
@@ -615,7 +615,7 @@ namespace Com.SelveDex.Controls
                         axisX.Options.Add("tickSize", tickSize);
                     }
                 }
-                else if (showType == ReportShowType.HistogramSimple || showType == ReportShowType.PieChartMulti2)
+                else if (showType == ReportShowType.BarHorizontal || showType == ReportShowType.Pie)
                 {
                     // Category mode with max 10 shows at most about ten bars at once.
                     xAxisOptions = "xaxis: {mode: \"categories\",tickLength: 0,max:10},";
@@ -627,7 +627,7 @@ namespace Com.SelveDex.Controls
                 }
 
                 // Axis visibility and axis titles only apply to chart types that have X/Y axes.
-                if (showType == ReportShowType.PieChartSerial2 || showType == ReportShowType.BarChart || showType == ReportShowType.LineChart || showType == ReportShowType.PointChart || showType == ReportShowType.HistogramSerial2)
+                if (showType == ReportShowType.PieDataInRow || showType == ReportShowType.BarVertical || showType == ReportShowType.Line || showType == ReportShowType.Bubble || showType == ReportShowType.BarStacked)
                 {
                     if (!Report.ShowLegendX)
                     {

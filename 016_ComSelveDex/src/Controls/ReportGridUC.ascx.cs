@@ -6,7 +6,6 @@ namespace Com.SelveDex.Controls
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using Com.SelveDex.Common.BusinessLayers;
-    using Com.SelveDex.Common.Settings;
     using Com.SelveDex.Common.Entities;
 
     /// <summary>
@@ -86,7 +85,7 @@ namespace Com.SelveDex.Controls
                 }
 
                 var columnClassDefContent = this.CreateColumnClassDef();
-                this.gvItems.SetColumnClassDefContent(new ColumnClassDefUserSetList(columnClassDefContent));
+                this.gvItems.ColumnsUs = new ColumnClassDefUserSetList(columnClassDefContent);
                 this.gvItems.CreateColumns(false);
                 this.BindData();
             }
@@ -115,7 +114,7 @@ namespace Com.SelveDex.Controls
                 csDef.UseAsLink = false;
                 csDef.Id = c.IdTemp;
                 csDef.ParentId = 1;
-                csDef.ParentColumnType = ClassDefEntityType.Report;
+                csDef.ParentColumnType = ClassDefEntityType.Query;
                 csDef.Name_Loc = c.Name;
                 csDef.ShowInList = true;
                 csDef.IsSystemColumn = false;
@@ -123,7 +122,7 @@ namespace Com.SelveDex.Controls
                 // dropped.
                 if (c.AggregationFunction == ReportColumnAggregationFunction.Count)
                 {
-                    csDef.ColumnType = ColumnType.Number;
+                    csDef.ColumnType = ColumnType.Integer;
                     csDef.FormatValue = string.Empty;
                     csDef.FormatValueSumRow = string.Empty;
                 }

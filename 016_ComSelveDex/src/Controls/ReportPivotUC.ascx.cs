@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using DataRow = System.Data.DataRow;
 using System.Text;
 using Com.SelveDex.Common;
 using Com.SelveDex.Common.BusinessLayers;
@@ -47,11 +48,11 @@ namespace Com.SelveDex.Controls {
             if (dataColumn == null) throw new ApplicationException("Datovy sloupec nenalezen");
 
             ColumnType dataColumnType = dataColumn.ColumnType;
-            // A distinct count yields a number whatever the data column's own type is, so the
-            // pivot is set up as numeric.
+            // A count yields a number whatever the data column's own type is, so the pivot is set
+            // up as numeric.
             if (Report.DataColumnAggregationFunction != null) {
                 // cast ze sloupce integer pocet na double
-                if (Report.DataColumnAggregationFunction.Value == (int) ReportColumnAggregationFunction.CountDistinct) dataColumnType = ColumnType.Numeric;
+                if (Report.DataColumnAggregationFunction.Value == (int) ReportColumnAggregationFunction.Count) dataColumnType = ColumnType.Double;
             }
 
 

@@ -16,14 +16,14 @@ namespace Com.SelveDex.Controls {
             GridViewRow row = (GridViewRow)controlContainer;
             ExportRun exp = (ExportRun)row.DataItem;
             // A status outside the listed cases shows a fixed placeholder text.
-            switch (exp.ResultStatus) {
-                case ResultStatusExportImportRun.Failed:
+            switch ((ResultStatusExportImportRun)exp.ResultStatus) {
+                case ResultStatusExportImportRun.Error:
                     return "<span class=\"msg_error\">" + Texts.RunStatusFailed() + "</span>";
-                case ResultStatusExportImportRun.None:
+                case ResultStatusExportImportRun.Running:
                     return Texts.RunStatusNone();
-                case ResultStatusExportImportRun.Succeeded:
+                case ResultStatusExportImportRun.OK:
                     return Texts.RunStatusSucceeded();
-                case ResultStatusExportImportRun.SucceededWithWarnings:
+                case ResultStatusExportImportRun.AccountingBlocking:
                     return Texts.RunStatusSucceededWithWarnings();
                 default:
                     return "UNKNOWN STATUE";

@@ -14,14 +14,14 @@ namespace Com.SelveDex.Controls {
         protected override object GetValue(Control controlContainer) {
             GridViewRow row = (GridViewRow)controlContainer;
             ImportRun imp = (ImportRun)row.DataItem;
-            switch (imp.ResultStatus) {
-                case ResultStatusExportImportRun.Failed:
+            switch ((ResultStatusExportImportRun)imp.ResultStatus) {
+                case ResultStatusExportImportRun.Error:
                     return "<span class=\"msg_error\"><a href=\"/Files/ImportRunLog.aspx?id=" + imp.Id + "\">" + Texts.RunStatusFailed() + "</a></span>";
-                case ResultStatusExportImportRun.None:
+                case ResultStatusExportImportRun.Running:
                     return Texts.RunStatusNone();
-                case ResultStatusExportImportRun.Succeeded:
+                case ResultStatusExportImportRun.OK:
                     return Texts.RunStatusSucceeded();
-                case ResultStatusExportImportRun.SucceededWithWarnings:
+                case ResultStatusExportImportRun.AccountingBlocking:
                     return Texts.RunStatusSucceededWithWarnings();
                 default:
                     return "UNKNOWN STATUE";

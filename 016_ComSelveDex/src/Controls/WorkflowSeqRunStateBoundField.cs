@@ -15,7 +15,7 @@ namespace Com.SelveDex.Controls {
                 WorkflowSeqRunState status = (WorkflowSeqRunState)dataValue;
                 string v = BL.Instance.WorkFlowSeq.ConvertRunStateToString(status);
                 
-                return status == WorkflowSeqRunState.Error ? ("<span class=\"msg_error\">" + v + "</span>") : (v);
+                return status == WorkflowSeqRunState.Failed ? ("<span class=\"msg_error\">" + v + "</span>") : (v);
             }
             return base.FormatDataValue(dataValue, encode);
         }

@@ -5,9 +5,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Com.SelveDex.Controls;
-using Com.SelveDex.Common.Generic;
 using Com.SelveDex.Common;
-using Com.SelveDex.Common.Db;
 
 namespace Com.SelveDex
 {

@@ -8,12 +8,10 @@ using System.Web.UI.WebControls.WebParts;
 using Com.SelveDex.Common.BL;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Controls;
-using Com.SelveDex.Common.Controls.Filters;
 using Com.SelveDex.Common;
 using Com.SelveDex.Application;
 using Com.SelveDex.Common.DAL;
 using Com.SelveDex.Common.Controls.Items;
-using Com.SelveDex.Common.Controls.Filters.Enums;
 using Com.SelveDex.Controls;
 using Com.SelveDex.Common.Enums;
 

@@ -5,48 +5,13 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Com.SelveDex;
 using Com.SelveDex.Common.Controls;
-using Com.SelveDex.Common.Controls.Common;
 using Com.SelveDex.Common.Controls.Items;
 
-using Com.SelveDex.Base.DataClasses;
-using Com.SelveDex.Base.Common;
-using Com.SelveDex.Common.Layout;
 
-namespace Com.SelveDex
+namespace ASP
 {
-    public partial class AutomaticTimeOperationDetail : BaseReport
+    public partial class automatictimeoperationdetail_aspx
     {
-        protected GroupItem GroupItem11;
-        protected TabPage TabPage2;
-        protected TitleItem tDef2_Enabled;
-        protected CheckboxItem Def2_Enabled;
-        protected TitleItem tDef2_offset;
-        protected IntegerItem Def2_offset;
-        protected GroupItem GroupItem7;
-        protected TitleItem tDef2_EmailColumnClassDefId;
-        protected DropDownItem Def2_EmailColumnClassDefId;
-        protected TitleItem tDef2_DistributionGroupId;
-        protected DropDownItem Def2_DistributionGroupId;
-        protected TitleItem tDef2_Persons;
-        protected UserItem Def2_Persons;
-        protected TitleItem tDef2_Emails;
-        protected TextItem Def2_Emails;
-        protected TitleItem tDef2_NotificationId;
-        protected DropDownItem Def2_NotificationId;
-        protected GroupItem GroupItem8;
-        protected TitleItem tDef2_WorkflowSeqId;
-        protected DropDownItem Def2_WorkflowSeqId;
-        protected GroupItem giDef2_wf;
-        protected TitleItem tDef2_Script;
-        protected ScriptItem Def2_Script;
-        protected GroupItem GroupItem13;
-        protected TabPage TabPage3;
-        protected TitleItem tDef3_Enabled;
-        protected CheckboxItem Def3_Enabled;
-        protected TitleItem tDef3_offset;
-        protected IntegerItem Def3_offset;
-        protected GroupItem GroupItem14;
-        protected TitleItem tDef3_EmailColumnClassDefId;
 
         private GroupItem __BuildControlGroupItem11()
         {

@@ -1,4 +1,5 @@
 using System;
+using Com.SelveDex.Controls;
 
 namespace Com.SelveDex.Common.Controls
 {

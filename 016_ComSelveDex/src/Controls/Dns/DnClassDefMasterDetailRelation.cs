@@ -1,5 +1,4 @@
 using System;
-using Com.SelveDex.Common.Utils;
 using Com.SelveDex.Common.Entities;
 using System.Web.UI;
 

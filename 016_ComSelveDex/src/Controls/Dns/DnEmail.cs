@@ -2,7 +2,6 @@ using System;
 using System.Web.UI;
 using Com.SelveDex.Common;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Service;
 
 namespace Com.SelveDex.Controls.Dns
 {

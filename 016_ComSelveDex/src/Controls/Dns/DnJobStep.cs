@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.UI;
 using Com.SelveDex.Common;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Service;
 
 namespace Com.SelveDex.Controls.Dns
 {

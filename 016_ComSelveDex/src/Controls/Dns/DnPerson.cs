@@ -4,6 +4,7 @@ using System.Web;
 using System.Web.UI;
 
 using Com.SelveDex.Common.BusinessLayers;
+using Query = Com.SelveDex.Controls.Dns.DnTexts;
 
 namespace Com.SelveDex.Controls.Dns
 {

@@ -69,26 +69,26 @@ namespace Com.SelveDex.Controls.Dns
             // neither set no list link appears.
             if (this.ShowSeznam && this.Model != null)
             {
-                render += "<a href=\"QueryList.aspx?QueId=" + this.Model.Id + "&Backlink=" + backlink + "\" title=\"" + Query.S("027") + "\">" + Query.S("065") + "</a>";
+                render += "<a href=\"QueryList.aspx?QueId=" + this.Model.Id + "&Backlink=" + backlink + "\" title=\"" + DnTexts.S("027") + "\">" + DnTexts.S("065") + "</a>";
             }
             else if (this.ShowSeznam && this.Query != null)
             {
-                render += "<a href=\"QueryList.aspx?QueId=" + this.Query.ModelId + "&Backlink=" + backlink + "\" title=\"" + Query.S("027") + "\">" + Query.S("065") + "</a>";
+                render += "<a href=\"QueryList.aspx?QueId=" + this.Query.ModelId + "&Backlink=" + backlink + "\" title=\"" + DnTexts.S("027") + "\">" + DnTexts.S("065") + "</a>";
             }
 
             // The detail source is chosen in order: loaded query, then bare id with QueryName,
             // then a new-record link under Model. With none of these, no detail link is rendered.
             if (this.ShowDetail && this.Query != null)
             {
-                render += "<a href=\"QueryDetail.aspx?QueId=" + this.Query.Id + "&Backlink=" + backlink + "\" title=\"" + Query.S("314") + ": " + HttpUtility.HtmlAttributeEncode(this.Query.Name) + "\">" + Query.S("068") + "</a>";
+                render += "<a href=\"QueryDetail.aspx?QueId=" + this.Query.Id + "&Backlink=" + backlink + "\" title=\"" + DnTexts.S("314") + ": " + HttpUtility.HtmlAttributeEncode(this.Query.Name) + "\">" + DnTexts.S("068") + "</a>";
             }
             else if (this.ShowDetail && this.QueryId != null)
             {
-                render += "<a href=\"QueryDetail.aspx?QueId=" + this.QueryId.Value + "&Backlink=" + backlink + "\" title=\"" + Query.S("314") + ": " + HttpUtility.HtmlAttributeEncode(this.QueryName) + "\">" + Query.S("068") + "</a>";
+                render += "<a href=\"QueryDetail.aspx?QueId=" + this.QueryId.Value + "&Backlink=" + backlink + "\" title=\"" + DnTexts.S("314") + ": " + HttpUtility.HtmlAttributeEncode(this.QueryName) + "\">" + DnTexts.S("068") + "</a>";
             }
             else if (this.ShowDetail && this.Model != null)
             {
-                render += "<a href=\"QueryDetail.aspx?ModId=" + this.Model.Id + "&Backlink=" + backlink + "\" title=\"" + Query.S("317") + "\">" + Query.S("069") + "</a>";
+                render += "<a href=\"QueryDetail.aspx?ModId=" + this.Model.Id + "&Backlink=" + backlink + "\" title=\"" + DnTexts.S("317") + "\">" + DnTexts.S("069") + "</a>";
             }
 
             // View state is off because the markup is rebuilt on every request.

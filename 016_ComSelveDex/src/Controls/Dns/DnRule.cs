@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Data;
 using System.Security.Permissions;
 using System.Web;
 using System.Web.SessionState;
@@ -9,9 +8,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using Com.SelveDex;
-using Com.SelveDex.Utils;
-using Com.SelveDex.Parsing;
-using Com.SelveDex.Expressions;
 using Com.SelveDex.Common.Entities;
 
 

@@ -8,9 +8,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using Com.SelveDex;
-using Com.SelveDex.Utils;
-using Com.SelveDex.Parsing;
-using Com.SelveDex.Expressions;
 using Com.SelveDex.Common.Entities;
 
 

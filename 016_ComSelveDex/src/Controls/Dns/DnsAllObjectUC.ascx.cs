@@ -374,7 +374,7 @@ namespace Com.SelveDex.Controls.Dns
                     oldCode = Role.Code;
                 }
             }
-            else if (Type == AllObjectType.ContentPage)
+            else if (Type == AllObjectType.Page)
             {
                 ContentPage = BL.Instance.ContentPage.GetById(id);
                 if (this.ContentPage != null)
@@ -548,7 +548,7 @@ namespace Com.SelveDex.Controls.Dns
                     modelId = ClassDef.ModelId;
                 }
             }
-            else if (Type == AllObjectType.WorkflowSeq)
+            else if (Type == AllObjectType.WorkFlowSeq)
             {
                 WorkflowSeq = BL.Instance.WorkFlowSeq.GetAll().GetById(id);
                 if (WorkflowSeq != null)

@@ -83,7 +83,7 @@ namespace Com.SelveDex.Controls.Items
         /// </summary>
         protected void ef_AfterBinding(object sender, EntityBindingEventArgs e)
         {
-            if (e.BindType == BindType.Load)
+            if (e.BindType == BindType.ToItems)
             {
                 Person p = (Person)e.Entity;
                 SetAccount(p.Account);

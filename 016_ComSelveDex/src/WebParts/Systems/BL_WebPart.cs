@@ -8,11 +8,8 @@ using Com.SelveDex.Common.Entities.Conditions;
 using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Controls.Dns;
 using Com.SelveDex.Common;
-using Com.SelveDex.Controls.Menus;
-using Com.SelveDex.Controls.Panels;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Controls.Items;
-using Com.SelveDex.Common.Controls.Dialogs;
 using System.Collections.Generic;
 
 namespace Com.SelveDex.WebParts.Systems
@@ -51,7 +48,7 @@ namespace Com.SelveDex.WebParts.Systems
                     //Text
                     container.Add(new LiteralControl(designEntity.Item3));
                 }
-                else if (designEntity.Item1 == PageDesignEntity.Zone)
+                else if (designEntity.Item1 == PageDesignEntity.WebPartZone)
                 {
                     //Zone
                     ZoneForWP zone = new ZoneForWP(designEntity.Item2, designEntity.Item3, isWPDesign);
@@ -162,7 +159,7 @@ namespace Com.SelveDex.WebParts.Systems
                 case WebPartType.Grid:
                     return new GridWebPart(wpBase, contentPage, isWPDesign);
 
-                case WebPartType.InfoLinks:
+                case WebPartType.InfoLink:
                     return new InfoLinksWebPart(wpBase, contentPage, isWPDesign);
 
                 case WebPartType.Script:
@@ -289,7 +286,7 @@ namespace Com.SelveDex.WebParts.Systems
 
             if (IsWPDesign)
             {
-                writer.Write(String.Format("<div class=\"divWPSelect\" onmouseenter=\"$(this.parentNode).addClass('divWPZoneSelect');$(this).find('.divWPAdd').show();\" onmouseleave=\"$(this.parentNode).removeClass('divWPZoneSelect');$(this).find('.divWPAdd').hide();\"><div class=\"divWPTitle\">{0} ({1})</div><div onclick=\"OG.designWebPart.loadSelectWebParts({1});return false;\" class=\"divWPAdd\">{2}</div>", Name, Number, _Resources.Common_Add));
+                writer.Write(String.Format("<div class=\"divWPSelect\" onmouseenter=\"$(this.parentNode).addClass('divWPZoneSelect');$(this).find('.divWPAdd').show();\" onmouseleave=\"$(this.parentNode).removeClass('divWPZoneSelect');$(this).find('.divWPAdd').hide();\"><div class=\"divWPTitle\">{0} ({1})</div><div onclick=\"OG.designWebPart.loadSelectWebParts({1});return false;\" class=\"divWPAdd\">{2}</div>", Name, Number, WebPartResources.Common_Add));
                 writer.Write(String.Format("<div id=\"divWPHeader_{0}\" style=\"display:none;\" class=\"divWPHeader\">({0})</div>", Number));
             }
             else

@@ -9,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Attributes;
 using Com.SelveDex.Controls.Dns;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;

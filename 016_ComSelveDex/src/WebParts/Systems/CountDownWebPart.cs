@@ -26,7 +26,7 @@ namespace Com.SelveDex.WebParts.Systems
         private WPCountDown _WPCountdown;
         private DateTime? _Date;
         private bool _Ascending;
-        private UICountDownShowType _ShowType = UICountDownShowType.Normal;
+        private UICountDownShowType _ShowType = UICountDownShowType.Date;
 
         public CountDownWebPart()
             : base()
@@ -183,7 +183,7 @@ namespace Com.SelveDex.WebParts.Systems
                 // The configured custom filter is ANDed onto any existing condition.
                 filter.Condition = LogicalConditionAnd.Combine(filter.Condition, customCondition);
 
-                DataRowList drs = BL.Instance.DataRow.GetByFilter(filter);
+                DataRowList drs = (DataRowList)BL.Instance.DataRow.GetByFilter(filter);
                 if (drs != null && drs.Count > 0)
                 {
                     UITable table = new UITable(_WPCountdown.MaxColumnCount);
@@ -191,22 +191,22 @@ namespace Com.SelveDex.WebParts.Systems
 
                     ColumnClassDef columnDate = BL.Instance.ColumnClassDef.GetById(_WPCountdown.DataDateColumnId);
                     // The display type comes from the date column's kind, not from the configured
-                    // ShowType; an unknown kind or a missing column leaves Normal.
-                    UICountDownShowType showType = UICountDownShowType.Normal;
+                    // ShowType; an unknown kind or a missing column leaves Date.
+                    UICountDownShowType showType = UICountDownShowType.Date;
                     if (columnDate != null)
                     {
-                        switch (columnDate.DateTimeType)
+                        switch ((DateTimeType)columnDate.DateTimeType)
                         {
                             case DateTimeType.Date: //Date
-                            case DateTimeType.DateStore: //DateStore
-                                showType = UICountDownShowType.Normal;
+                            case DateTimeType.DayMonth: //DayMonth
+                                showType = UICountDownShowType.Date;
                                 break;
                             case DateTimeType.DateTime: //DateTime
-                            case DateTimeType.DateTimeStore: //DateTimeStore
+                            case DateTimeType.DateTimeSec: //DateTimeSec
                                 showType = UICountDownShowType.DateTime;
                                 break;
                             case DateTimeType.Time: //Time
-                            case DateTimeType.TimeStore: //TimeStore
+                            case DateTimeType.TimeSec: //TimeSec
                                 showType = UICountDownShowType.Time;
                                 break;
                         }

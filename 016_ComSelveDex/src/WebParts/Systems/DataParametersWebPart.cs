@@ -129,7 +129,7 @@ namespace Com.SelveDex.WebParts.Systems
                     DataParameterFilter filter = new DataParameterFilter();
                     filter.Ids = _WPDataParameters.DataParameterIds;
 
-                    DataParameterList DataParameters = dataParameterBl.GetByFilter(filter);
+                    DataParameterList DataParameters = (DataParameterList)dataParameterBl.GetByFilter(filter);
                     if (DataParameters != null)
                     {
                         Controls.Add(new LiteralControl(Constants.StringFormat.WebPartTable_Table_Commented_Begin));
@@ -162,7 +162,7 @@ namespace Com.SelveDex.WebParts.Systems
                                         itemExtendPropertiesBase = numberItem;
                                         break;
                                     }
-                                case DataParameterType.DataTime:
+                                case DataParameterType.DateTime:
                                     {
                                         DateTimeItem dateTimeItem = new DateTimeItem();
                                         dateTimeItem.ID = Constants.WPNames.PrmDateID + dataParameter.Id;
@@ -170,7 +170,7 @@ namespace Com.SelveDex.WebParts.Systems
                                         itemExtendPropertiesBase = dateTimeItem;
                                         break;
                                     }
-                                case DataParameterType.Bool:
+                                case DataParameterType.Boolean:
                                     {
                                         CheckboxItem checkboxItem = new CheckboxItem();
                                         checkboxItem.ID = Constants.WPNames.PrmBoolID + dataParameter.Id;
@@ -240,10 +240,10 @@ namespace Com.SelveDex.WebParts.Systems
                             case DataParameterType.Integer:
                                 dataParameter.ValueInteger = (int?)((IntegerItem)_Hashtable[dataParameterId]).GetData();
                                 break;
-                            case DataParameterType.DataTime:
+                            case DataParameterType.DateTime:
                                 dataParameter.ValueDateTime = ((DateTimeItem)_Hashtable[dataParameterId]).Date;
                                 break;
-                            case DataParameterType.Bool:
+                            case DataParameterType.Boolean:
                                 dataParameter.ValueBool = ((CheckboxItem)_Hashtable[dataParameterId]).GetDataAsBool();
                                 break;
                             default:

@@ -16,7 +16,6 @@ using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Entities.Conditions;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Controls.Buttons;
-using Com.SelveDex.Common.Entities.Enums;
 using Com.SelveDex.Common.Controls;
 
 namespace Com.SelveDex.WebParts.Systems
@@ -138,7 +137,7 @@ namespace Com.SelveDex.WebParts.Systems
 
                     ConditionBase customCondition = BL.Instance.DataFilter.ConvertToCondition(_WPDictionary.Filter, null);
                     filter.Condition = LogicalConditionAnd.Combine(filter.Condition, customCondition);
-                    DataRowList drs = BL.Instance.DataRow.GetByFilter(filter);
+                    DataRowList drs = (DataRowList)BL.Instance.DataRow.GetByFilter(filter);
 
                     //Show
                     UIDictionary uiDictionary = new UIDictionary();

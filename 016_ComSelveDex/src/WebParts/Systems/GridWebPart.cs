@@ -65,7 +65,7 @@ namespace Com.SelveDex.WebParts.Systems
 
             // The grid starts hidden and without its own user filter; DoFilter is left to decide
             // what is shown.
-            DataRowGrid = (DataRowGridUC)Page.LoadControl("~/Content/Common/Common/1/DataRowGridUC.ascx");
+            DataRowGrid = (DataRowGridUC)Page.LoadControl("~/Controls/DataRowGridUC.ascx");
 
             DataRowGrid.ShowUserFilter = false;
             DataRowGrid.Visible = false;

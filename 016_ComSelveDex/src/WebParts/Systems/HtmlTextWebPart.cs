@@ -285,9 +285,9 @@ namespace Com.SelveDex.WebParts.Systems
                 ColumnClassDefList columns = new ColumnClassDefList();
                 columns.AddRange(columnsAll);
 
-                // Only string, lookup and Int32 columns that are not system columns are offered
-                // for title and text.
-                columns.DeleteColumnsWithNotType(ColumnType.String, ColumnType.LookUp, ColumnType.Int32);
+                // Only short and middle text and integer columns that are not system columns are
+                // offered for title and text.
+                columns.DeleteColumnsWithNotType(ColumnType.SmallText, ColumnType.MiddleText, ColumnType.Integer);
                 columns.DeleteSystemColumns();
 
                 ddlColumnTitle.FillItems(columns);
@@ -312,12 +312,12 @@ namespace Com.SelveDex.WebParts.Systems
                 // list, since picture and class-link types would already be removed.
                 foreach (ColumnClassDef columnForPictures in columnsAll)
                 {
-                    if (columnForPictures.ColumnType == ColumnType.Picture)
+                    if (columnForPictures.ColumnType == ColumnType.ServerImage)
                     {
                         linksIncludingPictures.Add(columnForPictures);
                     }
 
-                    if (columnForPictures.ColumnType == ColumnType.ClassDefLink)
+                    if (columnForPictures.ColumnType == ColumnType.ClassLink)
                     {
                         // A category is a non-person class link of link type 1 without a master
                         // column; ClassLinkIsPerson is read with .Value, so it must be set on

@@ -19,6 +19,8 @@ namespace Com.SelveDex.WebParts.Systems
         private bool _isInitialized;
         private WPScript _WPScript;
         private PageScriptHelper _pageScriptHelper;
+        private const string _WP_OnLoadFunction = SystemPageScript.Event_OnLoad;
+        private const string _WP_OnPreRenderFunction = SystemPageScript.Event_OnPreRender;
 
         #endregion
 
@@ -77,7 +79,7 @@ namespace Com.SelveDex.WebParts.Systems
                     this.MasterPage.ToolbarControls,
                     this.ContentPage.ModelId,
                     this._WPScript.ScriptEvents,
-                    ErrorLogSourceObjectType.WPScript,
+                    ErrorLogSourceObjectType.ContentPage,
                     this.ContentPage.Id
                     );
 
@@ -153,7 +155,7 @@ namespace Com.SelveDex.WebParts.Systems
         {
             try
             {
-                string scriptWP_Lib = BL.Instance.ScriptBlock.GetScriptByObject(this._WPScript.Id, ScriptBlockType.WPLib);
+                string scriptWP_Lib = BL.Instance.ScriptBlock.GetScriptByObject(this._WPScript.Id, ScriptBlockType.WPScript);
                 this._pageScriptHelper.RunFunction(BL.Instance.ScriptBlock.AppendScript(scriptWP_Lib, script), functionName, true, null);
             }
             catch (System.Exception ex)

@@ -232,7 +232,9 @@ namespace Com.SelveDex.WebParts.Systems
                         this._tiBody.GetDataAsString(),
                         NotificationPriority.Normal,
                         true,
-                        EmailOwnerType.Unknown
+                        EmailOwnerType.None,
+                        null,
+                        null
                         );
                 }
                 
@@ -250,7 +252,7 @@ namespace Com.SelveDex.WebParts.Systems
                         this._tiSubject.GetDataAsString(),
                         this._tiBody.GetDataAsString(),
                         true,
-                        EmailOwnerType.WPSendNotification,
+                        EmailOwnerType.SendNotificationWebPart,
                         this._wpSendNotification.Id);
                     }
                     else

@@ -71,8 +71,8 @@ namespace Com.SelveDex.WebParts.Systems
                 dnContentPage.ContentPage = this.cp;
                 dnPageDesign.ContentPage = this.cp;
                 dnWebPart.HRef = this.AppRelativeVirtualPath + "?id=" + this._webPart.Id;
-                backButton.NavigateUrl = "~/Web/Systems/ContentPageEdit.aspx?id=" + this.cp.Id;
-                saveButton.NavigateUrl = "~/Web/Systems/ContentPageEdit.aspx?id=" + this.cp.Id;
+                backButton.NavigateUrl = "~/ContentPageDetail.aspx?Id=" + this.cp.Id;
+                saveButton.NavigateUrl = "~/ContentPageDetail.aspx?Id=" + this.cp.Id;
             }
         }
 

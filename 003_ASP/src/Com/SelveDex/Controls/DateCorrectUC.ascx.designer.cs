@@ -6,14 +6,6 @@ namespace Com.SelveDex.Controls {
     
     public partial class DateCorrectUC {
         
-        protected global::System.Web.UI.WebControls.HyperLink lSD;
-        
-        protected global::System.Web.UI.WebControls.CheckBox chbDel;
-        
-        protected global::Com.SelveDex.Common.Controls.Items.DateTimeItem dFrom;
-        
-        protected global::Com.SelveDex.Common.Controls.Items.DateTimeItem dTo;
-        
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
             this.AppRelativeVirtualPath = "~/Controls/DateCorrectUC.ascx";

@@ -6,16 +6,6 @@ namespace Com.SelveDex.Controls {
     
     public partial class LengthLocalizePropertyUC {
         
-        protected global::System.Web.UI.WebControls.Label lObject;
-        
-        protected global::System.Web.UI.WebControls.Label lProperty;
-        
-        protected global::System.Web.UI.WebControls.Label lMinLength;
-        
-        protected global::System.Web.UI.WebControls.Label lActualLength;
-        
-        protected global::Com.SelveDex.Common.Controls.Items.IntegerItem iiNewLength;
-        
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
             this.AppRelativeVirtualPath = "~/Controls/LengthLocalizePropertyUC.ascx";

@@ -7,26 +7,6 @@ namespace Com.SelveDex.Controls {
     
     public partial class ReportColumnUC {
         
-        protected global::System.Web.UI.WebControls.Literal lCode;
-        
-        protected global::System.Web.UI.WebControls.ImageButton ibDel;
-        
-        protected global::Com.SelveDex.Common.Controls.Items.LocalizeTextItem tbName2;
-        
-        protected global::System.Web.UI.WebControls.DropDownList ddlAgr;
-        
-        protected global::System.Web.UI.WebControls.CheckBox chbGroup;
-        
-        protected global::System.Web.UI.WebControls.CheckBox chbShowPoint;
-        
-        protected global::System.Web.UI.WebControls.CheckBox chbShowLine;
-        
-        protected global::System.Web.UI.WebControls.CheckBox chbFill;
-        
-        protected global::System.Web.UI.WebControls.ImageButton ibUp;
-        
-        protected global::System.Web.UI.WebControls.ImageButton ibDown;
-        
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
             this.AppRelativeVirtualPath = "~/Controls/ReportColumnUC.ascx";

@@ -10,7 +10,6 @@ using Com.SelveDex.Common;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Db;
 using Com.SelveDex.Common.Generic;
-using Com.SelveDex.Common.Controls.Grid;
 
 namespace Com.SelveDex.Controls
 {

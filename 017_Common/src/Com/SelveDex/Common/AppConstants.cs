@@ -2,7 +2,7 @@ using Com.SelveDex.Common.Entities;
 
 namespace Com.SelveDex.Common
 {
-    public sealed class AppConstants
+    public sealed partial class AppConstants
     {
         /// <summary>
         /// Const is baked into calling assemblies at compile time, so changing it requires

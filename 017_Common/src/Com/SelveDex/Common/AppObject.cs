@@ -13,7 +13,7 @@ namespace Com.SelveDex.Common
     /// running, and fall back to a static field otherwise, so outside a request one value is shared
     /// by every caller in the process.
     /// </summary>
-    public static class AppObject
+    public static partial class AppObject
     {
         #region Реквизиты авторизации пользователя
 

@@ -134,6 +134,7 @@ internal interface IPersonDao
     bool HasPersonPermissionForIds(int personId, int objectType, List<int> ids, int operation);
     void SetPersonProperty(int id, string value);
     void SetPersonDefault(SqlTransaction trans, int? id);
+    StringCollection GetSettingValues(int modelId);
 }
 
 internal interface ILocalizedTextStore
@@ -338,7 +339,8 @@ namespace Com.SelveDex.Common
     {
         Enterprise,
         Standard,
-        Free
+        Free,
+        Private
     }
 }
 
@@ -426,8 +428,6 @@ namespace Com.SelveDex.Common.Controls
 
     public delegate void AfterLoadEntityEventHandler(object sender, object entity);
 
-    public delegate void AfterRowDataboundEventHandler(object sender, System.EventArgs e);
-
     public delegate void BeforeBindingEventHandler(object sender, EntityBindingEventArgs e);
 
     public delegate void BeforeOnInitEventHandler(object sender, System.EventArgs e);
@@ -465,15 +465,9 @@ namespace Com.SelveDex.Common.Controls
     {
         Normal,
         MultiChange,
-        Archive
-    }
-
-    public enum InfoMessageType
-    {
-        None,
-        Error,
-        Info,
-        Success
+        Archive,
+        Select = Normal,
+        New = MultiChange
     }
 
     public delegate void SaveEntityEventHandler(object sender, SaveEntityEventArgs e);
@@ -488,7 +482,9 @@ namespace Com.SelveDex.Common.Controls.Items
     {
         Label,
         MailTo,
-        Url
+        Url,
+        Text = Label,
+        Email = MailTo
     }
 }
 
@@ -570,7 +566,8 @@ namespace Com.SelveDex.Common.Entities
     {
         data,
         file,
-        link
+        link,
+        none
     }
 
     public enum AppVersionType
@@ -582,7 +579,8 @@ namespace Com.SelveDex.Common.Entities
     public enum AutomaticTimeOperationRunType
     {
         RunOnlyOnePerId,
-        RunRepeatedly
+        RunRepeatedly,
+        RunEveryDay = RunRepeatedly
     }
 }
 
@@ -609,20 +607,23 @@ namespace Com.SelveDex.Common.Entities
     {
         PhysicalDeleteFromDB,
         LogicalDelete,
-        NoDelete
+        NoDelete,
+        Log = NoDelete
     }
 
     public enum ClassDefEntityType
     {
         ClassDef,
-        Query
+        Query,
+        Dataset = ClassDef
     }
 
     public enum ClassDefMDRelationPosition
     {
         Top,
         Middle,
-        Bottom
+        Bottom,
+        Second = Middle
     }
 
     public enum ClassDefMDRelationShowAs
@@ -663,7 +664,10 @@ namespace Com.SelveDex.Common.Entities
     public enum ClassLinkShowLinkInGridType
     {
         InLine,
-        NewLine
+        NewLine,
+        // Names of the same values in the column detail
+        No = InLine,
+        Yes = NewLine
     }
 
     /// <summary>
@@ -673,13 +677,26 @@ namespace Com.SelveDex.Common.Entities
     public enum ClassLinkType
     {
         SingleLink = 1,
-        MultiLink = 2
+        MultiLink = 2,
+        // Names under which the business layers use the same two values: a single link (drop-down)
+        // or links to many rows kept in their own link table.
+        SingleDropDown = SingleLink,
+        LinkDataToOtherRowsInFilter = MultiLink,
+        MultiPerson = MultiLink,
+        ConnectMe = MultiLink,
+        Link = MultiLink,
+        SearchThrough = MultiLink,
+        Enumeration = MultiLink
     }
 
     public enum ColumnShowRowType
     {
         Normal,
         FullRow,
-        AcrossPage
+        AcrossPage,
+        // Names of the same values in the column detail (image columns use the full-row kinds)
+        Number = Normal,
+        ServerImageSquare = FullRow,
+        ServerImageRectangle = AcrossPage
     }
 }

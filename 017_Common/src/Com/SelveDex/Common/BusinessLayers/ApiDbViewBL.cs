@@ -47,8 +47,8 @@ namespace Com.SelveDex.Common.BusinessLayers
             Model v = BusinessLayerRegistry.Instance.Model.GetById(modelId);
             // Reads view columns and view names once, and every lookup below checks against these
             // snapshots, so views changed during the loop are not seen.
-            DbColumnList dc = DataLayer.GetApiDbView().GetViewColumns(v.Code);
-            ApiDbViewList l = DataLayer.GetApiDbView().GetViews(v.Code);
+            DbColumnList dc = DataLayer.ApiDbViewRepository.GetViewColumns(v.Code);
+            ApiDbViewList l = DataLayer.ApiDbViewRepository.GetViews(v.Code);
             ApiDbViewList lc;
             lc = new ApiDbViewList();
             ColumnClassDefList ccdAll;
@@ -144,7 +144,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                                 // Matching columns are not enough: the view must also use the two
                                 // storage tables named by the column id, or it is marked Modify.
                                 newTables = new string[] { ResourceStrings3.GetString(-607863391) + c.Id, ResourceStrings3.GetString(-607863367) + c.Id };
-                                if (!DataLayer.GetApiDbView().ViewExists(nwViewName, newTables))
+                                if (!DataLayer.ApiDbViewRepository.ViewExists(nwViewName, newTables))
                                 {
                                     dbv.Status = ApiDbViewStatus.Modify;
                                 }
@@ -231,7 +231,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             // Passing null as the first argument lets the data layer choose its own connection or
             // transaction.
-            DataLayer.GetApiDbView().ApplyViewByType(null, view);
+            DataLayer.ApiDbViewRepository.ApplyViewByType(null, view);
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="view">Представление</param>
         public void DropView(ApiDbView view)
         {
-            DataLayer.GetApiDbView().DeleteView(null, view);
+            DataLayer.ApiDbViewRepository.DeleteView(null, view);
         }
         #endregion
     }

@@ -123,6 +123,14 @@ namespace Com.SelveDex.Common.BusinessLayers
             set { this._mainError = value; }
         }
 
+        /// <summary>
+        /// Put before the name of a job step to name the script that the step runs (JobBL).
+        /// </summary>
+        public String AutoExecuteFunctionRegisterPrefix
+        {
+            get { return "AutoExecute_"; }
+        }
+
         public String WebUrl
         {
             get{return this._webUrl; }

@@ -37,7 +37,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         public AppVersion GetActualVersion()
         {
             AppVersion av;
-            av = DataLayer.GetAppVersion().GetActualVersion();
+            av = DataLayer.AppVersionRepository.GetAppVersion();
             return av;
         }
         #endregion
@@ -51,7 +51,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <returns>Если ошибки нет, то вернется NULL, иначе - сообщение об ошибке</returns>
         public String CheckVersion(String version, AppVersionType appVersionType)
         {
-            AppVersion av = DataLayer.GetAppVersion().GetActualVersion();
+            AppVersion av = DataLayer.AppVersionRepository.GetAppVersion();
             return this.CheckVersion(av, version, appVersionType);
         }
 
@@ -113,7 +113,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <param name="id">Идентификатор записи</param>
         public void SetCheckDb(Int32 id)
         {
-            DataLayer.GetAppVersion().UpdateIsInstallDb(id);
+            DataLayer.AppVersionRepository.DeleteAppVersion(id);
         }
         #endregion
         #endregion

@@ -36,7 +36,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public override IList GetByFilter(FilterBase filter)
 		{
-			return DataLayer.Instance.GetAutomaticTimeOperation((AutomaticTimeOperationFilter)filter);
+			return DataLayer.AutomaticTimeOperationDataAccess.FindOperations((AutomaticTimeOperationFilter)filter);
 		}
 
 		/// <summary>
@@ -50,7 +50,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			{
 				AutomaticTimeOperationFilter filter = new AutomaticTimeOperationFilter();
 				filter.Id = id;
-				AutomaticTimeOperationList list = DataLayer.Instance.GetAutomaticTimeOperation(filter);
+				AutomaticTimeOperationList list = DataLayer.AutomaticTimeOperationDataAccess.FindOperations(filter);
 
 				if (list != null && list.Count > 0)
 				{
@@ -98,12 +98,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// <param name="id">Identifier</param>
 		public override void Delete(int id)
 		{
-			DataLayer.Instance.DeleteAutomaticTimeOperation(id);
+			DataLayer.AutomaticTimeOperationDataAccess.DeleteOperation(id);
 		}
 
 		public void ChangeCode(int id, string newCode)
 		{
-			DataLayer.Instance.ChangeAutomaticTimeOperationCode(id, newCode);
+			DataLayer.AutomaticTimeOperationDataAccess.UpdateIdentificator(id, newCode);
 		}
 
 		/// <summary>
@@ -113,7 +113,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// <param name="classDefQueryId">ClassDefQueryId</param>
 		public void DeleteByParentId(SqlTransaction trans, int classDefQueryId)
 		{
-			DataLayer.Instance.DeleteAutomaticTimeOperationByParentId(trans, classDefQueryId);
+			DataLayer.AutomaticTimeOperationDataAccess.DeleteOperationLogs(trans, classDefQueryId);
 		}
 
 		/// <summary>
@@ -445,7 +445,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 jobLog.EndDateOperations = DateTime.Now;
                 // The job log is written even when the main loop failed. The next call relies on
                 // this entry to skip the current quarter.
-                DataLayer.Instance.InsertErrorJobStartLog(jobLog);
+                DataLayer.JobRepository.SaveJobStartLog(jobLog);
             }
             catch (Exception ex)
             {
@@ -780,10 +780,10 @@ namespace Com.SelveDex.Common.BusinessLayers
                             // exception. These records are what the history subqueries above read,
                             // so a row that is recorded here is not picked again under the same
                             // rule.
-                            int id = DataLayer.Instance.InsertAutomaticTimeOperationSend(operation.Id, def.Operation, identificationValue, activationDate, operation.RunType, workflowRet, workflowException, scriptRet, Utils.GetCount(sendEmail));
+                            int id = DataLayer.AutomaticTimeOperationDataAccess.GetOrCreateSend(operation.Id, def.Operation, identificationValue, activationDate, operation.RunType, workflowRet, workflowException, scriptRet, Utils.GetCount(sendEmail));
                             if (sendEmail != null && sendEmail.Count > 0)
                             {
-                                DataLayer.Instance.InsertAutomaticTimeOperationSendRunEmails(id, sendEmail, def.Operation);
+                                DataLayer.AutomaticTimeOperationDataAccess.SaveSendRecipients(id, sendEmail, def.Operation);
                             }
                         }
                         catch (Exception ex2)
@@ -805,12 +805,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         internal bool IsRunReferenced(int sourceEntityId)
         {
-            return DataLayer.Instance.SourceExists(sourceEntityId);
+            return DataLayer.AutomaticTimeOperationDataAccess.ExistsOperation(sourceEntityId);
         }
 
         internal bool IsRunDeletable(int sourceEntityId)
         {
-            return DataLayer.Instance.SourceExists2(sourceEntityId);
+            return DataLayer.AutomaticTimeOperationDataAccess.HasAnySends(sourceEntityId);
         }
 
         #region AutomaticTimeOperationSend queries
@@ -824,19 +824,19 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             if (id != null)
             {
-                return DataLayer.Instance.GetAutomaticTimeOperationSendById(id.Value);
+                return DataLayer.AutomaticTimeOperationDataAccess.GetSend(id.Value);
             }
             return null;
         }
 
         public AutomaticTimeOperationSendList GetRunsById(int id, string identificator)
         {
-            return DataLayer.Instance.GetAutomaticTimeOperationSendList(id, identificator);
+            return DataLayer.AutomaticTimeOperationDataAccess.FindSends(id, identificator);
         }
 
         public EntityInfoList<EntityInfo> GetSendEmails(int atoSendId, int operation)
         {
-            return DataLayer.Instance.GetAutomaticTimeOperationSendEmail(atoSendId, operation);
+            return DataLayer.AutomaticTimeOperationDataAccess.ListEntityInfos(atoSendId, operation);
         }
 
         #endregion AutomaticTimeOperationSend queries

@@ -21,7 +21,7 @@ namespace Com.SelveDex.Common.BusinessLayers
     /// Base for business-logic services. Query and persistence members throw until a subclass
     /// overrides them.
     /// </summary>
-    public class BLBase
+    public partial class BLBase
     {
         #region Fields
 

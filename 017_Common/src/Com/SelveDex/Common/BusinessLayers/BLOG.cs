@@ -31,7 +31,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             // The order number is only the default sort. A filter that sets its own sort keeps it.
             FilterBase.SetSortIsEmpty(filter, "ScriptBlock_OrderNo");
-            return ScriptBlockDL.Instance.GetByFilter((ScriptBlockFilter) filter);
+            return DataLayer.ScriptBlockDao.GetScriptBlocksByFilter((ScriptBlockFilter) filter);
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             ScriptBlock block = (ScriptBlock) entity;
             BusinessLayerRegistry.Instance.JSScript.CheckSyntax(block.Script, "Script");
-            ScriptBlockDL.Instance.Save(entity);
+            DataLayer.ScriptBlockDao.SaveScriptBlock(entity);
         }
 
         public override void Delete(int id)
@@ -56,11 +56,11 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public void Delete(SqlTransaction trans, int id)
         {
-            if (ScriptBlockDL.Instance.ExistsInScriptBlockLink(trans, id))
+            if (DataLayer.ScriptBlockDL.HasScriptBlock(trans, id))
             {
                 throw new ApplicationException(ResourceStrings2.CannotDeleteRelatedToScriptBlockLink());
             }
-            ScriptBlockDL.Instance.Delete(trans, id);
+            DataLayer.ScriptBlockDL.Delete(trans, id);
         }
 
         /// <summary>
@@ -86,16 +86,16 @@ namespace Com.SelveDex.Common.BusinessLayers
         }
 
         internal void DeleteAllByTransaction(SqlTransaction trans) => 
-            ScriptBlockDL.Instance.Delete(trans);
+            DataLayer.ScriptBlockDao.InitializeScriptBlocks(trans);
 
         public void ChangeEnabled(int id)
         {
-            ScriptBlockDL.Instance.ChangeEnabled(id);
+            DataLayer.ScriptBlockDL.DeleteScriptBlock(id);
         }
 
         public void ChangeCode(int id, string newCode)
         {
-            ScriptBlockDL.Instance.ChangeCode(id, newCode);
+            DataLayer.ScriptBlockDao.RenameScriptBlock(id, newCode);
         }
 
         public void SaveLinks(SqlTransaction trans, int objectId, ScriptBlockType objectType, string script)
@@ -106,7 +106,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void SaveLinks(SqlTransaction trans, int objectId, ScriptBlockType objectType, List<int> scriptBlockIds)
         {
-            ScriptBlockDL.Instance.SaveLinks(trans, objectId, objectType, scriptBlockIds);
+            DataLayer.ScriptBlockDao.SetScriptBlockTypeIds(trans, objectId, objectType, scriptBlockIds);
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             if (objectType != ScriptBlockType.TemplatePart)
             {
-                List<int> ids = ScriptBlockDL.Instance.GetByObject(objectId, objectType);
+                List<int> ids = DataLayer.ScriptBlockDao.GetScriptBlockIds(objectId, objectType);
                 if ((ids != null) && (ids.Count > 0))
                 {
                     StringBuilder builder = new StringBuilder();
@@ -219,16 +219,16 @@ namespace Com.SelveDex.Common.BusinessLayers
         }
 
         public override IList GetByFilter(FilterBase filter) => 
-            ScriptCallDL.Instance.GetByFilter((ScriptCallFilter) filter);
+            DataLayer.ScriptCallDao.GetScriptCallsByFilter((ScriptCallFilter) filter);
 
         public ScriptCall GetById(int? id) => 
             ((ScriptCallList) this.GetAll()).GetById(id);
 
         public ScriptCallList GetAll() => 
-            ScriptCallDL.Instance.GetAll();
+            DataLayer.ScriptCallDao.GetScriptCalls();
 
         public ScriptCallList GetAll(SqlTransaction trans) => 
-            ScriptCallDL.Instance.GetAll(trans);
+            DataLayer.ScriptCallDao.GetScriptCalls(trans);
 
         public override void Save(EntityBase entity)
         {
@@ -265,12 +265,12 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 BusinessLayerRegistry.Instance.ScriptCallRole.DeleteByScriptCallId(trans, list[i].Id);
             }
-            ScriptCallDL.Instance.DeleteByModelId(trans, modelId);
+            DataLayer.ScriptCallDao.ActivateScriptCall(trans, modelId);
         }
 
         public void ChangeCode(int id, string newCode)
         {
-            ScriptCallDL.Instance.ChangeCode(id, newCode);
+            DataLayer.ScriptCallDao.RenameScriptCall(id, newCode);
         }
 
         public void RunScript(string code, Hashtable parameters, ScriptCallFrom runFrom, ResponseContent rc)
@@ -340,7 +340,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             OGScriptResult result = new OGScriptResult();
             try
             {
-                Hashtable hashtable = BusinessLayerRegistry.Instance.DataRow.ConvertWSParametersToHashtable(parameters, null);
+                Hashtable hashtable = BusinessLayerRegistry.Instance.DataRow.FromWebServiceItems(parameters, null);
                 this.RunScript(code, hashtable, ScriptCallFrom.WebService, null);
             }
             catch (Exception exception)
@@ -351,7 +351,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         }
     }
 
-    public class ScriptCallRoleBL : BLOGBase, IBL
+    public partial class ScriptCallRoleBL : BLOGBase, IBL
     {
         public ScriptCallRoleBL()
         {
@@ -376,24 +376,32 @@ namespace Com.SelveDex.Common.BusinessLayers
             base.EnvelopeToTransaction(DataLayer.ConnectionString, new ActionInTransaction(trans => BusinessLayerRegistry.Instance.ScriptCallRole.DeleteByRoleId(trans, this.GetId(id))));
         }
 
+        /// <summary>
+        /// Runs the action on the role rows in the caller's transaction.
+        /// </summary>
+        internal void ExecInTransactionOfScriptCallRole(SqlTransaction trans, Action<SqlTransaction> action)
+        {
+            action(trans);
+        }
+
         internal void DeleteRoleInTransaction(SqlTransaction trans, int id)
         {
-            ScriptCallRoleDL.Instance.Delete(trans, id);
+            DataLayer.ScriptCallRoleDao.DeleteScriptCallRole(trans, id);
         }
 
         public void DeleteByScriptCallId(SqlTransaction trans, int scriptCallId)
         {
-            ScriptCallRoleDL.Instance.DeleteByScriptCallId(trans, scriptCallId);
+            DataLayer.ScriptCallRoleDao.LockScriptCallRole(trans, scriptCallId);
         }
 
         public void DeleteByRoleId(SqlTransaction trans, int roleId)
         {
-            ScriptCallRoleDL.Instance.DeleteByRoleId(trans, roleId);
+            DataLayer.ScriptCallRoleDao.UnlockScriptCallRole(trans, roleId);
         }
 
         public ScriptCallRoleList GetAll(SqlTransaction trans)
         {
-            return ScriptCallRoleDL.Instance.GetAll(trans);
+            return DataLayer.ScriptCallRoleDao.GetScriptCallRoles(trans);
         }
 
         public void AddRole(SqlTransaction trans, int scriptCallId, int roleId, ScriptCallRoleOperation operation)
@@ -411,7 +419,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             // transaction so that a call not yet committed is still found.
             ScriptCall call = BusinessLayerRegistry.Instance.ScriptCall.GetAll(trans).GetById(new int?(scriptCallId));
             entity.ModelId = new int?(call.ModelId);
-            ScriptCallRoleDL.Instance.Save(trans, entity, ignoreDuplicate);
+            DataLayer.ScriptCallRoleDao.SetScriptCallRoleFlag(trans, entity, ignoreDuplicate);
             // Reports whether the data layer saved the row. With ignoreDuplicate set, a duplicate
             // may leave the entity new and give false.
             return (!entity.IsNew);
@@ -450,7 +458,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 {
                     // Rows left in this list matched none of the requested roles, so each is
                     // passed to the data layer by id as the last step of the sync.
-                    ScriptCallRoleDL.Instance.Save(trans, byScriptCallId[num].Id);
+                    DataLayer.ScriptCallRoleDao.ActivateScriptCallRole(trans, byScriptCallId[num].Id);
                 }
             }
         }
@@ -473,7 +481,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             int value = 0;
             // The counter is read and moved on inside its own transaction, so two callers do not
             // get the same value from the same transaction.
-            base.EnvelopeToTransaction(DataLayer.ConnectionString, new ActionInTransaction(trans => value = SequenceDL.Instance.GetNextValue(trans, columnClassDefId, code)));
+            base.EnvelopeToTransaction(DataLayer.ConnectionString, new ActionInTransaction(trans => value = DataLayer.SequenceDL.GetNextValue(trans, columnClassDefId, code)));
             return value;
         }
 
@@ -493,7 +501,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void DeleteByColumnClassDefId(SqlTransaction trans, int columnClassDefId)
         {
-            SequenceDL.Instance.DeleteByColumnClassDefId(trans, columnClassDefId);
+            DataLayer.SequenceDL.DeleteByColumnClassDefId(trans, columnClassDefId);
         }
     }
 }

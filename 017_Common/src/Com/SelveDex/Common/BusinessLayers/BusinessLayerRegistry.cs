@@ -38,7 +38,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// have a null base data layer and, where they derive from BLOGBase, fall back to the
         /// static DL set in CreateInstance.
         /// </summary>
-        private BusinessLayerRegistry(Com.SelveDex.Common.DataLayers.DataLayer dl)
+        protected BusinessLayerRegistry(Com.SelveDex.Common.DataLayers.DataLayer dl)
         {
             // Hashtable.Add throws on a duplicate key, so each DataObject code may be registered
             // only once here. Adding the same code twice would make construction fail.
@@ -91,6 +91,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             this.ContentPageRole = new ContentPageRoleBL();
             this.DistributionGroup = new DistributionGroupBL();
             this.ExportRole = new ExportRoleBL();
+            this.ExportColumn = new ExportColumnBL();
             this.ImportRole = new ImportRoleBL();
             this.ControlOperation = new ControlOperationBL();
             this.NotificationSet = new NotificationSetBL();
@@ -412,6 +413,13 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             get { return _DistributionGroupBL; }
             private set { _DistributionGroupBL = value; }
+        }
+
+        private ExportColumnBL _exportColumnBL;
+        public ExportColumnBL ExportColumn
+        {
+            get { return _exportColumnBL; }
+            private set { _exportColumnBL = value; }
         }
 
         private ExportRoleBL _exportRoleBL;

@@ -11,7 +11,7 @@ using Microsoft.ApplicationBlocks.Data;
 
 namespace Com.SelveDex.Common.BusinessLayers
 {
-    public sealed class ClassDefBL : BLOGBase, IBL, ISchemeRelation
+    public sealed partial class ClassDefBL : BLOGBase, IBL, ISchemeRelation
 	{
 		public ClassDefBL()
 		{
@@ -22,7 +22,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public IList GetByFilter(SqlTransaction trans, FilterBase filter)
         {
-            return DataLayer.GetClassDefDal().GetByFilter(trans, (ClassDefFilter)filter);
+            return DataLayer.ClassDefRepository.ListClassDefsByFilterInTransaction(trans, (ClassDefFilter)filter);
         }
         public override IList GetByFilter(FilterBase filter)
         {
@@ -53,7 +53,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             // Runs before anything else, so saves are refused once the root count reached 100 (100
             // or more), for existing classes as well as new ones, not just inserts.
-            if (DataLayer.GetConfigDal().GetRootCount() >= 100)
+            if (this.GetRootCount() >= 100)
                 throw new ApplicationException(ResourceStrings2.ClassDefInsertLimitExceeded());
 
             //Class transformation
@@ -108,12 +108,12 @@ namespace Com.SelveDex.Common.BusinessLayers
             // Runs only if at least one unique-column id is set; when all three are cleared, no
             // constraint call is made here.
             if (def.UQColumnClassDefId1 != null || def.UQColumnClassDefId2 != null || def.UQColumnClassDefId3 != null)
-                DataLayer.GetClassDefDal().CreateUQColumnClassDefConstraint(trans, def);
+                DataLayer.ClassDefRepository.UpdateClassDef(trans, def);
         }
 
         private void DropUQClassLinkTransacted(SqlTransaction trans, ClassDef oldDef)
         {
-            DataLayer.GetClassDefDal().DropUQColumnClassDefConstraint(trans, oldDef);
+            DataLayer.ClassDefRepository.SaveClassDef(trans, oldDef);
         }
 
         /// <summary>
@@ -131,15 +131,15 @@ namespace Com.SelveDex.Common.BusinessLayers
                 // The column is looked up by id without a null check, so an id that no longer
                 // exists fails here rather than with the validation message.
                 ColumnClassDef clc = BusinessLayerRegistry.Instance.ColumnClassDef.GetById(classDef.DateFromColumnClassDef.Value);
-                if (clc.DateTimeType != ColumnDateTimeType.DateTime && clc.DateTimeType != ColumnDateTimeType.Date
-                    && clc.DateTimeType != ColumnDateTimeType.Time)
+                if (clc.DateTimeType != (int)DateTimeType.DateTime && clc.DateTimeType != (int)DateTimeType.Date
+                    && clc.DateTimeType != (int)DateTimeType.Time)
                     throw new ApplicationException(ResourceStrings2.ClassDefDateFromHasInvalidType());
             }
             if (classDef.DateToColumnClassDef != null)
             {
                 ColumnClassDef clc = BusinessLayerRegistry.Instance.ColumnClassDef.GetById(classDef.DateToColumnClassDef.Value);
-                if (clc.DateTimeType != ColumnDateTimeType.DateTime && clc.DateTimeType != ColumnDateTimeType.Date
-                    && clc.DateTimeType != ColumnDateTimeType.Time)
+                if (clc.DateTimeType != (int)DateTimeType.DateTime && clc.DateTimeType != (int)DateTimeType.Date
+                    && clc.DateTimeType != (int)DateTimeType.Time)
                     throw new ApplicationException(ResourceStrings2.ClassDefDateToHasInvalidType());
             }
 
@@ -210,7 +210,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             }
 
             //not all classes can be deleted
-            if (!(cl.IsNew || cl.DeleteType != ClassDefDeleteType.PhysicalDeleteFromDB))
+            if (!(cl.IsNew || cl.DeleteType != (int)ClassDefDeleteType.PhysicalDeleteFromDB))
             {
                 ModelClassDefLinkList modelList = BusinessLayerRegistry.Instance.ModelClassDefLink.GetAll();
                 List<int> idList = new List<int>();
@@ -230,7 +230,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             CheckEntityScript(cl);
 
             //Save
-            DataLayer.GetClassDefDal().SaveEntity(trans, entity);
+            DataLayer.ClassDefRepository.SaveClassDefEntity(trans, entity);
 
             //notification
             BusinessLayerRegistry.Instance.NotificationSet.Save(trans, notificationSetList, NotificationSetType.ClassDef, entity.Id);
@@ -272,10 +272,26 @@ namespace Com.SelveDex.Common.BusinessLayers
             }
 
             //save roles
-            BusinessLayerRegistry.Instance.ClassDefRole.SaveForClassDef(trans, entity.Id, ClassDefEntityType.ClassDef, roles);
+            BusinessLayerRegistry.Instance.ClassDefRole.SyncRoles(trans, entity.Id, ClassDefEntityType.ClassDef, roles);
         }
 
         //check
+        /// <summary>
+        /// Scheme data of class definitions are not offered (as for persons).
+        /// </summary>
+        public DataSchemeData GetSchemeData2(string subCode, List<int> ids)
+        {
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// True when parentId is an ancestor of childId (Scripts/JSFilter).
+        /// </summary>
+        public bool IsParent(int parentId, int childId)
+        {
+            return IsAncestorClassDef(parentId, childId);
+        }
+
         public void CheckClassDefForPersonExtend(ClassDef cl)
         {
             if (cl.EnableMultiColumn)
@@ -368,12 +384,12 @@ namespace Com.SelveDex.Common.BusinessLayers
                             DropLinkDBTables(trans, classDef, false);
 
                             //Delete
-                            DataLayer.GetClassDefDal().Delete(trans, classDef.Id);
+                            DataLayer.ClassDefRepository.DeleteClassDefById(trans, classDef.Id);
 
                             // This drops the archive table, and the DropDBTable call below drops
                             // it again when ArchEnable is set.
                             if (classDef.ArchEnable)
-                                DataLayer.GetClassDefDal().DropArchTable(trans, classDef.Id);
+                                DataLayer.ClassDefRepository.ClearClassDefLinks(trans, classDef.Id);
 
                             //Drop table
                             DropDBTable(trans, classDef);
@@ -384,7 +400,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void DeleteColumnReferentionFromClass(SqlTransaction trans, int columnClassDefid)
         {
-            DataLayer.GetClassDefDal().DeleteColumnReferentionFromClass(trans, columnClassDefid);
+            DataLayer.ClassDefRepository.ArchiveClassDef(trans, columnClassDefid);
         }
 
 
@@ -394,7 +410,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public ClassDef GetById(int? id)
         {
-            return DataLayer.GetClassDefDal().GetAll().GetById(id);
+            return DataLayer.ClassDefRepository.ListAllClassDefs().GetById(id);
         }
 
         public ClassDefList GetAll(int? modelId)
@@ -403,11 +419,11 @@ namespace Com.SelveDex.Common.BusinessLayers
         }
         public ClassDefList GetAll()
         {
-            return DataLayer.GetClassDefDal().GetAll();
+            return DataLayer.ClassDefRepository.ListAllClassDefs();
         }
         public ClassDefList GetAll(SqlTransaction trans)
         {
-            return DataLayer.GetClassDefDal().GetAll(trans);
+            return DataLayer.ClassDefRepository.ListClassDefs(trans);
         }
 
         /// <summary>
@@ -430,7 +446,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             // A null model gives null, not an empty list.
             if (modelId == null)
                 return null;
-            return DataLayer.GetClassDefDal().GetAllClassLinkForeingClassDef(modelId.Value, classLinkForeingClassDefId);
+            return DataLayer.ClassDefRepository.ListTypeBases(modelId.Value, classLinkForeingClassDefId);
         }
 
         /// <summary>
@@ -447,7 +463,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public ClassModelInfoList GetModelClassInfo(int modelId)
         {
-            return DataLayer.GetClassDefDal().GetModelClassInfo(modelId);
+            return DataLayer.ClassDefRepository.ListClassModelInfos(modelId);
         }
 
 
@@ -656,18 +672,18 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void ChangeCode(int id, string newCode)
         {
-            DataLayer.GetClassDefDal().ChangeCode(id, newCode);
+            DataLayer.ClassDefRepository.RenameClassDef(id, newCode);
         }
 
         public TypeBaseList GetInfoByModelId(int? modelId, bool onlyClassDefWithEnabledInList)
         {
-            return DataLayer.GetClassDefDal().GetInfoByModelId(modelId, onlyClassDefWithEnabledInList);
+            return DataLayer.ClassDefRepository.ListTypeBasesFiltered(modelId, onlyClassDefWithEnabledInList);
         }
 
 
         public void CreateDBTable(SqlTransaction trans, int classDefId)
         {
-            DataLayer.GetClassDefDal().CreateTable(trans, classDefId);
+            DataLayer.ClassDefRepository.ResetClassDef(trans, classDefId);
         }
 
 
@@ -677,9 +693,9 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public void DropDBTable(SqlTransaction trans, ClassDef classDef)
         {
-            DataLayer.GetClassDefDal().DropTable(trans, classDef.Id);
+            DataLayer.ClassDefRepository.MarkClassDefDeleted(trans, classDef.Id);
             if (classDef.ArchEnable)
-                DataLayer.GetClassDefDal().DropArchTable(trans, classDef.Id);
+                DataLayer.ClassDefRepository.ClearClassDefLinks(trans, classDef.Id);
         }
 
         /// <summary>
@@ -715,32 +731,32 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void CreateLinkDBTable(SqlTransaction trans, ColumnClassDef column, bool arch)
         {
-            DataLayer.GetClassDefDal().CreateLinkTable(trans, column.ParentId, column.ClassLinkForeingClassDefId.Value, arch);
+            DataLayer.ClassDefRepository.SetClassDefFlag(trans, column.ParentId, column.ClassLinkForeingClassDefId.Value, arch);
         }
 
         public void DropLinkDBTable(SqlTransaction trans, int classDefId, int linkClassDefId, bool arch)
         {
-            DataLayer.GetClassDefDal().DropLinkTable(trans, classDefId, linkClassDefId, arch);
+            DataLayer.ClassDefRepository.ApplyClassDefFlag(trans, classDefId, linkClassDefId, arch);
         }
 
         public void CreateLinkPersonDBTable(SqlTransaction trans, int classDefId, bool arch)
         {
-            DataLayer.GetClassDefDal().CreateLinkPersonTable(trans, classDefId, arch);
+            DataLayer.ClassDefRepository.SetClassDefActive(trans, classDefId, arch);
         }
 
         public void DropLinkPersonDBTable(SqlTransaction trans, int classDefId, bool arch)
         {
-            DataLayer.GetClassDefDal().DropLinkPersonTable(trans, classDefId, arch);
+            DataLayer.ClassDefRepository.ApplyClassDefActive(trans, classDefId, arch);
         }
 
         public void CreateFileDBTable(SqlTransaction trans, int classDefId)
         {
-            DataLayer.GetClassDefDal().CreateFileTable(trans, classDefId);
+            DataLayer.ClassDefRepository.RemoveClassDefLink(trans, classDefId);
         }
 
         public void DropFileDBTable(SqlTransaction trans, int classDefId)
         {
-            DataLayer.GetClassDefDal().DropFileTable(trans, classDefId);
+            DataLayer.ClassDefRepository.RemoveClassDefColumn(trans, classDefId);
         }
 
 
@@ -750,7 +766,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public void CreateArchDBTable(SqlTransaction trans, int classDefId)
         {
-            DataLayer.GetClassDefDal().CreateArchTable(trans, classDefId);
+            DataLayer.ClassDefRepository.ClearClassDefCache(trans, classDefId);
             ClassDef classDef = GetAll(trans).GetById(classDefId);
             ColumnClassDefList colItemList = BusinessLayerRegistry.Instance.ColumnClassDef.GetAll(trans).GetByParentId(classDefId);
             foreach (ColumnClassDef item in colItemList)
@@ -760,13 +776,13 @@ namespace Com.SelveDex.Common.BusinessLayers
         }
         public void DropArchDBTable(SqlTransaction trans, int classDefId)
         {
-            DataLayer.GetClassDefDal().DropArchTable(trans, classDefId);
+            DataLayer.ClassDefRepository.ClearClassDefLinks(trans, classDefId);
         }
 
 
         public void CreateDropClassLinkUQ(SqlTransaction trans, ColumnClassDef column, ColumnClassDef colFromDB)
         {
-            DataLayer.GetClassDefDal().CreateDropClassLinkUQ(trans, column, colFromDB);
+            DataLayer.ClassDefRepository.SwapColumnClassDefs(trans, column, colFromDB);
         }
 
         /// <summary>
@@ -839,7 +855,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                                 // columns, since it becomes a root.
                                 BusinessLayerRegistry.Instance.ColumnClassDef.GenerateSystemColumns(trans, classDef.Id);
 
-                                DataLayer.GetClassDefDal().DeleteParentClassDefRoot(trans, classDef.Id);
+                                DataLayer.ClassDefRepository.SetClassDefParent(trans, classDef.Id, null);
 
                                 BusinessLayerRegistry.Instance.NotificationSet.FillClassDefId(trans);
                             }
@@ -851,7 +867,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         private EntityInfoList<EntityInfo> CheckParentClassesOnEmptyInAllClasses(List<int> allClasses, List<int> allParentsClasses)
         {
-            EntityInfoList<EntityInfo> eil = DataLayer.GetClassDefDal().CheckParentClassesOnEmptyInAllClasses(allClasses, allParentsClasses);
+            EntityInfoList<EntityInfo> eil = DataLayer.ClassDefRepository.ListEntityInfos(allClasses, allParentsClasses);
             if (eil.Count > 0)
             {
                 LocalizeString ls = new LocalizeString();
@@ -894,7 +910,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             EnvelopeToTransaction(DataLayer.AdminConnectionString,
                 delegate(SqlTransaction trans)
                     {
-                        DataLayer.GetClassDefDal().AddChildClassDef(trans, parentClassDef, childClassDefId);
+                        DataLayer.ClassDefRepository.SetClassDefParent(trans, childClassDefId, parentClassDef.Id);
                     }
                 );
         }
@@ -927,7 +943,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public bool CanDeleteEntity(ClassDef classDef)
         {
-            bool haveRights = !(classDef.DeleteType == ClassDefDeleteType.NoDelete || classDef.IsAbstract);
+            bool haveRights = !(classDef.DeleteType == (int)ClassDefDeleteType.NoDelete || classDef.IsAbstract);
             if (haveRights)
             {
                 bool haveChilds = GetAll().GetAllChildFromClassDef(classDef.Id).Count > 0;
@@ -953,12 +969,12 @@ namespace Com.SelveDex.Common.BusinessLayers
         public bool CanDeleteDeletedRow(IClassDefBase dataParent)
         {
             // True only for class definitions that use physical delete.
-            return dataParent.EntityType == ClassDefEntityType.ClassDef && ((ClassDef)dataParent).DeleteType == ClassDefDeleteType.PhysicalDeleteFromDB;
+            return dataParent.EntityType == ClassDefEntityType.ClassDef && ((ClassDef)dataParent).DeleteType == (int)ClassDefDeleteType.PhysicalDeleteFromDB;
         }
 
         internal void DeleteRolesByEntityType(SqlTransaction trans, int entityId, ClassDefEntityType entityType)
         {
-            DataLayer.GetClassDefDal().UpdateDateLastColumnInDB(trans, entityId, entityType);
+            DataLayer.ClassDefRepository.SetClassDefEntityType(trans, entityId, entityType);
         }
 
 
@@ -1115,7 +1131,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     // Bulk delete needs a concrete class, a logical or physical delete type, the
                     // flag set and a role right of OnlyRole or RoleWithOrgStructure, and also no
                     // children.
-                    if (!cl.IsAbstract && (cl.DeleteType == ClassDefDeleteType.LogicalDelete || cl.DeleteType == ClassDefDeleteType.PhysicalDeleteFromDB) && cl.EnableMultiDelete && (classDefRight == RoleRight.OnlyRole || classDefRight == RoleRight.RoleWithOrgStructure))
+                    if (!cl.IsAbstract && (cl.DeleteType == (int)ClassDefDeleteType.LogicalDelete || cl.DeleteType == (int)ClassDefDeleteType.PhysicalDeleteFromDB) && cl.EnableMultiDelete && (classDefRight == RoleRight.OnlyRole || classDefRight == RoleRight.RoleWithOrgStructure))
                     {
                         if (GetAll().GetAllChildFromClassDef(cl.Id).Count == 0)
                             return true;
@@ -1167,7 +1183,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         internal void LoadLocalizedName(int classDefId, LocalizeString lsd)
         {
-            DataLayer.GetClassDefDal().UpdateShortDescriptionFormat(classDefId, lsd);
+            DataLayer.ClassDefRepository.SetClassDefLabel(classDefId, lsd);
         }
 
         /// <summary>

@@ -31,17 +31,17 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override IList GetByFilter(FilterBase filter)
         {
-            return DataLayer.ClassDefMDRelation.GetByFilter((ClassDefMDRelationFilter)filter);
+            return DataLayer.ClassDefMDRelationRepository.ListClassDefMDRelationsByFilter((ClassDefMDRelationFilter)filter);
         }
 
         public ClassDefMDRelationList GetAll()
         {
-            return DataLayer.ClassDefMDRelation.GetAll();
+            return DataLayer.ClassDefMDRelationRepository.ListClassDefMDRelations();
         }
 
         public ClassDefMDRelationList GetAll(SqlTransaction trans)
         {
-            return DataLayer.ClassDefMDRelation.GetAll(trans);
+            return DataLayer.ClassDefMDRelationRepository.ListClassDefMDRelationsInTransaction(trans);
         }
 
         public override void Save(EntityBase entity)
@@ -54,22 +54,22 @@ namespace Com.SelveDex.Common.BusinessLayers
                 m.Order = GetAll().GetByClassDefId(m.ClassDefId).LastOrderWithDistince + 10;
             }
 
-            DataLayer.ClassDefMDRelation.Save(m);
+            DataLayer.ClassDefMDRelationRepository.SaveClassDefMDRelation(m);
         }
 
         public override void Delete(int id)
         {
-            DataLayer.ClassDefMDRelation.Delete(id);
+            DataLayer.ClassDefMDRelationRepository.DeleteClassDefMDRelationById(id);
         }
 
         public void DeleteByClassDefId(SqlTransaction trans, int classdefId)
         {
-            DataLayer.ClassDefMDRelation.DeleteByClassDefId(trans, classdefId);
+            DataLayer.ClassDefMDRelationRepository.DeleteClassDefMDRelation(trans, classdefId);
         }
 
         public void DeleteByColumnClassDefId(SqlTransaction trans, int columnClassdefId)
         {
-            DataLayer.ClassDefMDRelation.DeleteByColumnClassDefId(trans, columnClassdefId);
+            DataLayer.ClassDefMDRelationRepository.ArchiveClassDefMDRelation(trans, columnClassdefId);
         }
 
         #endregion
@@ -122,12 +122,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void ChangeEnabled(int id)
         {
-            DataLayer.ClassDefMDRelation.ChangeIsEnable(id);
+            DataLayer.ClassDefMDRelationRepository.ArchiveClassDefMDRelationById(id);
         }
 
         public void SetLocalize(int id, LocalizeString ls, ParentLocalizeType type)
         {
-            DataLayer.ClassDefMDRelation.SetLocalize(id, ls, type);
+            DataLayer.ClassDefMDRelationRepository.SetClassDefMDRelationLabel(id, ls, type);
         }
     }
 }

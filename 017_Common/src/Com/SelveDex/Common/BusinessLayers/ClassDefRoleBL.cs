@@ -11,7 +11,7 @@ namespace Com.SelveDex.Common.BusinessLayers
     /// Business rules for role rights on definitions and queries; one row holds one role, one
     /// operation and an optional org-structure restriction.
     /// </summary>
-    public sealed class ClassDefRoleBL : BLOGBase, IBL
+    public sealed partial class ClassDefRoleBL : BLOGBase, IBL
     {
 
         #region конструкторы
@@ -38,7 +38,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override void Save(EntityBase entity)
         {
-            DataLayer.ClassDefRole.Save(entity);
+            DataLayer.ClassDefRoleRepository.SaveClassDefRoleWithoutTransaction(entity);
         }
 
         public override void Delete(int id)
@@ -47,23 +47,23 @@ namespace Com.SelveDex.Common.BusinessLayers
             // caller's transaction.
             EnvelopeToTransaction(DataLayer.ConnectionString, delegate(SqlTransaction trans)
             {
-                DataLayer.ClassDefRole.Delete(trans, id);
+                DataLayer.ClassDefRoleRepository.DeleteClassDefRoleById(trans, id);
             });
         }
 
         internal void DeleteRoles(SqlTransaction trans, int id)
         {
-            DataLayer.ClassDefRole.DeleteRoles(trans, id);
+            DataLayer.ClassDefRoleRepository.ResetClassDefRole(trans, id);
         }
 
         public void DeleteByClassDefId(SqlTransaction trans, int classDefId)
         {
-            DataLayer.ClassDefRole.DeleteByClassDefId(trans, classDefId);
+            DataLayer.ClassDefRoleRepository.RemoveClassDefRole(trans, classDefId);
         }
 
         public void DeleteByRoleId(SqlTransaction trans, int roleId)
         {
-            DataLayer.ClassDefRole.DeleteByRoleId(trans, roleId);
+            DataLayer.ClassDefRoleRepository.ClearClassDefRoles(trans, roleId);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <returns>список прав</returns>
         public ClassDefRoleList GetAll(SqlTransaction trans)
         {
-            return DataLayer.ClassDefRole.GetAll(trans);
+            return DataLayer.ClassDefRoleRepository.ListClassDefRoles(trans);
         }
 
         #endregion
@@ -111,7 +111,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 // Only definitions and queries can hold rights; any other parent type is rejected.
                 throw new Exception(LocalizedResources.LocalizedText146() + ResourceStrings3.GetString(-607863650) + parentType.ToString());
             }
-            DataLayer.ClassDefRole.Save(trans, role, ignoreDuplicate);
+            DataLayer.ClassDefRoleRepository.SaveClassDefRole(trans, role, ignoreDuplicate);
             // True when the row was stored; with ignoreDuplicate a duplicate leaves the role new
             // and returns false.
             return !role.IsNew;
@@ -153,7 +153,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 // The caller's list is changed in place: after this call it holds only the rights
                 // that were added.
-                DataLayer.ClassDefRole.Delete(trans, oldRole.Id);
+                DataLayer.ClassDefRoleRepository.DeleteClassDefRoleById(trans, oldRole.Id);
             }
         }
 
@@ -190,7 +190,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 // A model is added once, and only when it is not excluded and the user can list at
                 // least one definition in it.
                 if ((!exceptModelIds.Contains(cdr.ModelId)) && (!ret.Contains(cdr.ModelId)) && (cdr.Operation == ClassDefRoleOperation.ReadList)
-                    && (BusinessLayerRegistry.Instance.Right.HaveUserRightByClassDef(cdr.ClassDefId, ClassDefRoleOperation.ReadList) != ClassDefAccesType.None))
+                    && (BusinessLayerRegistry.Instance.Right.HaveUserRightByClassDef(cdr.ClassDefId, ClassDefRoleOperation.ReadList) != RoleRight.None))
                 {
                     ret.Add(cdr.ModelId);
                 }
@@ -209,7 +209,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 // two separate id lists; an id can appear more than once when several roles grant
                 // it.
                 if ((cdr.ModelId == modelId) && (cdr.Operation == ClassDefRoleOperation.ReadList)
-                    && (BusinessLayerRegistry.Instance.Right.HaveUserRightByClassDef(cdr.ClassDefId, ClassDefRoleOperation.ReadList) != ClassDefAccesType.None))
+                    && (BusinessLayerRegistry.Instance.Right.HaveUserRightByClassDef(cdr.ClassDefId, ClassDefRoleOperation.ReadList) != RoleRight.None))
                 {
                     if (cdr.EntityType == ClassDefEntityType.ClassDef)
                     {

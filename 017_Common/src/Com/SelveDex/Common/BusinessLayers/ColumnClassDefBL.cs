@@ -34,7 +34,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             // Returns the highest ColumnOrder among the siblings with the same ParentId. Callers
             // add a gap to it so the new column sorts last.
-            return (DataLayer.Columns().ListColumnClassDefs(trans).GetByParentId(column.ParentId).GetMaxOrder());
+            return (DataLayer.ColumnClassDefRepository.ListColumnClassDefs(trans).GetByParentId(column.ParentId).GetMaxOrder());
         }
         #endregion
 
@@ -49,7 +49,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             // Applies the default sort for this type when the filter has none, so the first/last
             // flags set below follow a stable order.
             FilterBase.SetSortIsEmpty(filter, GetType().FullName);
-            ColumnClassDefList list = DataLayer.Columns().ListColumnClassDefsByFilter(trans, (ColumnClassDefFilter)filter);
+            ColumnClassDefList list = DataLayer.ColumnClassDefRepository.ListColumnClassDefsByFilter(trans, (ColumnClassDefFilter)filter);
             // Marks the first and last column, presumably for move-up/move-down in the UI.
             list.SetFirstLastFlag();
             return list;
@@ -135,7 +135,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             }
 
             // ulozime do DB
-            DataLayer.Columns().SaveColumnClassDefEntity(trans, entity);
+            DataLayer.ColumnClassDefRepository.SaveColumnClassDefEntity(trans, entity);
 
             // vztahy fileScriptu pro cteni hodnoty
             BusinessLayerRegistry.Instance.ScriptBlock.SaveLinks(trans, c.Id, ScriptBlockType.ColumnFileScriptBeforeReadContent,
@@ -171,7 +171,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     if (c.ClassLinkIsPerson != true)
                     {
                         uqColumn = CreateClassLinkForeignColumn(c, trans);
-                        DataLayer.Columns().SaveColumnClassDefEntity(trans, uqColumn);
+                        DataLayer.ColumnClassDefRepository.SaveColumnClassDefEntity(trans, uqColumn);
                     }
                 }
             }
@@ -180,11 +180,11 @@ namespace Com.SelveDex.Common.BusinessLayers
             if ((c.EnableGlobalSearch && newEntity)
                 || (!oldColumn.EnableGlobalSearch && c.EnableGlobalSearch))
             {
-                DataLayer.Columns().SaveColumnClassDefItem(trans, c);
+                DataLayer.ColumnClassDefRepository.SaveColumnClassDefItem(trans, c);
             }
             else if (!newEntity && !c.EnableGlobalSearch && oldColumn.EnableGlobalSearch)
             {
-                DataLayer.Columns().UpdateColumnClassDefItem(trans, c);
+                DataLayer.ColumnClassDefRepository.UpdateColumnClassDefItem(trans, c);
             }
         }
 
@@ -208,7 +208,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void CreateSearchIndex(SqlTransaction trans, ColumnClassDef column)
         {
-            DataLayer.Columns().SaveColumnClassDefItem(trans, column);
+            DataLayer.ColumnClassDefRepository.SaveColumnClassDefItem(trans, column);
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             }
 
             // obrazkove zobrazeni smi mit jen jeden radek
-            if (c.ShowRowType == (int)ColumnShowRowsType.ServerImageSquare || c.ShowRowType == (int)ColumnShowRowsType.ServerImageRectangle)
+            if (c.ShowRowType == (int)ColumnShowRowType.ServerImageSquare || c.ShowRowType == (int)ColumnShowRowType.ServerImageRectangle)
             {
                 if (c.ControlRows > 1)
                 {
@@ -292,7 +292,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             // Requires ClassLinkForeingClassDefId to be set. Check_ColumnType has already enforced
             // this for non-person links.
             foreignClassDef = BusinessLayerRegistry.Instance.ClassDef.GetById(trans, masterColumn.ClassLinkForeingClassDefId.Value);
-            foreignColumnList = DataLayer.Columns().ListColumnClassDefsByFilter(trans, new ColumnClassDefFilter { ParentId = foreignClassDef.Id });
+            foreignColumnList = DataLayer.ColumnClassDefRepository.ListColumnClassDefsByFilter(trans, new ColumnClassDefFilter { ParentId = foreignClassDef.Id });
 
             name = BuildLocalizedLinkName(model, masterClassDef, masterColumn);
 
@@ -328,13 +328,13 @@ namespace Com.SelveDex.Common.BusinessLayers
             // A non-unique drop-down becomes a many-rows link on the other side. A unique
             // many-rows link stays a many-rows link. Every other combination copies the master's
             // type.
-            if (masterColumn.ClassLinkType == ClassLinkType.SingleDropDown && masterColumn.ClassLinkIsUnique == false)
+            if (masterColumn.ClassLinkType == (int)ClassLinkType.SingleDropDown && masterColumn.ClassLinkIsUnique == false)
             {
-                c.ClassLinkType = ClassLinkType.LinkDataToOtherRowsInFilter;
+                c.ClassLinkType = (int)ClassLinkType.LinkDataToOtherRowsInFilter;
             }
-            else if (masterColumn.ClassLinkType == ClassLinkType.LinkDataToOtherRowsInFilter && masterColumn.ClassLinkIsUnique == true)
+            else if (masterColumn.ClassLinkType == (int)ClassLinkType.LinkDataToOtherRowsInFilter && masterColumn.ClassLinkIsUnique == true)
             {
-                c.ClassLinkType = ClassLinkType.LinkDataToOtherRowsInFilter;
+                c.ClassLinkType = (int)ClassLinkType.LinkDataToOtherRowsInFilter;
             }
             else
             {
@@ -491,21 +491,21 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                 // All dependent data is removed before the definition row and the DB column, all
                 // in the same transaction.
-                BusinessLayerRegistry.Instance.DataFilter.DeleteFiltersDataByColumnClassDefId(trans, column.Id);
+                BusinessLayerRegistry.Instance.DataFilter.DeleteFilterById(trans, column.Id);
 
                 // index pro globalni vyhledavani
                 if (column.EnableGlobalSearch)
                 {
-                    DataLayer.Columns().UpdateColumnClassDefItem(trans, column);
+                    DataLayer.ColumnClassDefRepository.UpdateColumnClassDefItem(trans, column);
                 }
                 BusinessLayerRegistry.Instance.Sequence.DeleteByColumnClassDefId(trans, id);
                 BusinessLayerRegistry.Instance.ClassDefMDRelation.DeleteByColumnClassDefId(trans, id);
-                BusinessLayerRegistry.Instance.WebPart.DeleteByColumnClassDefId(trans, id);
+                BusinessLayerRegistry.Instance.WebPart.DeleteWebPartRecords(trans, id);
                 BusinessLayerRegistry.Instance.Rule.DeleteByColumnClassDefId(trans, id);
                 BusinessLayerRegistry.Instance.Documentation.DeleteByType(trans, DocumentationType.ColumnClassDef, id);
                 BusinessLayerRegistry.Instance.MultiColumn.DeleteByColumnClassDefId(trans, id);
-                BusinessLayerRegistry.Instance.Export.DeleteByColumnId(trans, id);
-                BusinessLayerRegistry.Instance.Import.DeleteByColumnClassDefId(trans, id);
+                BusinessLayerRegistry.Instance.Export.DeleteExportRelations(trans, id);
+                BusinessLayerRegistry.Instance.Import.UpdateImportWithTransaction(trans, id);
 
                 // drop link right column
                 if (column.ColumnType == ColumnType.ClassLink)
@@ -519,16 +519,16 @@ namespace Com.SelveDex.Common.BusinessLayers
                         {
                             ColumnClassDef rightColumn = list[0];
 
-                            BusinessLayerRegistry.Instance.Export.DeleteByColumnId(trans, rightColumn.Id);
-                            BusinessLayerRegistry.Instance.Import.DeleteByColumnClassDefId(trans, rightColumn.Id);
-                            BusinessLayerRegistry.Instance.DataScheme.DeleteByColumnClassDefId(trans, rightColumn.Id);
+                            BusinessLayerRegistry.Instance.Export.DeleteExportRelations(trans, rightColumn.Id);
+                            BusinessLayerRegistry.Instance.Import.UpdateImportWithTransaction(trans, rightColumn.Id);
+                            BusinessLayerRegistry.Instance.DataScheme.DeleteClassDefSchemes(trans, rightColumn.Id);
                             BusinessLayerRegistry.Instance.QuickFilter.DeleteByColumnClassDefId(trans, rightColumn.Id);
                             BusinessLayerRegistry.Instance.ClassDefMDRelation.DeleteByColumnClassDefId(trans, rightColumn.Id);
                         }
                     }
                 }
 
-                BusinessLayerRegistry.Instance.DataScheme.DeleteByColumnClassDefId(trans, id);
+                BusinessLayerRegistry.Instance.DataScheme.DeleteClassDefSchemes(trans, id);
 
                 // smazu si svoje rychle filtry
                 BusinessLayerRegistry.Instance.QuickFilter.DeleteByColumnClassDefId(trans, id);
@@ -546,7 +546,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 BusinessLayerRegistry.Instance.ClassDef.DeleteColumnReferentionFromClass(trans, id);
 
                 // delete vymaze sloupec z DB
-                DataLayer.Columns().DeleteColumnClassDefById(trans, id);
+                DataLayer.ColumnClassDefRepository.DeleteColumnClassDefById(trans, id);
                 // Gets the column object loaded above, so its link settings are available after
                 // the definition row is gone.
                 DropDBColumn(trans, column);
@@ -584,7 +584,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             BusinessLayerRegistry.Instance.Export.DeleteByClassDefId(trans, classDefId);
 
             // delete vymaze sloupec z DB
-            DataLayer.Columns().ArchiveColumnClassDef(trans, classDefId);
+            DataLayer.ColumnClassDefRepository.ArchiveColumnClassDef(trans, classDefId);
         }
 
         public void DeleteByQueryId(SqlTransaction trans, int queryId)
@@ -592,7 +592,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             BusinessLayerRegistry.Instance.Export.DeleteByQueryId(trans, queryId);
 
             // delete vymaze sloupec z DB
-            DataLayer.Columns().ArchiveColumnClassDef(trans, queryId);
+            DataLayer.ColumnClassDefRepository.ArchiveColumnClassDef(trans, queryId);
         }
 
         /// <summary>        
@@ -625,7 +625,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 ColumnClassDefList ccds = new ColumnClassDefList();
                 // Copied into a new list so SortByColumnOrder and the swapped values in memory can
                 // be reused on repeat passes.
-                ccds.AddRange(DataLayer.Columns().ListColumnClassDefsByFilter(trans, new ColumnClassDefFilter { ParentId = column.ParentId }));
+                ccds.AddRange(DataLayer.ColumnClassDefRepository.ListColumnClassDefsByFilter(trans, new ColumnClassDefFilter { ParentId = column.ParentId }));
 
                 bool toBeRepeat = false;
                 // pokud se sloupec prohodil se systemovym sloupcem, opakuje se presun (jen pri showWithoutSystemColumn)
@@ -682,8 +682,8 @@ namespace Com.SelveDex.Common.BusinessLayers
                             theOtherTwin.ColumnOrder = me.ColumnOrder;
                             me.ColumnOrder = t;
 
-                            DataLayer.Columns().SetColumnClassDefOrder(trans, theOtherTwin.Id, theOtherTwin.ColumnOrder);
-                            DataLayer.Columns().SetColumnClassDefOrder(trans, me.Id, me.ColumnOrder);
+                            DataLayer.ColumnClassDefRepository.SetColumnClassDefOrder(trans, theOtherTwin.Id, theOtherTwin.ColumnOrder);
+                            DataLayer.ColumnClassDefRepository.SetColumnClassDefOrder(trans, me.Id, me.ColumnOrder);
                             break;
                         }
                     }
@@ -746,7 +746,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                     // Many-rows links and files keep their data in separate tables, so they get an
                     // empty DBColumnName and no ALL_ column.
-                    if ((c.ColumnType == ColumnType.ClassLink && c.ClassLinkType == ClassLinkType.LinkDataToOtherRowsInFilter)
+                    if ((c.ColumnType == ColumnType.ClassLink && c.ClassLinkType == (int)ClassLinkType.LinkDataToOtherRowsInFilter)
                         || c.ColumnType == ColumnType.File)
                     {
                         c.DBColumnName = string.Empty;
@@ -791,7 +791,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     }
                 }
 
-                if (c.ClassLinkType == ClassLinkType.LinkDataToOtherRowsInFilter)
+                if (c.ClassLinkType == (int)ClassLinkType.LinkDataToOtherRowsInFilter)
                 {
                     if (c.ClassLinkShowLinkInGrid == null)
                     {
@@ -861,7 +861,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 // text, CountColumnClassDefs for middle text. GetMaxLength_MiddleText below
                 // returns the same value.
                 int maxLength = (c.ColumnType == ColumnType.SmallText) ?
-                    DataLayer.Columns().GetMaxLength_SmallText() : DataLayer.Columns().CountColumnClassDefs();
+                    DataLayer.GetColumnClassDefs().GetMaxLength_SmallText() : DataLayer.ColumnClassDefRepository.CountColumnClassDefs();
 
                 if (c.TextMinLength != null)
                 {
@@ -942,8 +942,8 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 // For the types Time, TimePeriod and DateFromDateTo, the column may not be the
                 // date-from or date-to column of its class or query.
-                if (c.DateTimeType != (int)DataTimeType.Date
-                    && c.DateTimeType != (int)DataTimeType.DateTime && c.DateTimeType != (int)DataTimeType.Age)
+                if (c.DateTimeType != (int)DateTimeType.Date
+                    && c.DateTimeType != (int)DateTimeType.DateTime && c.DateTimeType != (int)DateTimeType.Age)
                 {
                     IClassDefBase parent;
                     if (c.ParentColumnType != ClassDefEntityType.ClassDef)
@@ -1074,7 +1074,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             if (column.ColumnType == ColumnType.ClassLink)
             {
                 // Every link type other than a drop-down gets the second text.
-                if (column.ClassLinkType == ClassLinkType.SingleDropDown)
+                if (column.ClassLinkType == (int)ClassLinkType.SingleDropDown)
                 {
                     return LocalizedResources.LocalizedText100();
                 }
@@ -1105,11 +1105,11 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public ColumnClassDefList GetAll()
         {
-            return DataLayer.Columns().ListColumnClassDefs(null);
+            return DataLayer.ColumnClassDefRepository.ListColumnClassDefs(null);
         }
         public ColumnClassDefList GetAll(SqlTransaction trans)
         {
-            return DataLayer.Columns().ListColumnClassDefs(trans);
+            return DataLayer.ColumnClassDefRepository.ListColumnClassDefs(trans);
         }
         public TypeBaseList GetAllClassLinkType()
         {
@@ -1121,19 +1121,19 @@ namespace Com.SelveDex.Common.BusinessLayers
         public TypeBaseList GetAllClassLinkShowLinkInGrid()
         {
             TypeBaseList list = new TypeBaseList();
-            list.Add((Int32)ClassLinkShowLinkInGrid.No, LocalizedResources.LocalizedText104());
-            list.Add((Int32)ClassLinkShowLinkInGrid.Yes, LocalizedResources.LocalizedText105());
+            list.Add((Int32)ClassLinkShowLinkInGridType.No, LocalizedResources.LocalizedText104());
+            list.Add((Int32)ClassLinkShowLinkInGridType.Yes, LocalizedResources.LocalizedText105());
             return list;
         }
         public TypeBaseList GetAllDateTimeType()
         {
             TypeBaseList list = new TypeBaseList();
-            list.Add((Int32)DataTimeType.DateTime, LocalizedResources.LocalizedText106());
-            list.Add((Int32)DataTimeType.Age, LocalizedResources.LocalizedText272());
-            list.Add((Int32)DataTimeType.Date, LocalizedResources.LocalizedText107());
-            list.Add((Int32)DataTimeType.Time, LocalizedResources.LocalizedText108());
-            list.Add((Int32)DataTimeType.TimePeriod, LocalizedResources.LocalizedText274());
-            list.Add((Int32)DataTimeType.DateFromDateTo, ResourceStrings2.Info_U_DateFromDateTo());
+            list.Add((Int32)DateTimeType.DateTime, LocalizedResources.LocalizedText106());
+            list.Add((Int32)DateTimeType.Age, LocalizedResources.LocalizedText272());
+            list.Add((Int32)DateTimeType.Date, LocalizedResources.LocalizedText107());
+            list.Add((Int32)DateTimeType.Time, LocalizedResources.LocalizedText108());
+            list.Add((Int32)DateTimeType.TimePeriod, LocalizedResources.LocalizedText274());
+            list.Add((Int32)DateTimeType.DateFromDateTo, ResourceStrings2.Info_U_DateFromDateTo());
             return list;
         }
         public TypeBaseList GetAllFileLength()
@@ -1159,9 +1159,9 @@ namespace Com.SelveDex.Common.BusinessLayers
         public TypeBaseList GetAllShowRowType()
         {
             TypeBaseList list = new TypeBaseList();
-            list.Add((Int32)ColumnShowRowsType.Number, ResourceStrings.GetResourceText380());
-            list.Add((Int32)ColumnShowRowsType.ServerImageSquare, ResourceStrings.GetResourceText381());
-            list.Add((Int32)ColumnShowRowsType.ServerImageRectangle, ResourceStrings.GetResourceText382());
+            list.Add((Int32)ColumnShowRowType.Number, ResourceStrings.GetResourceText380());
+            list.Add((Int32)ColumnShowRowType.ServerImageSquare, ResourceStrings.GetResourceText381());
+            list.Add((Int32)ColumnShowRowType.ServerImageRectangle, ResourceStrings.GetResourceText382());
 
             return list;
         }
@@ -1267,7 +1267,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                         sName = LocalizedMessages.GetMessage28();
                         sDescription = string.Empty;
                         theColType = ColumnType.DateTime;
-                        dateTimeType = (Int32)DataTimeType.DateTime;
+                        dateTimeType = (Int32)DateTimeType.DateTime;
                         bIsMandatory = false;
                         bEditInInsert = true;
                         bEditInUpdate = true;
@@ -1278,7 +1278,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                         sCode = "DateTimeFrom";
                         sName = LocalizedMessages.GetMessage29();
                         sDescription = LocalizedMessages.GetMessage20();
-                        dateTimeType = (Int32)DataTimeType.DateTime;
+                        dateTimeType = (Int32)DateTimeType.DateTime;
                         bIsMandatory = false;
                         bEditInInsert = true;
                         bEditInUpdate = true;
@@ -1289,7 +1289,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                         sName = LocalizedMessages.GetMessage30();
                         sDescription = LocalizedMessages.GetMessage21();
                         theColType = ColumnType.DateTime;
-                        dateTimeType = (Int32)DataTimeType.DateTime;
+                        dateTimeType = (Int32)DateTimeType.DateTime;
                         bIsMandatory = false;
                         bEditInInsert = true;
                         bEditInUpdate = true;
@@ -1300,7 +1300,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                         sName = LocalizedMessages.GetMessage31();
                         sDescription = string.Empty;
                         theColType = ColumnType.DateTime;
-                        dateTimeType = (Int32)DataTimeType.Time;
+                        dateTimeType = (Int32)DateTimeType.Time;
                         bIsMandatory = false;
                         bEditInInsert = true;
                         bEditInUpdate = true;
@@ -1311,7 +1311,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                         sCode = "TimeFrom";
                         sName = LocalizedMessages.GetMessage09();
                         sDescription = LocalizedMessages.GetMessage22();
-                        dateTimeType = (Int32)DataTimeType.Time;
+                        dateTimeType = (Int32)DateTimeType.Time;
                         bIsMandatory = false;
                         bEditInInsert = true;
                         bEditInUpdate = true;
@@ -1322,7 +1322,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                         sName = LocalizedMessages.GetMessage10();
                         sDescription = LocalizedMessages.GetMessage23();
                         theColType = ColumnType.DateTime;
-                        dateTimeType = (Int32)DataTimeType.Time;
+                        dateTimeType = (Int32)DateTimeType.Time;
                         bIsMandatory = false;
                         bEditInInsert = true;
                         bEditInUpdate = true;
@@ -1385,7 +1385,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                         theColType = ColumnType.ClassLink;
                         classLinkIsPerson = true;
                         classLinkType = (Int32)ClassLinkType.SingleDropDown;
-                        classLinkShowLinkInGrid = (Int32)ClassLinkShowLinkInGrid.Yes;
+                        classLinkShowLinkInGrid = (Int32)ClassLinkShowLinkInGridType.Yes;
                         bIsMandatory = true;
                         bEditInInsert = true;
                         bEditInUpdate = false;
@@ -1398,7 +1398,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                         theColType = ColumnType.ClassLink;
                         classLinkIsPerson = false;
                         classLinkType = (Int32)ClassLinkType.SingleDropDown;
-                        classLinkShowLinkInGrid = (Int32)ClassLinkShowLinkInGrid.Yes;
+                        classLinkShowLinkInGrid = (Int32)ClassLinkShowLinkInGridType.Yes;
                         bIsMandatory = false;
                         bEditInInsert = true;
                         bEditInUpdate = false;
@@ -1422,7 +1422,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                         sName = LocalizedMessages.GetMessage18();
                         sDescription = string.Empty;
                         theColType = ColumnType.DateTime;
-                        dateTimeType = (Int32)DataTimeType.DateTime;
+                        dateTimeType = (Int32)DateTimeType.DateTime;
                         bIsMandatory = false;
                         bEditInInsert = true;
                         bEditInUpdate = false;
@@ -1489,26 +1489,26 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public int GetMaxLength_SmallText()
         {
-            return DataLayer.Columns().GetMaxLength_SmallText();
+            return DataLayer.GetColumnClassDefs().GetMaxLength_SmallText();
         }
         public int GetMaxLength_MiddleText()
         {
-            return DataLayer.Columns().CountColumnClassDefs();
+            return DataLayer.ColumnClassDefRepository.CountColumnClassDefs();
         }
 
         public string GetSqlDbType(ColumnType type)
         {
-            return DataLayer.Columns().GetColumnTypeName(type);
+            return DataLayer.ColumnClassDefRepository.GetColumnTypeName(type);
         }
 
         public void ChangeCode(int id, string newCode)
         {
-            DataLayer.Columns().RenameColumnClassDef(id, newCode);
+            DataLayer.ColumnClassDefRepository.RenameColumnClassDef(id, newCode);
         }
 
         public void ChangeDBColumnName(int id, string newDBColumnName)
         {
-            DataLayer.Columns().SetColumnClassDefTitle(id, newDBColumnName);
+            DataLayer.ColumnClassDefRepository.SetColumnClassDefTitle(id, newDBColumnName);
         }
 
         /// <summary>
@@ -1573,7 +1573,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             c.ShowInForm = showInForm;
             c.ShowInDetailList = false;
             c.IsSystemColumn = true;
-            c.DateTimeType = (int)DataTimeType.DateTime;
+            c.DateTimeType = (int)DateTimeType.DateTime;
 
             c.DBColumnName = dbColumnName;
 
@@ -1582,7 +1582,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void CreateLinkFK(SqlTransaction trans, Int32 columnClassDefId, Int32 classDefId, Int32 linkClassDefId)
         {
-            DataLayer.Columns().SetColumnClassDefSize(trans, columnClassDefId, classDefId, linkClassDefId);
+            DataLayer.ColumnClassDefRepository.SetColumnClassDefSize(trans, columnClassDefId, classDefId, linkClassDefId);
         }
 
         /// <summary>
@@ -1602,10 +1602,10 @@ namespace Com.SelveDex.Common.BusinessLayers
                 return;
             }
 
-            DataLayer.Columns().SaveColumnClassDef(trans, column, false /*arch*/);
+            DataLayer.ColumnClassDefRepository.SaveColumnClassDef(trans, column, false /*arch*/);
             if (cl.ArchEnable)
             {
-                DataLayer.Columns().SaveColumnClassDef(trans, column, true /*arch*/);
+                DataLayer.ColumnClassDefRepository.SaveColumnClassDef(trans, column, true /*arch*/);
             }
 
             // vytvoreni tabulek
@@ -1617,7 +1617,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 {
                     // A person link uses the person link table for many rows and a foreign key for
                     // a drop-down. In the archive only the table is created.
-                    if (column.ClassLinkType == ClassLinkType.LinkDataToOtherRowsInFilter)
+                    if (column.ClassLinkType == (int)ClassLinkType.LinkDataToOtherRowsInFilter)
                     {
                         BusinessLayerRegistry.Instance.ClassDef.CreateLinkPersonDBTable(trans, column.ParentId, false /*arch*/);
                     }
@@ -1627,7 +1627,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     }
                     if (cl.ArchEnable)
                     {
-                        if (column.ClassLinkType == ClassLinkType.LinkDataToOtherRowsInFilter)
+                        if (column.ClassLinkType == (int)ClassLinkType.LinkDataToOtherRowsInFilter)
                         {
                             BusinessLayerRegistry.Instance.ClassDef.CreateLinkPersonDBTable(trans, column.ParentId, true /*arch*/);
                         }
@@ -1635,7 +1635,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 }
                 else
                 {
-                    if (column.ClassLinkType == ClassLinkType.LinkDataToOtherRowsInFilter)
+                    if (column.ClassLinkType == (int)ClassLinkType.LinkDataToOtherRowsInFilter)
                     {
                         BusinessLayerRegistry.Instance.ClassDef.CreateLinkDBTable(trans, column, false /*arch*/);
                     }
@@ -1647,7 +1647,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     }
                     if (cl.ArchEnable)
                     {
-                        if (column.ClassLinkType == ClassLinkType.LinkDataToOtherRowsInFilter)
+                        if (column.ClassLinkType == (int)ClassLinkType.LinkDataToOtherRowsInFilter)
                         {
                             BusinessLayerRegistry.Instance.ClassDef.CreateLinkDBTable(trans, column, true /*arch*/);
                         }
@@ -1675,7 +1675,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
             // sloupce s ClassLinkType = LinkDataToOtherRowsInFilter
             // maji vlastni tabulku vazeb
-            if (column.ClassLinkType == ClassLinkType.LinkDataToOtherRowsInFilter)
+            if (column.ClassLinkType == (int)ClassLinkType.LinkDataToOtherRowsInFilter)
             {
                 // A many-rows link has no ALL_ column. Only its link table is dropped, and only
                 // when no other column still uses it.
@@ -1700,7 +1700,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void DropLinkPersonFK(SqlTransaction trans, int columnClassDefId, int classDefId)
         {
-            DataLayer.Columns().ApplyColumnClassDefOrder(trans, columnClassDefId, classDefId);
+            DataLayer.ColumnClassDefRepository.ApplyColumnClassDefOrder(trans, columnClassDefId, classDefId);
         }
 
         /// <summary>
@@ -1714,38 +1714,38 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 if (column.ParentColumnType == ClassDefEntityType.ClassDef)
                 {
-                    if (column.ColumnType == ColumnType.ClassLink && column.ClassLinkType == ClassLinkType.SingleDropDown)
+                    if (column.ColumnType == ColumnType.ClassLink && column.ClassLinkType == (int)ClassLinkType.SingleDropDown)
                     {
                         if (column.ClassLinkIsPerson.Value)
                         {
-                            DataLayer.Columns().ApplyColumnClassDefOrder(trans, column.Id, column.ParentId);
+                            DataLayer.ColumnClassDefRepository.ApplyColumnClassDefOrder(trans, column.Id, column.ParentId);
                         }
                         else
                         {
-                            DataLayer.Columns().ApplyColumnClassDefSize(trans, column.Id, column.ParentId, column.ClassLinkForeingClassDefId.Value);
+                            DataLayer.ColumnClassDefRepository.ApplyColumnClassDefSize(trans, column.Id, column.ParentId, column.ClassLinkForeingClassDefId.Value);
                         }
                     }
                 }
             }
 
-            DataLayer.Columns().UpdateColumnClassDef(trans, column, arch);
+            DataLayer.ColumnClassDefRepository.UpdateColumnClassDef(trans, column, arch);
         }
 
 
 
         public void DropLinkColumnFK(SqlTransaction trans, int columnClassDefId, int classDefId, int linkClassDefId)
         {
-            DataLayer.Columns().SetColumnClassDefGroup(trans, columnClassDefId, classDefId, linkClassDefId);
+            DataLayer.ColumnClassDefRepository.SetColumnClassDefGroup(trans, columnClassDefId, classDefId, linkClassDefId);
         }
 
         public void CreateLinkPersonFK(SqlTransaction trans, int columnClassDefId, int classDefId)
         {
-            DataLayer.Columns().LockColumnClassDefPair(trans, columnClassDefId, classDefId);
+            DataLayer.ColumnClassDefRepository.LockColumnClassDefPair(trans, columnClassDefId, classDefId);
         }
 
         public void DropPersonLinkColumnFK(SqlTransaction trans, int columnClassDefId, int classDefId)
         {
-            DataLayer.Columns().SetColumnClassDefLink(trans, columnClassDefId, classDefId);
+            DataLayer.ColumnClassDefRepository.SetColumnClassDefLink(trans, columnClassDefId, classDefId);
         }
 
         /// <summary>
@@ -1788,20 +1788,20 @@ namespace Com.SelveDex.Common.BusinessLayers
                     }
                     if (col.ColumnType == ColumnType.ClassLink)
                     {
-                        if (col.ClassLinkType == ClassLinkType.LinkDataToOtherRowsInFilter // vazby v samostatne tabulce
+                        if (col.ClassLinkType == (int)ClassLinkType.LinkDataToOtherRowsInFilter // vazby v samostatne tabulce
                             && col.ClassLinkMasterColumnClassDefId == null) // neni to protejsi sloupec vazby
                         {
                             // Person link tables are shared by all person many-rows links of a
                             // class. Class link tables are shared by links to the same foreign
                             // class.
                             if (col.ClassLinkIsPerson.Value && column.ColumnType == ColumnType.ClassLink
-                                && column.ClassLinkType == ClassLinkType.LinkDataToOtherRowsInFilter
+                                && column.ClassLinkType == (int)ClassLinkType.LinkDataToOtherRowsInFilter
                                 && column.ClassLinkIsPerson.Value)
                             {
                                 otherLinkColumnExist_IsPersonOnly = true;
                             }
                             else if (!col.ClassLinkIsPerson.Value
-                                && column.ClassLinkType == ClassLinkType.LinkDataToOtherRowsInFilter
+                                && column.ClassLinkType == (int)ClassLinkType.LinkDataToOtherRowsInFilter
                                 && !column.ClassLinkIsPerson.Value
                                  && column.ClassLinkForeingClassDefId.Value == col.ClassLinkForeingClassDefId.Value)
                             {
@@ -1842,7 +1842,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void CreateDBColumn(SqlTransaction trans, String table, String columnName, String columnDefinition)
         {
-            DataLayer.Columns().SaveColumnClassDefByNames(trans, table, columnName, columnDefinition);
+            DataLayer.ColumnClassDefRepository.SaveColumnClassDefByNames(trans, table, columnName, columnDefinition);
         }
 
 
@@ -1866,7 +1866,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     {
                         if (col.ClassLinkIsPerson.Value == false)
                         {
-                            if (col.ClassLinkType == ClassLinkType.SingleDropDown)
+                            if (col.ClassLinkType == (int)ClassLinkType.SingleDropDown)
                             {
                                 classDefToShow.Add(col.ClassLinkForeingClassDefId.Value);
                             }
@@ -1889,7 +1889,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     {
                         if (column.ClassLinkIsPerson.Value == false)
                         {
-                            if (column.ClassLinkType == ClassLinkType.SingleDropDown)
+                            if (column.ClassLinkType == (int)ClassLinkType.SingleDropDown)
                             {
                                 if (classDefToShow.Contains(column.ClassLinkForeingClassDefId.Value))
                                 {
@@ -1926,7 +1926,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     {
                         if (col.ClassLinkForeingClassDefId.Value == masterForeignClassDefId)
                         {
-                            if (col.ClassLinkType == ClassLinkType.SingleDropDown)
+                            if (col.ClassLinkType == (int)ClassLinkType.SingleDropDown)
                             {
                                 // sloupec musi byt jednoznacny
                                 if (foreignColumnId != null)
@@ -1945,17 +1945,17 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void ChangeShowInList(int columnClassDefId)
         {
-            DataLayer.Columns().DeleteColumnClassDefs(columnClassDefId);
+            DataLayer.ColumnClassDefRepository.DeleteColumnClassDefs(columnClassDefId);
         }
 
         public void ChangeShowInForm(int columnClassDefId)
         {
-            DataLayer.Columns().ArchiveColumnClassDefs(columnClassDefId);
+            DataLayer.ColumnClassDefRepository.ArchiveColumnClassDefs(columnClassDefId);
         }
 
         public void ChangeShowInDetailList(int columnClassDefId)
         {
-            DataLayer.Columns().ResetColumnClassDefs(columnClassDefId);
+            DataLayer.ColumnClassDefRepository.ResetColumnClassDefs(columnClassDefId);
         }
 
         public void ChangeShowInFilter(SqlTransaction trans, int columnClassDefId, bool? show)
@@ -1977,7 +1977,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 }
             }            
 
-            DataLayer.Columns().SetColumnClassDefNullable(trans, columnClassDefId, show);
+            DataLayer.ColumnClassDefRepository.SetColumnClassDefNullable(trans, columnClassDefId, show);
         }
 
         /// <summary>
@@ -1987,7 +1987,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         public void DropParentChildColumn(SqlTransaction trans, int parentClassDefId, int childClassDefId)
         {
             // smazu ve view sloupec z potomka
-            DataLayer.Columns().ApplyColumnClassDefRequired(trans, childClassDefId, false /*forArchiveTable*/);
+            DataLayer.ColumnClassDefRepository.ApplyColumnClassDefRequired(trans, childClassDefId, false /*forArchiveTable*/);
 
             // smazu z rodice 
             ClassDefList childs = BusinessLayerRegistry.Instance.ClassDef.GetAll(trans).GetByParentId(parentClassDefId);
@@ -1999,7 +1999,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             // smazu cely parent sloupec.
             if (childs.Count == 0)
             {
-                DataLayer.Columns().SetColumnClassDefReadOnly(trans, parentClassDefId, false /*forArchiveTable*/);
+                DataLayer.ColumnClassDefRepository.SetColumnClassDefReadOnly(trans, parentClassDefId, false /*forArchiveTable*/);
             }
         }
 
@@ -2008,29 +2008,29 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public void CreateParentChildColumn(SqlTransaction trans, int parentClassDefId, int childClassDefId, bool forArchiveTable)
         {
-            DataLayer.Columns().SetColumnClassDefRequired(trans, childClassDefId, forArchiveTable);
-            DataLayer.Columns().SetColumnClassDefVisible(trans, parentClassDefId, forArchiveTable);
+            DataLayer.ColumnClassDefRepository.SetColumnClassDefRequired(trans, childClassDefId, forArchiveTable);
+            DataLayer.ColumnClassDefRepository.SetColumnClassDefVisible(trans, parentClassDefId, forArchiveTable);
         }
 
         public ColumnClassDefList GetColumnsByHierarchy(SqlTransaction trans, IClassDefBase dataParent)
         {
-            return DataLayer.Columns().ListColumnClassDefsForClassDef(trans, dataParent);
+            return DataLayer.ColumnClassDefRepository.ListColumnClassDefsForClassDef(trans, dataParent);
         }
         internal void SetShowInDetailList(SqlTransaction trans, int classDefId)
         {
-            DataLayer.Columns().ResetColumnClassDefState(trans, classDefId);
+            DataLayer.ColumnClassDefRepository.ResetColumnClassDefState(trans, classDefId);
         }
         internal void DeleteColumnLinkReference(SqlTransaction trans, int classDefId, int queryId)
         {
-            DataLayer.Columns().ResetColumnClassDefPair(trans, classDefId, queryId);
+            DataLayer.ColumnClassDefRepository.ResetColumnClassDefPair(trans, classDefId, queryId);
         }
         internal void CreatePersonLinkTable(SqlTransaction trans, int classDefId)
         {
-            DataLayer.Columns().LockColumnClassDef(trans, classDefId);
+            DataLayer.ColumnClassDefRepository.LockColumnClassDef(trans, classDefId);
         }
         internal void SaveLocalizedColumnName(int id, LocalizeString ls, ParentLocalizeType parent)
         {
-            DataLayer.Columns().SetColumnClassDefLabel(id, ls, parent);
+            DataLayer.ColumnClassDefRepository.SetColumnClassDefLabel(id, ls, parent);
         }
 
         /// <summary>

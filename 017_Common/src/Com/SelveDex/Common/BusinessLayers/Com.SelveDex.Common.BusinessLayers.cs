@@ -41,12 +41,12 @@ namespace Com.SelveDex.Common.BusinessLayers {
 		
 		public System.Collections.IList GetByFilter(SqlTransaction trans, Com.SelveDex.Common.Entities.FilterBase filter)
 		{
-			return base.DL.QueryDL.GetByFilter(trans, ((Com.SelveDex.Common.Entities.QueryFilter)(filter)));
+			return base.DL.QueryDao.GetQueriesByFilter(trans, ((Com.SelveDex.Common.Entities.QueryFilter)(filter)));
 		}
 		
 		public override System.Collections.IList GetByFilter(Com.SelveDex.Common.Entities.FilterBase filter)
 		{
-			return base.DL.QueryDL.GetByFilter(null, ((Com.SelveDex.Common.Entities.QueryFilter)(filter)));
+			return base.DL.QueryDao.GetQueriesByFilter(null, ((Com.SelveDex.Common.Entities.QueryFilter)(filter)));
 		}
 		
 		public Com.SelveDex.Common.Entities.QueryList GetAll(int? modelId)
@@ -79,27 +79,26 @@ namespace Com.SelveDex.Common.BusinessLayers {
 					// through ChangeCode.
 					Com.SelveDex.Common.Helpers.CodeHelper.CheckCode(query, false, false);
 				}
-				BusinessLayerRegistry.Instance.ClassDef.BaseCheckCode(query);
+				BusinessLayerRegistry.Instance.ClassDef.ValidateSortColumns(query);
 				// The script flags are computed before the transaction opens, so a failure in them
 				// stops the save before anything is written.
-				query.ScriptListFlag = BusinessLayerRegistry.Instance.ClassDef.ReplaceSpecialCharactersScript(query.ScriptList, true);
-				query.ScriptDetailFlag = BusinessLayerRegistry.Instance.ClassDef.ReplaceSpecialCharactersScript(query.ScriptDetail, false);
-				query.ScriptWebServiceFlag = BusinessLayerRegistry.Instance.ClassDef.ReplaceSpecialCharactersScript(query.ScriptWebService);
-				BusinessLayerRegistry.Instance.ClassDef.ReplaceSpecialCharactersScript(query);
+				query.ScriptListFlag = BusinessLayerRegistry.Instance.ClassDef.BuildScriptSummary(query.ScriptList, true);
+				query.ScriptDetailFlag = BusinessLayerRegistry.Instance.ClassDef.BuildScriptSummary(query.ScriptDetail, false);
+				query.ScriptWebServiceFlag = BusinessLayerRegistry.Instance.ClassDef.BuildWebServiceScript(query.ScriptWebService);
+				BusinessLayerRegistry.Instance.ClassDef.ValidateDateSettings(query);
 				// The query row, its class links, its columns and, for a new query, its roles are
 				// written in one transaction. A failure in any step, such as a duplicate column,
 				// rolls back all of them.
 				EnvelopeToTransaction(DL.ConnectionString, delegate (SqlTransaction trans)
 				        {
-				            base.DL.QueryDL.Save(trans, query);
+				            base.DL.QueryDao.SaveQuery(trans, query);
 				            base.DL.ClassQueryLinkDL.SaveByParentId(trans, query.Id, query.ClassQueryLinkList);
 				            CreateColumns(trans, query, query.DBColumnInfoList);
 				            // Roles are created only on first save. Later saves leave the stored
 				            // roles as they are, even when roles is passed.
 				            if ((entity.IsNew))
 				            {
-				                ClassDefRoleList classDefRoleList = new ClassDefRoleList(ClassDefType.Query, query.Id, query.Name, roles);
-				                base.DL.ClassDefRoleDL.SaveList(trans, classDefRoleList);
+				                BusinessLayerRegistry.Instance.ClassDefRole.SyncRoles(trans, query.Id, ClassDefEntityType.Query, roles);
 				            }
 				        });
 			}
@@ -188,7 +187,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
 							// A class outside the resolved model is accepted only when it is
 							// linked to the query's model.
 							if (((classDefListToCheck[0].ModelId != modelId) 
-										&& (BusinessLayerRegistry.Instance.ModelClassDefLink.GetAll().IsLinkExists(classDefListToCheck[0].Id, modelIdByQuery) == false)))
+										&& (BusinessLayerRegistry.Instance.ModelClassDefLink.GetAll().HasEnabledLink(classDefListToCheck[0].Id, modelIdByQuery) == false)))
 							{
 								throw new System.ApplicationException(string.Format(ResourceStrings2.ErrorClassLinkClassModel(), new object[] {
 												dbColumnInfo.Name,
@@ -256,8 +255,8 @@ namespace Com.SelveDex.Common.BusinessLayers {
 			                // and the message reports how many rows there are.
 			                throw new ApplicationException(string.Format(ResourceNew.ErrorDeleteQueryExistsRecordsFormat, drl.Count));
 			            }
-			            base.DL.QueryDL.Delete(trans, id);
-			            base.DL.ClassDefRoleDL.Delete(trans, ClassDefType.Query, id);
+			            base.DL.QueryDao.DeleteQuery(trans, id);
+			            base.DL.ClassDefRoleRepository.RemoveClassDefRole(trans, id);
 			            // Passing null as the link list removes all class links of the deleted
 			            // query.
 			            base.DL.ClassQueryLinkDL.SaveByParentId(trans, id, null);
@@ -271,22 +270,22 @@ namespace Com.SelveDex.Common.BusinessLayers {
 		
 		public QueryList GetAll()
 		{
-			return base.DL.QueryDL.GetAll(null);
+			return base.DL.QueryDao.GetQueries(null);
 		}
 		
 		public QueryList GetAll(SqlTransaction trans)
 		{
-			return base.DL.QueryDL.GetAll(trans);
+			return base.DL.QueryDao.GetQueries(trans);
 		}
 		
 		public void ChangeCode(int id, string newCode)
 		{
-			base.DL.QueryDL.ChangeCode(id, newCode);
+			base.DL.QueryDao.RenameQuery(id, newCode);
 		}
 		
 		public TypeBaseList GetInfoByModelId(int? modelId, bool onlyQueryWithEnabledInList)
 		{
-			return base.DL.QueryDL.GetQueryInfoByModelId(modelId, onlyQueryWithEnabledInList);
+			return base.DL.QueryDao.GetTypeBases(modelId, onlyQueryWithEnabledInList);
 		}
 		
 		private string GetSqlDBForCreateViewQueryAndVerify(Com.SelveDex.Common.Entities.Query query)
@@ -676,7 +675,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
 		
 		public Com.SelveDex.Common.Entities.ClassModelInfoList GetModelQueryInfo(int modelId)
 		{
-			return base.DL.QueryDL.GetModelQueryInfo(modelId);
+			return base.DL.QueryDao.GetClassModelInfos(modelId);
 		}
 		
 		public Com.SelveDex.Common.Entities.Query GetByCode(int mId, string qCode, bool throwExceptionIfNotExist)
@@ -700,11 +699,11 @@ namespace Com.SelveDex.Common.BusinessLayers {
 		
 		internal void SaveLocalizeString(int id, LocalizeString captionLoc)
 		{
-			base.DL.QueryDL.SaveCaptionLoc(id, captionLoc);
+			base.DL.QueryDao.SetQueryCaption(id, captionLoc);
 		}
 	}
 
-	public sealed class QuickFilterBL : Com.SelveDex.Common.BusinessLayers.BLOGBase
+	public sealed partial class QuickFilterBL : Com.SelveDex.Common.BusinessLayers.BLOGBase
 	{
 		
 		public QuickFilterBL()
@@ -718,7 +717,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
 		
 		public Com.SelveDex.Common.Entities.QuickFilterList GetAllByClassDefId(int classDefId, bool onlyForShow)
 		{
-			return base.DL.QuickFilterDL.GetAllByClassDefId(classDefId, onlyForShow);
+			return base.DL.QuickFilterDataAccess.LoadFilters(classDefId, onlyForShow);
 		}
 		
 		public void Save(int classDefId, Com.SelveDex.Common.Entities.QuickFilterList list)
@@ -729,28 +728,28 @@ namespace Com.SelveDex.Common.BusinessLayers {
 			            if ((list == null))
 			            {
 			                // A null list means that every quick filter of the class is removed.
-			                base.DL.QuickFilterDL.DeleteByClassDefId(trans, classDefId);
+			                base.DL.QuickFilterDataAccess.DeleteFilter(trans, classDefId);
 			            }
 			            else
 			            {
 			                // The stored filters are read fresh and passed as the current state
 			                // for SaveList to compare against.
-			                base.SaveList(trans, classDefId, list, BusinessLayerRegistry.Instance.QuickFilter.GetAllByClassDefId(classDefId, false));
+			                this.SaveList(trans, classDefId, list, BusinessLayerRegistry.Instance.QuickFilter.GetAllByClassDefId(classDefId, false));
 			            }
 			        });
 			// This runs after the transaction has finished, so it sees the committed filters. It
 			// runs even when the list was null and all filters were deleted.
-			BusinessLayerRegistry.Instance.DataRow.UpdateTableForQuickFiltersFormat(classDefId);
+			BusinessLayerRegistry.Instance.DataRow.ClearDatasFilterForParent(classDefId);
 		}
 		
 		public void DeleteByClassDefId(SqlTransaction trans, int classDefId)
 		{
-			base.DL.QuickFilterDL.DeleteByClassDefId(trans, classDefId);
+			base.DL.QuickFilterDataAccess.DeleteFilter(trans, classDefId);
 		}
 		
 		public void DeleteByColumnClassDefId(SqlTransaction trans, int columnClassDefId)
 		{
-			base.DL.QuickFilterDL.DeleteByColumnClassDefId(trans, columnClassDefId);
+			base.DL.QuickFilterDataAccess.DeleteFilterValues(trans, columnClassDefId);
 		}
 	}
 }

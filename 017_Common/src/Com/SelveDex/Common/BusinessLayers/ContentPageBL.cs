@@ -5,11 +5,8 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Collections;
 
-using Com.SelveDex.Common.Const;
-using Com.SelveDex.Common.Localization;
 using Com.SelveDex.Common.DataLayers;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Exceptions;
 using Com.SelveDex.Common.Helpers;
 
 namespace Com.SelveDex.Common.BusinessLayers
@@ -33,17 +30,17 @@ namespace Com.SelveDex.Common.BusinessLayers
         #region Methods
         public override IList GetByFilter(FilterBase filter)
         {
-            return DataLayer.gjv().SelectByFilter(null, (ContentPageFilter)filter);
+            return DataLayer.ContentPageRepository.ListContentPagesByFilter(null, (ContentPageFilter)filter);
         }
 
         public ContentPageList GetAll()
         {
-            return DataLayer.gjv().SelectByFilter(null);
+            return DataLayer.ContentPageRepository.ListContentPages();
         }
 
         public ContentPageList GetAll(SqlTransaction trans)
         {
-            return DataLayer.gjv().SelectByFilter(trans);
+            return DataLayer.ContentPageRepository.ListContentPagesInTransaction(trans);
         }
 
         public override void Save(EntityBase entity)
@@ -80,9 +77,9 @@ namespace Com.SelveDex.Common.BusinessLayers
             cp.ScriptFlag = this.NormalizeScript(cp.Script);
 
             base.EnvelopeToTransaction(DataLayer.ConnectionString,
-                delegate
+                delegate(SqlTransaction trans)
                 {
-                    BusinessLayerRegistry.Instance.ContentPageRole.SyncRoles(SQLTransactionManager.Transactions[DataLayer.ConnectionString], cp.Id, roles);
+                    BusinessLayerRegistry.Instance.ContentPageRole.SyncRoles(trans, cp.Id, roles);
                 });
         }
 
@@ -95,12 +92,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 
             base.EnvelopeToTransaction(DataLayer.ConnectionString,
-                 delegate
+                 delegate(SqlTransaction trans)
                  {
                      // Menu entries go first, inside the same transaction as the page row, so a
                      // failure leaves both in place.
-                     BusinessLayerRegistry.Instance.Menu.DeleteByEntityId(SQLTransactionManager.Transactions[DataLayer.ConnectionString], MenuEnitityType.ContentPage, id);
-                     DataLayer.gjv().DeleteById(SQLTransactionManager.Transactions[DataLayer.ConnectionString], id);
+                     BusinessLayerRegistry.Instance.Menu.DeleteByContentPageId(trans, id);
+                     DataLayer.ContentPageRepository.DeleteContentPageById(trans, id);
                  });
         }
 
@@ -121,12 +118,12 @@ namespace Com.SelveDex.Common.BusinessLayers
                 BusinessLayerRegistry.Instance.Menu.DeleteByContentPageId(trans, item.Id);
             }
 
-            DataLayer.gjv().DeleteByModelId(trans, modelId);
+            DataLayer.ContentPageRepository.ArchiveContentPage(trans, modelId);
         }
 
         public void ChangeCode(int id, string newCode)
         {
-            DataLayer.gjv().ChangeCode(id, newCode);
+            DataLayer.ContentPageRepository.RenameContentPage(id, newCode);
         }
 
         /// <summary>
@@ -142,7 +139,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             if (id != null)
             {
-                return this.GetFirst<ContentPage>(DataLayer.gjv().SelectByFilter(trans, new ContentPageFilter() { Id = id }));
+                return this.GetFirst<ContentPage>(DataLayer.ContentPageRepository.ListContentPagesByFilter(trans, new ContentPageFilter() { Id = id }));
             }
             else
             {
@@ -172,7 +169,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         internal void SaveLocalizedName(int id, LocalizeString ls)
         {
-            DataLayer.gjv().SaveLocalizeString(id, ls);
+            DataLayer.ContentPageRepository.SetContentPageLabel(id, ls);
         }
         #endregion Methods
 
@@ -265,7 +262,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                 // Web parts already stored for this page must sit in zones that still exist; the
                 // error lists every orphaned zone, comma-separated.
-                var webPartsSaved = DataLayer.gjv().GetAllWebPartForPage(cp.Id);
+                var webPartsSaved = DataLayer.ContentPageRepository.ListContentPageIds(cp.Id);
 
                 if (webPartsSaved != null && webPartsSaved.Count > 0)
                 {

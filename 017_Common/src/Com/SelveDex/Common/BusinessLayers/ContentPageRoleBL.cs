@@ -3,9 +3,7 @@ using System.Data.SqlClient;
 
 using Com.SelveDex.Common.DataLayers;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Exceptions;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.Const;
 
 namespace Com.SelveDex.Common.BusinessLayers
 {
@@ -29,18 +27,18 @@ namespace Com.SelveDex.Common.BusinessLayers
         public override void Save(EntityBase entity)
         {
             EnvelopeToTransaction(DataLayer.ConnectionString,
-                delegate
+                delegate(SqlTransaction trans)
                 {
-                    DataLayer.gkj().SaveEntity(SQLTransactionManager.Transactions[DataLayer.ConnectionString], (ContentPageRole)entity, false);
+                    DataLayer.ContentPageRoleRepository.SaveContentPageRole(trans, (ContentPageRole)entity, false);
                 });
         }
 
         public override void Delete(int id)
         {
             EnvelopeToTransaction(DataLayer.ConnectionString,
-                delegate
+                delegate(SqlTransaction trans)
                 {
-                    DataLayer.gkj().DeleteById(SQLTransactionManager.Transactions[DataLayer.ConnectionString], id);
+                    DataLayer.ContentPageRoleRepository.DeleteContentPageRoleById(trans, id);
                 });
         }
         #endregion Methods
@@ -49,22 +47,22 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         internal void DeleteRoleLinks(SqlTransaction trans, int id)
         {
-            DataLayer.gkj().DeleteRoleLinks(trans, id);
+            DataLayer.ContentPageRoleRepository.ResetContentPageRole(trans, id);
         }
 
         public void DeleteByContentPageId(SqlTransaction trans, int contentPageId)
         {
-            DataLayer.gkj().DeleteByContentPageId(trans, contentPageId);
+            DataLayer.ContentPageRoleRepository.RemoveContentPageRole(trans, contentPageId);
         }
 
         public void DeleteByRoleId(SqlTransaction trans, int roleId)
         {
-            DataLayer.gkj().DeleteByRoleId(trans, roleId);
+            DataLayer.ContentPageRoleRepository.ClearContentPageRoles(trans, roleId);
         }
 
         public ContentPageRoleList GetAll(SqlTransaction trans)
         {
-            return DataLayer.gkj().SelectByFilter(trans);
+            return DataLayer.ContentPageRoleRepository.ListContentPageRoles(trans);
         }
 
         public void AddRole(SqlTransaction trans, int contentPageId, int roleId, ContentPageRoleOperation operation)
@@ -88,7 +86,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
             role.ModelId = cp.ModelId;
 
-            DataLayer.gkj().SaveEntity(trans, role, ignoreDuplicate);
+            DataLayer.ContentPageRoleRepository.SaveContentPageRole(trans, role, ignoreDuplicate);
 
             return !role.IsNew;
         }
@@ -126,7 +124,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                 foreach (var item in oldRoles)
                 {
-                    DataLayer.gkj().DeleteById(trans, item.Id);
+                    DataLayer.ContentPageRoleRepository.DeleteContentPageRoleById(trans, item.Id);
                 }
             }
         }

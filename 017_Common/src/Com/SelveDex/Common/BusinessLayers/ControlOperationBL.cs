@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Data.SqlClient;
 
-using Com.SelveDex.Common.Const;
-using Com.SelveDex.Common.Localization;
 using Com.SelveDex.Common.DataLayers;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Exceptions;
 using Com.SelveDex.Common.Helpers;
 
 namespace Com.SelveDex.Common.BusinessLayers
@@ -31,17 +28,17 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override IList GetByFilter(FilterBase filter)
         {
-            return DataLayer.gkn().SelectByFilter(null, (ControlOperationFilter)filter);
+            return DataLayer.ControlOperationRepository.ListControlOperationsByFilter(null, (ControlOperationFilter)filter);
         }
 
         public ControlOperationList GetAll()
         {
-            return DataLayer.gkn().SelectByFilter(null);
+            return DataLayer.ControlOperationRepository.ListControlOperations();
         }
 
         public ControlOperationList GetAll(SqlTransaction trans)
         {
-            return DataLayer.gkn().SelectByFilter(trans);
+            return DataLayer.ControlOperationRepository.ListControlOperationsInTransaction(trans);
         }
 
         public override void Save(EntityBase entity)
@@ -72,10 +69,20 @@ namespace Com.SelveDex.Common.BusinessLayers
             this.CheckForSave(co, coOld);
 
             base.EnvelopeToTransaction(DataLayer.ConnectionString,
-                 delegate
+                 delegate(SqlTransaction trans)
                  {
-                     BusinessLayerRegistry.Instance.ControlOperationRole.daj(SQLTransactionManager.Transactions[DataLayer.ConnectionString], co.Id, roles);
+                     this.SaveInTransaction(trans, co);
+                     BusinessLayerRegistry.Instance.ControlOperationRole.SyncRoles(trans, co.Id, roles);
                  });
+        }
+
+        /// <summary>
+        /// Stores the operation in the caller's transaction (a new one gets its Id here); the checks
+        /// of Save are the caller's.
+        /// </summary>
+        internal void SaveInTransaction(SqlTransaction trans, EntityBase entity)
+        {
+            DataLayer.ControlOperationRepository.SaveControlOperationEntity(trans, entity);
         }
 
         /// <summary>
@@ -110,55 +117,55 @@ namespace Com.SelveDex.Common.BusinessLayers
                 }
             }
 
-            if (co.Type == ControlOperationType.QueryAfterWorkflowAB)
+            if (co.Type == (int)ControlOperationType.QueryAfterWorkflowAB)
             {
                 if (co.ClassDefId == null)
                     throw new ApplicationException(LocalizedResources.LocalizedText248());
             }
 
-            if (co.Type == ControlOperationType.QueryDialog)
+            if (co.Type == (int)ControlOperationType.QueryDialog)
             {
                 if (co.QueryId == null)
                     throw new ApplicationException(LocalizedResources.LocalizedText249());
             }
 
-            if (co.Type == ControlOperationType.ContentPage)
+            if (co.Type == (int)ControlOperationType.ContentPage)
             {
                 if (co.ContentPageId == null)
                     throw new ApplicationException(LocalizedResources.LocalizedText250());
             }
 
-            if (co.Type == ControlOperationType.ExportSequence)
+            if (co.Type == (int)ControlOperationType.ExportSequence)
             {
                 if (co.ExportId == null)
                     throw new ApplicationException(LocalizedResources.LocalizedText251());
             }
 
-            if (co.Type == ControlOperationType.ImportSequence)
+            if (co.Type == (int)ControlOperationType.ImportSequence)
             {
                 if (co.ImportId == null)
                     throw new ApplicationException(LocalizedResources.LocalizedText252());
             }
 
-            if (co.Type == ControlOperationType.WWWLink)
+            if (co.Type == (int)ControlOperationType.WWWLink)
             {
                 if (String.IsNullOrEmpty(co.WWWLinkUrl))
                     throw new ApplicationException(LocalizedResources.LocalizedText253());
             }
 
-            if (co.Type == ControlOperationType.ChangeDatMetaObject)
+            if (co.Type == (int)ControlOperationType.ChangeDatMetaObject)
             {
                 if (co.DataSchemeId == null)
                     throw new ApplicationException(LocalizedResources.LocalizedText418());
             }
 
-            if (co.Type == ControlOperationType.ExecuteWF)
+            if (co.Type == (int)ControlOperationType.ExecuteWF)
             {
                 if (co.WorkflowSeqId == null)
                     throw new ApplicationException(ResourceStrings.GetResourceText025());
             }
 
-            if (co.Type == ControlOperationType.ExecuteScript)
+            if (co.Type == (int)ControlOperationType.ExecuteScript)
             {
                 if (String.IsNullOrEmpty(co.Script))
                     throw new ApplicationException(ResourceStrings.GetResourceText103());
@@ -166,34 +173,34 @@ namespace Com.SelveDex.Common.BusinessLayers
 
             // Clearing happens only after the checks above pass, so a failed save leaves the
             // entity unchanged.
-            if (co.Type != ControlOperationType.QueryAfterWorkflowAB)
+            if (co.Type != (int)ControlOperationType.QueryAfterWorkflowAB)
                 co.ClassDefId = null;
 
-            if (co.Type != ControlOperationType.QueryDialog)
+            if (co.Type != (int)ControlOperationType.QueryDialog)
                 co.QueryId = null;
 
-            if (co.Type != ControlOperationType.ContentPage)
+            if (co.Type != (int)ControlOperationType.ContentPage)
                 co.ContentPageId = null;
 
-            if (co.Type != ControlOperationType.ExportSequence)
+            if (co.Type != (int)ControlOperationType.ExportSequence)
                 co.ExportId = null;
 
-            if (co.Type != ControlOperationType.ImportSequence)
+            if (co.Type != (int)ControlOperationType.ImportSequence)
                 co.ImportId = null;
 
-            if (co.Type != ControlOperationType.WWWLink)
+            if (co.Type != (int)ControlOperationType.WWWLink)
             {
                 co.WWWLinkUrl = null;
                 co.WWWLinkTarget = null;
             }
 
-            if (co.Type != ControlOperationType.ChangeDatMetaObject)
+            if (co.Type != (int)ControlOperationType.ChangeDatMetaObject)
                 co.DataSchemeId = null;
 
-            if (co.Type != ControlOperationType.ExecuteWF)
+            if (co.Type != (int)ControlOperationType.ExecuteWF)
                 co.WorkflowSeqId = null;
 
-            if (co.Type != ControlOperationType.ExecuteScript)
+            if (co.Type != (int)ControlOperationType.ExecuteScript)
                 co.Script = null;
         }
         #endregion Methods
@@ -206,7 +213,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         public override void Delete(int id)
         {
             BusinessLayerRegistry.Instance.DataFilter.DeleteByParent(null, id, DataFilterParentType.ControlOperation);
-            DataLayer.gkn().DeleteById(id);
+            DataLayer.ControlOperationRepository.DeleteControlOperationById(id);
         }
 
         /// <summary>
@@ -214,44 +221,44 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public void DeleteByClassDefId(SqlTransaction trans, int classdefId)
         {
-            DataLayer.gkn().DeleteByClassDefId(trans, classdefId);
+            DataLayer.ControlOperationRepository.DeleteControlOperation(trans, classdefId);
             BusinessLayerRegistry.Instance.DataFilter.DeleteOldFilters(trans);
         }
 
         public void DeleteByQueryId(SqlTransaction trans, int queryId)
         {
-            DataLayer.gkn().DeleteByQueryId(trans, queryId);
+            DataLayer.ControlOperationRepository.ArchiveControlOperation(trans, queryId);
             BusinessLayerRegistry.Instance.DataFilter.DeleteOldFilters(trans);
         }
 
         public void DeleteByImportId(SqlTransaction trans, int importId)
         {
-            DataLayer.gkn().DeleteByImportId(trans, importId);
+            DataLayer.ControlOperationRepository.ResetControlOperation(trans, importId);
             BusinessLayerRegistry.Instance.DataFilter.DeleteOldFilters(trans);
         }
 
         public void DeleteByExportId(SqlTransaction trans, int exportId)
         {
-            DataLayer.gkn().DeleteByExportId(trans, exportId);
+            DataLayer.ControlOperationRepository.RemoveControlOperation(trans, exportId);
             BusinessLayerRegistry.Instance.DataFilter.DeleteOldFilters(trans);
         }
 
         public void DeleteByContentPageId(SqlTransaction trans, int contentPageId)
         {
-            DataLayer.gkn().DeleteByContentPageId(trans, contentPageId);
+            DataLayer.ControlOperationRepository.ClearControlOperations(trans, contentPageId);
             BusinessLayerRegistry.Instance.DataFilter.DeleteOldFilters(trans);
         }
 
         public void DeleteByDataSchemeId(SqlTransaction trans, int dataSchemeId)
         {
-            DataLayer.gkn().DeleteByDataSchemeId(trans, dataSchemeId);
+            DataLayer.ControlOperationRepository.LockControlOperation(trans, dataSchemeId);
             BusinessLayerRegistry.Instance.DataFilter.DeleteOldFilters(trans);
         }
         #endregion Delete
 
         public void ChangeCode(int id, string newCode)
         {
-            DataLayer.gkn().ChangeCode(id, newCode);
+            DataLayer.ControlOperationRepository.RenameControlOperation(id, newCode);
         }
 
         public ControlOperation GetById(int? id)
@@ -263,7 +270,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             if (id != null)
             {
-                return this.GetFirst<ControlOperation>(DataLayer.gkn().SelectByFilter(trans, new ControlOperationFilter() { Id = id }));
+                return this.GetFirst<ControlOperation>(DataLayer.ControlOperationRepository.ListControlOperationsByFilter(trans, new ControlOperationFilter() { Id = id }));
             }
             else
             {
@@ -322,7 +329,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         #region SaveLocalizeString
         internal void SaveLocalizedName(int id, LocalizeString ls, ParentLocalizeType type)
         {
-            DataLayer.gkn().SaveLocalizeString(id, ls, type);
+            DataLayer.ControlOperationRepository.SetControlOperationLabel(id, ls, type);
         }
         #endregion SaveLocalizeString
     }

@@ -33,7 +33,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override void Save(EntityBase entity)
         {
-            DataLayer.glr().__nf7a6ab775da6e111454e907f(entity);
+            DataLayer.ControlOperationRoleRepository.SaveControlOperationRoleWithoutTransaction(entity);
         }
 
         public override void Delete(int id)
@@ -42,24 +42,24 @@ namespace Com.SelveDex.Common.BusinessLayers
             // transactional overloads below that join the caller's.
             EnvelopeToTransaction(DataLayer.ConnectionString, delegate(SqlTransaction trans)
             {
-                DataLayer.glr().__nf7a6ab775da6e111454e907f(trans, id);
+                DataLayer.ControlOperationRoleRepository.DeleteControlOperationRoleById(trans, id);
             });
         }
         #endregion
 
         public void DeleteByControlOperationId(SqlTransaction trans, int controlOperationId)
         {
-            DataLayer.glr().__nd7b6bdad5e2505f88ad617d2(trans, controlOperationId);
+            DataLayer.ControlOperationRoleRepository.ResetControlOperationRole(trans, controlOperationId);
         }
 
         public void DeleteByRoleId(SqlTransaction trans, int roleId)
         {
-            DataLayer.glr().__n3d7a0887543f201538d00372(trans, roleId);
+            DataLayer.ControlOperationRoleRepository.ClearControlOperationRoles(trans, roleId);
         }
 
         public ControlOperationRoleList GetAll(SqlTransaction trans)
         {
-            return DataLayer.glr().__nf7a6ab775da6e111454e907f(trans);
+            return DataLayer.ControlOperationRoleRepository.ListControlOperationRoles(trans);
         }
 
         public void AddRole(SqlTransaction trans, int controlOperationId, int roleId, ControlOperationRoleOperation operation)
@@ -95,7 +95,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 ContentPage contentPage = BusinessLayerRegistry.Instance.ContentPage.GetById(trans,controlOperation.OwnerContentPageId.Value);
                 controlOperationRole.ModelId = contentPage.ModelId;
             }
-            DataLayer.glr().__nf7a6ab775da6e111454e907f(trans, controlOperationRole, ignoreDuplicate);
+            DataLayer.ControlOperationRoleRepository.SaveControlOperationRole(trans, controlOperationRole, ignoreDuplicate);
 
             // Read IsNew only after the data-layer call, since that call is what can change it.
             return !controlOperationRole.IsNew;
@@ -135,7 +135,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 foreach (ControlOperationRole item in currList)
                 {
                     // What is left in currList had no match in the wanted list, so it is deleted.
-                    DataLayer.glr().__nf7a6ab775da6e111454e907f(trans, item.Id);
+                    DataLayer.ControlOperationRoleRepository.DeleteControlOperationRoleById(trans, item.Id);
                 }
             }
         }

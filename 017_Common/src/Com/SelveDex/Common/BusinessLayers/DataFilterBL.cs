@@ -42,7 +42,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
     /// List of objects.
     /// </returns>
     public override IList GetByFilter(FilterBase filter) {
-      return DataLayer.glh().cac(null, (DataFilterFilter)filter);
+      return DataLayer.DataFilterDataAccess.SelectFilters(null, (DataFilterFilter)filter);
     }
 
     /// <summary>
@@ -50,14 +50,14 @@ namespace Com.SelveDex.Common.BusinessLayers {
     /// </summary>
     /// <param name="entity">Entity to check.</param>
     public override void Save(EntityBase entity) {
-      DataLayer.glh().bpm(entity);
+      DataLayer.DataFilterDataAccess.Save(entity);
     }
     /// <summary>
     /// Delete object form data source by id.
     /// </summary>
     /// <param name="id">Id number of object.</param>
     public override void Delete(Int32 id) {
-      DataLayer.glh().cac(id);
+      DataLayer.DataFilterDataAccess.DeleteBySourceKey(id);
     }
     // virtual methods of class DataFilterBL
     /// <summary>
@@ -67,7 +67,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
     /// <param name="parentId">Filter parent Id.</param>
     /// <param name="parentType">Filter parent type.</param>
     public void DeleteByParent(SqlTransaction trans, Int32 parentId, DataFilterParentType parentType) {
-      DataLayer.glh().cac(trans, parentId, parentType);
+      DataLayer.DataFilterDataAccess.DeleteByParent(trans, parentId, parentType);
     }
 
     /// <summary>
@@ -75,7 +75,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
     /// </summary>
     /// <param name="trans">SQL transaction or null.</param>
     public void DeleteOldFilters(SqlTransaction trans) {
-      DataLayer.glh().cac(trans);
+      DataLayer.DataFilterDataAccess.DeleteAll(trans);
     }
     #endregion
 
@@ -899,7 +899,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
               fc.Data += ":" + person.FullName;
             }
 
-          } else if (col.ParentColumnType == ColumnType.Integer && col.ClassLinkForeingClassDefId != null) {
+          } else if (col.ParentColumnType == ClassDefEntityType.ClassDef && col.ClassLinkForeingClassDefId != null) {
             ClassDef foreignClassDef = BusinessLayerRegistry.Instance.ClassDef.GetById(col.ClassLinkForeingClassDefId.Value);
             DataRow dr = BusinessLayerRegistry.Instance.DataRow.GetById(null, id, foreignClassDef.Id, ClassDefEntityType.ClassDef, null);
             if (dr != null && !dr.IsDeleted) {
@@ -1346,7 +1346,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
 
     #endregion
     internal void DeleteFilterById(SqlTransaction trans, Int32 id) {
-      DataLayer.glh().cac(trans, id);
+      DataLayer.DataFilterDataAccess.DeleteFilterColumns(trans, id);
     }
   }
 }

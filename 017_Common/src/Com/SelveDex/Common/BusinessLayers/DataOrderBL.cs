@@ -20,17 +20,17 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// </summary>
 		public override IList GetByFilter(Entities.FilterBase filter)
 		{
-			return DataLayer.GetDataOrderLayer().GetByFilter((Entities.DataOrderFilter)filter);
+			return DataLayer.DataOrderDataAccess.SelectDataOrders((Entities.DataOrderFilter)filter);
 		}
 
 		public override void Save(Entities.EntityBase entity)
 		{
-			DataLayer.GetDataOrderLayer().Save(entity);
+			DataLayer.DataOrderDataAccess.Save(entity);
 		}
 
 		public override void Delete(int id)
 		{
-			DataLayer.GetDataOrderLayer().Delete(id);
+			DataLayer.DataOrderDataAccess.DeleteDataOrder(id);
 		}
 
 		#endregion
@@ -41,7 +41,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// </summary>
 		public void DeleteByParent(SqlTransaction trans, int parentId, Entities.DataOrderParentType parentType)
 		{
-			DataLayer.GetDataOrderLayer().DeleteByParent(trans, parentId, parentType);
+			DataLayer.DataOrderDataAccess.DeleteByParent(trans, parentId, parentType);
 		}
 	}
 }

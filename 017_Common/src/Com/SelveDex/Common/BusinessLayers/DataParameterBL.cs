@@ -4,7 +4,6 @@ using System.Text;
 using System.Collections;
 using System.Data.SqlClient;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.Structs;
 
 namespace Com.SelveDex.Common.BusinessLayers
 {
@@ -18,12 +17,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public Entities.DataParameterList GetAll()
 		{
-			return DataLayer.GetDataParameterLayer().GetAll();
+			return DataLayer.DataParameterRepository.ListDataParameters();
 		}
 
 		public string GetParameterValue(string code, string defaultValue = null)
 		{
-			Entities.DataParameter item = DataLayer.GetDataParameterLayer().GetAll().GetByCode(code);
+			Entities.DataParameter item = DataLayer.DataParameterRepository.ListDataParameters().GetByCode(code);
 			if (item == null)
 			{
 				// An empty default counts as no default, so a missing code throws instead of
@@ -39,7 +38,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public int? GetParameterValueInteger(string code)
 		{
-			Entities.DataParameter item = DataLayer.GetDataParameterLayer().GetAll().GetByCode(code);
+			Entities.DataParameter item = DataLayer.DataParameterRepository.ListDataParameters().GetByCode(code);
 			if (item == null)
 			{
 				throw new ApplicationException(string.Format(LocalizedResources.LocalizedText053(), code));
@@ -50,7 +49,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public DateTime? GetParameterValueDateTime(string code)
 		{
-			Entities.DataParameter item = DataLayer.GetDataParameterLayer().GetAll().GetByCode(code);
+			Entities.DataParameter item = DataLayer.DataParameterRepository.ListDataParameters().GetByCode(code);
 			if (item == null)
 			{
 				throw new ApplicationException(string.Format(LocalizedResources.LocalizedText053(), code));
@@ -61,7 +60,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public bool? GetParameterValueBool(string code)
 		{
-			Entities.DataParameter item = DataLayer.GetDataParameterLayer().GetAll().GetByCode(code);
+			Entities.DataParameter item = DataLayer.DataParameterRepository.ListDataParameters().GetByCode(code);
 			if (item == null)
 			{
 				throw new ApplicationException(string.Format(LocalizedResources.LocalizedText053(), code));
@@ -81,7 +80,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public void SetParameterValue(string code, string value, DateTime? valueDateTime)
 		{
-			DataLayer.GetDataParameterLayer().SetValue(code, value, valueDateTime);
+			DataLayer.DataParameterRepository.SetDataParameterValue(code, value, valueDateTime);
 		}
 
 		public void SetParameterValueInteger(string code, int? value)
@@ -104,7 +103,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public void Delete(string code)
 		{
-			DataLayer.GetDataParameterLayer().Delete(code);
+			DataLayer.DataParameterRepository.DeleteDataParameter(code);
 		}
 
 		#region --- Static Properties ---
@@ -199,7 +198,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			}
 			dod.Value = value;
 			// Saves through the data layer directly, skipping the type and code checks in Save.
-			DataLayer.GetDataParameterLayer().Save(dod);
+			DataLayer.DataParameterRepository.SaveDataParameterEntity(dod);
 		}
 
 		public bool EnableIntegration
@@ -240,7 +239,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public override IList GetByFilter(Entities.FilterBase filter)
 		{
-			return DataLayer.GetDataParameterLayer().GetByFilter((Entities.DataParameterFilter)filter);
+			return DataLayer.DataParameterRepository.ListDataParametersByFilter((Entities.DataParameterFilter)filter);
 		}
 
 		public override void Save(Entities.EntityBase entity)
@@ -256,7 +255,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			if (dp.IsNew)
 				CodeHelper.CheckCode(dp, false, false);
 
-			DataLayer.GetDataParameterLayer().Save(entity);
+			DataLayer.DataParameterRepository.SaveDataParameterEntity(entity);
 		}
 		#endregion GetByFilter/Save
 
@@ -273,15 +272,15 @@ namespace Com.SelveDex.Common.BusinessLayers
 		{
 			// Web parts referring to the parameter go first, before the parameter row itself is
 			// removed.
-			BusinessLayerRegistry.Instance.WebPart.DeleteByParameterId(trans, id);
+			BusinessLayerRegistry.Instance.WebPart.DeleteContentPageLinks(trans, id);
 
-			DataLayer.GetDataParameterLayer().Delete(trans, id);
+			DataLayer.DataParameterRepository.DeleteDataParameterById(trans, id);
 		}
 		#endregion Delete
 
 		public void ChangeCode(Int32 id, String newCode)
 		{
-			DataLayer.GetDataParameterLayer().ChangeCode(id, newCode);
+			DataLayer.DataParameterRepository.RenameDataParameter(id, newCode);
 		}
 
 		public Entities.DataParameter GetById(int? id)

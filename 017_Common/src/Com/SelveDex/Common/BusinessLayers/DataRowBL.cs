@@ -137,7 +137,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 f.Filter_Sort = f.Filter_Sort + ResourceStrings3.GetString(-607869173);
             }
 
-            IList retValue = DataLayer.GetInstance().DataRow_GetByFilter(trans, f);
+            IList retValue = DataLayer.DataRowRepository.LoadDataRows(trans, f);
 
 			// When Filter_CreateIds is set, the ids of the loaded rows are kept in the session
 			// under a key made from the parent id, so GetRowIds can return them later. A null
@@ -618,7 +618,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                         // On update each ancestor level keeps its own row id, so the id for the
                         // parent class is looked up through the hierarchy link from the current
                         // level's class and row id before ParentId is moved up.
-                        dataRow.Id = DataLayer.GetInstance().DataRow_GetIdFromHierarchy(trans, dataRow.ParentId, dataRow.Id).Value;
+                        dataRow.Id = DataLayer.DataRowRepository.GetChildDataRowId(trans, dataRow.ParentId, dataRow.Id).Value;
                     }
                     // ParentId is switched to the ancestor class before CreateDataRow, because
                     // CreateDataRow loads the columns, rules and files for dataRow.ParentId.
@@ -629,7 +629,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                     if (isInsert)
                     {
-                        DataLayer.GetInstance().DataRow_SetHierarchy(trans, dataRow.ChildClassDefId.Value, dataRow.ChildDataRowId.Value, dataRow.Id);
+                        DataLayer.DataRowRepository.SetRowReference(trans, dataRow.ChildClassDefId.Value, dataRow.ChildDataRowId.Value, dataRow.Id);
                     }
 
                     notificationSets = BusinessLayerRegistry.Instance.NotificationSet.GetAll().GetByParentId(NotificationSetType.ClassDef, dataRow.ParentId);
@@ -883,7 +883,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
             // The lock is checked only for the level the caller saved, and only on update. The
             // check uses a new connection, not the transaction.
-            if (isRealCallDataRow && !isInsert && DataLayer.GetInstance().DataRow_IsLocked(dataRow.Id, dataRow.ParentId))
+            if (isRealCallDataRow && !isInsert && DataLayer.DataRowRepository.RowExists(dataRow.Id, dataRow.ParentId))
             {
                 throw new ApplicationException(LocalizedResources.LocalizedText032());
             }
@@ -892,7 +892,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
             // On insert DataRow_Set is expected to assign dataRow.Id. Files are then bound using
             // that id, and Do_Save copies it into newId.
-            DataLayer.GetInstance().DataRow_Set(trans, dataRow, createUserTime);
+            DataLayer.DataRowRepository.SaveDataRow(trans, dataRow, createUserTime);
 
 			#region Save files
 			// Temp files are bound only when this level has file columns, and they are matched by
@@ -1185,7 +1185,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 {
                     // The ancestor row id has to be fetched while the link from this level still
                     // exists.
-                    pParentId = DataLayer.GetInstance().DataRow_GetIdFromHierarchy(trans, currentClassDef.Id, currentId);
+                    pParentId = DataLayer.DataRowRepository.GetChildDataRowId(trans, currentClassDef.Id, currentId);
                 }
 
 				RuleList ruleList = BusinessLayerRegistry.Instance.Rule.GetAll().GetByParentId(currentClassDef.Id, RuleParentType.ClassDef);
@@ -1212,12 +1212,12 @@ namespace Com.SelveDex.Common.BusinessLayers
                         BusinessLayerRegistry.Instance.MultiColumn.DeleteByDataRowId(trans, currentId, columnClassIdForMulticolumn.Value);
                     }
 
-                    DataLayer.GetInstance().DataRow_Delete(trans, currentId, currentClassDef.Id, dataSourceId, deleteTime);
+                    DataLayer.DataRowRepository.DeleteClassDefData(trans, currentId, currentClassDef.Id, dataSourceId, deleteTime);
 				}
 				else
 				{
 					CheckDeleteBinding(trans, currentClassDef, currentId);
-					DataLayer.GetInstance().DataRow_MoveToHistory(trans, currentId, currentClassDef.Id, dataSourceId, deleteTime);
+					DataLayer.DataRowRepository.SaveClassDefAudit(trans, currentId, currentClassDef.Id, dataSourceId, deleteTime);
 				}
 				#endregion
 
@@ -1269,7 +1269,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			{
 				ColumnClassDefList columnsUpHierarchy = BusinessLayerRegistry.Instance.ColumnClassDef.GetAll().GetClassLinksForForeignClass(cl.Id);
 
-				if (DataLayer.GetInstance().DataRow_DeleteBinding_ExistRecord(trans, id, columnsUpHierarchy))
+				if (DataLayer.DataRowRepository.HasLinkedValues(trans, id, columnsUpHierarchy))
 				{
 					throw new ApplicationException(LocalizedResources.LocalizedText592());
 				}
@@ -1677,7 +1677,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 				classDef
 				);
 
-			return DataLayer.GetInstance().DataRow_GetDataInfoByClassDefId(
+			return DataLayer.DataRowRepository.LoadEntityInfos(
 				findText, 
 				classDef.Id,
 				sortColumnClassDefId,
@@ -1699,7 +1699,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		{
             if (columnClassDef.ParentColumnType == ClassDefEntityType.ClassDef)
             {
-                DataLayer.GetInstance().DataRow_Delete(trans, columnClassDef);
+                DataLayer.DataRowRepository.DeleteLinkedColumnData(trans, columnClassDef);
             }
 		}
 
@@ -1906,7 +1906,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             IClassDefBase classDef, 
             ColumnClassDefList sumColumnClassDefList)
         {
-            return DataLayer.GetInstance().DataRow_GetSumData(
+            return DataLayer.DataRowRepository.LoadColumnStatistics(
                 f, 
                 classDef, 
                 sumColumnClassDefList);
@@ -1915,7 +1915,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public int GetRowCountInClassDef(int classDefId)
 		{
-			return DataLayer.GetInstance().DataRow_GetRowCountInClassDef(classDefId);
+			return DataLayer.DataRowRepository.CountDataRows(classDefId);
 		}
 
         /// <summary>
@@ -1925,7 +1925,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         public void AddDataRowToParentClassDefs(SqlTransaction trans, int classDefId)
         {
             string parentClassDefIds = BusinessLayerRegistry.Instance.ClassDef.GetAll(trans).GetAllParentFromClassDef(classDefId);
-            DataLayer.GetInstance().DataRow_AddToParents(trans, parentClassDefIds);
+            DataLayer.DataRowRepository.DeleteRowsByName(trans, parentClassDefIds);
         }
 
 		public bool ExistRowWithoutChildReferention(ClassDef classDef)
@@ -1941,7 +1941,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		{
 			if (dr.ParentType == ClassDefEntityType.ClassDef)
 			{
-				return DataLayer.GetInstance().DataRow_FindLastDataRowInHierarchy(trans, dr, out classDefId, out dataRowId);
+				return DataLayer.DataRowRepository.GetParentChainIds(trans, dr, out classDefId, out dataRowId);
 			}
 			else
 			{
@@ -2843,7 +2843,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                                             if (haveUserRightByDataSchema2)
                                             {
                                                 haveUserRightByDataSchema2 =
-                                                    BusinessLayerRegistry.Instance.ModelClassDefLink.GetAll().IsClassDefLinkedToModel(
+                                                    BusinessLayerRegistry.Instance.ModelClassDefLink.GetAll().HasEnabledLink(
                                                     currentClassDef.Id, myClassDef.ModelId);
                                             }
                                         }
@@ -3933,7 +3933,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public UserUsedSumList GetUserUsedSum(List<int> modelIds, int personId)
 		{
-			return DataLayer.GetInstance().DataRow_GetUserUsedSum(modelIds, personId);
+			return DataLayer.DataRowRepository.GetUserUsedSums(modelIds, personId);
 		}
 
 
@@ -4357,7 +4357,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         #region Hierarchy supoort in Connector
         internal void DeleteRowBinding(SqlTransaction pTransaction, Int32 classDefId, Int32 dataRowId)
         {
-            DataLayer.GetInstance().DataRow_DeleteBinding(pTransaction, classDefId, dataRowId);
+            DataLayer.DataRowRepository.DeleteRowCascade(pTransaction, classDefId, dataRowId);
         }
         #endregion
 
@@ -4365,7 +4365,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         internal void DeleteRowsByIds(SqlTransaction pTransaction, List<Int32> dataRowIds)
         {
-            DataLayer.GetInstance().DataRow_DeleteByIds(pTransaction, dataRowIds);
+            DataLayer.DataRowRepository.RebuildHierarchyLinks(pTransaction, dataRowIds);
         }
 
 
@@ -4476,7 +4476,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     {
                         try
                         {
-                            if (!DataLayer.GetInstance().DataRow_RulePeriod_TimeCover_Check(trans, currentClassDef.Id, dateTo.DBColumnName, dataRowIds))
+                            if (!DataLayer.DataRowRepository.ExecuteRowUpdate(trans, currentClassDef.Id, dateTo.DBColumnName, dataRowIds))
                             {
                                 errors.Add(ResourceStrings2.GetTimeCoverFutureError());
                             }
@@ -4492,7 +4492,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 {
                     try
                     {
-                        if (!DataLayer.GetInstance().DataRow_RulePeriod_TimeCover_Check(trans, currentClassDef.Id, dateFrom.DBColumnName, dataRowIds))
+                        if (!DataLayer.DataRowRepository.ExecuteRowUpdate(trans, currentClassDef.Id, dateFrom.DBColumnName, dataRowIds))
                         {
                             errors.Add(ResourceStrings2.GetTimeCoverHistoryError());
                         }
@@ -4507,7 +4507,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 {
                     try
                     {
-                        if (!DataLayer.GetInstance().DataRow_RulePeriod_TimeIntervalWithousHoles_Check(trans, currentClassDef.Id, dateFrom.DBColumnName, dateTo.DBColumnName, dataRowIds))
+                        if (!DataLayer.DataRowRepository.ExecuteRowPatch(trans, currentClassDef.Id, dateFrom.DBColumnName, dateTo.DBColumnName, dataRowIds))
                         {
                             errors.Add(ResourceStrings2.GetTimeIntervalHolesError());
                         }
@@ -4522,7 +4522,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 {
                     try
                     {
-                        if (!DataLayer.GetInstance().DataRow_RulePeriod_TimeOneTimeOneUniqueRows_Check(trans, currentClassDef.Id, dateFrom.DBColumnName, dateTo.DBColumnName, dataRowIds))
+                        if (!DataLayer.DataRowRepository.ExecuteRowPatchFromTemplate(trans, currentClassDef.Id, dateFrom.DBColumnName, dateTo.DBColumnName, dataRowIds))
                         {
                             errors.Add(ResourceStrings2.GetTimeIntervalSingleTimeError());
                         }

@@ -46,7 +46,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override IList GetByFilter(FilterBase entity)
         {
-            return DL.gjq().awq((DataRowFileFilter)entity);
+            return DL.DataRowFileService.Search((DataRowFileFilter)entity);
         }
 
         /// <summary>
@@ -64,8 +64,8 @@ namespace Com.SelveDex.Common.BusinessLayers
                 throw new System.ApplicationException(String.Format(LocalizedResources.LocalizedText019(), UniteConversion.AutomaticConversion(file.Length), UniteConversion.AutomaticConversion(MaxFileSize)));
 
             ColumnClassDef columnClassDef = BusinessLayerRegistry.Instance.ColumnClassDef.GetById(columnClassDefId);
-            // Only columns whose parent column type is File may hold attachments.
-            if (columnClassDef.ParentColumnType != DataColumnType.File)
+            // Only columns of type File may hold attachments.
+            if (columnClassDef.ColumnType != ColumnType.File)
                 throw new System.ApplicationException(LocalizedResources.LocalizedText020());
 
             // kontrola maximalni velikosti souboru
@@ -104,7 +104,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 fileName = fi.Name.Substring(0, 150 - fi.Extension.Length) + fi.Extension;
             }
 
-            DL.gjq().awq(trans, tmpCode, columnClassDefId, dataRowId, fileName, file, fileMimeType, classDef);
+            DL.DataRowFileService.SaveFile(trans, tmpCode, columnClassDefId, dataRowId, fileName, file, fileMimeType, classDef);
         }
 
         public void Delete(Int32 id, Int32 classDefId)
@@ -125,9 +125,9 @@ namespace Com.SelveDex.Common.BusinessLayers
                 if (columnClassDef.FileDeleteType == 3)
                     throw new ApplicationException(LocalizedResources.LocalizedText025());
                 if (columnClassDef.FileDeleteType == 0)
-                    DL.gjq().awq(id, classDefId);
+                    DL.DataRowFileService.DeleteFileById(id, classDefId);
                 else if (columnClassDef.FileDeleteType == 1 || columnClassDef.FileDeleteType == 2)
-                    DL.gjq().awq(id, classDefId, columnClassDef.FileDeleteType == 2);
+                    DL.DataRowFileService.SoftDelete(id, classDefId, columnClassDef.FileDeleteType == 2);
                 else
                     throw new ApplicationException(String.Format(LocalizedResources.LocalizedText026(), columnClassDef.FileDeleteType));
             }
@@ -135,7 +135,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void DeleteByColumnClassDef(SqlTransaction trans, Int32 columnClassDefId)
         {
-            DL.gjq().awq(trans, columnClassDefId);
+            DL.DataRowFileService.DeleteColumnFiles(trans, columnClassDefId);
         }
 
         public void BindTempFile(Int32 dataRowId, String tempCode, Int32 classDefId, SqlTransaction trans)
@@ -143,20 +143,20 @@ namespace Com.SelveDex.Common.BusinessLayers
             // With no temp code there are no pending files to bind, so both calls are skipped.
             if (!String.IsNullOrEmpty(tempCode))
             {
-                DL.gjq().awq(dataRowId, tempCode, classDefId, trans);
+                DL.DataRowFileService.Rename(dataRowId, tempCode, classDefId, trans);
                 // Runs right after binding in the same transaction; it takes only the transaction.
-                DL.gjq().awq(trans);
+                DL.DataRowFileService.CleanupFileColumns(trans);
             }
         }
 
         public Byte[] GetFileContent(Int32 id, Int32 classDefId)
         {
-            return DL.gjq().gdh(id, classDefId);
+            return DL.DataRowFileService.GetFileContent(id, classDefId);
         }
 
         internal void ApplyFileOptions(Boolean onlyFileContentDeleted, Int32 classDefId, Int32 columnClassDefId, Int32 pageSize, Int32 pageNumber, Int32 maxRowCount)
         {
-            DL.gjq().awq(onlyFileContentDeleted, classDefId, columnClassDefId, pageSize, pageNumber, maxRowCount);
+            DL.DataRowFileService.WriteAudit(onlyFileContentDeleted, classDefId, columnClassDefId, pageSize, pageNumber, maxRowCount);
         }
     }
 }

@@ -30,12 +30,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public override IList GetByFilter(FilterBase filter)
 		{
-			return DL.gki().bqa(null, (DataSchemeFilter)filter);
+			return DL.DataSchemeDao.SearchSchemes(null, (DataSchemeFilter)filter);
 		}
 
 		public DataSchemeList GetAll(SqlTransaction trans)
 		{
-			return DL.gki().bqa(trans, null);
+			return DL.DataSchemeDao.SearchSchemes(trans, null);
 		}
 
 		public DataSchemeList GetAll()
@@ -62,8 +62,8 @@ namespace Com.SelveDex.Common.BusinessLayers
 			// Ulož v transakci
 			EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
 			{
-				DL.gki().bqa(trans, (DataScheme)entity);
-				DL.gks().__nd8fe7fb415f05ae2c52e9054(trans, (DataScheme)entity, roles);
+				DL.DataSchemeDao.Save(trans, (DataScheme)entity);
+				BusinessLayerRegistry.Instance.DataSchemeRole.SaveRoleList(trans, entity.Id, roles);
 			});
 			// Setting the default runs after the transaction commits, in its own call, so a
 			// failure here leaves the saved scheme in place.
@@ -80,19 +80,19 @@ namespace Com.SelveDex.Common.BusinessLayers
 				// Dependent rows go first inside the same transaction so the scheme row is removed
 				// last.
 				this.DeleteByClassDefId(trans, id);
-				DL.gki().bqa(trans, id);
+				DL.DataSchemeDao.DeleteScheme(trans, id);
 			});
 		}
 
 		public void DeleteByClassDefId(SqlTransaction trans, int classDefId)
 		{
-			DL.gks().__n4c6a5473d1e56fd3519dfe61(trans, classDefId);
-			DL.gki().bqb(trans, classDefId);
+			DL.DataSchemeRoleRepository.LockDataSchemeRole(trans, classDefId);
+			DL.DataSchemeDao.DeleteSchemeCascade(trans, classDefId);
 		}
 
 		internal void DeleteClassDefSchemes(SqlTransaction trans, int classDefId)
 		{
-			DL.gki().bqc(trans, classDefId);
+			DL.DataSchemeDao.DeleteSchemeItem(trans, classDefId);
 		}
 
 		/// <summary>
@@ -100,7 +100,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// </summary>
 		public void ChangeCode(int id, String newCode)
 		{
-			DL.gki().bqa(id, newCode);
+			DL.DataSchemeDao.UpdateSchemeCode(id, newCode);
 		}
 
 		/// <summary>
@@ -122,7 +122,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public DataSchemeObjectList LoadObjects(int dataSchemeId)
 		{
-			return DL.gki().gfo(dataSchemeId);
+			return DL.DataSchemeDao.GetSchemeObjects(dataSchemeId);
 		}
 
 		/// <summary>
@@ -133,7 +133,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			// Otevri transakci
 			EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
 			{
-				DL.gki().bqa(trans, dataSchemeId, data);
+				DL.DataSchemeDao.SaveSchemeObjects(trans, dataSchemeId, data.Objects);
 			});
 		}
 
@@ -143,7 +143,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// <param name="dataSchemeId"></param>
 		public void SetAsDefault(int dataSchemeId)
 		{
-			DL.gki().bqa(dataSchemeId);
+			DL.DataSchemeDao.ArchiveScheme(dataSchemeId);
 		}
 
 		/// <summary>
@@ -151,7 +151,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// </summary>
 		public DataSchemeUserPositionList LoadUserPosition(int dataSchemeId, int parentId)
 		{
-			return DL.gki().bqa(dataSchemeId, parentId);
+			return DL.DataSchemeDao.GetUserPositions(dataSchemeId, parentId);
 		}
 
 		/// <summary>
@@ -162,13 +162,13 @@ namespace Com.SelveDex.Common.BusinessLayers
 			// Otevri transakci
 			EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
 			{
-				DL.gki().bqa(trans, dataSchemeId, parentId, objects);
+				DL.DataSchemeDao.SaveUserPositions(trans, dataSchemeId, parentId, objects);
 			});
 		}
 
 		public void DeleteUserPosition(int dataSchemeId, int parentId)
 		{
-			DL.gki().bqa(null, dataSchemeId, parentId);
+			DL.DataSchemeDao.DeleteUserPositions(null, dataSchemeId, parentId);
 		}
 
 		/// <summary>
@@ -227,9 +227,9 @@ namespace Com.SelveDex.Common.BusinessLayers
 						schemeRole.DataSchemeId = newId;
 						// Maps each role id to the role with the same code, read inside the
 						// current transaction.
-						schemeRole.RoleId = BusinessLayerRegistry.Instance.Roles.GetAll(trans).GetByCode(BusinessLayerRegistry.Instance.Roles.GetAll(trans).GetById(schemeRole.RoleId).Code).Id;
+						schemeRole.RoleId = BusinessLayerRegistry.Instance.Role.GetAll(trans).GetByCode(BusinessLayerRegistry.Instance.Role.GetAll(trans).GetById(schemeRole.RoleId).Code).Id;
 					}
-					BusinessLayerRegistry.Instance.DataSchemeRole.Save(roles, trans);
+					BusinessLayerRegistry.Instance.DataSchemeRole.SaveRoleList(trans, newId, roles);
 				});
 
 			return newId;
@@ -237,7 +237,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		internal void ChangeLocalizedName(int dataSchemeId, LocalizeString loc)
 		{
-			DL.gki().bqa(dataSchemeId, loc);
+			DL.DataSchemeDao.SaveSchemeName(dataSchemeId, loc);
 		}
 	}
 }

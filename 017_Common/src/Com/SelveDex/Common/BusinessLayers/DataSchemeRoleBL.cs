@@ -38,28 +38,28 @@ namespace Com.SelveDex.Common.BusinessLayers
 			EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
 				{
 					this.DeleteSingleRole(trans, id);
-					DL.gks().__nd20086f1a17947dea29b41b4(trans, id);
+					DL.DataSchemeRoleRepository.LockDataSchemeRole(trans, id);
 				});
 		}
 
 		internal void DeleteSingleRole(SqlTransaction trans, int dataSchemeRoleId)
 		{
-			DL.gks().__na19d62bbc3f74387bd4a05d1(trans, dataSchemeRoleId);
+			DL.DataSchemeRoleRepository.ResetDataSchemeRole(trans, dataSchemeRoleId);
 		}
 
 		public void DeleteByDataSchemeId(SqlTransaction trans, int dataSchemeId)
 		{
-			DL.gks().__n2e0f30abe18a2535474be8d7(trans, dataSchemeId);
+			DL.DataSchemeRoleRepository.RemoveDataSchemeRole(trans, dataSchemeId);
 		}
 
 		public void DeleteByRoleId(SqlTransaction trans, int roleId)
 		{
-			DL.gks().__n0e44c0be863e3873311c01d6(trans, roleId);
+			DL.DataSchemeRoleRepository.ClearDataSchemeRoles(trans, roleId);
 		}
 
 		public DataSchemeRoleList GetAll(SqlTransaction trans)
 		{
-			return DL.gks().__n32c1b97230b66ff075c7fbcc(trans);
+			return DL.DataSchemeRoleRepository.ListDataSchemeRoles(trans);
 		}
 
 		public void AddRole(SqlTransaction trans, int dataSchemeId, int roleId, DataSchemeRoleOperation operation)
@@ -82,7 +82,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			// The model id is copied from the scheme's class definition onto the link.
 			ClassDef cDef = BusinessLayerRegistry.Instance.ClassDef.GetAll().GetById(dScheme.ClassDefId);
 			entity.ModelId = cDef.ModelId;
-			DL.gks().__n32c1b97230b66ff075c7fbcc(trans, entity, ignoreDuplicate);
+			DL.DataSchemeRoleRepository.SaveDataSchemeRole(trans, entity, ignoreDuplicate);
 			return !entity.IsNew;
 		}
 
@@ -120,7 +120,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 				foreach (DataSchemeRole d in list)
 				{
-					DL.gks().__n32c1b97230b66ff075c7fbcc(trans, d.Id);
+					DL.DataSchemeRoleRepository.DeleteDataSchemeRoleById(trans, d.Id);
 				}     
 			}
 		}

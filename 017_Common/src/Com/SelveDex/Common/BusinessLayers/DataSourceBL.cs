@@ -31,7 +31,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             if (name.Length > BusinessLayerRegistry.Instance.System.DataSource_Name)
                 tmpString = name.Substring(0, BusinessLayerRegistry.Instance.System.DataSource_Name);
 
-            return DL.gkt().cai(trans, referenceId, tmpString, LocalizeString.DefautlLoc);
+            return DL.CodeAllocator.GetOrCreateCodeId(trans, referenceId, tmpString, LocalizeString.DefautlLoc);
         }
 
         public void SaveLocalizeForImport(SqlTransaction trans, Entities.Import import, String localizeText)

@@ -39,12 +39,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public override IList GetByFilter(FilterBase filter)
 		{
-			return DL.gkk().__n796051b8a3ee564fa6e97377((DistributionGroupFilter)filter);
+			return DL.DistributionGroupRepository.ListDistributionGroupsByFilter((DistributionGroupFilter)filter);
 		}
 
 		public DistributionGroupList GetAll()
 		{
-			return DL.gkk().__n796051b8a3ee564fa6e97377();
+			return DL.DistributionGroupRepository.ListDistributionGroups();
 		}
 
 		public override void Save(EntityBase entity)
@@ -56,25 +56,25 @@ namespace Com.SelveDex.Common.BusinessLayers
 				CodeHelper.CheckCode(distributionGroup, false, false);
 			}
 
-			DL.gkk().__n796051b8a3ee564fa6e97377(entity);
+			DL.DistributionGroupRepository.SaveDistributionGroupEntity(entity);
 		}
 
 		public override void Delete(int id)
 		{
 			// Kontrola závislostí
-			if (BusinessLayerRegistry.Instance.AutomaticTimeOperation.cus(id))
+			if (BusinessLayerRegistry.Instance.AutomaticTimeOperation.IsRunReferenced(id))
 				throw new ApplicationException(ResourceStrings.GetResourceText373());
-			DL.gkk().__n796051b8a3ee564fa6e97377(id);
+			DL.DistributionGroupRepository.DeleteDistributionGroupById(id);
 		}
 
 		public void ChangeCode(int id, String newCode)
 		{
-			DL.gkk().__n796051b8a3ee564fa6e97377(id, newCode);
+			DL.DistributionGroupRepository.RenameDistributionGroup(id, newCode);
 		}
 
 		public void DeleteByModelId(SqlTransaction trans, int modelId)
 		{
-			DL.gkk().__n796051b8a3ee564fa6e97377(trans, modelId);
+			DL.DistributionGroupRepository.ResetDistributionGroup(trans, modelId);
 		}
 	}
 }

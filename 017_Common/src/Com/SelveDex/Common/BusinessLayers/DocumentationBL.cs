@@ -25,23 +25,23 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public override IList GetByFilter(FilterBase filter)
 		{
-			return DL.gjp().cry((DocumentationFilter)filter);
+			return DL.DocumentationDL.GetList((DocumentationFilter)filter);
 		}
 
 		public override void Save(EntityBase entity)
 		{
-			DL.gjp().bpm(entity);
+			DL.DocumentationDL.Save(entity);
 		}
 
 		public override void Delete(int id)
 		{
 			// Runs without a transaction.
-			DL.gjp().cry(null, id);
+			DL.DocumentationDL.Delete(null, id);
 		}
 
 		public void DeleteByType(SqlTransaction trans, DocumentationType type, int referentionId)
 		{
-			DL.gjp().cry(trans, type, referentionId);
+			DL.DocumentationDL.DeleteByReferention(trans, type, referentionId);
 		}
 
 		public Documentation GetByReferentionId(DocumentationType type, int referentionId)

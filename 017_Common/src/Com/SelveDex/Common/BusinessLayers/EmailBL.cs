@@ -36,7 +36,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public override IList GetByFilter(FilterBase filter)
 		{
-			IList list = DL.gkr().oq((EmailMessageFilter)filter);
+			IList list = DL.EmailMessageRepository.GetList((EmailMessageFilter)filter);
 			SetRowCount(list);
 			return list;
 		}
@@ -44,7 +44,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		public EmailMessage GetById(Guid? g)
 		{
 			if (g != null)
-				return DL.gkr().oq(g.Value);
+				return DL.EmailMessageRepository.GetById(g.Value);
 			return null;
 		}
 
@@ -55,7 +55,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		{
 			try
 			{
-				Guid guid = DL.gkr().oq(true, emailTo, subject, body, priority, isHtml, ownerType, ownerId, assignEmailFordataRow);
+				Guid guid = DL.EmailMessageRepository.Create(true, emailTo, subject, body, priority, isHtml, ownerType, ownerId, assignEmailFordataRow);
 				return guid;
 			}
 			catch (Exception ex)
@@ -69,7 +69,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// </summary>
 		internal Guid QueueEmail(String emailTo, String subject, EmailOwnerType ownerType, int? ownerId, DataRow dataRowForAssign)
 		{
-			return DL.gkr().oq(false, emailTo, subject, null, NotificationPriority.Normal, false, ownerType,  ownerId, dataRowForAssign);
+			return DL.EmailMessageRepository.Create(false, emailTo, subject, null, NotificationPriority.Normal, false, ownerType,  ownerId, dataRowForAssign);
 		}
 
 		public void PhysicalllySendEmail()
@@ -86,7 +86,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			EmailMessageList emailMessageList = null;
 			do
 			{
-				emailMessageList = DL.gkr().oq(filter);
+				emailMessageList = DL.EmailMessageRepository.GetList(filter);
 
 				// Each sent or failed message gets a new state, so the next round moves on; the
 				// loop relies on that change.
@@ -143,7 +143,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 										// The state is marked as sent only after Send returns, so
 										// a failure leaves the message for the error branch.
 										smtpClient.Send(msg);
-										DL.gkr().oq(emailMessage.Id, null, EmailSendState.Send);
+										DL.EmailMessageRepository.UpdateState(emailMessage.Id, null, EmailSendState.Send);
 
 										// A short pause between messages slows the rate of
 										// sending.
@@ -158,7 +158,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 									{
 										int logId = BusinessLayerRegistry.Instance.Log.Write(ex, ErrorLogSourceObjectType.SendEmail, null);
 										BusinessLayerRegistry.Instance.Log.Write("Email ID: " + EmailFrom  + " EmailTo: " + emailMessage.EmailTo , String.Empty);
-										DL.gkr().oq(emailMessage.Id, logId, EmailSendState.ErrorInSend);
+										DL.EmailMessageRepository.UpdateState(emailMessage.Id, logId, EmailSendState.ErrorInSend);
 									}
 									catch {}
 								}

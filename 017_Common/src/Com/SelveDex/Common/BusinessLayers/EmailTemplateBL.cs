@@ -32,27 +32,27 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public override IList GetByFilter(FilterBase filter)
 		{
-			return DL.glc().__nc17a9d516034d7107bfdabb4((EmailTemplateFilter)filter);
+			return DL.EmailTemplateRepository.ListEmailTemplatesByFilter((EmailTemplateFilter)filter);
 		}
 
 		public override void Save(EntityBase entity)
 		{
-			DL.glc().__nc17a9d516034d7107bfdabb4(entity);
+			DL.EmailTemplateRepository.SaveEmailTemplateEntity(entity);
 		}
 
 		public override void Delete(int id)
 		{
-			DL.glc().__nc17a9d516034d7107bfdabb4(id);
+			DL.EmailTemplateRepository.DeleteEmailTemplateById(id);
 		}
 
 		public void DeleteByModelId(SqlTransaction trans, int modelId)
 		{
-			DL.glc().__nc17a9d516034d7107bfdabb4(trans, modelId);
+			DL.EmailTemplateRepository.ResetEmailTemplate(trans, modelId);
 		}
 
 		public void ChangeCode(int id, String newCode)
 		{
-			DL.glc().__nc17a9d516034d7107bfdabb4(id, newCode);
+			DL.EmailTemplateRepository.RenameEmailTemplate(id, newCode);
 		}
 
 		/// <summary>

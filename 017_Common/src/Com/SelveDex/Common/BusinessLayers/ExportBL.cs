@@ -23,7 +23,7 @@ using Com.SelveDex.Common.Entities.WSs;
 
 namespace Com.SelveDex.Common.BusinessLayers
 {
-	public sealed class ExportBL : BLOGBase, IBL
+	public sealed partial class ExportBL : BLOGBase, IBL
 	{
 		#region Constructors
 
@@ -47,7 +47,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public System.Collections.IList GetByFilter(FilterBase filter, SqlTransaction trans)
 		{
-			return DataLayer.ExportData.FillInFilter((ExportFilter)filter, trans);
+			return DataLayer.ExportDataAccess.LoadExports((ExportFilter)filter, trans);
 		}
 
 		public override void Save(EntityBase entity)
@@ -106,7 +106,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 					// parent key of every column, role and notification set saved after it.
 					if (export.IsNew)
 					{
-						DataLayer.ExportData.Insert(t, export);
+						DataLayer.ExportDataAccess.Save(t, export);
 
 						if (export.ExportColumns != null)
 							foreach (ExportColumn val in export.ExportColumns)
@@ -132,7 +132,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 					}
 					else
 					{
-						DataLayer.ExportData.Update(t, export);
+						DataLayer.ExportDataAccess.Save(t, export);
 						
 						// Existing columns are loaded first and every saved column is removed from
 						// this list, so whatever is left afterwards is exactly the set of columns
@@ -168,7 +168,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 							if (existingRoleList != null)
 								foreach (ExportRole val in existingRoleList)
-									DataLayer.ExportRoleData.Delete(t, val.Id);
+									DataLayer.ExportRoleRepository.DeleteExportRoleById(t, val.Id);
 						}
 
 						if (notificationSetList != null)
@@ -258,10 +258,10 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// </summary>
 		private void Delete(SqlTransaction trans, int id)
 		{
-			if (BusinessLayerRegistry.Instance.JobStep.GetByExportId(id))
+			if (BusinessLayerRegistry.Instance.JobStep.HasStepDependents(id))
 				throw new ApplicationException(ResourceStrings.GetResourceText258());
 
-			if (BusinessLayerRegistry.Instance.WorkFlowSeq.ExistsAnyWorkFlowSeqForExport(id))
+			if (BusinessLayerRegistry.Instance.WorkFlowSeq.IsExportUsed(id))
 				throw new ApplicationException(ResourceStrings2.WorkFlowSeqExistsForExport());
 
 			if (trans == null)
@@ -280,7 +280,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			BusinessLayerRegistry.Instance.ControlOperation.DeleteByExportId(trans, id);
 			BusinessLayerRegistry.Instance.Menu.DeleteByExportId(trans, id);
 			BusinessLayerRegistry.Instance.ExportRole.DeleteByExportId(trans, id);
-			DataLayer.ExportData.Delete(trans, id);
+			DataLayer.ExportDataAccess.DeleteExport(trans, id);
 		}
 
 		public void DeleteByClassDefId(SqlTransaction trans, int classDefId)
@@ -300,7 +300,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 				Delete(trans, val.Id);
 			}
 
-			DataLayer.ExportData.DeleteExportColumnByClassDefId(trans, classDefId);
+			DataLayer.ExportDataAccess.DeleteExportDependents(trans, classDefId);
 		}
 
 		public void DeleteByQueryId(SqlTransaction trans, int queryId)
@@ -316,14 +316,14 @@ namespace Com.SelveDex.Common.BusinessLayers
 				Delete(trans, val.Id);
 			}
 
-			DataLayer.ExportData.DeleteExportColumnByQueryId(trans, queryId);
+			DataLayer.ExportDataAccess.DeleteExportRelatedData(trans, queryId);
 		}
 
 		internal void DeleteExportRelations(SqlTransaction trans, int exportColumndId)
 		{
-			// Dimension bindings of the column are removed before the column row they refer to.
-			DataLayer.ExportDimensionData.DeleteExportColumndId(trans, exportColumndId); /// Vazebni.
-			DataLayer.ExportData.DeleteExportColumn(trans, exportColumndId);
+			// The export columns (binding rows) of the column definition are removed first.
+			DataLayer.ExportColumnData.DeleteByColumnClassDefId(trans, exportColumndId); /// Vazebni.
+			DataLayer.ExportDataAccess.DeleteExportFilter(trans, exportColumndId);
 		}
 
 		#endregion
@@ -333,7 +333,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public void ChangeEnabled(int id)
 		{
-			DataLayer.ExportData.ChangeEnabled(id);
+			DataLayer.ExportDataAccess.DeleteExportById(id);
 		}
 
 		public TypeBaseList GetAllExportType()
@@ -393,7 +393,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			filter.Filter_StartRowIndex = startRowIndex;
 			filter.Filter_MaximumRows = maximumRows;
 
-			ExportRunList exportRunList = DataLayer.ExportData.FillInFilter(filter);
+			ExportRunList exportRunList = DataLayer.ExportDataAccess.LoadExportRuns(filter);
 
 			SetRowCount(exportRunList);
 			return exportRunList;
@@ -530,10 +530,10 @@ namespace Com.SelveDex.Common.BusinessLayers
 			// still SomeWrong after the try block is promoted to Success, so a run that neither
 			// failed nor finished normally is reported as successful.
 			exportResult.Run.ResultStatus = (int)ResultStatusExportImportRun.SomeWrong;
-			exportResult.Run.Person = PersonInfo.Create(AppObject.LoginUserId, string.Empty, null);
+			exportResult.Run.Person = PersonInfo.Create(AppObject.LoginUserId, string.Empty, (DateTime?)null);
 
 			/* Save start for running/runned export and future run because developer can stop execution with debuger. */
-			DataLayer.ExportData.InsertExportRun(exportResult.Run);
+			DataLayer.ExportDataAccess.InsertExportRun(exportResult.Run);
 
 			string errMsg = null;
 
@@ -811,7 +811,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			// The run outcome is persisted before notifications are sent and before the exception
 			// for user runs is thrown, so the stored status never depends on notification
 			// delivery.
-			DataLayer.ExportData.UpdateExportRun(exportResult.Run);
+			DataLayer.ExportDataAccess.UpdateExportRunResult(exportResult.Run);
 
 			#region Send email.
 			
@@ -889,7 +889,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			{
 				// A person link that is not one-way yields null here; many-to-many person values
 				// are written by the callers instead.
-				if (ccd.ClassLinkType == (int)LinkType.OneWay)
+				if (ccd.ClassLinkType == (int)ClassLinkType.SingleLink)
 				{
 					PersonInfo pi = dr.GetPerson(ccd.Id);
 					val = (pi == null ? string.Empty : pi.DisplayName);
@@ -1014,7 +1014,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 							if (ccd.ColumnType == ColumnType.ClassLink)
 							{
 
-								if (ccd.ClassLinkType == (int)LinkType.ManyToMany)
+								if (ccd.ClassLinkType == (int)ClassLinkType.MultiLink)
 								{
 									PersonInfoList pil = null;
 									EntityInfoList<EntityInfo> ril = null;
@@ -1120,7 +1120,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 							if (ccd.ColumnType == ColumnType.ClassLink)
 							{
-								if (ccd.ClassLinkType == (int)LinkType.ManyToMany)
+								if (ccd.ClassLinkType == (int)ClassLinkType.MultiLink)
 								{
 									PersonInfoList pil = null;
 									EntityInfoList<EntityInfo> ril = null;
@@ -1283,7 +1283,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 							if (ccd.ColumnType == ColumnType.ClassLink)
 							{
-								if (ccd.ClassLinkType == (int)LinkType.ManyToMany)
+								if (ccd.ClassLinkType == (int)ClassLinkType.MultiLink)
 								{
 									PersonInfoList pil = null;
 									EntityInfoList<EntityInfo> ril = null;
@@ -1363,7 +1363,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public void ChangeCode(int id, string newCode)
 		{
-			DataLayer.ExportData.ChangeCode(id, newCode);
+			DataLayer.ExportDataAccess.RenameExport(id, newCode);
 		}
 
 		#endregion   
@@ -1371,7 +1371,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		internal void ChangeLocalizedName(int id, LocalizeString name)
 		{
-			DataLayer.ExportData.UpdateExportName(id, name);
+			DataLayer.ExportDataAccess.SaveExportLocalization(id, name);
 		}
 
 		#endregion
@@ -1386,7 +1386,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 				&& exportIdsForAdd_ids.Count > 0
 				&& exportsForAdd_integration != null
 				&& exportsForAdd_integration.Count > 0)
-				DataLayer.ExportData.AddRoleBindingForExports(trans, exportIdsForAdd_ids, exportsForAdd_integration);
+				DataLayer.ExportDataAccess.SaveExportSelection(trans, exportIdsForAdd_ids, exportsForAdd_integration);
 		}
 
 		#endregion

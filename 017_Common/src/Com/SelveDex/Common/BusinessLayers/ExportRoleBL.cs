@@ -7,7 +7,7 @@ using Com.SelveDex.Common.Entities;
 
 namespace Com.SelveDex.Common.BusinessLayers
 {
-  public sealed class ExportRoleBL : BLOGBase, IBL
+  public sealed partial class ExportRoleBL : BLOGBase, IBL
   {
 
     #region Constructors
@@ -26,6 +26,14 @@ namespace Com.SelveDex.Common.BusinessLayers
     {
       base.Save(entity);
     }
+
+    /// <summary>
+    /// Saves one role binding in the caller's transaction (ExportBL saves an export with its roles).
+    /// </summary>
+    public void Save(SqlTransaction trans, EntityBase entity)
+    {
+      DL.ExportRoleRepository.SaveExportRoleEntity(trans, entity);
+    }
     /// <summary>
     /// Runs in its own transaction so the grant delete commits or rolls back as one unit.
     /// </summary>
@@ -40,19 +48,19 @@ namespace Com.SelveDex.Common.BusinessLayers
 
     internal void ClearExportRoles(SqlTransaction trans, int id)
     {
-      DL.GetExportRoleDL().Delete(trans, id);
+      DL.ExportRoleRepository.DeleteExportRoleById(trans, id);
     }
     public void DeleteByExportId(SqlTransaction trans, int exportId)
     {
-      DL.GetExportRoleDL().DeleteByExportId(trans, exportId);
+      DL.ExportRoleRepository.RemoveExportRole(trans, exportId);
     }
     public void DeleteByRoleId(SqlTransaction trans, int roleId)
     {
-      DL.GetExportRoleDL().DeleteByRoleId(trans, roleId);
+      DL.ExportRoleRepository.ResetExportRole(trans, roleId);
     }
     public ExportRoleList GetAll(SqlTransaction trans)
     {
-      return DL.GetExportRoleDL().GetAll(trans);
+      return DL.ExportRoleRepository.ListExportRoles(trans);
     }
 
     public void AddRole(SqlTransaction trans, int exportId, int roleId, ExportRoleOperation operation)
@@ -82,7 +90,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         exportRole.ModelId = q.ModelId;
       }
 
-      DL.GetExportRoleDL().Insert(trans, exportRole, ignoreDuplicate);
+      DL.ExportRoleRepository.SaveExportRole(trans, exportRole, ignoreDuplicate);
 
       // True only when the insert assigned an id; with ignoreDuplicate a skipped duplicate leaves
       // the grant new and returns false.
@@ -117,7 +125,7 @@ namespace Com.SelveDex.Common.BusinessLayers
           AddRole(trans, exportId, er.RoleId, er.Operation);
         // Delete remaining roles from database
         foreach (ExportRole er in dbRoleList)
-          DL.GetExportRoleDL().DeleteById(trans, er.Id);
+          DL.ExportRoleRepository.DeleteExportRoleById(trans, er.Id);
       }
     }
 

@@ -15,7 +15,7 @@ using Com.SelveDex.Common.Entities.WSs;
 
 namespace Com.SelveDex.Common.BusinessLayers
 {
-  public sealed class ImportBL : BLOGBase, IBL
+  public sealed partial class ImportBL : BLOGBase, IBL
   {
     public ImportBL() : base()
     {
@@ -39,7 +39,7 @@ namespace Com.SelveDex.Common.BusinessLayers
     public IList GetByFilter(FilterBase filter, SqlTransaction trans)
     {
       FilterBase.SetSortIsEmpty(filter, "Name");
-      return DataLayer.ImportDL.GetByFilter((ImportFilter)filter, trans);     
+      return DataLayer.ImportDataAccess.GetImports((ImportFilter)filter, trans);     
     }
 
     public Import GetById(int? id)
@@ -90,28 +90,28 @@ namespace Com.SelveDex.Common.BusinessLayers
         // below.
         if (entityInst.IsNew)
         {
-          DataLayer.ImportDL.Insert(tr, entityInst);   
+          DataLayer.ImportDataAccess.Save(tr, entityInst);   
         }
         else
         {
-          DataLayer.ImportDL.Update(tr, entityInst);
+          DataLayer.ImportDataAccess.Save(tr, entityInst);
           // Existing control operations and menus are removed and rewritten from the entity, so
           // the lists on the entity replace the stored ones completely.
-          BusinessLayerRegistry.Instance.ControlOperation.Delete(tr, entityInst.Id);
-          BusinessLayerRegistry.Instance.Menu.Delete(tr, Entities.MenuType.Import, entityInst.Id);
+          BusinessLayerRegistry.Instance.ControlOperation.DeleteByImportId(tr, entityInst.Id);
+          BusinessLayerRegistry.Instance.Menu.DeleteByImportId(tr, entityInst.Id);
         }
 
-        BusinessLayerRegistry.Instance.ImportRole.Save(tr, entityInst.Id, roles);
+        BusinessLayerRegistry.Instance.ImportRole.SyncRoles(tr, entityInst.Id, roles);
 
         foreach (var controlOperation in entityInst.ControlOperations)
         {
-          controlOperation.ObjectId = entityInst.Id;
+          controlOperation.ImportId = entityInst.Id;
           BusinessLayerRegistry.Instance.ControlOperation.SaveInTransaction(tr, controlOperation);
         }
 
         foreach (var menu in entityInst.Menus)
         {
-          menu.OwenrId = entityInst.Id;
+          menu.ImportId = entityInst.Id;
           BusinessLayerRegistry.Instance.Menu.SaveInTransaction(tr, menu);
         }
 
@@ -358,7 +358,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 throw new ApplicationException(String.Format(LocalizedResources.LocalizedText202(), columnClassDef.Name));
               }
             }
-            if (columnClassDef.ClassLinkType == ClassLinkType.Enumeration)
+            if (columnClassDef.ClassLinkType == (int)ClassLinkType.Enumeration)
             {
               throw new ApplicationException(String.Format(LocalizedResources.LocalizedText203(), columnClassDef.Name));
             }
@@ -586,7 +586,7 @@ namespace Com.SelveDex.Common.BusinessLayers
       }
 
       // Deletion is refused while a job step or workflow uses the import.
-      if (BusinessLayerRegistry.Instance.JobStep.IsImportUsed(id))
+      if (BusinessLayerRegistry.Instance.JobStep.HasJobDependents(id))
       {
         throw new ApplicationException(ResourceStrings.GetResourceText257());
       }
@@ -602,12 +602,12 @@ namespace Com.SelveDex.Common.BusinessLayers
       BusinessLayerRegistry.Instance.ControlOperation.DeleteByImportId(trans, id);
       BusinessLayerRegistry.Instance.Menu.DeleteByImportId(trans, id);
       BusinessLayerRegistry.Instance.ImportRole.DeleteByInportId(trans, id);            
-      DataLayer.ImportDL.Delete(trans, id);                 
+      DataLayer.ImportDataAccess.DeleteImport(id);                 
     }
 
     public void ChangeEnabled(int id)
     {
-      DataLayer.ImportDL.ChangeEnabled(id);   
+      DataLayer.ImportDataAccess.DeleteImportRecords(id);   
     }
 
 
@@ -631,7 +631,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         BusinessLayerRegistry.Instance.DataFilter.DeleteByParent(trans, item.Id, DataFilterParentType.Import);
         Delete(trans, item.Id);
       }
-      DataLayer.ImportDL.DeleteByClassDefId(trans, classDefId);
+      DataLayer.ImportDataAccess.DeleteImportDependencies(trans, classDefId);
     }
 
     public TypeBaseList GetAllSourceType()
@@ -648,8 +648,8 @@ namespace Com.SelveDex.Common.BusinessLayers
     public TypeBaseList GetAllFormatType()
     {
       var list = new TypeBaseList();
-      list.Add(0, Resources.ImportFormat0);
-      list.Add(1, Resources.ImportFormat1);
+      list.Add(0, Resources.ImportTexts.ImportFormat0);
+      list.Add(1, Resources.ImportTexts.ImportFormat1);
 
       return list;
     }
@@ -709,7 +709,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
     public ImportRun GetImportRunByImportRunId(int importRunId)
     {
-      return DataLayer.ImportDL.GetImportRunByImportRunId(importRunId);
+      return DataLayer.ImportDataAccess.GetImportRun(importRunId);
     }
 
     public ImportRunList GetImportRunsByFilter(ImportRunFilter filter, String sort, int maximumRows, int startRowIndex)
@@ -726,7 +726,7 @@ namespace Com.SelveDex.Common.BusinessLayers
       filter.Filter_StartRowIndex = startRowIndex;
       filter.Filter_MaximumRows = maximumRows;
 
-      var list = DataLayer.ImportDL.GetImportRunByFilter(filter);
+      var list = DataLayer.ImportDataAccess.GetImportRuns(filter);
       SetRowCount(list);
       return list;
     }
@@ -928,7 +928,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         case 30:
           return ResourceStrings2.EndedWithError();
         default:
-          return Resources.Error + " " + status + Resources.UnknowCode;
+          return Resources.ImportTexts.Error + " " + status + Resources.ImportTexts.UnknowCode;
       }
     }
 
@@ -977,7 +977,7 @@ namespace Com.SelveDex.Common.BusinessLayers
       catch (Exception ex)
       {
         //pokud se nepodari spustit notifickace, zznaci se to v logu                        
-        DataLayer.ImportDL.LogImportRunLog(null, importRun.Id, ex.Message, 0);
+        DataLayer.ImportDataAccess.SetImportColumnMapping(null, importRun.Id, ex.Message, 0);
         BusinessLayerRegistry.Instance.Log.Write(ex, ErrorLogSourceObjectType.Import, import.Id);
 
         throw;
@@ -986,7 +986,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
     private void RunImportMapingColumnsSignFind(ImportRun importRun, string mapingDataTable, ImportColumnList columns, bool runAsOriginal)
     {
-      var errors = DataLayer.ImportDL.MapingColumnsSignFind(importRun, mapingDataTable, columns, runAsOriginal);
+      var errors = DataLayer.ImportDataAccess.ValidateImportRows(importRun, mapingDataTable, columns, runAsOriginal);
 
       // Any unresolved match stops the import with the error count in the message.
       if (errors > 0)
@@ -1003,7 +1003,7 @@ namespace Com.SelveDex.Common.BusinessLayers
       // are raised.
       if (classDef == null)
       {
-        deletedRealRowCount = DataLayer.ImportDL.MapingColumnsClearAll(startClassDefId, mapingDataTable, startDataRowId, destinationalType);
+        deletedRealRowCount = DataLayer.ImportDataAccess.ExecuteDataUpdate(startClassDefId, mapingDataTable, startDataRowId, destinationalType);
       }
       else
       {
@@ -1022,7 +1022,7 @@ namespace Com.SelveDex.Common.BusinessLayers
           // fails.
           do
           {
-            affectedRowIds = DataLayer.ImportDL.MapingColumnsClear(mapingDataTable, classDef.Id, (ClassDefDeleteType)classDef.DeleteType, startClassDefId, startDataRowId, destinationalType, securityFilter, securityParameters);
+            affectedRowIds = DataLayer.ImportDataAccess.DeleteClassDefRecords(mapingDataTable, classDef.Id, (ClassDefDeleteType)classDef.DeleteType, startClassDefId, startDataRowId, destinationalType, securityFilter, securityParameters);
 
             if (affectedRowIds != null && affectedRowIds.Count > 0)
             {
@@ -1051,7 +1051,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
     private String ProgressMessage(ImportRun importRun)
     {
-      return Resources.Run + " " + importRun.Id;
+      return Resources.ImportTexts.Run + " " + importRun.Id;
     }
   
     private void ProcessCsv(Import import, ImportColumnList columns, ImportRun importRun, string fileContent, string mapingDataTable, System.Collections.Hashtable remapColumnDataTable)
@@ -1292,12 +1292,12 @@ namespace Com.SelveDex.Common.BusinessLayers
           }
         }
 
-        DataLayer.ImportDL.ProcessDataRows(mapingDataTable, columns, dataRow, remapColumnDataTable);
+        DataLayer.ImportDataAccess.InsertImportTempRow(mapingDataTable, columns, dataRow, remapColumnDataTable);
         importCount++;
       }
 
       importRun.FileRowCount = importCount;
-      DataLayer.ImportDL.Update(importRun);
+      DataLayer.ImportDataAccess.UpdateImportRun(importRun);
     }
 
     private void ProcessXml(Import import, ImportColumnList columns, ImportRun importRun, string fileContent, String mapingDataTable, System.Collections.Hashtable remapColumnDataTable)
@@ -1378,7 +1378,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                   }
                   else
                   {
-                    DataLayer.ImportDL.LogImportRunLog(null, importRun.Id, String.Format(ResourceStrings2.TheXPathInAttributPartIsNotValid(), column.ColumnName), importCount);
+                    DataLayer.ImportDataAccess.SetImportColumnMapping(null, importRun.Id, String.Format(ResourceStrings2.TheXPathInAttributPartIsNotValid(), column.ColumnName), importCount);
                     error = true;
                     // A missing attribute or node logs the problem for this record and drops the
                     // whole row, while the row still counts toward FileRowCount.
@@ -1390,7 +1390,7 @@ namespace Com.SelveDex.Common.BusinessLayers
               }
               else
               {
-                DataLayer.ImportDL.LogImportRunLog(null, importRun.Id, String.Format(LocalizedResources.LocalizedText238(), column.ColumnName), importCount);
+                DataLayer.ImportDataAccess.SetImportColumnMapping(null, importRun.Id, String.Format(LocalizedResources.LocalizedText238(), column.ColumnName), importCount);
                 error = true;
                 break;
               }
@@ -1403,13 +1403,13 @@ namespace Com.SelveDex.Common.BusinessLayers
 
           if (!error)
           {
-            DataLayer.ImportDL.ProcessDataRows(mapingDataTable, columns, dataRow, remapColumnDataTable);
+            DataLayer.ImportDataAccess.InsertImportTempRow(mapingDataTable, columns, dataRow, remapColumnDataTable);
           }                    
         }
       }
 
       importRun.FileRowCount = importCount;
-      DataLayer.ImportDL.Update(importRun);
+      DataLayer.ImportDataAccess.UpdateImportRun(importRun);
     }
 
     private System.Xml.XmlNamespaceManager GetXmlNamespaceManager(System.Xml.XmlDocument xmlDocument, string xmlNamespaces)
@@ -1452,7 +1452,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
     private void RecoverImportRunStates()
     {
-      ImportRunList importRuns = DataLayer.ImportDL.GetStartedImportRuns();
+      ImportRunList importRuns = DataLayer.ImportDataAccess.GetAllImportRuns();
       
       if (importRuns != null && importRuns.Count > 0)
       {
@@ -1462,48 +1462,48 @@ namespace Com.SelveDex.Common.BusinessLayers
           // and the run is then marked Cancelled.
           EnvelopeToTransaction(DataLayer.AdminConnectionString,delegate(SqlTransaction tr)
           {
-            DataLayer.ImportDL.DropTempMapingTable(tr, importRun.TempTableName);
+            DataLayer.ImportDataAccess.DropImportTempTable(tr, importRun.TempTableName);
           });
             
           importRun.ResultStatus = (int)ResultStatusExportImportRun.Cancelled;
-          DataLayer.ImportDL.Update(importRun);          
+          DataLayer.ImportDataAccess.UpdateImportRun(importRun);          
         }
       }
     }
 
     public ImportLogList GetImportLogByImportRunId(int importLogId)
     {
-      return DataLayer.ImportDL.GetImportLogByImportRunId(importLogId);
+      return DataLayer.ImportDataAccess.GetImportLogs(importLogId);
     }
 
     public void ChangeCode(int id, string newCode)
     {
-      DataLayer.ImportDL.ChangeCode(id, newCode);
+      DataLayer.ImportDataAccess.UpdateImportName(id, newCode);
     }
 
     internal void UpdateImportWithTransaction(SqlTransaction trans, int id)
     {
-      DataLayer.ImportDL.ClearSearchIndex(trans, id);
+      DataLayer.ImportDataAccess.DeleteImportLinks(trans, id);
     }
 
     public string GetImportFile(int importRunId)
     {
-      return DataLayer.ImportDL.GetImportFile(importRunId);
+      return DataLayer.ImportDataAccess.GetImportRunMessage(importRunId);
     }
 
     internal void SaveImportRun(ImportRun importRun)
     {
-      DataLayer.ImportDL.Update(importRun);
+      DataLayer.ImportDataAccess.UpdateImportRun(importRun);
     }
 
     internal void SetImportText(int runId, int severity, string detail)
     {
-      DataLayer.ImportDL.LogImportRunLog(runId, severity, detail);
+      DataLayer.ImportDataAccess.AddImportLogEntry(runId, severity, detail);
     }
 
     internal void SetImportLocalizedName(int runId, LocalizeString detail)
     {
-      DataLayer.ImportDL.LogImportRunLog(runId, detail);
+      DataLayer.ImportDataAccess.SaveImportLocalization(runId, detail);
     }
 
     internal void RemoveLinkedIds(SqlTransaction trans, List<int> ids, List<int> importAccounts)
@@ -1511,7 +1511,7 @@ namespace Com.SelveDex.Common.BusinessLayers
       // Nothing is reverted unless both lists are non-null and non-empty.
       if (ids != null && ids.Count > 0 && importAccounts != null && importAccounts.Count > 0)
       {
-        DataLayer.ImportDL.RevertOriginalaccounts(trans, ids, importAccounts);
+        DataLayer.ImportDataAccess.ReorderImportColumns(trans, ids, importAccounts);
       }
     }
   }

@@ -8,13 +8,10 @@ using System.Xml.Serialization;
 using System.Web;
 using Com.SelveDex.Common.DataLayers;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Utilities;
-using Com.SelveDex.Common.Statics;
-using Com.SelveDex.Common.Exceptions;
 
 namespace Com.SelveDex.Common.BusinessLayers
 {
-    public sealed class ImportRoleBL : BLOGBase, IBL
+    public sealed partial class ImportRoleBL : BLOGBase, IBL
     {
         public ImportRoleBL()
             : base()
@@ -42,22 +39,22 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         internal void DeleteAllRoles(SqlTransaction trans, Int32 id)
         {
-            DataLayer.CreateInstance().DeleteImportRoleById(trans, id);
+            DataLayer.ImportRoleRepository.DeleteImportRoleById(trans, id);
         }
 
         public void DeleteByInportId(SqlTransaction trans, Int32 importId)
         {
-            DataLayer.CreateInstance().DeleteImportRoleByImportId(trans, importId);
+            DataLayer.ImportRoleRepository.ResetImportRole(trans, importId);
         }
 
         public void DeleteByRoleId(SqlTransaction trans, Int32 roleId)
         {
-            DataLayer.CreateInstance().DeleteImportRoleByRoleId(trans, roleId);
+            DataLayer.ImportRoleRepository.ClearImportRoles(trans, roleId);
         }
 
         public ImportRoleList GetAll(SqlTransaction trans)
         {
-            return DataLayer.CreateInstance().GetImportRole(trans);
+            return DataLayer.ImportRoleRepository.ListImportRoles(trans);
         }
 
         public void AddRole(SqlTransaction trans, Int32 importId, Int32 roleId, ImportRoleOperation operation)
@@ -84,7 +81,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 importRole.ModelId = null;
             }
 
-            DataLayer.CreateInstance().SaveImportRole(trans, importRole, ignoreDuplicate);
+            DataLayer.ImportRoleRepository.SaveImportRole(trans, importRole, ignoreDuplicate);
 
             return !importRole.IsNew;
         }
@@ -113,7 +110,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 
                 foreach (ImportRole importRoleOld in importRolesOld)
                 {
-                    DataLayer.CreateInstance().DeleteImportRoleById(trans, importRoleOld.Id);
+                    DataLayer.ImportRoleRepository.DeleteImportRoleById(trans, importRoleOld.Id);
                 }
             }
         }
@@ -130,7 +127,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         internal void DeleteRolesByImportId(SqlTransaction trans, Int32 importId)
         {
-            DataLayer.CreateInstance().DeleteImportRoleByImportId(trans, importId);
+            DataLayer.ImportRoleRepository.ResetImportRole(trans, importId);
         }
     }
 }

@@ -10,19 +10,14 @@ using System.Xml.Serialization;
 using System.Web;
 using System.Security.Principal;
 using Jint;
-using Jint.Expressions;
-using Jint.Debugger;
 using Jint.Native;
 using Com.SelveDex.Common.DataLayers;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Utilities;
-using Com.SelveDex.Common.Statics;
-using Com.SelveDex.Common.Exceptions;
 using Com.SelveDex.Common.Scripts;
 
 namespace Com.SelveDex.Common.BusinessLayers
 {
-    public sealed class JSScriptBL
+    public sealed partial class JSScriptBL
     {
         public JSScriptBL() { }
 

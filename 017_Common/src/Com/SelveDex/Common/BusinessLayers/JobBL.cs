@@ -64,7 +64,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <returns>A list of Job objects.</returns>
         public override IList GetByFilter(FilterBase filter)
         {
-            return DataLayer.GetSpecificDL<IJobDL>().GetJobsByFilter((JobFilter)filter);
+            return DataLayer.JobRepository.GetJobs((JobFilter)filter);
         }
 
         /// <summary>
@@ -134,8 +134,8 @@ namespace Com.SelveDex.Common.BusinessLayers
                     }
                     // The job row is saved first so that a new job has its Id before the role rows
                     // and the next-run update refer to it.
-                    DataLayer.GetSpecificDL<IJobDL>().Save(trans, job);
-                    BusinessLayerRegistry.Instance.JobRole.DeleteAndInsert(trans, job.Id, roles);
+                    DataLayer.JobRepository.Save(trans, job);
+                    BusinessLayerRegistry.Instance.JobRole.SyncRoles(trans, job.Id, roles);
                     // The next run is recomputed on every save, so editing a schedule takes effect
                     // at once instead of waiting for the old next run.
                     CalculateNextRun(trans, job);
@@ -162,7 +162,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             EnvelopeToTransaction(DataLayer.ConnectionString,
                                        delegate(SqlTransaction trans)
                                        {
-                                           DataLayer.GetSpecificDL<IJobDL>().Delete(trans, id);
+                                           DataLayer.JobRepository.MarkRestored(id);
                                            return null;
                                        });
         }
@@ -173,7 +173,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="id">Job Id</param>
         public void ChangeEnabled(int id)
         {
-            DataLayer.GetSpecificDL<IJobDL>().ChangeEnabled(id);
+            DataLayer.JobRepository.MarkDeleted(id);
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="newCode">New job code</param>
         public void ChangeCode(int id, string newCode)
         {
-            DataLayer.GetSpecificDL<IJobDL>().SaveCode(id, newCode);
+            DataLayer.JobRepository.RenameJob(id, newCode);
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <returns>A list of JobRun objects.</returns>
         public JobRunList GetJobRunByJobId(int jobId)
         {
-            return DataLayer.GetSpecificDL<IJobDL>().GetJobRunByJobId(jobId);
+            return DataLayer.JobRepository.GetJobRuns(jobId);
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <returns>A JobRun object.</returns>
         public JobRun GetJobRunByJobRunId(int jobRunId)
         {
-            return DataLayer.GetSpecificDL<IJobDL>().GetJobRunByJobRunId(jobRunId);
+            return DataLayer.JobRepository.GetJobRun(jobRunId);
         }
 
         /// <summary>
@@ -273,7 +273,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <returns>List o JobLogs</returns>
         public JobLogList GetJobLogByJobRunId(int jobRunId)
         {
-            return DataLayer.GetSpecificDL<IJobDL>().GetJobLogByJobRunId(jobRunId);
+            return DataLayer.JobRepository.GetJobLogs(jobRunId);
         }
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="message">The message to be write</param>
         public void WriteToLog(int jobRunId, string message)
         {
-            DataLayer.GetSpecificDL<IJobDL>().WriteToLog(jobRunId, message);
+            DataLayer.JobRepository.SetLogResult(jobRunId, message);
         }
 
         /// <summary>
@@ -336,7 +336,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             // failed, and a failure to save it is only logged.
             try
             {
-                DataLayer.GetSpecificDL<IJobDL>().Save(startLog);
+                DataLayer.JobRepository.SaveJobStartLog(startLog);
             }
             catch (Exception exc)
             {
@@ -399,7 +399,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
             try
             {
-                DataLayer.GetSpecificDL<IJobDL>().Save(startLog);
+                DataLayer.JobRepository.SaveJobStartLog(startLog);
             }
             catch (Exception exc)
             {
@@ -514,7 +514,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                 // The run row is saved before the steps, so it has an Id for the log lines and
                 // shows as running while steps execute.
-                DataLayer.GetSpecificDL<IJobDL>().Save(jobRun);
+                DataLayer.JobRepository.SaveJobRun(jobRun);
 
                 int? jobStepId = null;
                 try
@@ -536,12 +536,12 @@ namespace Com.SelveDex.Common.BusinessLayers
                             {
                                 try
                                 {
-                                    DataLayer.GetSpecificDL<IJobDL>().WriteToLog(jobRun.Id, string.Format(ResourceStrings.GetResourceText201(), jobStep.Name));
+                                    DataLayer.JobRepository.SetLogResult(jobRun.Id, string.Format(ResourceStrings.GetResourceText201(), jobStep.Name));
 
                                     RunJobStep(jobStep);
                                     // A step marked to quit with success ends the job at once; the
                                     // later steps are skipped and the run is still OK.
-                                    if (jobStep.SuccessAction == (int)JobStepSwitch.QuitWithSuccess)
+                                    if (jobStep.SuccessAction == (int)JobStepSuccessAction.StopJob)
                                         break;
                                 }
                                 catch (Exception exc)
@@ -556,10 +556,10 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                                     // Only quit-with-failure stops the job; any other fail action
                                     // logs the message and goes on with the next step.
-                                    if (jobStep.FailAction == (int)JobStepSwitch.QuitWithFailure)
+                                    if (jobStep.FailAction == (int)JobStepFailAction.FailJob)
                                         throw;
                                     else
-                                        DataLayer.GetSpecificDL<IJobDL>().WriteToLog(jobRun.Id, exc.Message);
+                                        DataLayer.JobRepository.SetLogResult(jobRun.Id, exc.Message);
                                 }
                             }
                         }
@@ -570,7 +570,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 {
                     jobRun.ResultStatus = JobResultStatus.Error;
 
-                    DataLayer.GetSpecificDL<IJobDL>().WriteToLog(jobRun.Id, exc.Message);
+                    DataLayer.JobRepository.SetLogResult(jobRun.Id, exc.Message);
                     if (!(exc is ApplicationException))
                     {
                         if (jobStepId != null)
@@ -584,7 +584,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 // the running state once this method returns.
                 jobRun.DateTimeEnd = DateTime.Now;
 
-                DataLayer.GetSpecificDL<IJobDL>().Save(jobRun);
+                DataLayer.JobRepository.SaveJobRun(jobRun);
             }
             return numberOfRunningJobs;
         }
@@ -666,7 +666,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             // The function name to run is built from the configured prefix plus the step name, so
             // renaming the step changes which function is called.
-            string jsCode = BusinessLayerRegistry.Instance.Config.AutoExecuteFunctionRegisterPrefix
+            string jsCode = BusinessLayerRegistry.Instance.AppSettings.AutoExecuteFunctionRegisterPrefix
                             + jobStep.Name;
 
             string codeOfFunction = BusinessLayerRegistry.Instance.ScriptBlock.GetScriptByObject(jobStep.Id, ScriptBlockType.JobStepRunJSScript);
@@ -830,7 +830,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             if (result != null && result >= durationEndEx)
                 result = null;
 
-            DataLayer.GetSpecificDL<IJobDL>().Save(trans, job.Id, result);
+            DataLayer.JobRepository.SetLastDateTimeEnd(trans, job.Id, result);
         }
 
         /// <summary>
@@ -970,7 +970,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             }
             filter.Filter_StartRowIndex = startRowIndex;
             filter.Filter_MaximumRows = maximumRows;
-            JobStartLogList list = DataLayer.GetSpecificDL<IJobDL>().GetJobStartLogsByFilter(filter);
+            JobStartLogList list = DataLayer.JobRepository.GetJobStartLogs(filter);
             SetRowCount(list);
             return list;
         }

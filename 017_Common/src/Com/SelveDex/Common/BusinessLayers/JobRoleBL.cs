@@ -42,7 +42,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
             {
-                DL.JobRole.Delete(trans, id);
+                DL.JobRoleRepository.DeleteJobRoleById(trans, id);
             });
         }
 
@@ -51,15 +51,15 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void DeleteByJobId(SqlTransaction trans, int jobId)
         {
-            DL.JobRole.DeleteByJobId(trans, jobId);
+            DL.JobRoleRepository.ResetJobRole(trans, jobId);
         }
         public void DeleteByRoleId(SqlTransaction trans, int roleId)
         {
-            DL.JobRole.DeleteByRoleId(trans, roleId);
+            DL.JobRoleRepository.ClearJobRoles(trans, roleId);
         }
         public JobRoleList GetAll(SqlTransaction trans)
         {
-            return DL.JobRole.Select(trans);
+            return DL.JobRoleRepository.ListJobRoles(trans);
         }
         public void AddRole(SqlTransaction trans, int jobId, int roleId, JobRoleOperation operation)
         {
@@ -71,7 +71,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             jobRole.JobId = jobId;
             jobRole.RoleId = roleId;
             jobRole.Operation = operation;
-            DL.JobRole.Save(trans, jobRole, ignoreDuplicate);
+            DL.JobRoleRepository.SaveJobRole(trans, jobRole, ignoreDuplicate);
             // The return value relies on the data layer leaving IsNew set when a duplicate is
             // skipped. So true means a row was added.
             return !jobRole.IsNew; //if duplicate ignored, ID won't be updated
@@ -107,7 +107,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 // Delete
                 foreach (JobRole jr in existingList)
                 {
-                    DL.JobRole.Delete(trans, jr.Id);
+                    DL.JobRoleRepository.DeleteJobRoleById(trans, jr.Id);
                 }
             }
         }

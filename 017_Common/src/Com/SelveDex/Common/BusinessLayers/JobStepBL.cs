@@ -38,9 +38,9 @@ namespace Com.SelveDex.Common.BusinessLayers
         public override IList GetByFilter(FilterBase filter)
         {
             // Every lookup is sorted, so the first and last flags match the step order.
-            filter.SetSort("Filter_Sort");
+            FilterBase.SetSort(filter, "Filter_Sort");
 
-            JobStepList jobStepList = DL.JobStep.FindJobSteps((JobStepFilter)filter);
+            JobStepList jobStepList = DL.JobStepRepository.FindJobSteps((JobStepFilter)filter);
             // Marks which steps are first and last.
             jobStepList.SetFirstLastFlag();
             return jobStepList;
@@ -75,7 +75,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             ProcessJobStepType(jobStep);
 
             //Update
-            DL.JobStep.Save(trans, entity);
+            DL.JobStepRepository.Save(trans, entity);
 
             //Create Script links
             BusinessLayerRegistry.Instance.ScriptBlock.SaveLinks(trans, jobStep.Id, ScriptBlockType.JobStepRunJSScript, jobStep.JSScript);
@@ -85,45 +85,45 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         private void ProcessJobStepType(JobStep jobStep)
         {
-            if (jobStep.Type == JobStepType.Import)
+            if (jobStep.Type == (int)JobStepType.Import)
             {
                 if (jobStep.RunImportId == null) throw new ApplicationException(ResourceStrings.GetResourceText054());
             }
-            else if (jobStep.Type == JobStepType.Export)
+            else if (jobStep.Type == (int)JobStepType.Export)
             {
                 if (jobStep.RunExportId == null) throw new ApplicationException(ResourceStrings.GetResourceText055());
             }
-            else if (jobStep.Type == JobStepType.Job)
+            else if (jobStep.Type == (int)JobStepType.Job)
             {
                 if (jobStep.RunJobId == null) throw new ApplicationException(ResourceStrings.GetResourceText056());
             }
-            else if (jobStep.Type == JobStepType.GetUlrPage)
+            else if (jobStep.Type == (int)JobStepType.GetUlrPage)
             {
                 if (string.IsNullOrEmpty(jobStep.UrlPage)) throw new ApplicationException(ResourceStrings.GetResourceText057());
             }
-            else if (jobStep.Type == JobStepType.CommnadLine)
+            else if (jobStep.Type == (int)JobStepType.CommnadLine)
             {
                 if (string.IsNullOrEmpty(jobStep.CommnadLine)) throw new ApplicationException(ResourceStrings.GetResourceText053());
             }
-            else if (jobStep.Type == JobStepType.JSScript)
+            else if (jobStep.Type == (int)JobStepType.JSScript)
             {
                 if (string.IsNullOrEmpty(jobStep.JSScript)) throw new ApplicationException(ResourceStrings.GetResourceText058());
             }
-            else if (jobStep.Type == JobStepType.WorkflowSeq)
+            else if (jobStep.Type == (int)JobStepType.WorkflowSeq)
             {
                 if (jobStep.RunWorkflowSeqId == null) throw new ApplicationException(ResourceStrings.GetResourceText059());
             }
         }
         public override void Delete(int id)
         {
-            DL.JobStep.DeleteJobStep(id);
+            DL.JobStepRepository.DeleteJobStep(id);
         }
         /// <summary>
         /// Deletes all steps for the given id inside the caller's transaction.
         /// </summary>
         internal void DeleteStepInTransaction(SqlTransaction trans, int id)
         {
-            DL.JobStep.DeleteStepsForJob(trans, id);
+            DL.JobStepRepository.DeleteStepsForJob(trans, id);
         }
 
         #endregion
@@ -211,7 +211,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public void ChangeEnabled(int id)
         {
-            DL.JobStep.SetModifier(id);
+            DL.JobStepRepository.SetModifier(id);
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             JobStepFilter idFilter = new JobStepFilter();
             idFilter.Id = id;
-            JobStepList list = DL.JobStep.FindJobSteps(idFilter);
+            JobStepList list = DL.JobStepRepository.FindJobSteps(idFilter);
             if (list != null)
             {
                 if (list.Count == 1)
@@ -234,7 +234,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     jobFilter.Filter_Sort = "Filter_Sort";
                     // All steps of the job are read in step order, so neighbours in the list are
                     // neighbours in sequence.
-                    JobStepList srcList = DL.JobStep.FindJobSteps(jobFilter);
+                    JobStepList srcList = DL.JobStepRepository.FindJobSteps(jobFilter);
                     EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
                     {
                         // The rest of the step shifts by this value modulo STEP_INCREASE. When
@@ -278,27 +278,42 @@ namespace Com.SelveDex.Common.BusinessLayers
                                 }
                             }
                             // Every step of the job is saved in one transaction, changed or not.
-                            DL.JobStep.Save(trans, srcList[i]); //Save all the changed.
+                            DL.JobStepRepository.Save(trans, srcList[i]); //Save all the changed.
                         }
                     });
                 }
             }
         }
+        /// <summary>
+        /// The highest step number of the job's steps (0 for none); ChangeStepOrder shifts by its
+        /// remainder modulo STEP_INCREASE.
+        /// </summary>
+        private static int GetCurrentMinMaxStepOrderNo(JobStepList steps)
+        {
+            int max = 0;
+            foreach (JobStep step in steps)
+            {
+                if (step.Step > max)
+                    max = step.Step;
+            }
+            return max;
+        }
+
         internal bool HasStepDependents(int id)
         {
-            return DL.JobStep.CheckExists(id);
+            return DL.JobStepRepository.CheckExists(id);
         }
         internal bool HasJobDependents(int id)
         {
-            return DL.JobStep.CheckInUse(id);
+            return DL.JobStepRepository.CheckInUse(id);
         }
         internal bool HasImportDependents(int id)
         {
-            return DL.JobStep.CheckReferenced(id);
+            return DL.JobStepRepository.CheckReferenced(id);
         }
         internal bool HasExportDependents(int id)
         {
-            return DL.JobStep.CheckHasSteps(id);
+            return DL.JobStepRepository.CheckHasSteps(id);
         }
 
         #endregion

@@ -10,6 +10,7 @@ using System.Linq;
 using System.Text;
 using Com.SelveDex.Common.DataLayers;
 using Com.SelveDex.Common.Entities;
+using Rule = Com.SelveDex.Common.Entities.Rule;
 using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Common.BusinessLayers;
 
@@ -42,7 +43,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// </summary>
 		public LanguageList GetAll()
 		{
-			LanguageList langList = DataLayer.GetLanguageLayer().GetAll();
+			LanguageList langList = DataLayer.LanguageRepository.ListLanguages();
 			if (string.IsNullOrEmpty(langList[0].Name))
 			{
 				string[] appLanguages = AppConstants.GetAppLanguages();
@@ -110,7 +111,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// </summary>
 		public void ChangeLocalizeData(int languageId)
 		{
-			DataLayer.GetLanguageLayer().ChangeLocalizeData(languageId);
+			DataLayer.LanguageRepository.DeleteLanguageById(languageId);
 			ClearLocalizedCache();
 		}
 
@@ -259,7 +260,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		private void LocalizeText_Update(SqlTransaction tran, int parentId, ParentLocalizeType parentType, LocalizeString locText, bool render)
 		{
-			DataLayer.GetLanguageLayer().UpdateLocalizeText(tran, parentId, parentType, locText, render);
+			DataLayer.LanguageRepository.SaveLanguageLocalization(tran, parentId, parentType, locText, render);
 		}
 
 		/// <summary>
@@ -330,7 +331,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 							if (Enumerable.Contains(classDefIdsForModel, column.ParentId) || Enumerable.Contains(queryIdsForModel, column.ParentId))
 							{
 								string columnParentText = string.Empty;
-								if (column.ParentColumnType == ColumnParentType.ClassDef)
+								if (column.ParentColumnType == ClassDefEntityType.ClassDef)
 								{
 									columnParentText = ResourceStrings.GetResourceText325() + ResourceStrings3.GetString(-607863650) + classDefs.GetById(column.ParentId).Name;
 								}
@@ -741,7 +742,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 					if (parentText == ResourceStrings.GetResourceText322())
 					{
 						ImportModelText(modelId, id, hashLocLang);
-						AddToRegenerateList(DataLayer.GetModelLayer(), regen);
+						AddToRegenerateList(DataLayer.ModelDao, regen);
 					}
 					else if (parentText == ResourceStrings.GetResourceText323())
 					{
@@ -751,7 +752,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 					else if (parentText == ResourceStrings.GetResourceText324())
 					{
 						ImportQueryText(modelId, id, hashLocLang);
-						AddToRegenerateList(DataLayer.GetQueryLayer(), regen);
+						AddToRegenerateList(DataLayer.QueryDao, regen);
 					}
 					else if (parentText == ResourceStrings.GetResourceText327())
 					{
@@ -771,62 +772,62 @@ namespace Com.SelveDex.Common.BusinessLayers
 					else if (parentText == ResourceStrings.GetResourceText330())
 					{
 						ImportContentPageTitleText(modelId, id, hashLocLang);
-						AddToRegenerateList(DataLayer.GetContentPageLayer(), regen);
+						AddToRegenerateList(DataLayer.ContentPageRepository, regen);
 					}
 					else if (parentText == ResourceStrings.GetResourceText331())
 					{
 						ImportMenuTitleText(modelId, id, hashLocLang);
-						AddToRegenerateList(DataLayer.GetMenuLayer(), regen);
+						AddToRegenerateList(DataLayer.MenuRepository, regen);
 					}
 					else if (parentText == ResourceStrings.GetResourceText332())
 					{
 						ImportImportNameText(modelId, id, hashLocLang);
-						AddToRegenerateList(DataLayer.GetImportLayer(), regen);
+						AddToRegenerateList(DataLayer.ImportDataAccess, regen);
 					}
 					else if (parentText == ResourceStrings.GetResourceText333())
 					{
 						ImportExportNameText(modelId, id, hashLocLang);
-						AddToRegenerateList(DataLayer.GetExportLayer(), regen);
+						AddToRegenerateList(DataLayer.ExportDataAccess, regen);
 					}
 					else if (parentText == ResourceStrings.GetResourceText335())
 					{
 						ImportControlOpName(modelId, id, hashLocLang);
-						AddToRegenerateList(DataLayer.GetControlOperationLayer(), regen);
+						AddToRegenerateList(DataLayer.ControlOperationRepository, regen);
 					}
 					else if (parentText == ResourceStrings.GetResourceText336())
 					{
 						ImportControlOpAltTooltip(modelId, id, hashLocLang);
-						AddToRegenerateList(DataLayer.GetControlOperationLayer(), regen);
+						AddToRegenerateList(DataLayer.ControlOperationRepository, regen);
 					}
 					else if (parentText == ResourceStrings.GetResourceText337())
 					{
 						ImportControlOpConfirmMessage(modelId, id, hashLocLang);
-						AddToRegenerateList(DataLayer.GetControlOperationLayer(), regen);
+						AddToRegenerateList(DataLayer.ControlOperationRepository, regen);
 					}
 					else if (parentText == ResourceStrings.GetResourceText338())
 					{
 						ImportRuleErrorMessage(modelId, id, hashLocLang);
-						AddToRegenerateList(DataLayer.GetRuleLayer(), regen);
+						AddToRegenerateList(DataLayer.RuleDao, regen);
 					}
 					else if (parentText == ResourceStrings.GetResourceText339())
 					{
 						ImportMasterDetailTabName(modelId, id, hashLocLang);
-						AddToRegenerateList(DataLayer.GetClassDefMDRelationLayer(), regen);
+						AddToRegenerateList(DataLayer.ClassDefMDRelationRepository, regen);
 					}
 					else if (parentText == ResourceStrings.GetResourceText340())
 					{
 						ImportMasterDetailGroupName(modelId, id, hashLocLang);
-						AddToRegenerateList(DataLayer.GetClassDefMDRelationLayer(), regen);
+						AddToRegenerateList(DataLayer.ClassDefMDRelationRepository, regen);
 					}
 					else if (parentText == ResourceStrings.GetResourceText341())
 					{
 						ImportMasterDetailDescription(modelId, id, hashLocLang);
-						AddToRegenerateList(DataLayer.GetClassDefMDRelationLayer(), regen);
+						AddToRegenerateList(DataLayer.ClassDefMDRelationRepository, regen);
 					}
 					else if (parentText == ResourceStrings.GetResourceText342())
 					{
 						ImportDataSchemeName(modelId, id, hashLocLang);
-						AddToRegenerateList(DataLayer.GetDataSchemeLayer(), regen);
+						AddToRegenerateList(DataLayer.DataSchemeDao, regen);
 					}
 					else
 					{
@@ -836,32 +837,32 @@ namespace Com.SelveDex.Common.BusinessLayers
 				else if (parentText == ResourceStrings.GetResourceText343())
 				{
 					ImportRoleDescription(modelId, id, hashLocLang);
-					AddToRegenerateList(DataLayer.GetRoleLayer(), regen);
+					AddToRegenerateList(DataLayer.RoleDao, regen);
 				}
 				else if (parentText == ResourceStrings.GetResourceText330())
 				{
 					ImportContentPageTitleText(modelId, id, hashLocLang);
-					AddToRegenerateList(DataLayer.GetContentPageLayer(), regen);
+					AddToRegenerateList(DataLayer.ContentPageRepository, regen);
 				}
 				else if (parentText == ResourceStrings.GetResourceText331())
 				{
 					ImportMenuTitleText(modelId, id, hashLocLang);
-					AddToRegenerateList(DataLayer.GetMenuLayer(), regen);
+					AddToRegenerateList(DataLayer.MenuRepository, regen);
 				}
 				else if (parentText == ResourceStrings.GetResourceText335())
 				{
 					ImportControlOpName(modelId, id, hashLocLang);
-					AddToRegenerateList(DataLayer.GetControlOperationLayer(), regen);
+					AddToRegenerateList(DataLayer.ControlOperationRepository, regen);
 				}
 				else if (parentText == ResourceStrings.GetResourceText336())
 				{
 					ImportControlOpAltTooltip(modelId, id, hashLocLang);
-					AddToRegenerateList(DataLayer.GetControlOperationLayer(), regen);
+					AddToRegenerateList(DataLayer.ControlOperationRepository, regen);
 				}
 				else if (parentText == ResourceStrings.GetResourceText337())
 				{
 					ImportControlOpConfirmMessage(modelId, id, hashLocLang);
-					AddToRegenerateList(DataLayer.GetControlOperationLayer(), regen);
+					AddToRegenerateList(DataLayer.ControlOperationRepository, regen);
 				}
 				else
 				{
@@ -900,7 +901,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			CheckTextInWrongModel(modelId, classDef.ModelId);
 			LocalizeString l = GenerateLocalizeText(ds.Name_Loc, locTable);
 			CheckTextLength(l, BusinessLayerRegistry.Instance.System.DataScheme_Name, ResourceStrings.GetResourceText342(), dsId);
-			BusinessLayerRegistry.Instance.DataScheme.UpdateName(ds.Id, l);
+			BusinessLayerRegistry.Instance.DataScheme.ChangeLocalizedName(ds.Id, l);
 		}
 
 		/// <summary>
@@ -965,7 +966,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 				CheckTextInWrongModel(modelId, query.ModelId);
 			}
 			LocalizeString l = GenerateLocalizeText(rule.ErrorMessage_Loc, locTable);
-			BusinessLayerRegistry.Instance.Rule.UpdateErrorMessage(rule.Id, l);
+			BusinessLayerRegistry.Instance.Rule.SaveLocalizedName(rule.Id, l);
 		}
 
 		/// <summary>
@@ -1007,7 +1008,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			ControlOperation co = GenerateLocalizeControlOp(modelId, coId, ResourceStrings.GetResourceText337());
 			LocalizeString l = GenerateLocalizeText(co.ConfirmMessage_Loc, locTable);
 			CheckTextLength(l, BusinessLayerRegistry.Instance.System.ControlOperation_ConfirmMessage, ResourceStrings.GetResourceText337(), coId);
-			BusinessLayerRegistry.Instance.ControlOperation.Update(co.Id, l, ParentLocalizeType.ControlOperationConfirmMessage);
+			BusinessLayerRegistry.Instance.ControlOperation.SaveLocalizedName(co.Id, l, ParentLocalizeType.ControlOperationConfirmMessage);
 		}
 
 		private void ImportControlOpAltTooltip(int? modelId, int coId, Hashtable locTable)
@@ -1015,7 +1016,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			ControlOperation co = GenerateLocalizeControlOp(modelId, coId, ResourceStrings.GetResourceText336());
 			LocalizeString l = GenerateLocalizeText(co.AlternateText_Loc, locTable);
 			CheckTextLength(l, BusinessLayerRegistry.Instance.System.ControlOperation_AlternateText, ResourceStrings.GetResourceText336(), coId);
-			BusinessLayerRegistry.Instance.ControlOperation.Update(co.Id, l, ParentLocalizeType.ControlOperationTooltip);
+			BusinessLayerRegistry.Instance.ControlOperation.SaveLocalizedName(co.Id, l, ParentLocalizeType.ControlOperationTooltip);
 		}
 
 		private void ImportControlOpName(int? modelId, int coId, Hashtable locTable)
@@ -1023,7 +1024,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			ControlOperation co = GenerateLocalizeControlOp(modelId, coId, ResourceStrings.GetResourceText335());
 			LocalizeString l = GenerateLocalizeText(co.Name_Loc, locTable);
 			CheckTextLength(l, BusinessLayerRegistry.Instance.System.ControlOperation_Name, ResourceStrings.GetResourceText335(), coId);
-			BusinessLayerRegistry.Instance.ControlOperation.Update(co.Id, l, ParentLocalizeType.ControlOperationName);
+			BusinessLayerRegistry.Instance.ControlOperation.SaveLocalizedName(co.Id, l, ParentLocalizeType.ControlOperationName);
 		}
 
 		private void ImportExportNameText(int? modelId, int expId, Hashtable locTable)
@@ -1046,7 +1047,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			}
 			LocalizeString l = GenerateLocalizeText(export.Name_Loc, locTable);
 			CheckTextLength(l, BusinessLayerRegistry.Instance.System.Export_Name, ResourceStrings.GetResourceText333(), expId);
-			BusinessLayerRegistry.Instance.Export.UpdateName(export.Id, l);
+			BusinessLayerRegistry.Instance.Export.ChangeLocalizedName(export.Id, l);
 		}
 
 		private void ImportImportNameText(int? modelId, int impId, Hashtable locTable)
@@ -1065,7 +1066,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			CheckTextInWrongModel(modelId, classDef.ModelId);
 			LocalizeString l = GenerateLocalizeText(import.Name_Loc, locTable);
 			CheckTextLength(l, BusinessLayerRegistry.Instance.System.Import_Name, ResourceStrings.GetResourceText332(), impId);
-			BusinessLayerRegistry.Instance.Import.UpdateName(import.Id, l);
+			BusinessLayerRegistry.Instance.Import.SetImportLocalizedName(import.Id, l);
 		}
 
 		private void ImportMenuTitleText(int? modelId, int menuId, Hashtable locTable)
@@ -1082,7 +1083,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			}
 			LocalizeString l = GenerateLocalizeText(menu.Title_Loc, locTable);
 			CheckTextLength(l, BusinessLayerRegistry.Instance.System.Menu_Title, ResourceStrings.GetResourceText331(), menuId);
-			BusinessLayerRegistry.Instance.Menu.UpdateText(menu.Id, l);
+			BusinessLayerRegistry.Instance.Menu.SaveLocalizedString(menu.Id, l);
 		}
 
 		private void ImportContentPageTitleText(int? modelId, int pageId, Hashtable locTable)
@@ -1109,7 +1110,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			{
 				ImportParentNotFound(colId, parentText);
 			}
-			if (col.ParentColumnType == ColumnParentType.ClassDef)
+			if (col.ParentColumnType == ClassDefEntityType.ClassDef)
 			{
 				ClassDef classDef = BusinessLayerRegistry.Instance.ClassDef.GetById(col.ParentId);
 				CheckTextInWrongModel(modelId, classDef.ModelId);
@@ -1129,14 +1130,14 @@ namespace Com.SelveDex.Common.BusinessLayers
 		{
 			ColumnClassDef col = GenerateLocalizeColumn(modelId, colId, ResourceStrings.GetResourceText329());
 			LocalizeString l = GenerateLocalizeText(col.HelpText_Loc, locTable);
-			BusinessLayerRegistry.Instance.ColumnClassDef.UpdateText(col.Id, l, ParentLocalizeType.ColumnClassDefHelpText);
+			BusinessLayerRegistry.Instance.ColumnClassDef.SaveLocalizedColumnName(col.Id, l, ParentLocalizeType.ColumnClassDefHelpText);
 		}
 
 		private void ImportColumnDescriptionText(int? modelId, int colId, Hashtable locTable)
 		{
 			ColumnClassDef col = GenerateLocalizeColumn(modelId, colId, ResourceStrings.GetResourceText328());
 			LocalizeString l = GenerateLocalizeText(col.Description_Loc, locTable);
-			BusinessLayerRegistry.Instance.ColumnClassDef.UpdateText(col.Id, l, ParentLocalizeType.ColumnClassDefDescription);
+			BusinessLayerRegistry.Instance.ColumnClassDef.SaveLocalizedColumnName(col.Id, l, ParentLocalizeType.ColumnClassDefDescription);
 		}
 
 		private void ImportColumnNameText(int? modelId, int colId, Hashtable locTable)
@@ -1144,7 +1145,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			ColumnClassDef col = GenerateLocalizeColumn(modelId, colId, ResourceStrings.GetResourceText327());
 			LocalizeString l = GenerateLocalizeText(col.Name_Loc, locTable);
 			CheckTextLength(l, BusinessLayerRegistry.Instance.System.ColumnClassDef_Name, ResourceStrings.GetResourceText327(), colId);
-			BusinessLayerRegistry.Instance.ColumnClassDef.UpdateText(col.Id, l, ParentLocalizeType.ColumnClassDefName);
+			BusinessLayerRegistry.Instance.ColumnClassDef.SaveLocalizedColumnName(col.Id, l, ParentLocalizeType.ColumnClassDefName);
 		}
 
 		private void ImportQueryText(int? modelId, int queryId, Hashtable locTable)
@@ -1157,7 +1158,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			CheckTextInWrongModel(modelId, query.ModelId);
 			LocalizeString l = GenerateLocalizeText(query.Name_Loc, locTable);
 			CheckTextLength(l, BusinessLayerRegistry.Instance.System.Query_Name, ResourceStrings.GetResourceText324(), queryId);
-			BusinessLayerRegistry.Instance.Query.UpdateName(query.Id, l);
+			BusinessLayerRegistry.Instance.Query.SaveLocalizeString(query.Id, l);
 		}
 
 		private void ImportClassDefText(int? modelId, int classDefId, Hashtable locTable)
@@ -1170,7 +1171,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			CheckTextInWrongModel(modelId, classDef.ModelId);
 			LocalizeString l = GenerateLocalizeText(classDef.Name_Loc, locTable);
 			CheckTextLength(l, BusinessLayerRegistry.Instance.System.ClassDef_Name, ResourceStrings.GetResourceText323(), classDefId);
-			BusinessLayerRegistry.Instance.ClassDef.UpdateName(classDef.Id, l);
+			BusinessLayerRegistry.Instance.ClassDef.LoadLocalizedName(classDef.Id, l);
 		}
 
 		/// <summary>
@@ -1201,7 +1202,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			}
 			LocalizeString l = GenerateLocalizeText(model.Name_Loc, locTable);
 			CheckTextLength(l, BusinessLayerRegistry.Instance.System.Model_Name, ResourceStrings.GetResourceText322(), id);
-			BusinessLayerRegistry.Instance.Model.UpdateName(model.Id, l);
+			BusinessLayerRegistry.Instance.Model.SaveLocalizeString(model.Id, l);
 		}
 
 		private void ImportRoleDescription(int? modelId, int id, Hashtable locTable)

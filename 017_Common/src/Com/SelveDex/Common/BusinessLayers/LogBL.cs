@@ -75,6 +75,18 @@ namespace Com.SelveDex.Common.BusinessLayers
         }
 
 
+        public int Write(string errorMessage)
+        {
+            return Write(errorMessage, (string)null);
+        }
+
+
+        public int Write(string errorMessage, string stackTrace, ErrorLogType logType)
+        {
+            return Write(errorMessage, stackTrace, logType, null, null, true, true);
+        }
+
+
         /// <summary>
         /// Napíše logovací hlášku, niekedy pri chybe, vráti chybovací ID pre vzťah napr. s e-mailom
         /// </summary>
@@ -152,7 +164,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     if (id > 0)
                     {
                         str2 = "cEJDzvFhAL";
-                        Guid emailId = DataLayer.GetEmailData().InsertEmail(true, ErrorToEmails, subjectMessage, msgHtml, NotificationPriority.Normal, false, EmailOwnerType.None, null, null);
+                        Guid emailId = DataLayer.EmailMessageRepository.Create(true, ErrorToEmails, subjectMessage, msgHtml, NotificationPriority.Normal, false, EmailOwnerType.None, null, null);
 
                         str2 = "Hdjkg4Ep6k";
                         DataLayer.GetLogData().LinkErrorLogEmail(id, emailId);

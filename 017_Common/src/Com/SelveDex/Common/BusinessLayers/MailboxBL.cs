@@ -32,7 +32,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override System.Collections.IList GetByFilter(FilterBase filter)
         {
-            return DataLayer.GetMailboxData().GetByFilter((MailboxFilter)filter);
+            return DataLayer.MailboxRepository.SearchMailboxes((MailboxFilter)filter);
         }
 
         public MailboxList GetAll()
@@ -49,7 +49,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             if (m.IsNew)
                 CodeHelper.CheckCode(m, false, false);
 
-            EnvelopeToTransaction(DataLayer.ConnectionString, delegate(SqlTransaction trans) { DataLayer.GetMailboxData().Save(trans, m); });
+            EnvelopeToTransaction(DataLayer.ConnectionString, delegate(SqlTransaction trans) { DataLayer.MailboxRepository.Save(trans, m); });
         }
 
         /// <summary>
@@ -58,19 +58,19 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="id">Id záznamu, ktorý sa maže</param>
         public override void Delete(int id)
         {
-            DataLayer.GetMailboxData().Delete(id);
+            DataLayer.MailboxRepository.DeleteMailbox(id);
         }
 
 
         public void DeleteByClassDefId(SqlTransaction trans, int classDefId)
         {
-            DataLayer.GetMailboxData().DeleteByClassDefId(trans, classDefId);
+            DataLayer.MailboxRepository.DeleteMailboxInTransaction(trans, classDefId);
         }
 
 
         public void ChangeCode(int id, string newCode)
         {
-            DataLayer.GetMailboxData().ChangeCode(id, newCode);
+            DataLayer.MailboxRepository.UpdateMailboxCredentials(id, newCode);
         }
 
 
@@ -214,7 +214,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 log.ResultInfo = sbOperationInfo.ToString();
                 log.ProcessedJobs = totalProcessedEmail;
                 log.EndDateOperations = DateTime.Now;
-                DataLayer.GetJobStartLogData().Save(log);
+                DataLayer.JobRepository.SaveJobStartLog(log);
             }
             catch (Exception ex)
             {

@@ -19,12 +19,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override System.Collections.IList GetByFilter(FilterBase filter)
         {
-            return DataLayer.GetMenuData().GetByFilter((MenuFilter)filter);
+            return DataLayer.MenuRepository.ListMenusByFilter((MenuFilter)filter);
         }
 
         public MenuList GetAll()
         {
-            return DataLayer.GetMenuData().GetAll();
+            return DataLayer.MenuRepository.ListMenus();
         }
 
 
@@ -46,7 +46,37 @@ namespace Com.SelveDex.Common.BusinessLayers
                 m.Code = isNewRow ? DateTime.Now.ToString("yyMMddHHmm") : "tmp" + m.Id;
 
 
-            EnvelopeToTransaction(DataLayer.ConnectionString, delegate(SqlTransaction trans) { DataLayer.GetMenuData().Save(trans, m); } );
+            EnvelopeToTransaction(DataLayer.ConnectionString, delegate(SqlTransaction trans) { DataLayer.MenuRepository.SaveMenuEntity(trans, m); } );
+        }
+
+
+        /// <summary>
+        /// Save in the caller's transaction, with the code and order rules of Save.
+        /// </summary>
+        internal void SaveInTransaction(SqlTransaction trans, EntityBase entity)
+        {
+            Menu m = (Menu)entity;
+            bool isNewRow = m.IsNew;
+            bool isCodeEmpty = string.IsNullOrEmpty(m.Code);
+            CodeHelper.CheckCode(m, false, false);
+
+            if (m.IsNew && m.Order == 0)
+                m.Order = GetMaxSortOrder(m.ModelId) + 5;
+
+            if (isCodeEmpty)
+                m.Code = isNewRow ? DateTime.Now.ToString("yyMMddHHmm") : "tmp" + m.Id;
+
+            DataLayer.MenuRepository.SaveMenuEntity(trans, m);
+        }
+
+
+        /// <summary>
+        /// A workflow was switched on or off: the menus (which list the workflows) are read again on
+        /// next use.
+        /// </summary>
+        public void WorkflowChange(int workflowSeqId)
+        {
+            ((IInitializable)DataLayer.MenuRepository).Initialize();
         }
 
 
@@ -58,7 +88,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             EnvelopeToTransaction(DataLayer.ConnectionString, delegate(SqlTransaction trans)
             {
-                DataLayer.GetMenuData().Delete(trans, id);
+                DataLayer.MenuRepository.DeleteMenuById(trans, id);
             });
         }
 
@@ -68,42 +98,42 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public void DeleteByModelId(SqlTransaction trans, int modelId)
         {
-            DataLayer.GetMenuData().DeleteByModelId(trans, modelId);
+            DataLayer.MenuRepository.ArchiveMenu(trans, modelId);
             BusinessLayerRegistry.Instance.DataFilter.DeleteOldFilters(trans);
         }
 
 
         public void DeleteByImportId(SqlTransaction trans, int importId)
         {
-            DataLayer.GetMenuData().DeleteByImportId(trans, importId);
+            DataLayer.MenuRepository.LockMenu(trans, importId);
             BusinessLayerRegistry.Instance.DataFilter.DeleteOldFilters(trans);
         }
 
 
         public void DeleteByExportId(SqlTransaction trans, int exportId)
         {
-            DataLayer.GetMenuData().DeleteByExportId(trans, exportId);
+            DataLayer.MenuRepository.DetachMenu(trans, exportId);
             BusinessLayerRegistry.Instance.DataFilter.DeleteOldFilters(trans);
         }
 
 
         public void DeleteByContentPageId(SqlTransaction trans, int contentPageId)
         {
-            DataLayer.GetMenuData().DeleteByContentPageId(trans, contentPageId);
+            DataLayer.MenuRepository.ResetMenu(trans, contentPageId);
             BusinessLayerRegistry.Instance.DataFilter.DeleteOldFilters(trans);
         }
 
 
         public void DeleteByClassDefId(SqlTransaction trans, int classDefId)
         {
-            DataLayer.GetMenuData().DeleteByClassDefId(trans, classDefId);
+            DataLayer.MenuRepository.RemoveMenu(trans, classDefId);
             BusinessLayerRegistry.Instance.DataFilter.DeleteOldFilters(trans);
         }
 
 
         public void DeleteByQueryId(SqlTransaction trans, int queryId)
         {
-            DataLayer.GetMenuData().DeleteByQueryId(trans, queryId);
+            DataLayer.MenuRepository.ClearMenus(trans, queryId);
             BusinessLayerRegistry.Instance.DataFilter.DeleteOldFilters(trans);
         }
 
@@ -122,7 +152,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void ChangeCode(int id, string newCode)
         {
-            DataLayer.GetMenuData().ChangeCode(id, newCode);
+            DataLayer.MenuRepository.RenameMenu(id, newCode);
         }
 
 
@@ -141,10 +171,10 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="upDown">Hodnota true predstavuje presun nahor. Hodnota false predstavuje presun nadol.</param>
         public void ChangeOrder(int id, bool upDown)
         {
-            Menu menu = DataLayer.GetMenuData().GetAll().GetById(id);
+            Menu menu = DataLayer.MenuRepository.ListMenus().GetById(id);
             if (menu != null)
             {
-                MenuList entries = DataLayer.GetMenuData().GetAll().GetByParent(menu.ParentMenuId, menu.ModelId);
+                MenuList entries = DataLayer.MenuRepository.ListMenus().GetByParent(menu.ParentMenuId, menu.ModelId);
                 EnvelopeToTransaction(DataLayer.ConnectionString, delegate(SqlTransaction trans)
                 {
                     bool isAllCorrect = true;
@@ -180,7 +210,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                         entries[i].Order = orderValue;
 
-                        DataLayer.GetMenuData().Save(trans, entries[i]);
+                        DataLayer.MenuRepository.SaveMenuEntity(trans, entries[i]);
                         orderValue += 2;
 
                         if (!upDown && i > 0 && entries[i - 1].Id == id)
@@ -231,7 +261,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         internal void SaveLocalizedString(int id, LocalizeString text)
         {
-            DataLayer.GetMenuData().SaveLocalizedString(id, text);
+            DataLayer.MenuRepository.SetMenuLabel(id, text);
         }
 
         #endregion //Internal

@@ -33,7 +33,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override System.Collections.IList GetByFilter(FilterBase filter)
         {
-            MessageLocList list = DataLayer.GetMessageLocData().GetByFilter((MessageLocFilter)filter);
+            MessageLocList list = DataLayer.MessageLocRepository.ListMessageLocsByFilter((MessageLocFilter)filter);
 
             if (list != null)
             {
@@ -58,7 +58,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override void Save(EntityBase entity)
         {
-            DataLayer.GetMessageLocData().Save(entity);
+            DataLayer.MessageLocRepository.SaveMessageLocEntity(entity);
         }
 
 
@@ -68,7 +68,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="id">Id záznamu, ktorý sa maže</param>
         public override void Delete(int id)
         {
-            DataLayer.GetMessageLocData().Delete(id);
+            DataLayer.MessageLocRepository.DeleteMessageLocById(id);
         }
 
 
@@ -77,7 +77,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public void DeleteByModelId(SqlTransaction trans, int modelId)
         {
-            DataLayer.GetMessageLocData().DeleteByModelId(trans, modelId);
+            DataLayer.MessageLocRepository.ResetMessageLoc(trans, modelId);
         }
 
 
@@ -133,7 +133,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 MessageLocFilter filter = new MessageLocFilter();
                 filter.Id = id;
-                MessageLocList list = DataLayer.GetMessageLocData().GetByFilter(filter);
+                MessageLocList list = DataLayer.MessageLocRepository.ListMessageLocsByFilter(filter);
                 if (list != null && list.Count > 0)
                     return list[0];
                 return null;

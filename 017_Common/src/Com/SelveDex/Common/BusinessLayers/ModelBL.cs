@@ -52,7 +52,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// <returns>Typed list of all entities described by ModelFilter parameter values.</returns>
 		public override IList GetByFilter(FilterBase filter)
 		{
-			return DL.Model.GetByFilter(null, (ModelFilter)filter);
+			return DL.ModelDao.GetModelsByFilter(null, (ModelFilter)filter);
 		}
 
 		/// <summary>
@@ -63,7 +63,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// <returns>Typed list of all entities described by ModelFilter parameter values.</returns>
 		public IList GetByFilter(SqlTransaction trans, ModelFilter filter)
 		{
-			return DL.Model.GetByFilter(trans, filter);
+			return DL.ModelDao.GetModelsByFilter(trans, filter);
 		}
 
 		/// <summary>
@@ -101,7 +101,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			}
 
 			// Save entity instance to database.
-			DL.Model.Save(entity);
+			DL.ModelDao.SaveModel(entity);
 		}
 
 		/// <summary>
@@ -128,10 +128,10 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 			// The checks above run outside the transaction, so a table, query or workflow added
 			// between the checks and this delete is not caught by them.
-			this.EnvelopeToTransaction(DL.ConnectionString, delegate
+			this.EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
 			{
 				// Delete entity instance from database.
-				DL.Model.Delete(id);
+				DL.ModelDao.DeleteModel(trans, id);
 			});
 		}
 
@@ -142,7 +142,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// <param name="id">Class definition id.</param>
 		public void DeleteByClassDefId(SqlTransaction trans, int id)
 		{
-			DL.Model.DeleteByClassDefId(trans, id);
+			DL.ModelDao.ActivateModel(trans, id);
 		}
 
 		/// <summary>
@@ -152,7 +152,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// <param name="id">Query id.</param>
 		public void DeleteByQueryId(SqlTransaction trans, int id)
 		{
-			DL.Model.DeleteByQueryId(trans, id);
+			DL.ModelDao.LockModel(trans, id);
 		}
 
 		/// <summary>
@@ -162,7 +162,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// <param name="id">Content page id.</param>
 		public void DeleteByContentPageId(SqlTransaction trans, int id)
 		{
-			DL.Model.DeleteByContentPageId(trans, id);
+			DL.ModelDao.UnlockModel(trans, id);
 		}
 
 		/// <summary>
@@ -183,7 +183,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// <returns>Typed list of all entity.</returns>
 		public ModelList GetAll()
 		{
-			return DL.Model.GetAll();
+			return DL.ModelDao.GetModels();
 		}
 
 		/// <summary>
@@ -774,7 +774,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public EntityInfoList<EntityInfo> FindAllScripts(int? modelId, string script)
 		{
-			return DL.Model.FindAllScripts(modelId, script);
+			return DL.ModelDao.GetModelInfos(modelId, script);
 		}
 
 		/// <summary>
@@ -804,7 +804,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// <param name="newCode"></param>
 		public void ChangeCode(int id, string newCode)
 		{
-			DL.Model.ChangeCode(id, newCode);
+			DL.ModelDao.RenameModel(id, newCode);
 		}
 
 		/// <summary>
@@ -814,14 +814,14 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// <param name="useDefaultMenu"></param>
 		public void ChangeUseDefaultMenu(int id, bool useDefaultMenu)
 		{
-			DL.Model.ChangeUseDefaultMenu(id, useDefaultMenu);
+			DL.ModelDao.SetModelActive(id, useDefaultMenu);
 		}
 
 		#region Multilanguage
 
 		internal void SaveLocalizeString(int id, LocalizeString formatDisplayName)
 		{
-			DL.Model.ChangeFormatDisplayName(id, formatDisplayName);
+			DL.ModelDao.SetModelCaption(id, formatDisplayName);
 		}
 
 		#endregion

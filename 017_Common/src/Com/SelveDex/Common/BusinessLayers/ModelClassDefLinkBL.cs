@@ -45,7 +45,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// <returns>Typed list of all entities described by ModelClassDefLinkFilter parameter values.</returns>
 		public override IList GetByFilter(FilterBase filter)
 		{
-			return DL.ModelClassDefLink.GetByFilter((ModelClassDefLinkFilter)filter);
+			return DL.ModelClassDefLinkDao.GetModelClassDefLinksByFilter((ModelClassDefLinkFilter)filter);
 		}
 
 		/// <summary>
@@ -64,7 +64,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 			// Runs with no transaction; the internal delete methods below instead take the
 			// caller's transaction, so they can join a larger delete.
-			DL.ModelClassDefLink.Save(null, entity);
+			DL.ModelClassDefLinkDao.SaveModelClassDefLink(null, entity);
 		}
 
 		/// <summary>
@@ -73,12 +73,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// <param name="id">Primary key.</param>
 		public override void Delete(int id)
 		{
-			DL.ModelClassDefLink.Delete(null, id);
+			DL.ModelClassDefLinkDao.DeleteModelClassDefLink(null, id);
 		}
 
 		public ModelClassDefLinkList GetAll()
 		{
-			return DL.ModelClassDefLink.GetAll();
+			return DL.ModelClassDefLinkDao.GetModelClassDefLinks();
 		}
 
 		/// <summary>
@@ -87,17 +87,17 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// <param name="modelClassDefLinkId"></param>
 		public void ChangeEnabled(int modelClassDefLinkId)
 		{
-			DL.ModelClassDefLink.ChangeEnabled(modelClassDefLinkId);
+			DL.ModelClassDefLinkDao.DeleteModelClassDefLink(modelClassDefLinkId);
 		}
 
 		internal void DeleteByModelId(SqlTransaction trans, int modelId)
 		{
-			DL.ModelClassDefLink.DeleteByModelId(trans, modelId);
+			DL.ModelClassDefLinkDao.LockModelClassDefLink(trans, modelId);
 		}
 
 		internal void DeleteByClassDefId(SqlTransaction trans, int classDefId)
 		{
-			DL.ModelClassDefLink.DeleteByClassDefId(trans, classDefId);
+			DL.ModelClassDefLinkDao.ActivateModelClassDefLink(trans, classDefId);
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         public override void Save(EntityBase entity)
         {
             // Saves straight away without a transaction, unlike Delete.
-            DataLayer.Instance.ModelRole.Save(entity);
+            DataLayer.ModelRoleDao.SaveModelRole(entity);
         }
 
         public override void Delete(int id)
@@ -22,7 +22,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             // connection.
             ActionInTransaction metod = delegate(SqlTransaction trans)
             {
-                DataLayer.Instance.ModelRole.Delete(trans, id);
+                DataLayer.ModelRoleDao.DeleteModelRole(trans, id);
             };
 
             this.EnvelopeToTransaction(DataLayer.ConnectionString, metod);
@@ -30,12 +30,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void DeleteByRoleId(SqlTransaction trans, int roleId)
         {
-            DataLayer.Instance.ModelRole.DeleteByRoleId(trans, roleId);
+            DataLayer.ModelRoleDao.LockModelRole(trans, roleId);
         }
 
         public ModelRoleList GetAll()
         {
-            return DataLayer.Instance.ModelRole.GetAll();
+            return DataLayer.ModelRoleDao.GetModelRoles();
         }
 
         public void AddRole(int modelId, int roleId)
@@ -46,17 +46,19 @@ namespace Com.SelveDex.Common.BusinessLayers
             // A new link between model and role always starts enabled.
             mr.Enabled = true;
 
-            DataLayer.Instance.ModelRole.Save(mr);
+            DataLayer.ModelRoleDao.SaveModelRole(mr);
         }
 
         public void ChangeEnabled(int modelRoleId)
         {
-            DataLayer.Instance.ModelRole.Enabled(modelRoleId);
+            ModelRole modelRole = this.GetAll().GetById(modelRoleId);
+            modelRole.Enabled = !modelRole.Enabled;
+            DataLayer.ModelRoleDao.SaveModelRole(modelRole);
         }
 
         internal void DeleteRoleLinks(SqlTransaction trans, int id)
         {
-            DataLayer.Instance.ModelRole.DeleteRoleLinks(trans, id);
+            DataLayer.ModelRoleDao.ActivateModelRole(trans, id);
         }
     }
 }

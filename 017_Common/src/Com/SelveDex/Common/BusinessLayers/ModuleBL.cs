@@ -7,6 +7,7 @@ using System.Configuration;
 
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Interfaces;
+using Module = Com.SelveDex.Common.Entities.Module;
 
 namespace Com.SelveDex.Common.BusinessLayers
 {
@@ -33,7 +34,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             // also stored with their error text.
             ModuleList tempList = LoadModulesInternal(dir);
 
-            DataLayer.Instance.Module.Save(tempList);
+            DataLayer.ModuleDao.SaveModules(tempList);
 
             return this.LoadModules(tempList);
         }
@@ -252,12 +253,12 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <returns>ModuleList - Liste</returns>
         public ModuleList GetAll()
         {
-            return DataLayer.Instance.Module.GetAll();
+            return DataLayer.ModuleDao.GetModules();
         }
 
         public override void Save(EntityBase entity)
         {
-            DataLayer.Instance.Module.Save((Module)entity);
+            DataLayer.ModuleDao.SaveModule((Module)entity);
         }
 
 		/// <summary>

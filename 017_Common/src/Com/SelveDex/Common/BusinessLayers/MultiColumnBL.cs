@@ -12,12 +12,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public MultiColumnList GetAll(SqlTransaction trans)
         {
-            return DataLayer.Instance.MultiColumn.GetAll(trans);
+            return DataLayer.MultiColumnDao.GetMultiColumns(trans);
         }
 
         public void DeleteAll(SqlTransaction trans, int classDefId)
         {
-            DataLayer.Instance.MultiColumn.DeleteAll(trans, classDefId);
+            DataLayer.MultiColumnDao.DeleteMultiColumn(trans, classDefId);
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="classDefId"></param>
         public void DeleteByDataRowId(SqlTransaction trans, int dataRowId, int classDefId)
         {
-            DataLayer.Instance.MultiColumn.Delete(trans, dataRowId, classDefId);
+            DataLayer.MultiColumnDao.SetMultiColumnOrder(trans, dataRowId, classDefId);
         }
 
         public void Save(MultiColumnList mcList, int dataRowId, int classDefId)
@@ -37,8 +37,8 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 // Delete and Save run in one transaction, so the row's links are replaced
                 // together. If one fails, the old links are not lost alone.
-                DataLayer.Instance.MultiColumn.Delete(trans, dataRowId, classDefId);
-                DataLayer.Instance.MultiColumn.Save(mcList, trans);
+                DataLayer.MultiColumnDao.SetMultiColumnOrder(trans, dataRowId, classDefId);
+                DataLayer.MultiColumnDao.SaveMultiColumns(trans, mcList, dataRowId);
             };
 
             this.EnvelopeToTransaction(DataLayer.ConnectionString, metod);
@@ -55,7 +55,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 if (list.IsUseColumn(columnClassDefId)) // Wenn die Spalte in MultiColumn gefunden wurde
                 {
                     //Löschen
-                    DataLayer.Instance.MultiColumn.DeleteByColumnClassDefId(null, columnClassDefId);
+                    DataLayer.MultiColumnDao.ActivateMultiColumn(null, columnClassDefId);
                 }
                 else
                 {
@@ -63,14 +63,14 @@ namespace Com.SelveDex.Common.BusinessLayers
                     // ClassLinkForeingClassDefId must both have a value, because .Value throws
                     // when they are null.
                     ColumnClassDef ccd = BusinessLayerRegistry.Instance.ColumnClassDef.GetById(classDef.MultiColumnColumnClassDefId.Value);
-                    DataLayer.Instance.MultiColumn.Save(columnClassDefId, ccd.ClassLinkForeingClassDefId.Value);
+                    DataLayer.MultiColumnDao.SetMultiColumnOrder(columnClassDefId, ccd.ClassLinkForeingClassDefId.Value);
                 }
             }
         }
 
         public void DeleteByColumnClassDefId(SqlTransaction trans, int columnClassDefId)
         {
-            DataLayer.Instance.MultiColumn.DeleteByColumnClassDefId(trans, columnClassDefId);
+            DataLayer.MultiColumnDao.ActivateMultiColumn(trans, columnClassDefId);
         }
     }
 }

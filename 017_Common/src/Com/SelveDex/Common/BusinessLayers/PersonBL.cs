@@ -49,7 +49,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override IList GetByFilter(FilterBase filter)
         {
-            return DL.PersonDL.GetByFilter((PersonFilter)filter);
+            return DL.PersonDao.GetPersonsByFilter((PersonFilter)filter);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public override void Save(EntityBase entity)
         {
-            if (DL.CommonDL.GetCovidPeopleCount() >= 5)
+            if (DL.PersonDao.CountPersons() >= 5)
                 throw new ApplicationException(ResourceStrings2.GetLimitExceededText());
 
             Person person = (Person)entity;
@@ -138,16 +138,16 @@ namespace Com.SelveDex.Common.BusinessLayers
 
             // Reached only after membership succeeded; if this save throws, the membership user
             // created above stays in place.
-            this.DL.PersonDL.Save(person);
+            this.DL.PersonDao.SavePerson(person);
 
             if (isNew)
             {
                 // New persons get an extended row only when a person class definition is
                 // configured.
-                if (this.AppObject.PersonClassDefId.HasValue)
+                if (AppObject.PersonClassDefId.HasValue)
                 {
-                    ClassDef classDef = BusinessLayerRegistry.Instance.ClassDef.GetById(this.AppObject.PersonClassDefId);
-                    ColumnClassDef colClassDef = BusinessLayerRegistry.Instance.ColumnClassDef.GetAll().GetById(this.AppObject.PersonColumnClassDefId);
+                    ClassDef classDef = BusinessLayerRegistry.Instance.ClassDef.GetById(AppObject.PersonClassDefId);
+                    ColumnClassDef colClassDef = BusinessLayerRegistry.Instance.ColumnClassDef.GetAll().GetById(AppObject.PersonColumnClassDefId);
 
                     this.GenerateExtendPersonRow(classDef, colClassDef);
 
@@ -210,7 +210,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public override void Delete(int id)
         {
-            if (id == this.AppObject.LoginUserId.Value)
+            if (id == AppObject.LoginUserId.Value)
             {
                 throw new ApplicationException(LocalizedResources.LocalizedText373());
             }
@@ -228,31 +228,31 @@ namespace Com.SelveDex.Common.BusinessLayers
                 #endregion
                 // A soft delete: UnDelete can bring the row back, but the rights, roles, reports,
                 // deputies and log entries removed below are not restored.
-                DL.PersonDL.MarkAsDeleted(tran, id);
+                DL.PersonDao.DeletePerson(tran, id);
 
                 this.DeleteAccessForPerson(tran, id);
                 BusinessLayerRegistry.Instance.Right.CancelByPersonId(tran, id);
                 BusinessLayerRegistry.Instance.PersonRole.DeleteByPersonId(tran, id);
                 BusinessLayerRegistry.Instance.PublishedReport.DeleteByPersonId(tran, id);
                 BusinessLayerRegistry.Instance.PersonDeputy.DeleteByPersonId(tran, id);
-                BusinessLayerRegistry.Instance.PersonLog.DeleteByPersonId(tran, id);
+                BusinessLayerRegistry.Instance.PersonAccount.DeleteByPersonId(tran, id);
             });
         }
 
         internal void DeleteAccessForPerson(SqlTransaction trans, int? recordId)
         {
-            DL.PersonDL.DeleteExtendPersonForLoginRow(trans, recordId);
+            DL.PersonDao.SetPersonDefault(trans, recordId);
         }
 
         public PersonInfoList GetPersonInfoByName(string name, DataFilter filter, int maxRow)
         {
             ConditionBase condition = BusinessLayerRegistry.Instance.DataFilter.ConvertToCondition(filter, null);
-            return DL.PersonDL.GetPersonInfoByName(name, condition, maxRow, BusinessLayerRegistry.Instance.Right.IsUserAdmin());
+            return DL.PersonDao.GetPersonInfosByCondition(name, condition, maxRow, BusinessLayerRegistry.Instance.Right.IsUserAdmin());
         }
 
         public int GetCountAllPersons()
         {
-            return DL.PersonDL.GetCountAllPersons();
+            return DL.PersonDao.CountPersons();
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void ChangeData(int personId, int? notificationLanguageId, int? appLanguageId, bool enableSendEmail, bool enableSendSms)
         {
-            DL.PersonDL.ChangeData(personId, notificationLanguageId, appLanguageId, enableSendEmail, enableSendSms);
+            DL.PersonDao.SetPersonFlags(personId, notificationLanguageId, appLanguageId, enableSendEmail, enableSendSms);
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public void CheckForDupliciteInExtendPerson(ClassDef cl, ColumnClassDef col)
         {
-            this.DL.PersonDL.CheckForDupliciteInExtendPerson(cl, col);
+            this.DL.PersonDao.RemovePersonClassDefColumn(cl, col);
         }
 
         /// <summary>
@@ -326,12 +326,19 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public void GenerateExtendPersonRow(ClassDef cl, ColumnClassDef col)
         {
-            this.DL.PersonDL.GenerateExtendPersonRow(cl, col);
+            this.DL.PersonDao.SavePersonClassDefColumn(cl, col);
         }
 
         public int CheckPersonAccount()
         {
-            return this.DL.PersonDL.CheckPersonAccount();
+            return this.DL.PersonDao.CountActivePersons();
+        }
+
+        /// <summary>
+        /// The persons with the given login names.
+        /// </summary>
+        public PersonInfoList SearchByLoginNames(StringCollection loginNames) {
+            return this.DL.PersonDao.GetPersonInfosByNames(loginNames);
         }
 
         public DataSchemeData GetSchemeData2(string subCode, List<int> ids) {
@@ -346,7 +353,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public void UnDelete(int id)
         {
-            this.DL.PersonDL.UnDelete(id);
+            ((PersonCacheAdapter)this.DL.PersonDao).DeletePerson(id);
 
             // smazat novy vygenerovany prazdny zaznam
             this.DeleteRowFromPersonClassDef(null);
@@ -358,7 +365,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         internal PersonList GetAllPersons()
         {
-            return this.DL.PersonDL.GetByFilter(null);
+            return this.DL.PersonDao.GetPersonsByFilter(null);
         }
 
         #endregion
@@ -370,7 +377,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public void DeleteRowFromPersonClassDef(SqlTransaction trans)
         {
-            this.DL.PersonDL.DeleteRowFromPersonClassDef(trans);
+            this.DL.PersonDao.InitializePersons(trans);
 
             BusinessLayerRegistry.Instance.PersonDeputy.DeleteAllInTransaction(trans);
         }
@@ -381,7 +388,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         internal PersonInfoList GetPersonInfosByLogins(StringCollection membershipUsers)
         {
-            return this.DL.PersonDL.GetPersonListFromMembershipUsers(membershipUsers);
+            return this.DL.PersonDao.GetPersonInfosByNames(membershipUsers);
         }
 
         #endregion
@@ -390,7 +397,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public void UpdateEmailInPerson(SqlTransaction trans)
         {
-            this.DL.PersonDL.UpdateEmailInPerson(trans);
+            this.DL.PersonDao.ClearPersonClassDefColumns(trans);
         }
 
         #endregion
@@ -403,15 +410,15 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         internal bool IsPersonInAnyGroup(int newDeputyPersonId, List<int> oldRelevantDeputyPersonIds)
         {
-            return this.DL.PersonDL.IsNewDeputyPersonRelevant(
-                this.AppObject.PersonGroupClassDefId.Value, this.AppObject.PersonsInGroupColumnClassDefId.Value,
+            return this.DL.PersonDao.HasPersonPermission(
+                AppObject.PersonGroupClassDefId.Value, AppObject.PersonsInGroupColumnClassDefId.Value,
                 newDeputyPersonId, oldRelevantDeputyPersonIds);
         }
 
         internal bool IsAnyGroupContainingPerson(List<int> newRelevantDeputyPersonIds, int oldDeputyPersonId)
         {
-            return this.DL.PersonDL.IsInOldDeputyPersonRelevant(
-                this.AppObject.PersonGroupClassDefId.Value, this.AppObject.PersonsInGroupColumnClassDefId.Value,
+            return this.DL.PersonDao.HasPersonPermissionForIds(
+                AppObject.PersonGroupClassDefId.Value, AppObject.PersonsInGroupColumnClassDefId.Value,
                 newRelevantDeputyPersonIds, oldDeputyPersonId);
         }
 
@@ -421,7 +428,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public StringCollection GetSearchText(int personId)
         {
-            return this.DL.PersonDL.GetSearchText(personId);
+            return this.DL.PersonDao.GetSettingValues(personId);
         }
 
         /// <summary>
@@ -431,7 +438,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             if (!string.IsNullOrEmpty(text) && text.Length < 500)
             {
-                this.DL.PersonDL.SaveSearchText(personId, text);
+                this.DL.PersonDao.SetPersonProperty(personId, text);
             }
         }
 

@@ -20,7 +20,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override System.Collections.IList GetByFilter(FilterBase filter)
         {
-            return DL.PersonDeputyDL.GetByFilter((PersonDeputyFilter)filter);
+            return DL.PersonDeputyDataAccess.SearchDeputies((PersonDeputyFilter)filter);
         }
 
         public override void Save(EntityBase entity)
@@ -52,7 +52,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             if (!BusinessLayerRegistry.Instance.Right.IsUserAdmin())
             {
                 // uzivatel je jiny nez prihlaseny user a prihlasen userovi neni Admin
-                if (personDeputy.Person.Id != this.AppObject.LoginUserId.Value)
+                if (personDeputy.Person.Id != AppObject.LoginUserId.Value)
                 {
                     throw new ApplicationException(ResourceStrings.GetResourceText170());
                 }
@@ -65,27 +65,27 @@ namespace Com.SelveDex.Common.BusinessLayers
                 personDeputy.WorkflowId = null;
             }
 
-            DL.PersonDeputyDL.Save(entity);
+            DL.PersonDeputyDataAccess.Save(entity);
         }
 
         public override void Delete(int id)
         {
-            DL.PersonDeputyDL.Delete(id);
+            DL.PersonDeputyDataAccess.DeleteDeputy(id);
         }
 
         public void DeleteByPersonId(SqlTransaction trans, int personId)
         {
-            DL.PersonDeputyDL.DeleteByPersonId(trans, personId);
+            DL.PersonDeputyDataAccess.DeleteDeputyInTransaction(trans, personId);
         }
 
         public void DeleteByModelId(SqlTransaction trans, int modelId)
         {
-            DL.PersonDeputyDL.DeleteByModelId(trans, modelId);
+            DL.PersonDeputyDataAccess.PurgeDeputy(trans, modelId);
         }
 
         public void DeleteByWorkflowSeqId(SqlTransaction trans, int workflowSeqId)
         {
-            DL.PersonDeputyDL.DeleteByWorkflowSeqId(trans, workflowSeqId);
+            DL.PersonDeputyDataAccess.ReactivateDeputy(trans, workflowSeqId);
         }
 
         /// <summary>
@@ -121,12 +121,12 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         internal bool HasActiveDeputy(int deputyType, int wfSeqId, int model)
         {
-            return this.DL.PersonDeputyDL.HasDeputyPerson(deputyType, this.AppObject.LoginUserId.Value, wfSeqId, model);
+            return this.DL.PersonDeputyDataAccess.DeputyExists(deputyType, AppObject.LoginUserId.Value, wfSeqId, model);
         }
 
         internal void DeleteAllInTransaction(SqlTransaction trans)
         {
-            this.DL.PersonDeputyDL.DeleteRowFromPersonClassDef(trans);
+            this.DL.PersonDeputyDataAccess.RecalculateDeputies(trans);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         public override void Save(EntityBase entity)
         {
             // Saved outside any transaction.
-            DL.PersonRoleDL.Save(null, entity);
+            DL.PersonRoleDao.SavePersonRole(null, entity);
         }
 
         public override void Delete(int id)
@@ -36,19 +36,19 @@ namespace Com.SelveDex.Common.BusinessLayers
             // all.
             EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction tran)
             {
-                DL.PersonRoleDL.Delete(tran, id);
+                DL.PersonRoleDao.DeletePersonRole(tran, id);
                 BusinessLayerRegistry.Instance.PersonGroupPerson.DeleteByPersonRoleId(tran, id);
             });
         }
 
         public void DeleteByRoleId(SqlTransaction trans, int roleId)
         {
-            DL.PersonRoleDL.DeleteByRoleId(trans, roleId);
+            DL.PersonRoleDao.LockPersonRole(trans, roleId);
         }
 
         public PersonRoleList GetAll()
         {
-            return DL.PersonRoleDL.GetAll();
+            return DL.PersonRoleDao.GetPersonRoles();
         }
 
         public void AddRole(int personId, int roleId)
@@ -62,7 +62,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         internal void DeleteByPersonId(SqlTransaction trans, int personId)
         {
-            DL.PersonRoleDL.DeleteByPersonId(trans, personId);
+            DL.PersonRoleDao.ActivatePersonRole(trans, personId);
         }
 
         #region GetAllPersonRole
@@ -87,7 +87,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 // The disabled list is built once and cached on AppObject, so role changes made
                 // later in the same application object are not seen.
-                disabledRoles = this.AppObject.UserDisabledRoles;
+                disabledRoles = AppObject.UserDisabledRoles;
                 if (disabledRoles == null)
                 {
                     RoleList roleList = BusinessLayerRegistry.Instance.Role.GetAll();
@@ -97,7 +97,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     }
                     List<Role> foundRoles = roleList.FindAll(p_DisabledRoles);
 
-                    this.AppObject.UserDisabledRoles = disabledRoles = new PersonRoleList();
+                    AppObject.UserDisabledRoles = disabledRoles = new PersonRoleList();
                     if (foundRoles != null)
                     {
                         for (int i = 0; i < foundRoles.Count; i++)
@@ -152,7 +152,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 if (person != null)
                 {
-                    roles = this.DL.PersonRoleDL.GetAll().GetRoleADNamesByPersonId(person.Id);
+                    roles = this.DL.PersonRoleDao.GetPersonRoles().GetRoleADNamesByPersonId(person.Id);
                 }
             }
             else
@@ -213,7 +213,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 }
 
                 // Directory members without a matching person are not in the result.
-                StringCollection list = ADHelper.GetUserloginInRole(role.ADName, this.AppObject.LDAP, this.AppObject.LDAPLogin, this.AppObject.LDAPPassword);
+                StringCollection list = ADHelper.GetUserloginInRole(role.ADName, AppObject.LDAP, AppObject.LDAPLogin, AppObject.LDAPPassword);
                 return BusinessLayerRegistry.Instance.Person.GetPersonInfosByLogins(list);
             }
         }

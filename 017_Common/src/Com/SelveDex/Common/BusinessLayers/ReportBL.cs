@@ -33,7 +33,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override System.Collections.IList GetByFilter(FilterBase filter)
         {
-            return DataLayer.ReportDL.GetByFilter((ReportFilter)filter);
+            return DataLayer.ReportRepository.SearchReports((ReportFilter)filter);
         }
 
         public Report GetById(int? id)
@@ -44,7 +44,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 filter.Id = id;
                 filter.Filter_LoadSubEntity = true;
 
-                ReportList list = DataLayer.ReportDL.GetByFilter(filter);
+                ReportList list = DataLayer.ReportRepository.SearchReports(filter);
 
                 if (list != null && list.Count > 0)
                     return list[0];
@@ -95,7 +95,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             CheckReport(report);
             SetParentIds(report);
 
-            DataLayer.ReportDL.Save(report);
+            DataLayer.ReportRepository.Save(report);
 
         }
 
@@ -374,18 +374,18 @@ namespace Com.SelveDex.Common.BusinessLayers
             EnvelopeToTransaction(DataLayer.ConnectionString,
                 delegate(SqlTransaction trans)
                 {
-                        Delete(trans, id);
+                        DataLayer.ReportRepository.DeleteReport(trans, id);
                 });
         }
 
         public void ChangeCode(int id, string newCode)
         {
-            DataLayer.ReportDL.ChangeCode(id, newCode);
+            DataLayer.ReportRepository.RenameReport(id, newCode);
         }
 
         public void DeleteByParentId(SqlTransaction trans, int classDefQueryId)
         {
-            DataLayer.ReportDL.DeleteByParentId(trans, classDefQueryId);
+            DataLayer.ReportRepository.DeleteReportLocalizations(trans, classDefQueryId);
         }
 
         
@@ -545,7 +545,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 if (userGroupExist)
                 {
                     //Csoport-ellenőrzés
-                    if (BusinessLayerRegistry.Instance.Person.IsPersonInAnyGroup(report.ReadUserGroups.GetIds(), personId))
+                    if (BusinessLayerRegistry.Instance.Person.IsAnyGroupContainingPerson(report.ReadUserGroups.GetIds(), personId))
                         return true;
                 }
 
@@ -754,13 +754,13 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             ColumnClassDefList __l = BusinessLayerRegistry.Instance.ColumnClassDef.GetAll();
 
-            Query query = DataLayer.QueryDL.GetDAO(null).GetById(reportParam.QueryId.Value);
+            Query query = DataLayer.QueryDao.GetQueries(null).GetById(reportParam.QueryId.Value);
             ColumnClassDefList qryCols = __l.GetByParentId(query.Id);
             ColumnClassDefList listQryCols = qryCols.GetByDBColumnEmptiness(true);
             DataRowFilter fil = new DataRowFilter();
             fil.ParentId = reportParam.QueryId.Value;
             fil.ParentColumnType = ClassDefEntityType.Query;
-            SqlBuilder sqlQuery = DataLayer.ModelDL.GetSelectForQuery(null, fil, query, qryCols, listQryCols);
+            SqlBuilder sqlQuery = DataLayer.DataRowRepository.BuildQuerySqlBuilder(null, fil, query, qryCols, listQryCols);
             // The inner query must not carry its own ORDER BY, because it is embedded as a derived
             // table.
             sqlQuery.AddOuterOrderBy = false;
@@ -768,7 +768,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             if (!String.IsNullOrEmpty(additionalSql))
                 sqlQuery.AddSql(additionalSql);
 
-            afterAll.AppendFormat(TextLookup.GetString(-607875555), sqlQuery.Sql, tableName);
+            afterAll.AppendFormat(ResourceStrings3.GetString(-607875555), sqlQuery.Sql, tableName);
             parameters.AddRange(sqlQuery.Parameters);
         }
 
@@ -820,9 +820,9 @@ namespace Com.SelveDex.Common.BusinessLayers
 
             if (parentClassDef.EntityType == ClassDefEntityType.ClassDef)
             {
-                builder.Where = @"[F" + parentClassDef.Id + TextLookup.GetString(-607875468) +
-                    (String.IsNullOrEmpty(whereSql) ? String.Empty : TextLookup.GetString(-607875493) + whereSql + TextLookup.GetString(-607869758));
-                builder.TableName = TextLookup.GetString(-607875169) + parentClassDef.Id;
+                builder.Where = @"[F" + parentClassDef.Id + ResourceStrings3.GetString(-607875468) +
+                    (String.IsNullOrEmpty(whereSql) ? String.Empty : ResourceStrings3.GetString(-607875493) + whereSql + ResourceStrings3.GetString(-607869758));
+                builder.TableName = ResourceStrings3.GetString(-607875169) + parentClassDef.Id;
             }
             else
             {
@@ -851,13 +851,13 @@ namespace Com.SelveDex.Common.BusinessLayers
                 if (b)
                 {
                     //Right2Left
-                    selectLine.AppendFormat(TextLookup.GetString(-607875672), l.Id, c.DBName, c.ParentDBName);
+                    selectLine.AppendFormat(ResourceStrings3.GetString(-607875672), l.Id, c.DBName, c.ParentDBName);
                 }
                 else
                 {
                     if (l.ColumnType == ColumnType.File)
                     {
-                        selectLine.Append(DataLayer.ModelDL.GetFileSql(l.Id, l.ParentId, c.ParentDBName, c.DBName));
+                        selectLine.Append(DataLayer.DataRowRepository.FormatRowQuery(l.Id, l.ParentId, c.ParentDBName, c.DBName));
                         // File columns are emitted through the data layer and skip grouping, so a
                         // file column never enters GROUP BY.
                         continue;
@@ -889,11 +889,11 @@ namespace Com.SelveDex.Common.BusinessLayers
                         // expression to GROUP BY when the column is a group.
                         if (l.ColumnType == ColumnType.ClassLink && l.ClassLinkType == (int)ClassLinkType.SearchThrough)
                         {
-                            string tableIndexOrNullBy = l.ClassLinkIsPerson.Value ? (@"f" + l.Id + TextLookup.GetString(-607869090)) : @"Id";
+                            string tableIndexOrNullBy = l.ClassLinkIsPerson.Value ? (@"f" + l.Id + ResourceStrings3.GetString(-607869090)) : @"Id";
 
-                            selectLine.AppendFormat(TextLookup.GetString(-607875655), l.Id, c.DBName, c.ParentDBName, tableIndexOrNullBy);
+                            selectLine.AppendFormat(ResourceStrings3.GetString(-607875655), l.Id, c.DBName, c.ParentDBName, tableIndexOrNullBy);
 
-                            string columnGroupTemp = String.Format(TextLookup.GetString(-607875606), l.Id, c.DBName, c.ParentDBName, tableIndexOrNullBy);
+                            string columnGroupTemp = String.Format(ResourceStrings3.GetString(-607875606), l.Id, c.DBName, c.ParentDBName, tableIndexOrNullBy);
 
                             // KiegLinkName only adds to GROUP BY for group columns; a plain column
                             // in a grouped report is blocked earlier by CheckReportShowTypeList.
@@ -901,16 +901,16 @@ namespace Com.SelveDex.Common.BusinessLayers
                             continue;
                         }
 
-                        selectLine.AppendFormat(TextLookup.GetString(-607875635), column, c.DBName, c.ParentDBName);
+                        selectLine.AppendFormat(ResourceStrings3.GetString(-607875635), column, c.DBName, c.ParentDBName);
 
-                        this.KiegLinkName(c, groupByBuilder, String.Format(TextLookup.GetString(-607875617), column, c.DBName, c.ParentDBName));
+                        this.KiegLinkName(c, groupByBuilder, String.Format(ResourceStrings3.GetString(-607875617), column, c.DBName, c.ParentDBName));
                     }
                     else
                     {
                         // Aggregated columns never join GROUP BY; GetAggregationFunction throws
                         // for Empty or an unknown value.
                         string functionName = GetAggregationFunction(c.AggregationFunction);
-                        selectLine.AppendFormat(TextLookup.GetString(-607875795), column, c.DBName, c.ParentDBName, functionName);
+                        selectLine.AppendFormat(ResourceStrings3.GetString(-607875795), column, c.DBName, c.ParentDBName, functionName);
                     }
                 }
             }
@@ -992,7 +992,7 @@ WHERE rnum BETWEEN {2} AND {3}"
                 }
             }
 
-            return DataLayer.ReportDL.GetDataRows(itemsQuery, parameters, filter.Report.Columns);
+            return DataLayer.ReportRepository.LoadDataRows(itemsQuery, parameters, filter.Report.Columns);
         }
 
         /// <summary>
@@ -1055,7 +1055,7 @@ WHERE rnum BETWEEN {2} AND {3}"
         public DataTable GetDataPivotColumn(Report report, ColumnClassDefList colColumns)
         {
             IClassDefBase parentClassDef = GetDataParent(report);
-            string _where = (parentClassDef.EntityType == ClassDefEntityType.ClassDef) ? TextLookup.GetString(-607875855) : TextLookup.GetString(-607875859);
+            string _where = (parentClassDef.EntityType == ClassDefEntityType.ClassDef) ? ResourceStrings3.GetString(-607875855) : ResourceStrings3.GetString(-607875859);
 
             StringBuilder pivots = new StringBuilder();
             StringBuilder fromBuilder = new StringBuilder(@" FROM ");
@@ -1079,7 +1079,7 @@ WHERE rnum BETWEEN {2} AND {3}"
 
             if (report.ClassDefId != null)
             {
-                fromBuilder.AppendFormat(TextLookup.GetString(-607876047), report.ClassDefId.Value);
+                fromBuilder.AppendFormat(ResourceStrings3.GetString(-607876047), report.ClassDefId.Value);
 
                 if (!String.IsNullOrEmpty(whereSql))
                     whereBuilder.Append(@" AND ").Append(whereSql);
@@ -1110,24 +1110,24 @@ WHERE rnum BETWEEN {2} AND {3}"
                         pivots.Insert(0, String.Format(@"ISNULL(p{0}.[ShortName], tbl{0}.[f{1}]) AS [Aggr{0}]", colCounter, colDef.Id, colDef.ClassLinkForeingClassDefId));
                         fromBuilder.AppendFormat(@" LEFT JOIN [F{0}] AS [p{1}] ON [p{2}].[Id]=[{3}] ", colDef.ClassLinkForeingClassDefId, colCounter, colCounter - 1, leftClassTableColumnName);
 
-                        whereBuilder.AppendFormat(TextLookup.GetString(-607876010), colCounter);
+                        whereBuilder.AppendFormat(ResourceStrings3.GetString(-607876010), colCounter);
                     }
                     else
                     {
                         pivots.Insert(0, String.Format(@"link{0}.[NameColumn{1}] AS [Aggr{0}]", colCounter, colDef.Id, colDef.ClassLinkForeingClassDefId));
 
-                        fromBuilder.AppendFormat(TextLookup.GetString(-607876130), colDef.ClassLinkForeingClassDefId, colCounter, colCounter - 1, leftClassTableColumnName);
+                        fromBuilder.AppendFormat(ResourceStrings3.GetString(-607876130), colDef.ClassLinkForeingClassDefId, colCounter, colCounter - 1, leftClassTableColumnName);
 
-                        whereBuilder.AppendFormat(TextLookup.GetString(-607876010), colCounter);
+                        whereBuilder.AppendFormat(ResourceStrings3.GetString(-607876010), colCounter);
                     }
                 }
                 else if (parentClassDef.EntityType == ClassDefEntityType.ClassDef || String.Compare(colDef.DBColumnName, @"Code", true) == 0 || String.Compare(colDef.DBColumnName, @"Id", true) == 0)
                 {
-                    pivots.Insert(0, String.Format(TextLookup.GetString(-607876346), colCounter, colDef.DBColumnName, colDef.Id));
+                    pivots.Insert(0, String.Format(ResourceStrings3.GetString(-607876346), colCounter, colDef.DBColumnName, colDef.Id));
                 }
                 else
                 {
-                    pivots.Insert(0, String.Format(TextLookup.GetString(-607876243), colCounter, colDef.DBColumnName, colDef.Id));
+                    pivots.Insert(0, String.Format(ResourceStrings3.GetString(-607876243), colCounter, colDef.DBColumnName, colDef.Id));
                 }
             }
 
@@ -1141,13 +1141,13 @@ WHERE rnum BETWEEN {2} AND {3}"
             }
 
             string selectCommand =
-            TextLookup.GetString(-607876240) +
+            ResourceStrings3.GetString(-607876240) +
             pivots.ToString() +
             fromBuilder.ToString() +
             whereBuilder.ToString() +
              @" ORDER BY " + pivotedColumnList.ToString();
 
-            return DataLayer.ReportDL.GetDataTable(selectCommand, parameters);
+            return DataLayer.ReportRepository.LoadDataTable(selectCommand, parameters);
         }
 
         /// <summary>
@@ -1159,7 +1159,7 @@ WHERE rnum BETWEEN {2} AND {3}"
             ColumnClassDefList rowColumns, ColumnClassDefList colColumns)
         {
             IClassDefBase parentClassDef = GetDataParent(report);
-            string _where = (parentClassDef.EntityType == ClassDefEntityType.ClassDef) ? TextLookup.GetString(-607875855) : TextLookup.GetString(-607875859);
+            string _where = (parentClassDef.EntityType == ClassDefEntityType.ClassDef) ? ResourceStrings3.GetString(-607875855) : ResourceStrings3.GetString(-607875859);
 
             StringBuilder pivots = new StringBuilder();
             StringBuilder fromBuilder = new StringBuilder(@" FROM ");
@@ -1182,7 +1182,7 @@ WHERE rnum BETWEEN {2} AND {3}"
 
             if (report.ClassDefId != null)
             {
-                fromBuilder.AppendFormat(TextLookup.GetString(-607876047), report.ClassDefId.Value);
+                fromBuilder.AppendFormat(ResourceStrings3.GetString(-607876047), report.ClassDefId.Value);
 
                 if (!String.IsNullOrEmpty(whereSql))
                     whereBuilder.Append(@" AND ").Append(whereSql);
@@ -1213,26 +1213,26 @@ WHERE rnum BETWEEN {2} AND {3}"
                         pivots.AppendFormat(@"ISNULL(p{0}.[ShortName], tbl{0}.[f{1}]) AS [Aggr{0}]", colCounter, colDef.Id);
                         groupBy.AppendFormat(@"[Aggr{0}]", colCounter);
                         fromBuilder.AppendFormat(@" LEFT JOIN [F{0}] AS [p{1}] ON [p{2}].[Id]=[{3}] ", colDef.ClassLinkForeingClassDefId, colCounter, colCounter - 1, leftClassTableColumnName);
-                        whereBuilder.AppendFormat(TextLookup.GetString(-607876010), colCounter);
+                        whereBuilder.AppendFormat(ResourceStrings3.GetString(-607876010), colCounter);
                     }
                     else
                     {
                         //aggregation
                         pivots.AppendFormat(@"link{0}.[NameColumn{1}] AS [Aggr{0}]", colCounter, colDef.Id, colDef.ClassLinkForeingClassDefId);
-                        groupBy.AppendFormat(TextLookup.GetString(-607876436), colCounter, colDef.Id, colDef.ClassLinkForeingClassDefId);
-                        fromBuilder.AppendFormat(TextLookup.GetString(-607876130), colDef.ClassLinkForeingClassDefId, colCounter, colCounter - 1, leftClassTableColumnName);
-                        whereBuilder.AppendFormat(TextLookup.GetString(-607876010), colCounter);
+                        groupBy.AppendFormat(ResourceStrings3.GetString(-607876436), colCounter, colDef.Id, colDef.ClassLinkForeingClassDefId);
+                        fromBuilder.AppendFormat(ResourceStrings3.GetString(-607876130), colDef.ClassLinkForeingClassDefId, colCounter, colCounter - 1, leftClassTableColumnName);
+                        whereBuilder.AppendFormat(ResourceStrings3.GetString(-607876010), colCounter);
                     }
                 }
                 else if (parentClassDef.EntityType == ClassDefEntityType.ClassDef || String.Compare(colDef.DBColumnName, @"Code", true) == 0 || String.Compare(colDef.DBColumnName, @"Id", true) == 0)
                 {
-                    pivots.AppendFormat(TextLookup.GetString(-607876346), colCounter, colDef.DBColumnName, colDef.Id);
-                    groupBy.AppendFormat(TextLookup.GetString(-607876355), colCounter, colDef.DBColumnName);
+                    pivots.AppendFormat(ResourceStrings3.GetString(-607876346), colCounter, colDef.DBColumnName, colDef.Id);
+                    groupBy.AppendFormat(ResourceStrings3.GetString(-607876355), colCounter, colDef.DBColumnName);
                 }
                 else
                 {
-                    pivots.AppendFormat(TextLookup.GetString(-607876243), colCounter, colDef.DBColumnName, colDef.Id);
-                    groupBy.AppendFormat(TextLookup.GetString(-607876243), colCounter, colDef.DBColumnName, colDef.Id);
+                    pivots.AppendFormat(ResourceStrings3.GetString(-607876243), colCounter, colDef.DBColumnName, colDef.Id);
+                    groupBy.AppendFormat(ResourceStrings3.GetString(-607876243), colCounter, colDef.DBColumnName, colDef.Id);
                 }
             }
 
@@ -1261,25 +1261,25 @@ WHERE rnum BETWEEN {2} AND {3}"
                             pivots.AppendFormat(@"ISNULL(p{0}.[ShortName], tbl{0}.[f{1}]) AS [Aggr{0}]", colCounter, colDef.Id);
                             groupBy.AppendFormat(@"[Aggr{0}]", colCounter);
                             fromBuilder.AppendFormat(@" LEFT JOIN [F{0}] AS [p{1}] ON [p{2}].[Id]=[{3}] ", colDef.ClassLinkForeingClassDefId, colCounter, colIndex - 1, leftClassTableColumnName);
-                            whereBuilder.AppendFormat(TextLookup.GetString(-607876010), colCounter);
+                            whereBuilder.AppendFormat(ResourceStrings3.GetString(-607876010), colCounter);
                         }
                         else
                         {
                             pivots.AppendFormat(@"link{0}.[NameColumn{1}] AS [Aggr{0}]", colCounter, colDef.Id, colDef.ClassLinkForeingClassDefId);
-                            groupBy.AppendFormat(TextLookup.GetString(-607876436), colCounter, colDef.Id, colDef.ClassLinkForeingClassDefId);
-                            fromBuilder.AppendFormat(TextLookup.GetString(-607876130), colDef.ClassLinkForeingClassDefId, colCounter, colIndex - 1, leftClassTableColumnName);
-                            whereBuilder.AppendFormat(TextLookup.GetString(-607876010), colCounter);
+                            groupBy.AppendFormat(ResourceStrings3.GetString(-607876436), colCounter, colDef.Id, colDef.ClassLinkForeingClassDefId);
+                            fromBuilder.AppendFormat(ResourceStrings3.GetString(-607876130), colDef.ClassLinkForeingClassDefId, colCounter, colIndex - 1, leftClassTableColumnName);
+                            whereBuilder.AppendFormat(ResourceStrings3.GetString(-607876010), colCounter);
                         }
                     }
                     else if (parentClassDef.EntityType == ClassDefEntityType.ClassDef || String.Compare(colDef.DBColumnName, @"Code", true) == 0 || String.Compare(colDef.DBColumnName, @"Id", true) == 0)
                     {
-                        pivots.AppendFormat(TextLookup.GetString(-607876346), colIndex, colDef.DBColumnName, colDef.Id);
-                        groupBy.AppendFormat(TextLookup.GetString(-607876355), colIndex, colDef.DBColumnName);
+                        pivots.AppendFormat(ResourceStrings3.GetString(-607876346), colIndex, colDef.DBColumnName, colDef.Id);
+                        groupBy.AppendFormat(ResourceStrings3.GetString(-607876355), colIndex, colDef.DBColumnName);
                     }
                     else
                     {
-                        pivots.AppendFormat(TextLookup.GetString(-607876243), colIndex, colDef.DBColumnName, colDef.Id);
-                        groupBy.AppendFormat(TextLookup.GetString(-607876243), colIndex, colDef.DBColumnName, colDef.Id);
+                        pivots.AppendFormat(ResourceStrings3.GetString(-607876243), colIndex, colDef.DBColumnName, colDef.Id);
+                        groupBy.AppendFormat(ResourceStrings3.GetString(-607876243), colIndex, colDef.DBColumnName, colDef.Id);
                     }
                 }
 
@@ -1292,22 +1292,22 @@ WHERE rnum BETWEEN {2} AND {3}"
 
                     if ((bool)colEntry.ClassLinkIsPerson)
                     {
-                        pivots.AppendFormat(TextLookup.GetString(-607876403), this.GetAggregationFunction((ReportColumnAggregationFunction)report.DataColumnAggregationFunction), colEntry.DBColumnName, colEntry.Id);
-                        fromBuilder.AppendFormat(TextLookup.GetString(-607876561), null, leftClassTableColumnName);
+                        pivots.AppendFormat(ResourceStrings3.GetString(-607876403), this.GetAggregationFunction((ReportColumnAggregationFunction)report.DataColumnAggregationFunction), colEntry.DBColumnName, colEntry.Id);
+                        fromBuilder.AppendFormat(ResourceStrings3.GetString(-607876561), null, leftClassTableColumnName);
                     }
                     else
                     {
-                        pivots.AppendFormat(TextLookup.GetString(-607876592), this.GetAggregationFunction((ReportColumnAggregationFunction)report.DataColumnAggregationFunction), colEntry.DBColumnName, colEntry.Id);
-                        fromBuilder.AppendFormat(TextLookup.GetString(-607876534), (int)colEntry.ClassLinkForeingClassDefId, leftClassTableColumnName);
+                        pivots.AppendFormat(ResourceStrings3.GetString(-607876592), this.GetAggregationFunction((ReportColumnAggregationFunction)report.DataColumnAggregationFunction), colEntry.DBColumnName, colEntry.Id);
+                        fromBuilder.AppendFormat(ResourceStrings3.GetString(-607876534), (int)colEntry.ClassLinkForeingClassDefId, leftClassTableColumnName);
                     }
                 }
                 else if (parentClassDef.EntityType == ClassDefEntityType.ClassDef || String.Compare(colEntry.DBColumnName, @"Code", true) == 0 || String.Compare(colEntry.DBColumnName, @"Id", true) == 0)
                 {
-                    pivots.AppendFormat(TextLookup.GetString(-607876673), this.GetAggregationFunction((ReportColumnAggregationFunction)report.DataColumnAggregationFunction), colEntry.DBColumnName, colEntry.Id);
+                    pivots.AppendFormat(ResourceStrings3.GetString(-607876673), this.GetAggregationFunction((ReportColumnAggregationFunction)report.DataColumnAggregationFunction), colEntry.DBColumnName, colEntry.Id);
                 }
                 else
                 {
-                    pivots.AppendFormat(TextLookup.GetString(-607876710), this.GetAggregationFunction((ReportColumnAggregationFunction)report.DataColumnAggregationFunction), colEntry.DBColumnName, colEntry.Id);
+                    pivots.AppendFormat(ResourceStrings3.GetString(-607876710), this.GetAggregationFunction((ReportColumnAggregationFunction)report.DataColumnAggregationFunction), colEntry.DBColumnName, colEntry.Id);
                 }
 
                 // Positions run across rows then columns. Example: 2 row and 3 column fields give
@@ -1344,7 +1344,7 @@ WHERE rnum BETWEEN {2} AND {3}"
             groupBy.ToString() +
              @" ORDER BY " + selects.ToString();
 
-            return DataLayer.ReportDL.GetDataTable(selectCommand, parameters);
+            return DataLayer.ReportRepository.LoadDataTable(selectCommand, parameters);
         }
 
         /// <summary>
@@ -1408,7 +1408,7 @@ WHERE rnum BETWEEN {2} AND {3}"
             columnClassDef = BusinessLayerRegistry.Instance.ColumnClassDef.GetById(cc);
             colname = GetColumnOutput(columnClassDef, isClassDef, @"Data");
 
-            selectLine.AppendFormat(TextLookup.GetString(-607876623), colname);
+            selectLine.AppendFormat(ResourceStrings3.GetString(-607876623), colname);
 
             ColumnClassDef columnClassDef2 = null;
             ColumnClassDef columnClassDef3 = null;
@@ -1424,13 +1424,13 @@ WHERE rnum BETWEEN {2} AND {3}"
                 // cast.
                 if (_DataGroup)
                 {
-                    selectLine.AppendFormat(TextLookup.GetString(-607876654), colname2, this.GetAggregationFunction((ReportColumnAggregationFunction)(int)fx));
-                    selectLine.AppendFormat(TextLookup.GetString(-607876826), colname3, this.GetAggregationFunction((ReportColumnAggregationFunction)(int)fy));
+                    selectLine.AppendFormat(ResourceStrings3.GetString(-607876654), colname2, this.GetAggregationFunction((ReportColumnAggregationFunction)(int)fx));
+                    selectLine.AppendFormat(ResourceStrings3.GetString(-607876826), colname3, this.GetAggregationFunction((ReportColumnAggregationFunction)(int)fy));
                 }
                 else
                 {
-                    selectLine.AppendFormat(TextLookup.GetString(-607876854), colname2);
-                    selectLine.AppendFormat(TextLookup.GetString(-607876839), colname3);
+                    selectLine.AppendFormat(ResourceStrings3.GetString(-607876854), colname2);
+                    selectLine.AppendFormat(ResourceStrings3.GetString(-607876839), colname3);
                 }
             }
             else
@@ -1461,7 +1461,7 @@ WHERE rnum BETWEEN {2} AND {3}"
             if (report.ClassDefId != null)
             {
                 string _where = String.IsNullOrEmpty(whereSql) ? String.Empty : (@" WHERE " + whereSql);
-                fromPart.AppendFormat(TextLookup.GetString(-607876780), report.ClassDefId.Value, _where);
+                fromPart.AppendFormat(ResourceStrings3.GetString(-607876780), report.ClassDefId.Value, _where);
             }
             else
             {
@@ -1481,9 +1481,9 @@ WHERE rnum BETWEEN {2} AND {3}"
                 groupByText = String.Format(@" GROUP BY {0}", colname);
             }
 
-            string selectCommand = @"SELECT " + selectLine.ToString() + @" FROM " + fromPart.ToString() + groupByText + TextLookup.GetString(-607876989);
+            string selectCommand = @"SELECT " + selectLine.ToString() + @" FROM " + fromPart.ToString() + groupByText + ResourceStrings3.GetString(-607876989);
 
-            return DataLayer.ReportDL.GetDataTable(selectCommand, parameters);
+            return DataLayer.ReportRepository.LoadDataTable(selectCommand, parameters);
         }
 
 
@@ -1500,7 +1500,7 @@ WHERE rnum BETWEEN {2} AND {3}"
 
                 if (colDef.ClassLinkIsPerson.Value)
                 { 
-                    fromPart.AppendFormat(TextLookup.GetString(-607876971), null, leftClassTableColumnName, adat); 
+                    fromPart.AppendFormat(ResourceStrings3.GetString(-607876971), null, leftClassTableColumnName, adat); 
                 }
                 else
                 {
@@ -1553,9 +1553,9 @@ WHERE rnum BETWEEN {2} AND {3}"
                     }
 
                     if (colDef.IsSystemColumn && !colDef.IsEmptyDBColumnName)
-                        query.AppendFormat(TextLookup.GetString(-607877053), columnNamePrefix, colDef.DBColumnName, c.DBName);
+                        query.AppendFormat(ResourceStrings3.GetString(-607877053), columnNamePrefix, colDef.DBColumnName, c.DBName);
                     else
-                        query.AppendFormat(TextLookup.GetString(-607877035), colDef.Id, c.DBName);
+                        query.AppendFormat(ResourceStrings3.GetString(-607877035), colDef.Id, c.DBName);
                 }
             }
 
@@ -1573,21 +1573,21 @@ WHERE rnum BETWEEN {2} AND {3}"
                 {
                     if ((bool)columnClassDef.ClassLinkIsPerson)
                     {
-                        query.Append(TextLookup.GetString(-607877210));
-                        queryJoins.AppendFormat(TextLookup.GetString(-607877237), null, columnClassDef.Id);
+                        query.Append(ResourceStrings3.GetString(-607877210));
+                        queryJoins.AppendFormat(ResourceStrings3.GetString(-607877237), null, columnClassDef.Id);
                     }
                     else
                     {
-                        query.AppendFormat(TextLookup.GetString(-607877127), columnClassDef.ClassLinkForeingClassDefId);
-                        queryJoins.AppendFormat(TextLookup.GetString(-607877361), columnClassDef.ClassLinkForeingClassDefId, columnClassDef.Id);
+                        query.AppendFormat(ResourceStrings3.GetString(-607877127), columnClassDef.ClassLinkForeingClassDefId);
+                        queryJoins.AppendFormat(ResourceStrings3.GetString(-607877361), columnClassDef.ClassLinkForeingClassDefId, columnClassDef.Id);
                     }
                 }
                 else if (columnClassDef.IsSystemColumn && !columnClassDef.IsEmptyDBColumnName)
-                    query.AppendFormat(TextLookup.GetString(-607877303), columnNamePrefix, columnClassDef.DBColumnName);
+                    query.AppendFormat(ResourceStrings3.GetString(-607877303), columnNamePrefix, columnClassDef.DBColumnName);
                 else if (columnClassDef.ParentColumnType == ClassDefEntityType.Query && String.Compare(columnClassDef.DBColumnName, @"Id", true) == 0)
-                    query.AppendFormat(TextLookup.GetString(-607877285), columnNamePrefix);
+                    query.AppendFormat(ResourceStrings3.GetString(-607877285), columnNamePrefix);
                 else
-                    query.AppendFormat(TextLookup.GetString(-607877446), columnClassDef.Id);
+                    query.AppendFormat(ResourceStrings3.GetString(-607877446), columnClassDef.Id);
             }
 
             if (report.DataColumnId2 != null && type == ReportShowType.PieDataInRow)
@@ -1600,15 +1600,15 @@ WHERE rnum BETWEEN {2} AND {3}"
 
                 if (columnClassDef2.IsSystemColumn && !columnClassDef2.IsEmptyDBColumnName)
                 {
-                    query.AppendFormat(TextLookup.GetString(-607877493), columnNamePrefix, columnClassDef2.DBColumnName);
+                    query.AppendFormat(ResourceStrings3.GetString(-607877493), columnNamePrefix, columnClassDef2.DBColumnName);
                 }
                 else if (columnClassDef2.ParentColumnType == ClassDefEntityType.Query && String.Compare(columnClassDef2.DBColumnName, @"Id", true) == 0)
                 {
-                    query.AppendFormat(TextLookup.GetString(-607877475), columnNamePrefix);
+                    query.AppendFormat(ResourceStrings3.GetString(-607877475), columnNamePrefix);
                 }
                 else
                 {
-                    query.AppendFormat(TextLookup.GetString(-607877380), columnClassDef2.Id);
+                    query.AppendFormat(ResourceStrings3.GetString(-607877380), columnClassDef2.Id);
                 }
             }
             
@@ -1624,9 +1624,9 @@ WHERE rnum BETWEEN {2} AND {3}"
             }
 
             string selectCommand =
-                TextLookup.GetString(-607877428) + i + @" " + query.ToString() + @" FROM " + queryJoins.ToString();
+                ResourceStrings3.GetString(-607877428) + i + @" " + query.ToString() + @" FROM " + queryJoins.ToString();
 
-            return DataLayer.ReportDL.GetDataTable(selectCommand, parameters);
+            return DataLayer.ReportRepository.LoadDataTable(selectCommand, parameters);
         }
 
         /// <summary>
@@ -1635,19 +1635,19 @@ WHERE rnum BETWEEN {2} AND {3}"
         /// </summary>
         private void KiegNevRihoz(IClassDefBase parent, StringBuilder fromPart, string adat, bool b)
         {
-            fromPart.Append(TextLookup.GetString(-607874409));
+            fromPart.Append(ResourceStrings3.GetString(-607874409));
 
             string where = String.Empty;
             if (!String.IsNullOrEmpty(adat))
             {
-                where = where + TextLookup.GetString(-607874358) + adat + TextLookup.GetString(-607869758);
+                where = where + ResourceStrings3.GetString(-607874358) + adat + ResourceStrings3.GetString(-607869758);
             }
 
             if (b)
             {
                 if (!String.IsNullOrEmpty(where))
                     where += @" AND ";
-                where += TextLookup.GetString(-607877410);
+                where += ResourceStrings3.GetString(-607877410);
             }
 
             if (!String.IsNullOrEmpty(where))
@@ -1665,11 +1665,11 @@ WHERE rnum BETWEEN {2} AND {3}"
                     if (col.IsSystemColumn)
                         fromPart.Append(col.DBColumnName);
                     else
-                        fromPart.AppendFormat(TextLookup.GetString(-607877596), col.DBColumnName, col.Id);
+                        fromPart.AppendFormat(ResourceStrings3.GetString(-607877596), col.DBColumnName, col.Id);
                 }
             }
 
-            fromPart.AppendFormat(TextLookup.GetString(-607877579), parent.Id, where);
+            fromPart.AppendFormat(ResourceStrings3.GetString(-607877579), parent.Id, where);
         }
 
         /// <summary>
@@ -1681,13 +1681,13 @@ WHERE rnum BETWEEN {2} AND {3}"
             if (columnClassDef.ColumnType == ColumnType.ClassLink)
             {
                 if (columnClassDef.ClassLinkIsPerson.Value)
-                    return chartDataPrefix + TextLookup.GetString(-607877526);
+                    return chartDataPrefix + ResourceStrings3.GetString(-607877526);
                 else
-                    return chartDataPrefix + TextLookup.GetString(-607877510);
+                    return chartDataPrefix + ResourceStrings3.GetString(-607877510);
             }
             else if (String.Compare(columnClassDef.DBColumnName, @"Code", true) == 0)
             {
-                return TextLookup.GetString(-607865042);
+                return ResourceStrings3.GetString(-607865042);
             }
             else if (String.Compare(columnClassDef.DBColumnName, @"Id", true) == 0)
             {
@@ -1744,7 +1744,7 @@ WHERE rnum BETWEEN {2} AND {3}"
 
                         if (ClassDefId > 0)
                         {
-                            columnList = columnList + TextLookup.GetString(-607874366) + item.Item1 + TextLookup.GetString(-607874338) + item.Item2 + @" " + key;
+                            columnList = columnList + ResourceStrings3.GetString(-607874366) + item.Item1 + ResourceStrings3.GetString(-607874338) + item.Item2 + @" " + key;
 
                             if (parentClassDefIds == null)
                                 parentClassDefIds = new List<int>();
@@ -1765,12 +1765,12 @@ WHERE rnum BETWEEN {2} AND {3}"
 
                 if (String.IsNullOrEmpty(source))
                 {
-                    source = TextLookup.GetString(-607869734) + SubQuery + TextLookup.GetString(-607866961);
+                    source = ResourceStrings3.GetString(-607869734) + SubQuery + ResourceStrings3.GetString(-607866961);
                 }
                 else if (parentClassDefIds != null)
                 {
-                    joinCondition = TextLookup.GetString(-607874345) + ClassDefId + TextLookup.GetString(-607874338);
-                    source = TableName + TextLookup.GetString(-607874527) + ClassDefId + TextLookup.GetString(-607874500);
+                    joinCondition = ResourceStrings3.GetString(-607874345) + ClassDefId + ResourceStrings3.GetString(-607874338);
+                    source = TableName + ResourceStrings3.GetString(-607874527) + ClassDefId + ResourceStrings3.GetString(-607874500);
 
                     int currentId = ClassDefId;
                     int guard = 0;
@@ -1778,17 +1778,17 @@ WHERE rnum BETWEEN {2} AND {3}"
                     {
                         if ((guard = guard + 1) > 200)
                         {
-                            throw new ApplicationException(TextLookup.GetString(-607874507) + ClassDefId + TextLookup.GetString(-607864944) + String.Join(",", parentClassDefIds));
+                            throw new ApplicationException(ResourceStrings3.GetString(-607874507) + ClassDefId + ResourceStrings3.GetString(-607864944) + String.Join(",", parentClassDefIds));
                         }
 
                         ClassDef classDef = BusinessLayerRegistry.Instance.ClassDef.GetById(currentId);
 
                         if (classDef.ParentClassDefId == null)
                         {
-                            throw new ApplicationException(TextLookup.GetString(-607874439) + classDef.Id + TextLookup.GetString(-607874652) + String.Join(",", parentClassDefIds));
+                            throw new ApplicationException(ResourceStrings3.GetString(-607874439) + classDef.Id + ResourceStrings3.GetString(-607874652) + String.Join(",", parentClassDefIds));
                         }
 
-                        source += String.Format(TextLookup.GetString(-607874670), classDef.ParentClassDefId.Value, currentId);
+                        source += String.Format(ResourceStrings3.GetString(-607874670), classDef.ParentClassDefId.Value, currentId);
                         currentId = classDef.ParentClassDefId.Value;
                         // Removing each reached ancestor is what ends the loop; ids never reached
                         // keep it going until the guard or a null parent.
@@ -1797,8 +1797,8 @@ WHERE rnum BETWEEN {2} AND {3}"
                 }
                 else
                 {
-                    joinCondition = TextLookup.GetString(-607874345) + ClassDefId + TextLookup.GetString(-607874338);
-                    source = TableName + TextLookup.GetString(-607874527) + ClassDefId + TextLookup.GetString(-607874500);
+                    joinCondition = ResourceStrings3.GetString(-607874345) + ClassDefId + ResourceStrings3.GetString(-607874338);
+                    source = TableName + ResourceStrings3.GetString(-607874527) + ClassDefId + ResourceStrings3.GetString(-607874500);
                 }
 
                 result = Prefix + @" ";
@@ -1807,20 +1807,20 @@ WHERE rnum BETWEEN {2} AND {3}"
                 if (Index == 0)
                 {
                     if (String.IsNullOrEmpty(Where))
-                        result += String.Format(TextLookup.GetString(-607874805), source, Alias);
+                        result += String.Format(ResourceStrings3.GetString(-607874805), source, Alias);
                     else
-                        result += String.Format(TextLookup.GetString(-607874785), source, Alias, Where, columnList, joinCondition);
+                        result += String.Format(ResourceStrings3.GetString(-607874785), source, Alias, Where, columnList, joinCondition);
                 }
                 else
                 {
                     string whereText = String.IsNullOrEmpty(Where) ? String.Empty : @" WHERE " + Where;
-                    result += String.Format(TextLookup.GetString(-607874733), source, Alias, columnList, whereText, joinCondition);
+                    result += String.Format(ResourceStrings3.GetString(-607874733), source, Alias, columnList, whereText, joinCondition);
                 }
 
                 result = result + Environment.NewLine + Children.ToString();
 
                 if (!String.IsNullOrEmpty(Condition))
-                    result = result + Environment.NewLine + TextLookup.GetString(-607874920) + Condition;
+                    result = result + Environment.NewLine + ResourceStrings3.GetString(-607874920) + Condition;
 
                 return result + @" " + Postfix;
             }

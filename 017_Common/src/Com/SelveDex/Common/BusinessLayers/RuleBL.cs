@@ -13,6 +13,7 @@ using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Entities.Conditions;
 using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Common.Helpers.NCalcs;
+using Expression = Com.SelveDex.Common.Helpers.NCalcs.Expression;
 using Com.SelveDex.Common.DataLayers;
 using System.Collections;
 
@@ -39,12 +40,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public RuleList GetAll()
         {
-            return DataLayer.Rule.GetAll();
+            return DataLayer.RuleDao.GetRules();
         }
 
         public override IList GetByFilter(FilterBase f)
         {
-            return DataLayer.Rule.GetByFilter((RuleFilter)f);
+            return DataLayer.RuleDao.GetRulesByFilter((RuleFilter)f);
         }
 
 
@@ -55,7 +56,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="newCode">کد جدید</param>        
         public void ChangeCode(int id, string newCode)
         {
-            DataLayer.Rule.ChangeCode(id, newCode);
+            DataLayer.RuleDao.RenameRule(id, newCode);
         }
 
         public Rule GetById(int id)
@@ -151,7 +152,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             // Child lists and the rule row are written in one transaction, so a failure in any of
             // them rolls back all of them.
             EnvelopeToTransaction(DataLayer.ConnectionString,
-                delegate (DataLayers.DataLayer dl)
+                delegate (SqlTransaction trans)
                 {
                     rule.RuleFormats.Save();
                     rule.CalculateValues.Save();
@@ -167,9 +168,9 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                     // The rule row is written after its child lists, within the same transaction.
                     if (rule.IsNew)
-                        DataLayer.Rule.Insert(rule);
+                        DataLayer.RuleDao.SaveRule(trans, rule);
                     else
-                        DataLayer.Rule.Update(rule);
+                        DataLayer.RuleDao.SaveRule(trans, rule);
                 });
         }
 
@@ -201,7 +202,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="parentType"></param>
         public void DeleteByParentId(SqlTransaction trans, int parentId, RuleParentType parentType)
         {
-            DataLayer.Rule.DeleteByParentId(trans, parentId, parentType);
+            DataLayer.RuleDao.SetRuleParentType(trans, parentId, parentType);
         }
 
         /// <summary>
@@ -211,13 +212,13 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="columnClassDef"></param>
         public void DeleteByColumnClassDefId(SqlTransaction trans, int columnClassDef)
         {
-            DataLayer.Rule.DeleteByColumnClassDefId(trans, columnClassDef);
+            DataLayer.RuleDao.DeleteRule(trans, columnClassDef);
         }
 
 
         public override void Delete(int id)
         {
-            DataLayer.Rule.Delete(id);
+            DataLayer.RuleDao.DeleteRule(id);
         }
 
         #endregion
@@ -363,6 +364,14 @@ namespace Com.SelveDex.Common.BusinessLayers
                 BusinessLayerRegistry.Instance.Log.Write(msg, ex.StackTrace);
                 throw new ApplicationException(msg);
             }
+        }
+
+        /// <summary>
+        /// An expression that reads no data row (e.g. the condition of a job).
+        /// </summary>
+        public bool? EvaluateBoolExpression(string expression)
+        {
+            return EvaluateBoolExpression(expression, null, null, null);
         }
 
         public bool? EvaluateBoolExpression(string expression, DataRow dr, int? gridRowIndex, DataRow previousDataRow)
@@ -1782,7 +1791,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 throw new ApplicationException(ResourceStrings.GetResourceText209());
 
             string name = (string)args.Parameters[0].Evaluate();
-            Job job = BusinessLayerRegistry.Instance.Job.GetByName(name);
+            Job job = BusinessLayerRegistry.Instance.Job.GetByCode(name);
 
             // An unknown job name is an error, not a null result.
             if (job == null)
@@ -2106,7 +2115,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         internal void SaveLocalizedName(int id, LocalizeString name)
         {
-            DataLayer.Rule.SaveLocalizedName(id, name);
+            DataLayer.RuleDao.SetRuleCaption(id, name);
         }
 
         #endregion

@@ -7,7 +7,6 @@ using System.Collections;
 using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.App;
 using Com.SelveDex.Common.DataLayers;
 using System.Collections.Specialized;
 
@@ -18,7 +17,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 #region SystemBL
 
-    public sealed class SystemBL : BLOGBase, IBL
+    public sealed partial class SystemBL : BLOGBase, IBL
     {
         #region Constructor
 
@@ -33,32 +32,32 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public StringCollection GetAllColumns(string dbObject)  
         {
-            return DL.SystemDL.GetAllColumns(dbObject);
+            return DL.GeneralDataAccess.GetAllColumns(dbObject);
         }
 
         public StringCollection GetAllTableAndView() 
         {
-            return DL.SystemDL.GetAllTableAndView();
+            return DL.GeneralDataAccess.GetAllTableAndView();
         }
 
         public StringCollection LoadAllTables(string tableName)  
         {
-            return DL.SystemDL.LoadAllTables(tableName);
+            return DL.GeneralDataAccess.LoadAllTables(tableName);
         }
 
         public StringCollection LoadFKForTables(string table) 
         {
-            return DL.SystemDL.LoadFKForTables(table);
+            return DL.GeneralDataAccess.LoadFKForTables(table);
         }
 
         public bool ExistTable(SqlTransaction trans, string tableName)
         {
-            return DL.SystemDL.ExistTable(trans, tableName);
+            return DL.GeneralDataAccess.ExistTable(trans, tableName);
         }
 
         public bool ExistColumn(SqlTransaction trans, string tableName, string columnName) 
         {
-            return DL.SystemDL.ExistColumn(trans, tableName, columnName);
+            return DL.GeneralDataAccess.ExistColumn(trans, tableName, columnName);
         }
 
 
@@ -86,7 +85,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                 // Passing null runs each step without an outer transaction.
                 BusinessLayerRegistry.Instance.ClassDef.CreateDBTable(null, cd.Id);
-                BusinessLayerRegistry.Instance.ClassDef.UpdateViewStructure(null, cd);
+                BusinessLayerRegistry.Instance.ClassDef.RemoveUniqueColumnLinks(null, cd);
 
                 string tableName = ResourceStrings3.GetString(-607875169) + cd.Id.ToString();
 
@@ -205,12 +204,12 @@ namespace Com.SelveDex.Common.BusinessLayers
                             if (!ccd.ClassLinkIsPerson.Value)
                             {
                                 // linked columns
-                                ColumnClassDefList linkedDetails = BusinessLayerRegistry.Instance.ColumnClassDef.GetAll().GetColumnsByMasterId(ccd.Id);
+                                ColumnClassDef linkedDetails = BusinessLayerRegistry.Instance.ColumnClassDef.GetAll().GetColumnsByMasterId(ccd.Id);
                                 if (linkedDetails == null)
                                 {
 
                                     linkedDetails = BusinessLayerRegistry.Instance.ColumnClassDef.CreateClassLinkForeignColumn(ccd, null);
-                                    DL.ColumnClassDefDL.Save(null, linkedDetails);
+                                    DL.ColumnClassDefRepository.SaveColumnClassDefEntity(null, linkedDetails);
 
                                 }
                             }
@@ -235,13 +234,13 @@ namespace Com.SelveDex.Common.BusinessLayers
                 // 256.
                 if (ccd.ParentColumnType == ClassDefEntityType.Dataset && ccd.IsSystemColumn && ccd.DBColumnName == ResourceStrings3.GetString(-607864843))
                 {
-                    int length = DL.SystemDL.GetLength(ResourceStrings3.GetString(-607875169) + ccd.ParentId.ToString(), ResourceStrings3.GetString(-607864843));
+                    int length = DL.GeneralDataAccess.GetLength(ResourceStrings3.GetString(-607875169) + ccd.ParentId.ToString(), ResourceStrings3.GetString(-607864843));
                     if (length < 256)
                     {
                         string connString = DL.AdminConnectionString;
                         if (action == null)
                         {
-                            action = new ActionInTransaction(delegate (SqlTransaction trans) { DL.SystemDL.SystemBL_ModificationDataSet_IsFTIndexedToInt(trans); });
+                            action = new ActionInTransaction(delegate (SqlTransaction trans) { DL.GeneralDataAccess.SystemBL_ModificationDataSet_IsFTIndexedToInt(trans); });
                         }
                         EnvelopeToTransaction(connString,action);
                     }
@@ -292,89 +291,89 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public int Model_Name
         {
-            get { return  DL.SystemDL.Model_Name(); }
+            get { return  DL.GeneralDataAccess.Model_Name(); }
         }
 
         public int ClassDef_Name
         {
-            get { return DL.SystemDL.ClassDef_Name(); }
+            get { return DL.GeneralDataAccess.ClassDef_Name(); }
         }
 
         public int Query_Name
         {
-            get { return DL.SystemDL.Query_Name(); }
+            get { return DL.GeneralDataAccess.Query_Name(); }
         }
 
         public int ColumnClassDef_Name
         {
-            get { return DL.SystemDL.ColumnClassDef_Name(); }
+            get { return DL.GeneralDataAccess.ColumnClassDef_Name(); }
         }
 
         public int ContentPage_Title
         {
-            get { return DL.SystemDL.ContentPage_Title(); }
+            get { return DL.GeneralDataAccess.ContentPage_Title(); }
         }
 
         public int Export_Name
         {
-            get { return DL.SystemDL.Export_Name(); }
+            get { return DL.GeneralDataAccess.Export_Name(); }
         }
 
         public int Import_Name
         {
-            get { return DL.SystemDL.Import_Name(); }
+            get { return DL.GeneralDataAccess.Import_Name(); }
         }
 
         public int Person_Account
         {
-            get { return DL.SystemDL.Person_Account(); }
+            get { return DL.GeneralDataAccess.Person_Account(); }
         }
 
         public int Person_Code
         {
-            get { return DL.SystemDL.Person_Code(); }
+            get { return DL.GeneralDataAccess.Person_Code(); }
         }
 
         public int Person_FirstName
         {
-            get { return DL.SystemDL.Person_FirstName(); }
+            get { return DL.GeneralDataAccess.Person_FirstName(); }
         }
 
         public int Person_LastName
         {
-            get { return DL.SystemDL.Person_LastName(); }
+            get { return DL.GeneralDataAccess.Person_LastName(); }
         }
 
         public int Person_FullName
         {
-            get { return DL.SystemDL.Person_FullName(); }
+            get { return DL.GeneralDataAccess.Person_FullName(); }
         }
 
         public int Person_Email
         {
-            get { return DL.SystemDL.Person_Email(); }
+            get { return DL.GeneralDataAccess.Person_Email(); }
         }
 
         public int DataScheme_Name
         {
-            get { return DL.SystemDL.DataScheme_Name(); }
+            get { return DL.GeneralDataAccess.DataScheme_Name(); }
         }
 
         public int ControlOperation_Name
         {
-            get { return DL.SystemDL.ControlOperation_Name(); }
+            get { return DL.GeneralDataAccess.ControlOperation_Name(); }
         }
 
         public int ControlOperation_AlternateText
         {
-            get { return DL.SystemDL.ControlOperation_AlternateText(); }
+            get { return DL.GeneralDataAccess.ControlOperation_AlternateText(); }
         }
 
 
 
         public int ControlOperation_ConfirmMessage
         {
-            get { return DL.SystemDL.ControlOperation_ConfirmMessage(); }
+            get { return DL.GeneralDataAccess.ControlOperation_ConfirmMessage(); }
         }
 
         #endregion
@@ -382,14 +381,14 @@ namespace Com.SelveDex.Common.BusinessLayers
         #region Menu update method
         public int Menu_Title
         {
-            get { return DL.SystemDL.Menu_Title(); }
+            get { return DL.GeneralDataAccess.Menu_Title(); }
         }
         #endregion
 
         #region Multidimensional synonyms
         public int ClassDefMDRelation_GroupName
         {
-            get { return DL.SystemDL.ClassDefMDRelation_GroupName(); }
+            get { return DL.GeneralDataAccess.ClassDefMDRelation_GroupName(); }
         }
 
         /// <summary>
@@ -397,31 +396,31 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public int ClassDefMDRelation_TabName
         {
-            get { return DL.SystemDL.ClassDefMDRelation_TabName(); }
+            get { return DL.GeneralDataAccess.ClassDefMDRelation_TabName(); }
         }
         #endregion
 
         #region Report
         public int Report_Name
         {
-            get { return DL.SystemDL.Report_Name(); }
+            get { return DL.GeneralDataAccess.Report_Name(); }
         }
 
         public int Report_GroupName
         {
-            get { return DL.SystemDL.Report_GroupName(); }
+            get { return DL.GeneralDataAccess.Report_GroupName(); }
         }
         #endregion
 
         public int DataSource_Name
         {
-            get { return DL.SystemDL.DataSource_Name(); }
+            get { return DL.GeneralDataAccess.DataSource_Name(); }
         }
 
 
         public int MultiColumn_Title
         {
-            get { return DL.SystemDL.MultiColumn_Title(); }
+            get { return DL.GeneralDataAccess.MultiColumn_Title(); }
         }
 
         #endregion
@@ -444,7 +443,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <returns></returns>
         public Tuple<int, int> LoadColumnLength(string value)
         {
-            return DL.SystemDL.LoadColumnLength(value);
+            return DL.GeneralDataAccess.LoadColumnLength(value);
         }
 
         /// <summary>
@@ -453,7 +452,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         public void SaveColumnLength(string code, int newLength)
         {
             string connString = DL.AdminConnectionString;
-            EnvelopeToTransaction(connString, delegate(SqlTransaction trans) { DL.SystemDL.SaveColumnLength(trans, code, newLength); });
+            EnvelopeToTransaction(connString, delegate(SqlTransaction trans) { DL.GeneralDataAccess.SaveColumnLength(trans, code, newLength); });
         }
 
 
@@ -463,27 +462,27 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         internal void ExecuteSql(IDbTransaction trans, string sql, SqlParameter[] pars)
         {
-            DL.SystemDL.RunScriptSql(trans, sql, pars);
+            DL.GeneralDataAccess.RunScriptSql(trans, sql, pars);
         }
         
         public object RunScalarSql(IDbTransaction trans, string sql, SqlParameter[] pars)
         {
-            return DL.SystemDL.RunScalarSql(trans, sql, pars);
+            return DL.GeneralDataAccess.RunScalarSql(trans, sql, pars);
         }
 
         internal StringCollection ExecuteSqlForList(string sql, string key, SqlParameter[] pars)
         {
-            return DL.SystemDL.GetStringCollection(sql, key, pars);
+            return DL.GeneralDataAccess.GetStringCollection(sql, key, pars);
         }
 
         public List<int> GetIntegerList(IDbTransaction trans, string sql, string parameterName, SqlParameter[] pars)
         {
-            return DL.SystemDL.GetIntegerList(trans, sql, parameterName, pars);
+            return DL.GeneralDataAccess.GetIntegerList(trans, sql, parameterName, pars);
         }
 
         public TypeDataReader GetExecuteReader(IDbTransaction trans, string sql, SqlParameter[] pars)
         {
-            return DL.SystemDL.ExecuteSqlDataReader(trans, sql, pars);
+            return DL.GeneralDataAccess.ExecuteSqlDataReader(trans, sql, pars);
         }
 
         #endregion
@@ -492,7 +491,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public ExceptionInfoList GetAllDBException()
         {
-            return DL.SystemDL.Exception_GetAll();
+            return DL.GeneralDataAccess.Exception_GetAll();
         }
 
         #endregion
@@ -504,7 +503,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public EntityInfoList<EntityInfo> SearchObjectReference(string type, int id)
         {
-            EntityInfoList<EntityInfo> list = DL.SystemDL.SearchObjectReference(type, id);
+            EntityInfoList<EntityInfo> list = DL.GeneralDataAccess.SearchObjectReference(type, id);
 
             if (list != null)
             {
@@ -532,7 +531,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public FulltextIndexList GetFulltextIndexes(SqlTransaction trans, int? modelId, bool localize)
         {
-            FulltextIndexList l = DL.SystemDL.GetFulltextIndexes(trans, modelId);
+            FulltextIndexList l = DL.GeneralDataAccess.GetFulltextIndexes(trans, modelId);
             if (localize && l!=null)
             {
                 LocalizeString ls = new LocalizeString();
@@ -562,24 +561,24 @@ namespace Com.SelveDex.Common.BusinessLayers
                 return;
             }
 
-            if (!DL.SystemDL.ExistCatalogFullText(ResourceStrings3.GetString(-607847059)))
+            if (!DL.GeneralDataAccess.ExistCatalogFullText(ResourceStrings3.GetString(-607847059)))
             { 
-                DL.SystemDL.CreateCatalogFullText(null, ResourceStrings3.GetString(-607847059)); 
+                DL.GeneralDataAccess.CreateCatalogFullText(null, ResourceStrings3.GetString(-607847059)); 
             }
 
-            List<int> cl = DL.SystemDL.GetDataTableIdWithNullCatalog();
+            List<int> cl = DL.GeneralDataAccess.GetDataTableIdWithNullCatalog();
             // The table is registered only if its class id is not already in the list from
             // GetDataTableIdWithNullCatalog.
             if (!cl.Contains(classDefId))
             { 
                 string tableName = ResourceStrings3.GetString(-607875169) + classDefId;
-                string columnName = DL.SystemDL.GetDataTable_FulltextIndexColumn(classDefId);
-                DL.SystemDL.SetCatalogFullText(null, ResourceStrings3.GetString(-607847059), tableName, columnName); 
+                string columnName = DL.GeneralDataAccess.GetDataTable_FulltextIndexColumn(classDefId);
+                DL.GeneralDataAccess.SetCatalogFullText(null, ResourceStrings3.GetString(-607847059), tableName, columnName); 
             }
 
             ColumnClassDef l_ccd = BusinessLayerRegistry.Instance.ColumnClassDef.GetById(columnClassDefId);
 
-            DL.SystemDL.AddToFullTextIndex(null, classDefId, l_ccd.DBColumnName, language);        
+            DL.GeneralDataAccess.AddToFullTextIndex(null, classDefId, l_ccd.DBColumnName, language);        
         }
 
         /// <summary>
@@ -593,18 +592,18 @@ namespace Com.SelveDex.Common.BusinessLayers
             if (l!=null && l.ExistColumnClassDefId(columnClassDefId))
             { 
                 ColumnClassDef ccd = BusinessLayerRegistry.Instance.ColumnClassDef.GetById(columnClassDefId);
-                DL.SystemDL.DeleteColumnFromFulltextIndex(null, classDefId, ccd.DBColumnName);
+                DL.GeneralDataAccess.DeleteColumnFromFulltextIndex(null, classDefId, ccd.DBColumnName);
 
                 if (!l.ExistClassDefId(cd.Id, columnClassDefId))
                 {
-                    DL.SystemDL.DeleteFromDataTableIndex(null, cd.Id);
+                    DL.GeneralDataAccess.DeleteFromDataTableIndex(null, cd.Id);
                 }
             }
         }
 
         public bool GetEnabledFulltextIndex()
         {
-            return DL.SystemDL.GetEnabledFulltextIndex();
+            return DL.GeneralDataAccess.GetEnabledFulltextIndex();
         }
         #endregion
 
@@ -622,7 +621,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 return  ( EntityInfoList<EntityInfo> )_scriptHelp[id];
             }
 
-            EntityInfoList<EntityInfo> l = DL.SystemDL.GetHelpData(id);
+            EntityInfoList<EntityInfo> l = DL.GeneralDataAccess.GetHelpData(id);
 
             if (l != null)
             {
@@ -661,7 +660,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 // The log check makes repeated calls inside the same window do nothing after the
                 // first run.
-                condition = !DL.SystemDL.ExistDeleteOldDataLog(now);
+                condition = !DL.GeneralDataAccess.ExistDeleteOldDataLog(now);
             }
 
 
@@ -687,7 +686,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847077), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.PageAccess = DL.SystemDL.DeletePageAccess(condAndDays.Item2);
+                        log2.PageAccess = DL.GeneralDataAccess.DeletePageAccess(condAndDays.Item2);
                     }                    
                 }
                 catch (Exception ex)
@@ -701,7 +700,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847264), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.JobStartLog = DL.SystemDL.DeleteJobStartLog(condAndDays.Item2);
+                        log2.JobStartLog = DL.GeneralDataAccess.DeleteJobStartLog(condAndDays.Item2);
                     }
                 }
                 catch (Exception ex)
@@ -715,7 +714,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847242), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.DeleteOldDataLog = DL.SystemDL.DeleteDeleteOldDataLog(condAndDays.Item2);
+                        log2.DeleteOldDataLog = DL.GeneralDataAccess.DeleteDeleteOldDataLog(condAndDays.Item2);
                     }
                 }
                 catch (Exception ex)
@@ -729,7 +728,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847266), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.ExportRun = DL.SystemDL.DeleteExportRun(condAndDays.Item2);
+                        log2.ExportRun = DL.GeneralDataAccess.DeleteExportRun(condAndDays.Item2);
                     }
                 }
                 catch (Exception ex)
@@ -743,7 +742,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847198), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.EmailSend = DL.SystemDL.DeleteEmailSend(condAndDays.Item2);
+                        log2.EmailSend = DL.GeneralDataAccess.DeleteEmailSend(condAndDays.Item2);
                     }
                 }
                 catch (Exception ex)
@@ -757,7 +756,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847178), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.WorkflowRun = DL.SystemDL.DeleteWorkflowRun(condAndDays.Item2);
+                        log2.WorkflowRun = DL.GeneralDataAccess.DeleteWorkflowRun(condAndDays.Item2);
                     }
                 }
                 catch (Exception ex)
@@ -771,7 +770,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847204), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.ImportRun = DL.SystemDL.DeleteImportRun(condAndDays.Item2);
+                        log2.ImportRun = DL.GeneralDataAccess.DeleteImportRun(condAndDays.Item2);
                     }
                 }
                 catch (Exception ex)
@@ -785,7 +784,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847392), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.ErrorLog = DL.SystemDL.DeleteErrorLog(condAndDays.Item2);
+                        log2.ErrorLog = DL.GeneralDataAccess.DeleteErrorLog(condAndDays.Item2);
                     }                    
                 }
                 catch (Exception ex)
@@ -817,7 +816,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                     // Both logs are written in separate try blocks, so a failure saving one does
                     // not prevent saving the other.
-                    DL.SystemDL.AddLog(log2);
+                    DL.GeneralDataAccess.AddLog(log2);
                 }
                 catch (Exception ex)
                 {
@@ -827,7 +826,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 try
                 {
                     log.EndDateOperations = DateTime.Now;
-                    DL.JobStartLogDL.InsertJobStartLog(log);
+                    DL.JobRepository.SaveJobStartLog(log);
                 }
                 catch(Exception ex)
                 {
@@ -857,7 +856,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                         Tuple<bool, int> condAndDays = DODParse(sp.Value);
                         if (condAndDays.Item1)
                         {                            
-                            DL.SystemDL.ClassDef_DeleteOldData(cd.Id, condAndDays.Item2);
+                            DL.GeneralDataAccess.ClassDef_DeleteOldData(cd.Id, condAndDays.Item2);
                         }
                     }
                 }
@@ -920,7 +919,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         internal DataRowArchiveList GetDataRowArchives(AllObjectType typeId, int id)
         {
             int languageId = BusinessLayerRegistry.Instance.Language.GetAll().GetByCode(AppObject.ActualLocalize).Id;
-            return DL.SystemDL.Archive_AllObjectTypeIdLanguageId(typeId, id, languageId);
+            return DL.GeneralDataAccess.Archive_AllObjectTypeIdLanguageId(typeId, id, languageId);
         }
 
 
@@ -936,13 +935,13 @@ namespace Com.SelveDex.Common.BusinessLayers
         public void Lanto()
         {
 
-            if (DL.SystemDL.GetRowsUnderBaseTable() > 5)
+            if (DL.GeneralDataAccess.GetRowsUnderBaseTable() > 5)
             {
                 BusinessLayerRegistry.Instance.AppSettings.AddMainError(LocalizedResources.LocalizedText790());
                 return;
             }
 
-            if (DL.SystemDL.GetMaxColumnNameLength() > 100)
+            if (DL.GeneralDataAccess.GetMaxColumnNameLength() > 100)
             {
                 BusinessLayerRegistry.Instance.AppSettings.AddMainError(LocalizedResources.LocalizedText790());
                 return;
@@ -956,7 +955,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         private void LoadColumnLengthInTransaction(SqlTransaction trans)
         {
-            DL.SystemDL.LoadColumnLength(trans);
+            DL.GeneralDataAccess.LoadColumnLength(trans);
         }
 
         
@@ -983,13 +982,13 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public string GetScript(string pageName)
         {
-            return DL.SystemPageScriptDL.GetScript(pageName);
+            return DL.SystemPageScriptDao.GetSystemPageScripts().GetScript(pageName);
         }
 
         public void Save(string pageName, string script)
         {
             string connString = DL.ConnectionString;
-            EnvelopeToTransaction(connString, delegate(SqlTransaction trans) { DL.SystemPageScriptDL.Save(trans, pageName, script); });
+            EnvelopeToTransaction(connString, delegate(SqlTransaction trans) { DL.SystemPageScriptDao.SaveSystemPageScript(trans, pageName, script); });
         }
 
         
@@ -1073,7 +1072,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <returns></returns>
         public override IList GetByFilter(FilterBase filter)
         {
-            return DL.UserDocumentationDL.GetByFilter((UserDocumentationFilter)filter);
+            return DL.UserDocumentationDao.GetUserDocumentationsByFilter((UserDocumentationFilter)filter);
         }
 
         #endregion
@@ -1086,7 +1085,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="entity">The specified entity.</param>
         public override void Save(EntityBase entity)
         {
-            DL.UserDocumentationDL.Save(entity);
+            DL.UserDocumentationDao.SaveUserDocumentation(entity);
         }
 
         #endregion
@@ -1099,7 +1098,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="id">Id the specified entity.</param>
         public override void Delete(int id)
         {
-            DL.UserDocumentationDL.Delete(id);
+            DL.UserDocumentationDao.DeleteUserDocumentation(id);
         }
 
         #endregion
@@ -1126,7 +1125,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <returns></returns>
         public UserDocumentationList GetAll()
         {
-            return DL.UserDocumentationDL.GetAll();
+            return DL.UserDocumentationDao.GetUserDocumentations();
         }
         #endregion
 
@@ -1134,7 +1133,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         internal void DeleteInTransaction(SqlTransaction trans, int personId)
         {
-            DL.UserDocumentationDL.DeleteForPerson(trans, personId);
+            DL.UserDocumentationDao.DeleteUserDocumentation(trans, personId);
         }
 
     }
@@ -1162,22 +1161,22 @@ namespace Com.SelveDex.Common.BusinessLayers
         #region User Used
         public UserUsedList GetAll()
         {
-            return DL.UserUsedDL.GetAll();
+            return DL.UserUsedDao.GetUserUsed();
         }
 
         public override void Delete(int id)
         {
-            DL.UserUsedDL.Delete(id);
+            DL.UserUsedDao.DeleteUserUsed(id);
         }
 
         public void DeleteByClassDefId(SqlTransaction trans, int id)
         {
-            DL.UserUsedDL.DeleteByClassDefId(trans, id);
+            DL.UserUsedDao.DeleteUserUsed(trans, id);
         }
 
         public void DeleteByColumnClassDefId(SqlTransaction trans, int id)
         {
-            DL.UserUsedDL.DeleteByColumnClassDefId(trans, id);
+            DL.UserUsedDao.ActivateUserUsed(trans, id);
         }
 
 
@@ -1198,12 +1197,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override IList GetByFilter(FilterBase filter)
         {
-            return DL.UserUsedDL.GetByFilter((UserUsedFilter)filter);
+            return DL.UserUsedDao.GetUserUsedByFilter((UserUsedFilter)filter);
         }
 
         public override void Save(EntityBase en)
         {
-            DL.UserUsedDL.Save(en);
+            DL.UserUsedDao.SaveUserUsed(en);
         }
 
         #endregion
@@ -1230,7 +1229,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public WorkflowSeqPropertyList GetAll()
         {
-            return DL.WorkflowSeqPropertyDL.GetAll();
+            return DL.WorkflowSeqPropertyDao.GetWorkflowSeqProperties();
         }
 
         #region Entities
@@ -1249,7 +1248,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public IList GetByFilter(SqlTransaction trans, FilterBase filter)
         {
-            return DL.WorkflowSeqPropertyDL.GetByFilter(trans, (WorkflowSeqPropertyFilter)filter);
+            return DL.WorkflowSeqPropertyDao.GetWorkflowSeqPropertiesByFilter(trans, (WorkflowSeqPropertyFilter)filter);
         }
 
         #endregion
@@ -1275,7 +1274,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 CodeHelper.CheckCode((ICode)p, false, false);
             }
-            DL.WorkflowSeqPropertyDL.Save(trans, entity);
+            DL.WorkflowSeqPropertyDao.SaveWorkflowSeqProperty(trans, entity);
 
         }
 
@@ -1298,7 +1297,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="id">Id the specified entity.</param>
         public override void Delete(int id)
         {
-            DL.WorkflowSeqPropertyDL.Delete(id);
+            DL.WorkflowSeqPropertyDao.DeleteWorkflowSeqProperty(id);
         }
 
         #endregion
@@ -1306,7 +1305,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         #region ChangeCode
         public void ChangeCode(int id, string newCode)
         {
-            DL.WorkflowSeqPropertyDL.ChangeCode(id, newCode);
+            DL.WorkflowSeqPropertyDao.RenameWorkflowSeqProperty(id, newCode);
         }
         #endregion
 
@@ -1314,7 +1313,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                
         internal void DeleteInTransaction(SqlTransaction trans, int sourceId, int destination)
         {
-            DL.WorkflowSeqPropertyDL.DeleteForPerson(trans, sourceId, destination);
+            DL.WorkflowSeqPropertyDao.MoveWorkflowSeqProperty(trans, sourceId, destination);
         }
 
     }

@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.MessageManager;
 
 namespace Com.SelveDex.Common.BusinessLayers
 {
@@ -21,12 +20,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public int? GetContentPageIdByWebPartId(int wpId)
 		{
-			return this.DL.GetContentPageIdByWebPartId(wpId);
+			return this.DL.WebPartRepository.GetWebPartScalar(wpId);
 		}
 
 		public void DeleteByContentPage(SqlTransaction trans, int contentPageId)
 		{
-			this.DL.DeleteByContentPage(trans, contentPageId);
+			this.DL.WebPartRepository.DeleteWebPartsOfPage(trans, contentPageId);
 		}
 
 		#endregion
@@ -40,17 +39,17 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// </summary>
 		internal void DeleteContentPageLinks(SqlTransaction trans, int contentPageId)
 		{
-			this.DL.ZSQLDeleteContentPageLinks(trans, contentPageId);
+			this.DL.WebPartRepository.DeleteWebPartParameters(trans, contentPageId);
 		}
 
 		internal void DeleteWebPartLinks(SqlTransaction trans, int contentPageId)
 		{
-			this.DL.ZSQLDeleteWebPartLinks(trans, contentPageId);
+			this.DL.WebPartRepository.DeleteWebPartNoOp(trans, contentPageId);
 		}
 
 		internal void DeleteWebPartRecords(SqlTransaction trans, int contentPageId)
 		{
-			this.DL.ZSQLDeleteWebPartRecords(trans, contentPageId);
+			this.DL.WebPartRepository.DeleteWebPartSettings(trans, contentPageId);
 		}
 
 		public void AddNewWebPart(int contentPageId, int zonaId, int wpType, string title)
@@ -90,17 +89,17 @@ namespace Com.SelveDex.Common.BusinessLayers
 				while (loop);
 			}
 
-			this.DL.ZSQLAddNewWebPart(contentPageId, zonaId, wpType, title, code);
+			this.DL.WebPartRepository.SaveWebPartZone(contentPageId, zonaId, wpType, title, code);
 		}
 
 		public WPBaseList GetWPByContentPageId(int contentPageId)
 		{
-			return this.DL.ZSQLGetWPByContentPageId(contentPageId);
+			return this.DL.WebPartRepository.GetWebPartsByPage(contentPageId);
 		}
 
 		public void Delete(int contentPageId, int wpId)
 		{
-			this.DL.ZSQLDeleteWPBase(contentPageId, wpId);
+			this.DL.WebPartRepository.DeleteWebPartsByPageVersion(contentPageId, wpId);
 		}
 
 		public void Move(int contentPageId, int zona, int wpId, int? nextWpId)
@@ -108,7 +107,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			// Rewrites the sort order of one zone. The moved widget is first taken out, then put
 			// back in front of nextWpId, or at the end when nextWpId is null, and every entry is
 			// renumbered from 0.
-			EntityInfoList<EntityInfo> eList = this.DL.GetWPSortInfo(contentPageId, zona);
+			EntityInfoList<EntityInfo> eList = this.DL.WebPartRepository.GetEntityInfos(contentPageId, zona);
 
 			int i;
 			for (i = 0; i < eList.Count; i++)
@@ -149,7 +148,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 				eList[i].Int01 = i;
 			}
 
-			this.DL.ZSQLWPChangeSortOrder(zona, eList);
+			this.DL.WebPartRepository.SaveEntityInfos(zona, eList);
 		}
 
 		#endregion
@@ -160,14 +159,14 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPInfoLink GetWPInfoLink(int id)
 		{
-			return this.DL.GetWPInfoLink(id);
+			return this.DL.WebPartRepository.GetInfoLink(id);
 		}
 
 		public void SaveWPInfoLinks(WPInfoLink wp)
 		{
 			this.EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
 			{
-				this.DL.ZSQLWPInfoLinkSave(trans, wp);
+				this.DL.WebPartRepository.SaveInfoLink(trans, wp);
 			});
 		}
 
@@ -191,12 +190,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPClickMap GetWPClickMap(int id)
 		{
-			return this.DL.GetWPClickMap(id);
+			return this.DL.WebPartRepository.GetClickMap(id);
 		}
 
 		public void SaveWPClickMaph(WPClickMap wp)
 		{
-			this.DL.ZSQLWPClickMapSave(wp);
+			this.DL.WebPartRepository.SaveClickMap(wp);
 		}
 
 		#endregion
@@ -207,14 +206,14 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPGrid GetWPGrid(int id)
 		{
-			return this.DL.GetWPGrid(id);
+			return this.DL.WebPartRepository.GetGrid(id);
 		}
 
 		public void SaveWPGrid(WPGrid wp)
 		{
 			this.EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
 			{
-				this.DL.ZSQLWPGridSave(trans, wp);
+				this.DL.WebPartRepository.SaveGrid(trans, wp);
 			});
 		}
 
@@ -225,12 +224,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPEditFiles GetWPEditFiles(int id)
 		{
-			return this.DL.GetWPEditFiles(id);
+			return this.DL.WebPartRepository.GetEditFiles(id);
 		}
 
 		public void SaveWPEditFiles(WPEditFiles wp)
 		{
-			this.DL.ZSQLWPEditFilesSave(wp);
+			this.DL.WebPartRepository.SaveEditFiles(wp);
 		}
 
 		#endregion
@@ -240,14 +239,14 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPScript GetWPScript(int id)
 		{
-			return this.DL.GetWPScript(id);
+			return this.DL.WebPartRepository.GetScript(id);
 		}
 
 		public void SaveWPScript(WPScript wp)
 		{
 			this.EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
 			{
-				this.DL.ZSQLWPScriptSave(trans, wp);
+				this.DL.WebPartRepository.SaveScript(trans, wp);
 
 				// Script links are saved in the same transaction as the widget so both are
 				// committed or rolled back together.
@@ -262,12 +261,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPDataParameters GetWPDataParameters(int id)
 		{
-			return this.DL.GetWPDataParameters(id);
+			return this.DL.WebPartRepository.GetDataParameters(id);
 		}
 
 		public void SaveWPDataParameters(WPDataParameters wp)
 		{
-			this.DL.ZSQLWPDataParametersSave(wp);
+			this.DL.WebPartRepository.SaveDataParameters(wp);
 		}
 
 		#endregion
@@ -277,12 +276,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPSendNotification GetWPSendNotification(int id)
 		{
-			return this.DL.GetWPSendNotification(id);
+			return this.DL.WebPartRepository.GetSendNotification(id);
 		}
 
 		public void SaveWPSendNotification(WPSendNotification wp)
 		{
-			this.DL.ZSQLWPSendNotificationSave(wp);
+			this.DL.WebPartRepository.SaveSendNotification(wp);
 		}
 
 		#endregion
@@ -291,12 +290,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPHtmlText GetWPHtmlText(int id)
 		{
-			return this.DL.GetWPHtmlText(id);
+			return this.DL.WebPartRepository.GetHtmlText(id);
 		}
 
 		public void SaveWPHtmlText(WPHtmlText wp)
 		{
-			this.DL.ZSQLWPHtmlTextSave(wp);
+			this.DL.WebPartRepository.SaveHtmlText(wp);
 		}
 
 		#endregion
@@ -305,12 +304,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPFindText GetWPFindText(int id)
 		{
-			return this.DL.GetWPFindText(id);
+			return this.DL.WebPartRepository.GetFindText(id);
 		}
 
 		public void SaveWPFindText(WPFindText wp)
 		{
-			this.DL.ZSQLWPFindTextSave(wp);
+			this.DL.WebPartRepository.SaveFindText(wp);
 		}
 
 		#endregion
@@ -319,12 +318,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPLanguageSelector GetWPLanguageSelector(int id)
 		{
-			return this.DL.GetWPLanguageSelector(id);
+			return this.DL.WebPartRepository.GetLanguageSelector(id);
 		}
 
 		public void SaveWPLanguageSelector(WPLanguageSelector wp)
 		{
-			this.DL.ZSQLWPLanguageSelectorSave(wp);
+			this.DL.WebPartRepository.SaveLanguageSelector(wp);
 		}
 
 		#endregion
@@ -334,14 +333,14 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPBoxLink GetWPBoxLink(int id)
 		{
-			return this.DL.GetWPBoxLink(id);
+			return this.DL.WebPartRepository.GetBoxLink(id);
 		}
 
 		public void SaveWPBoxLink(WPBoxLink wp)
 		{
 			this.EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
 			{
-				this.DL.ZSQLWPBoxLinkSave(trans, wp);
+				this.DL.WebPartRepository.SaveBoxLink(trans, wp);
 
 				// Same as for the script widget: the filter script's links commit with the widget
 				// settings.
@@ -377,12 +376,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPRating GetWPRating(int id)
 		{
-			return this.DL.GetWPRating(id);
+			return this.DL.WebPartRepository.GetRating(id);
 		}
 
 		public void SaveWPRating(WPRating wp)
 		{
-			this.DL.ZSQLWPRatingSave(wp);
+			this.DL.WebPartRepository.SaveRating(wp);
 		}
 
 		/// <summary>
@@ -394,7 +393,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			ColumnClassDef ccDef = BusinessLayerRegistry.Instance.ColumnClassDef.GetById(wp.ParentColumnClassDefId.Value);
 			ColumnClassDef ccRating = BusinessLayerRegistry.Instance.ColumnClassDef.GetById(wp.UserColumnId.Value);
 
-			return this.DL.ZSQLGetRatingInfo(parentDataRowId, loginUserId, wp, ccDef, ccRating);
+			return this.DL.WebPartRepository.LoadRatingEntry(parentDataRowId, loginUserId, wp, ccDef, ccRating);
 		}
 
 		/// <summary>
@@ -422,7 +421,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 				// The average is calculated after the new rating row is saved inside the same
 				// transaction, so it already includes this rating.
-				ratingResult = this.DL.ZSQLRatingCalcAndSave(trans, parentDataRowId, wp, ccDef, ccRating);
+				ratingResult = this.DL.WebPartRepository.GetRatingAverage(trans, parentDataRowId, wp, ccDef, ccRating);
 
 				e = BusinessLayerRegistry.Instance.DataRow.GetById(trans, parentDataRowId, wp.ParentClassDefId.Value, ClassDefEntityType.ClassDef, null);
 				double? currentRating = e.GetDouble(wp.ResultRatingColumnId.Value);
@@ -453,14 +452,14 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPCircle GetWPCircle(int id)
 		{
-			return this.DL.GetWPCircle(id);
+			return this.DL.WebPartRepository.GetCircle(id);
 		}
 
 		public void SaveWPCircle(WPCircle wp)
 		{
 			this.EnvelopeToTransaction(this.DL.ConnectionString, delegate(SqlTransaction trans)
 			{
-				this.DL.ZSQLWPCircleSave(trans, wp);
+				this.DL.WebPartRepository.SaveCircle(trans, wp);
 			});
 		}
 
@@ -471,14 +470,14 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPTimeLine GetWPTimeLine(int id)
 		{
-			return this.DL.GetWPTimeLine(id);
+			return this.DL.WebPartRepository.GetTimeLine(id);
 		}
 
 		public void SaveWPTimeLine(WPTimeLine wp)
 		{
 			this.EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
 			{
-				this.DL.ZSQLWPTimeLineSave(trans, wp);
+				this.DL.WebPartRepository.SaveTimeLine(trans, wp);
 			});
 		}
 
@@ -489,14 +488,14 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPCountDown GetWPCountDown(int id)
 		{
-			return this.DL.GetWPCountDown(id);
+			return this.DL.WebPartRepository.GetCountDown(id);
 		}
 
 		public void SaveWPCountDown(WPCountDown wp)
 		{
 			this.EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
 			{
-				this.DL.ZSQLWPCountDownSave(trans, wp);
+				this.DL.WebPartRepository.SaveCountDown(trans, wp);
 			});
 		}
 
@@ -507,12 +506,12 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPReport GetWPReport(int id)
 		{
-			return this.DL.GetWPReport(id);
+			return this.DL.WebPartRepository.GetReport(id);
 		}
 
 		public void SaveWPReport(WPReport wp)
 		{
-			this.DL.ZSQLWPReportSave(wp);
+			this.DL.WebPartRepository.SaveReport(wp);
 		}
 
 		#endregion
@@ -521,14 +520,14 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPDictionary GetWPDictionary(int id)
 		{
-			return this.DL.GetWPDictionary(id);
+			return this.DL.WebPartRepository.GetDictionary(id);
 		}
 
 		public void SaveWPDictionary(WPDictionary wp)
 		{
 			this.EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
 			{
-				this.DL.ZSQLWPDictionarySave(trans, wp);
+				this.DL.WebPartRepository.SaveDictionary(trans, wp);
 			});
 		}
 
@@ -538,14 +537,14 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPCalendar GetWPCalendar(int id)
 		{
-			return this.DL.GetWPCalendar(id);
+			return this.DL.WebPartRepository.GetCalendar(id);
 		}
 
 		public void SaveWPCalendar(WPCalendar wp)
 		{
 			this.EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
 			{
-				this.DL.ZSQLWPCalendarSave(trans, wp);
+				this.DL.WebPartRepository.SaveCalendar(trans, wp);
 			});
 		}
 
@@ -555,14 +554,14 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 		public WPClock GetWPClock(int id)
 		{
-			return this.DL.GetWPClock(id);
+			return this.DL.WebPartRepository.GetClock(id);
 		}
 
 		public void SaveWPClock(WPClock wp)
 		{
 			this.EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans)
 			{
-				this.DL.ZSQLWPClockSave(trans, wp);
+				this.DL.WebPartRepository.SaveClock(trans, wp);
 			});
 		}
 

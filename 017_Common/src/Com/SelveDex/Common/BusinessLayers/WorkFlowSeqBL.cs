@@ -10,6 +10,7 @@ using System.Threading;
 using System.Web.Security;
 using Com.SelveDex.Common;
 using Com.SelveDex.Common.Entities;
+using DataRow = Com.SelveDex.Common.Entities.DataRow;
 using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Common.DataLayers;
 using Com.SelveDex.Common.Scripts;
@@ -45,7 +46,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// 
         /// </summary>
         public override IList GetByFilter(FilterBase filter) {
-            return DL.WorkFlowSeqDL().GetWorkflowSeqsByFilter((SqlTransaction) null, (WorkflowSeqFilter) filter);
+            return DL.WorkflowSeqDao.GetWorkflowSeqsByFilter((SqlTransaction) null, (WorkflowSeqFilter) filter);
         }
         /// <summary>
         /// Metoda, ktera ulozi WorkflowSeq
@@ -75,7 +76,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
 
             EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans) {
                 //Ulozeni workflowseq.
-                DL.WorkFlowSeqDL().SaveWorkflowSeq(trans, wf);
+                DL.WorkflowSeqDao.SaveWorkflowSeq(trans, wf);
 
                 //Pokud se meni enabled tak reload Menu
                 if (changeEnable) {
@@ -90,10 +91,10 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <param name="id"> ID</param>
         public override void Delete(int id) {
             //Kontrola vazby na JobStep
-            if (DL.WorkFlowSeqDL().ExistWorkFlowSeqByJobStep(id)) {
+            if (DL.WorkFlowSeqDL().AreParentActivitiesRuning(id)) {
                 throw new ApplicationException(ResourceStrings.GetResourceText036());
             }
-            if (BusinessLayerRegistry.Instance.JobStep.ExistReferenceFromWFSeqRunDo(id)) {
+            if (BusinessLayerRegistry.Instance.JobStep.HasExportDependents(id)) {
                 throw new ApplicationException(ResourceStrings.GetResourceText256());
             }
 
@@ -105,7 +106,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             //smazani workflowseq
             EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans) {
                 BusinessLayerRegistry.Instance.PersonDeputy.DeleteByWorkflowSeqId(trans, id);
-                DL.WorkFlowSeqDL().Delete(trans, id);
+                DL.WorkFlowSeqDL().DeleteSeq(trans, id);
             });
         }
         /// <summary>
@@ -115,7 +116,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <param name="trans">SqlTransaction.</param>
         /// <param name="modelId">ID Modelu.</param>
         public void DeleteByModelId(SqlTransaction trans, int modelId) {
-            DL.WorkFlowSeqDL().ResumeWorkflowSeq(trans, modelId);
+            DL.WorkflowSeqDao.ResumeWorkflowSeq(trans, modelId);
         }
 
         /// <summary>
@@ -123,7 +124,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// 
         /// </summary>
         public bool ExistWorkflowSeqByModel(int modelId) {
-            return DL.WorkFlowSeqDL().IsWorkflowSeqStopped(modelId);
+            return DL.WorkflowSeqDao.IsWorkflowSeqStopped(modelId);
         }
         #endregion
 
@@ -148,7 +149,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// </summary>
         /// <returns>Vrací seznam WorkflowSeq</returns>
         public WorkflowSeqList GetAll(SqlTransaction trans) {
-            WorkflowSeqList result = DL.WorkFlowSeqDL().GetWorkflowSeqs(trans);
+            WorkflowSeqList result = DL.WorkflowSeqDao.GetWorkflowSeqs(trans);
             return result;
         }
         #endregion
@@ -161,8 +162,8 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <param name="id">ID.</param>
         public void ChangeEnabled(int id) {
             EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans) {
-                DL.WorkFlowSeqDL().DeleteWorkflowSeq(trans, id);
-                DL.WorkFlowSeqDL().StopWorkflowSeq(trans, id);
+                DL.WorkflowSeqDao.DeleteWorkflowSeq(trans, id);
+                DL.WorkflowSeqDao.StopWorkflowSeq(trans, id);
             });
         }
         /// <summary>
@@ -172,7 +173,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <param name="id">ID.</param>
         /// <param name="newCode">Nový kód.</param>
         public void ChangeCode(int id, string newCode) {
-            DL.WorkFlowSeqDL().RenameWorkflowSeq(id, newCode);
+            DL.WorkflowSeqDao.RenameWorkflowSeq(id, newCode);
         }
 
         /// <summary>
@@ -198,7 +199,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             }
 
             int? actualWorkflowSeqVersionId = ws.ActualWorkflowSeqVersionId == wsv.Id ? null : (int?) wsv.Id;
-            DL.WorkFlowSeqDL().SetWorkflowSeqParent(ws.Id, actualWorkflowSeqVersionId);
+            DL.WorkflowSeqDao.SetWorkflowSeqParent(ws.Id, actualWorkflowSeqVersionId);
         }
         /// <summary>
         /// Metoda, která vrací list restrikci pro spusteni.
@@ -222,7 +223,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <param name="includeCalc">Zda nacitat data pro kalkulace.</param>
         /// <returns>Vrací list verzí.</returns>
         public WorkflowSeqVersionList GetVersionByWorkflowSeqId(int wfSeqId, bool includeCalc) {
-            return DL.WorkFlowSeqDL().GetVersionData(wfSeqId, includeCalc);
+            return DL.WorkFlowSeqDL().GetSeqVersions(wfSeqId, includeCalc);
         }
         /// <summary>
         /// Metoda, která vrací konkrétní verzi workflow.
@@ -231,7 +232,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <param name="wfSeqVersionId">ID verze workflow.</param>
         /// <returns>Vrací konkretní verzi workflow.</returns>
         public WorkflowSeqVersion GetVersionByWorkflowseqVersionId(int wfSeqVersionId) {
-            return DL.WorkFlowSeqDL().GetVersionByWorkflowseqVersionId(wfSeqVersionId);
+            return DL.WorkFlowSeqDL().GetOldVersionWorkflowSeqById(wfSeqVersionId);
         }
         /// <summary>
         /// Metoda, která smaže konkretní verzi workflow.
@@ -239,10 +240,10 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// </summary>
         /// <param name="id">ID.</param>
         public void DeleteVersion(int id) {
-            if (DL.WorkFlowSeqDL().IsWorkflowSeqActive(id)) {
+            if (DL.WorkflowSeqDao.IsWorkflowSeqActive(id)) {
                 throw new ApplicationException(ResourceStrings.GetResourceText037());
             }
-            DL.WorkFlowSeqDL().DeleteVersion(id);
+            DL.WorkFlowSeqDL().UpdateLastDone(id);
         }
 
         /// <summary>
@@ -271,7 +272,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             if (trans == null) {
                 throw new ArgumentNullException("trans");
             }
-            int result = DL.WorkFlowSeqDL().CreateNewVersion(trans, workflowSeqId);
+            int result = DL.WorkFlowSeqDL().CreateOldVersionWorkflowSeq(trans, workflowSeqId);
 
             if (createDefaultSchema) {
                 InsertActivityForNewVersion(trans, result, WorkflowSeqActivityType.Start, 30, 65, 1);
@@ -297,8 +298,8 @@ namespace Com.SelveDex.Common.BusinessLayers {
             EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans) {
                 result = CreateNewVersion(trans, wsVer.WorkflowSeqId, false);
                 DuplicityWorkflowSchema(trans, workflowSeqVersionId, result);
-                BusinessLayerRegistry.Instance.WFSeqProperty.DuplicityWorkflowProperty(trans, workflowSeqVersionId, result);
-                DL.WorkFlowSeqDL().SetWorkflowSeqFlag(trans, result, wsVer.IsValid);
+                BusinessLayerRegistry.Instance.WFSeqProperty.DeleteInTransaction(trans, workflowSeqVersionId, result);
+                DL.WorkflowSeqDao.SetWorkflowSeqFlag(trans, result, wsVer.IsValid);
             });
             return result;
         }
@@ -344,7 +345,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             activity.PositionY = positionY;
             activity.PositionWidth = 215;
             activity.PositionHeight = 75;
-            DL.WorkFlowSeqDL().SaveWorkflowSeqActivity(trans, activity);
+            DL.WorkflowSeqDao.SaveWorkflowSeqActivity(trans, activity);
         }
         /// <summary>
         /// Zkopiruje schema z jedne verze workflow do druhe.
@@ -353,7 +354,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <param name="sourceVersionId">ID zdrojove verze.</param>
         /// <param name="targetVersionId">ID cilove verze.</param>
         private void DuplicityWorkflowSchema(SqlTransaction trans, int sourceVersionId, int targetVersionId) {
-            DL.WorkFlowSeqDL().SetWorkflowSeqLink(trans, sourceVersionId, targetVersionId);
+            DL.WorkflowSeqDao.SetWorkflowSeqLink(trans, sourceVersionId, targetVersionId);
         }
         /// <summary>
         /// Metoda, která vrací list entit pro schéma.
@@ -362,7 +363,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <param name="workflowSeqVersionId">ID verze workflow.</param>
         /// <returns>Vrací list entit pro schéma.</returns>
         public WorkflowSeqActivityList LoadSchemaActivities(int workflowSeqVersionId) {
-            return DL.WorkFlowSeqDL().GetDataSubWfActivities(workflowSeqVersionId);
+            return DL.WorkFlowSeqDL().GetNextWorkflowSeqVersionActivities(workflowSeqVersionId);
         }
         /// <summary>
         /// Metoda, která vrací list spoju pro schéma.
@@ -371,7 +372,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <param name="workflowSeqVersionId">ID verze workflow.</param>
         /// <returns>Vrací list spoju pro schéma.</returns>
         public WorkflowSeqActivityLinkList LoadSchemaActivitiesLinks(int workflowSeqVersionId) {
-            return DL.WorkFlowSeqDL().GetDataSubWfLinks(workflowSeqVersionId);
+            return DL.WorkFlowSeqDL().GetNextWorkflowSeqVersionActivityLinkss(workflowSeqVersionId);
         }
 
         /// <summary>
@@ -383,7 +384,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             f.Data_ExportId = exportId;
             f.Filter_OnlyActive = true;
 
-            return DL.WorkFlowSeqDL().GetWorkflowSeqActivitiesByFilter(f).Count > 0;
+            return DL.WorkflowSeqDao.GetWorkflowSeqActivitiesByFilter(f).Count > 0;
         }
         /// <summary>
         /// Zda existuje daná aktivita.
@@ -394,7 +395,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             f.Data_ImportId = importId;
             f.Filter_OnlyActive = true;
 
-            return DL.WorkFlowSeqDL().GetWorkflowSeqActivitiesByFilter(f).Count > 0;
+            return DL.WorkflowSeqDao.GetWorkflowSeqActivitiesByFilter(f).Count > 0;
         }
         /// <summary>
         /// Metoda, která ukláda aktivity na schéma.
@@ -409,22 +410,12 @@ namespace Com.SelveDex.Common.BusinessLayers {
 
                 //Zapsani do DB
                 EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans) {
-                    //Smazat Links
-                    DL.WorkFlowSeqDL().DeleteSchemaSubWfActivityLinks(trans, workflowSeqVersionId);
-                    //Smazat Activities
-                    DL.WorkFlowSeqDL().DeleteSchemaSubWfActivities(trans, workflowSeqVersionId);
-                    //Vložit Activities
-                    foreach (WorkflowSeqActivity wfActivity in data.Activities) {
-                        DL.WorkFlowSeqDL().SaveWorkflowSeqActivity(trans, wfActivity);
-                    }
-                    //Vložit Links
-                    foreach (WorkflowSeqActivityLink wfLink in data.Links) {
-                        DL.WorkFlowSeqDL().SaveDataSubWfLink(trans, wfLink);
-                    }
+                    //Smazat Links a Activities, vložit Activities a Links (store: one scheme save, maps the activity ids of the links)
+                    DL.WorkflowSeqDao.SetWorkflowSeqScheme(trans, workflowSeqVersionId, data);
                     if (close) {
-                        DL.WorkFlowSeqDL().SetEndToWFSeqVersion(trans, workflowSeqVersionId, 1);
+                        DL.WorkFlowSeqDL().SetWorkflowSeqFlag(trans, workflowSeqVersionId, true);
                     } else {
-                        DL.WorkFlowSeqDL().SetEndToWFSeqVersion(trans, workflowSeqVersionId, 0);
+                        DL.WorkFlowSeqDL().SetWorkflowSeqFlag(trans, workflowSeqVersionId, false);
                     }
                 });
             } else {
@@ -642,7 +633,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             }
 
             if (ws.StartRestriction != null) {
-                int running = DL.WorkFlowSeqDL().StartWorkflowSeq(ws.Id, ws.StartRestriction == 0, startData);
+                int running = DL.WorkflowSeqDao.StartWorkflowSeq(ws.Id, ws.StartRestriction == 0, startData);
                 if (running > 0) {
                     if (ws.StartRestriction == 0) {
                         throw new ApplicationException(ResourceStrings.GetResourceText049());
@@ -656,7 +647,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             WorkflowSeqRun run = new WorkflowSeqRun();
             run.WorkflowSeqVersionId = ver.Id;
             run.State = WorkflowSeqRunState.Running;
-            run.StartUser = PersonInfo.Create(startPersonId, string.Empty, null);
+            run.StartUser = PersonInfo.Create(startPersonId, string.Empty, (DateTime?)null);
             run.StartDate = DateTime.Now;
             if (startData != null) {
                 if (startData.DataRow != null) {
@@ -681,22 +672,22 @@ namespace Com.SelveDex.Common.BusinessLayers {
             //Run
             if (trans == null) {
                 EnvelopeToTransaction(DL.ConnectionString, action ?? (action = delegate(SqlTransaction trans2) {
-                    DL.WorkFlowSeqDL().SaveWorkflowSeqRun(trans2, run);
+                    DL.WorkflowSeqDao.SaveWorkflowSeqRun(trans2, run);
                     //Logovani
                     InsertRunLog(trans2, run.Id, null, WorkflowSeqRunLogType.Start, startPersonId, logTxt);
-                    int? activityStartId = DL.WorkFlowSeqDL().ReserveWorkflowSeqRunId(trans2, run.WorkflowSeqVersionId, null);
+                    int? activityStartId = DL.WorkflowSeqDao.ReserveWorkflowSeqRunId(trans2, run.WorkflowSeqVersionId, null);
                     if (activityStartId == null) {
                         throw new ApplicationException(ResourceStrings.GetResourceText030());
                     }
                     SetStartProperties(trans2, run, startData);
                     //Spusteni noveho threadu
-                    DL.WorkFlowSeqDL().SetWorkflowSeqRunDetails(trans2, run.Id, activityStartId.Value, 1, null);
+                    DL.WorkflowSeqDao.SetWorkflowSeqRunDetails(trans2, run.Id, activityStartId.Value, 1, null);
                 }));
             } else {
-                DL.WorkFlowSeqDL().SaveWorkflowSeqRun(trans, run);
+                DL.WorkflowSeqDao.SaveWorkflowSeqRun(trans, run);
                 //Logovani
                 InsertRunLog(trans, run.Id, null, WorkflowSeqRunLogType.Start, startPersonId, logTxt);
-                int? activityStartId = DL.WorkFlowSeqDL().ReserveWorkflowSeqRunId(trans, run.WorkflowSeqVersionId, null);
+                int? activityStartId = DL.WorkflowSeqDao.ReserveWorkflowSeqRunId(trans, run.WorkflowSeqVersionId, null);
                 if (activityStartId == null) {
                     throw new ApplicationException(ResourceStrings.GetResourceText030());
                 }
@@ -704,7 +695,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                 SetStartProperties(trans, run, startData);
 
                 //Spusteni noveho threadu
-                DL.WorkFlowSeqDL().SetWorkflowSeqRunDetails(trans, run.Id, activityStartId.Value, 1, null);
+                DL.WorkflowSeqDao.SetWorkflowSeqRunDetails(trans, run.Id, activityStartId.Value, 1, null);
             }
 
             return run.Id;
@@ -744,7 +735,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             }
 
             EnvelopeToTransaction(DL.ConnectionString, action ?? (action = delegate(SqlTransaction a) {
-                DL.WorkFlowSeqDL().SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Failed, DateTime.Now);
+                DL.WorkflowSeqDao.SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Failed, DateTime.Now);
                 InsertRunLog(a, run.Id, null, WorkflowSeqRunLogType.Info, AppObject.LoginUserId, ResourceStrings.GetResourceText086());
                 InsertRunLog(a, run.Id, null, WorkflowSeqRunLogType.End, null, null);
             }));
@@ -763,7 +754,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             }
 
             EnvelopeToTransaction(DL.ConnectionString, action ?? (action = delegate(SqlTransaction a) {
-                DL.WorkFlowSeqDL().SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Canceled, DateTime.Now);
+                DL.WorkflowSeqDao.SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Canceled, DateTime.Now);
                 InsertRunLog(a, run.Id, null, WorkflowSeqRunLogType.Info, AppObject.LoginUserId, ResourceStrings.GetResourceText021());
                 InsertRunLog(a, run.Id, null, WorkflowSeqRunLogType.End, null, null);
             }));
@@ -782,7 +773,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             }
 
             EnvelopeToTransaction(DL.ConnectionString, action ?? (action = delegate(SqlTransaction a) {
-                DL.WorkFlowSeqDL().SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Paused, null);
+                DL.WorkflowSeqDao.SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Paused, null);
                 InsertRunLog(a, run.Id, null, WorkflowSeqRunLogType.Info, AppObject.LoginUserId, ResourceStrings.GetResourceText022());
             }));
         }
@@ -800,7 +791,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             }
 
             EnvelopeToTransaction(DL.ConnectionString, action ?? (action = delegate(SqlTransaction a) {
-                DL.WorkFlowSeqDL().SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Running, null);
+                DL.WorkflowSeqDao.SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Running, null);
                 InsertRunLog(a, run.Id, null, WorkflowSeqRunLogType.Info, AppObject.LoginUserId, ResourceStrings.GetResourceText023());
             }));
         }
@@ -902,7 +893,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             filter.Filter_StartRowIndex = startRowIndex;
             filter.Filter_MaximumRows = maximumRows;
 
-            return DL.WorkFlowSeqDL().GetWorkflowSeqRunsByFilter(filter);
+            return DL.WorkflowSeqDao.GetWorkflowSeqRunsByFilter(filter);
         }
         /// <summary>
         /// Metoda, která vrací konkrétní spuštěné workflow.
@@ -910,7 +901,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// </summary>
         /// <param name="workflowSeqRunId">ID běžící instance.</param>
         public WorkflowSeqRun GetRunByWorkflowSeqRunId(int workflowSeqRunId) {
-            return DL.WorkFlowSeqDL().GetRun(workflowSeqRunId);
+            return DL.WorkFlowSeqDL().GetWorkflowSeqRunById(workflowSeqRunId);
         }
 
 
@@ -919,7 +910,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// </summary>
         /// <param name="workflowSeqRunId">ID WorkflowSeqRunu.</param>
         public EntityInfoList<EntityInfo> GetActualActivitiesByRunId(int workflowSeqRunId) {
-            return DL.WorkFlowSeqDL().GetActivitiesForRun(workflowSeqRunId);
+            return DL.WorkFlowSeqDL().GetWorkflowSeqsLinked(workflowSeqRunId);
         }
 
         #endregion
@@ -932,7 +923,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         internal int ProcessRuns(int runMs, DateTime descRealTime, out bool finishOJobStep) {
             int countJobStepRecord = 0;
             finishOJobStep = false;
-            WorkflowSeqRunList runs = DL.WorkFlowSeqDL().GetRunningWFInfo(lastRunId);
+            WorkflowSeqRunList runs = DL.WorkFlowSeqDL().GetWorkflowSeqRunsByVersionId(lastRunId);
             if (runs != null && runs.Count > 0) {
                 foreach (WorkflowSeqRun run in runs) {
                     countJobStepRecord += RunWorkflowInstance(run, runMs, descRealTime, out finishOJobStep);
@@ -956,23 +947,23 @@ namespace Com.SelveDex.Common.BusinessLayers {
             }
             int? activityId = null;
             try {
-                WorkflowSeqRunDoList stackActivities = DL.WorkFlowSeqDL().GetRunDoByWFSeqRunId(run.Id);
+                WorkflowSeqRunDoList stackActivities = DL.WorkFlowSeqDL().GetWorkflowSeqRunDosByRunId(run.Id);
                 if (stackActivities.Count == 0) {
                     if (run.State == WorkflowSeqRunState.Paused || run.State == WorkflowSeqRunState.Running) {
                         //zastaveni workflow wseq
                         EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans) {
                             InsertRunLog(trans, run.Id, null, WorkflowSeqRunLogType.End, AppObject.LoginUserId, null);
-                            DL.WorkFlowSeqDL().SetWorkflowSeqRunState(trans, run.Id, WorkflowSeqRunState.Finished, DateTime.Now);
+                            DL.WorkflowSeqDao.SetWorkflowSeqRunState(trans, run.Id, WorkflowSeqRunState.Finished, DateTime.Now);
                         });
                         return countJobStepRecord;
                     }
                 }
-                WorkflowSeqActivity workflowSeqActivityTick = DL.WorkFlowSeqDL().GetActivityByPk(stackActivities[0].WorkflowSeqActivityId);
+                WorkflowSeqActivity workflowSeqActivityTick = DL.WorkFlowSeqDL().GetWorkflowSeqActivityById(stackActivities[0].WorkflowSeqActivityId);
                 if (stackActivities.Count == 1 && workflowSeqActivityTick.ActivityTypeId == WorkflowSeqActivityType.End) {
                     //zastaveni workflow wseq
                     EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans) {
                         InsertRunLog(trans, run.Id, workflowSeqActivityTick.Id, WorkflowSeqRunLogType.End, AppObject.LoginUserId, null);
-                        DL.WorkFlowSeqDL().SetWorkflowSeqRunState(trans, run.Id, WorkflowSeqRunState.Finished, DateTime.Now);
+                        DL.WorkflowSeqDao.SetWorkflowSeqRunState(trans, run.Id, WorkflowSeqRunState.Finished, DateTime.Now);
                     });
                     return countJobStepRecord;
                 }
@@ -985,7 +976,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                         countJobStepRecord++;
                         Thread.Sleep(runMs);
                         int actId = jstep.WorkflowSeqActivityId;
-                        WorkflowSeqActivity act = workflowSeqActivityTick.Id == actId ? workflowSeqActivityTick : DL.WorkFlowSeqDL().GetActivityByPk(actId);
+                        WorkflowSeqActivity act = workflowSeqActivityTick.Id == actId ? workflowSeqActivityTick : DL.WorkFlowSeqDL().GetWorkflowSeqActivityById(actId);
                         WorkflowSeqRunDoState? newState = null;
                         int data = 1;
                         if (jstep.State == WorkflowSeqRunDoState.PreFinished) {
@@ -1056,10 +1047,10 @@ namespace Com.SelveDex.Common.BusinessLayers {
                         if (newState != null && (newState.Value != jstep.State || newState.Value == WorkflowSeqRunDoState.Finished)) {
                             EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans) {
                                 if (newState.Value != jstep.State) {
-                                    DL.WorkFlowSeqDL().SetWorkflowSeqRunDoState(null, jstep.Id, newState.Value);
+                                    DL.WorkflowSeqDao.SetWorkflowSeqRunDoState(null, jstep.Id, newState.Value);
                                 }
                                 if (newState.Value == WorkflowSeqRunDoState.Finished) {
-                                    DL.WorkFlowSeqDL().SetWorkflowSeqRunDetails(trans, run.Id, act.Id, data, jstep.ContainerRunDoId);
+                                    DL.WorkflowSeqDao.SetWorkflowSeqRunDetails(trans, run.Id, act.Id, data, jstep.ContainerRunDoId);
                                 }
                             });
                         }
@@ -1072,7 +1063,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                     //Zapsání do logu workflowseqrun chyby
                     InsertRunLog(trans, run.Id, activityId, WorkflowSeqRunLogType.Error, null, ex.Message);
                     //workflowseqrun na error stav
-                    DL.WorkFlowSeqDL().SetWorkflowSeqRunState(trans, run.Id, WorkflowSeqRunState.Failed, DateTime.Now);
+                    DL.WorkflowSeqDao.SetWorkflowSeqRunState(trans, run.Id, WorkflowSeqRunState.Failed, DateTime.Now);
                 });
             }
             return countJobStepRecord;
@@ -1093,7 +1084,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             if (activity.Data_End_Stop == WorkflowSeqActivityEndType.StowWF) {
                 EnvelopeToTransaction(DL.ConnectionString, action ?? (action = delegate(SqlTransaction a) {
                     InsertRunLog(a, run.Id, activity.Id, WorkflowSeqRunLogType.End, null, null);
-                    DL.WorkFlowSeqDL().SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Finished, DateTime.Now);
+                    DL.WorkflowSeqDao.SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Finished, DateTime.Now);
                 }));
             }
 
@@ -1106,13 +1097,13 @@ namespace Com.SelveDex.Common.BusinessLayers {
                     EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction a) {
 
                         //Vypnu se vsechny bunky uvnitr cyklu
-                        WorkflowSeqRunDoList containerRunDoList = DL.WorkFlowSeqDL().GetContainerRunDo(wfrDo.ContainerRunDoId.Value, wfrDo.Id);
+                        WorkflowSeqRunDoList containerRunDoList = DL.WorkFlowSeqDL().GetWorkflowSeqRunDosByLink(wfrDo.ContainerRunDoId.Value, wfrDo.Id);
                         if (containerRunDoList != null) {
                             foreach (WorkflowSeqRunDo runDo in containerRunDoList) {
-                                DL.WorkFlowSeqDL().SetWorkflowSeqRunDoState(a, runDo.Id, WorkflowSeqRunDoState.Finished);
+                                DL.WorkflowSeqDao.SetWorkflowSeqRunDoState(a, runDo.Id, WorkflowSeqRunDoState.Finished);
                             }
                         }
-                        DL.WorkFlowSeqDL().SetWorkflowSeqRunDoState(a, wfrDo.Id, WorkflowSeqRunDoState.Finished);
+                        DL.WorkflowSeqDao.SetWorkflowSeqRunDoState(a, wfrDo.Id, WorkflowSeqRunDoState.Finished);
 
                         completed = true;
                         stopRun = true;
@@ -1121,21 +1112,21 @@ namespace Com.SelveDex.Common.BusinessLayers {
                     finishOJobStep = stopRun;
                 } else {
                     //Kontrola celeho cyklu - zdali je nekde cyklus, kde se nedobehl celý
-                    completed = !DL.WorkFlowSeqDL().ExistUnfinishedItemsInContainer(wfrDo.ContainerRunDoId.Value, wfrDo.Id);
+                    completed = !DL.WorkFlowSeqDL().GetRunLinkedToTask(wfrDo.ContainerRunDoId.Value, wfrDo.Id);
                 }
 
                 if (completed) {
                     if (activity.Data_End_Stop == WorkflowSeqActivityEndType.StopContainer) {
-                        WorkflowSeqRunDo wfrDoCont = DL.WorkFlowSeqDL().GetRunDo(wfrDo.ContainerRunDoId.Value);
+                        WorkflowSeqRunDo wfrDoCont = DL.WorkFlowSeqDL().GetWorkflowSeqRunDoById(wfrDo.ContainerRunDoId.Value);
                         wfrDoCont.Data1 = ResourceStrings3.GetString(-607847979);
-                        DL.WorkFlowSeqDL().SaveWorkflowSeqRunDo(null, wfrDoCont);
+                        DL.WorkflowSeqDao.SaveWorkflowSeqRunDo(null, wfrDoCont);
                     }
                     //Je potreba zatrhnout aktivitu s ktereho container pochazi, aby se spustila aktivita, ktera je pripojena za container
-                    DL.WorkFlowSeqDL().SetWorkflowSeqRunDoState(null, wfrDo.ContainerRunDoId.Value, WorkflowSeqRunDoState.Working);
+                    DL.WorkflowSeqDao.SetWorkflowSeqRunDoState(null, wfrDo.ContainerRunDoId.Value, WorkflowSeqRunDoState.Working);
 
                     //Logovani ze container skoncil
                     if (activity.Data_End_Stop != WorkflowSeqActivityEndType.ContinueInCycle) {
-                        WorkflowSeqActivity cont = DL.WorkFlowSeqDL().GetActivityByPk(activity.ContainerId.Value);
+                        WorkflowSeqActivity cont = DL.WorkFlowSeqDL().GetWorkflowSeqActivityById(activity.ContainerId.Value);
                         InsertRunLog(null, run.Id, cont.Id, WorkflowSeqRunLogType.Info, null, String.Format(ResourceStrings.GetResourceText216(), cont.Name));
                     }
                 } else {
@@ -1247,7 +1238,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                 }
                 if (wfRunJS.ActualTaskAssignTo != null && wfRunJS.ActualTaskAssignTo.Count > 0) {
                     //Kotrola pro usery, pokud user neni tak je hazena vyjimka
-                    if (!BusinessLayerRegistry.Instance.Person.CheckPersonInGroup(wfRunJS.ActualTaskAssignGroupTo, wfRunJS.ActualTaskAssignTo.GetIds())) {
+                    if (!BusinessLayerRegistry.Instance.Person.IsPersonInAnyGroup(wfRunJS.ActualTaskAssignGroupTo, wfRunJS.ActualTaskAssignTo.GetIds())) {
                         throw new ApplicationException(String.Format(
                             ResourceStrings2.PersonNotInGroup(), drParentUser.ShortDescriptionOrFullId, wfRunJS.ActualTaskAssignTo.GetIds()));
                     }
@@ -1279,7 +1270,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                         IgnoreTaskInsert = true,
                         FinishTask = false
                     });
-                    DL.WorkFlowSeqDL().SaveWorkflowSeqRunDoData(trans, jstep, dr);
+                    DL.WorkflowSeqDao.SaveWorkflowSeqRunDoData(trans, jstep, dr);
 
                     //Poslani default emailu - pokud je nastaveno v activite
                     if (activity.Data_Task_SendDefEmail) {
@@ -1311,7 +1302,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                         IgnoreTaskInsert = true,
                         FinishTask = false
                     });
-                    DL.WorkFlowSeqDL().SaveWorkflowSeqRunDoData(trans, jstep, dr);
+                    DL.WorkflowSeqDao.SaveWorkflowSeqRunDoData(trans, jstep, dr);
                 }
             });
             return result;
@@ -1323,7 +1314,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// </summary>
         private WorkflowSeqRunDoState? RunScript(WorkflowSeqRun run, WorkflowSeqActivity activity, WorkflowSeqRunDo jstep) {
             if (!String.IsNullOrEmpty(activity.Data_Script)) {
-                WorkflowSeqVersion ver = DL.WorkFlowSeqDL().GetVersionByWorkflowseqVersionId(run.WorkflowSeqVersionId);
+                WorkflowSeqVersion ver = DL.WorkFlowSeqDL().GetOldVersionWorkflowSeqById(run.WorkflowSeqVersionId);
                 WorkflowSeq aa = GetById(ver.WorkflowSeqId);
                 JSScriptParameterList jsPars = new JSScriptParameterList();
                 JSActualWorkflowRun wfRunJS = new JSActualWorkflowRun(run, jstep);
@@ -1342,7 +1333,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// </summary>
         /// <param name="data">Index výstupu (1 pro true, 2 pro false).</param>
         private WorkflowSeqRunDoState? RunCondition(WorkflowSeqRun run, WorkflowSeqActivity activity, WorkflowSeqRunDo jstep, ref int data) {
-            WorkflowSeqVersion ver = DL.WorkFlowSeqDL().GetVersionByWorkflowseqVersionId(run.WorkflowSeqVersionId);
+            WorkflowSeqVersion ver = DL.WorkFlowSeqDL().GetOldVersionWorkflowSeqById(run.WorkflowSeqVersionId);
             WorkflowSeq aa = GetById(ver.WorkflowSeqId);
             JSScriptParameterList jsPars = new JSScriptParameterList();
             JSActualWorkflowRun wfRunJS = new JSActualWorkflowRun(run, jstep);
@@ -1391,7 +1382,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                 if (activity.Data_WF_WorkflowSeqId != null) {
                     Hashtable properties = new Hashtable();
                     if (!string.IsNullOrEmpty(activity.Data_WF_BeforeScript)) {
-                        WorkflowSeqVersion ver = DL.WorkFlowSeqDL().GetVersionByWorkflowseqVersionId(run.WorkflowSeqVersionId);
+                        WorkflowSeqVersion ver = DL.WorkFlowSeqDL().GetOldVersionWorkflowSeqById(run.WorkflowSeqVersionId);
                         WorkflowSeq wf = GetById(ver.WorkflowSeqId);
                         JSOG jsOG = new JSOG(wf.ModelId, null);
                         JSScriptParameterList jsPars = new JSScriptParameterList();
@@ -1408,7 +1399,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                             startData = new WorkflowSeqStartData(properties);
                         }
                         jstep.Data_WF_WorkflowSeqRunId = Run(trans, activity.Data_WF_WorkflowSeqId.Value, startData, null, false);
-                        DL.WorkFlowSeqDL().SaveWorkflowSeqRunDo(trans, jstep);
+                        DL.WorkflowSeqDao.SaveWorkflowSeqRunDo(trans, jstep);
                         string logTxt = activity.Data_WF_Synchronous ? ResourceStrings.GetResourceText075() : ResourceStrings.GetResourceText076();
                         InsertRunLog(trans, run.Id, activity.Id, WorkflowSeqRunLogType.Info, null, String.Format(ResourceStrings.GetResourceText096(), jstep.Data_WF_WorkflowSeqRunId, logTxt));
                     });
@@ -1426,7 +1417,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                 WorkflowSeqRunDoState newState = childRun.State != WorkflowSeqRunState.Paused && childRun.State != WorkflowSeqRunState.Running
                     ? WorkflowSeqRunDoState.Finished : WorkflowSeqRunDoState.Working;
                 if (newState == WorkflowSeqRunDoState.Finished && !string.IsNullOrEmpty(activity.Data_WF_AfterScript)) {
-                    WorkflowSeqVersion ver = DL.WorkFlowSeqDL().GetVersionByWorkflowseqVersionId(run.WorkflowSeqVersionId);
+                    WorkflowSeqVersion ver = DL.WorkFlowSeqDL().GetOldVersionWorkflowSeqById(run.WorkflowSeqVersionId);
                     WorkflowSeq wf = GetById(ver.WorkflowSeqId);
                     JSOG jsOG = new JSOG(wf.ModelId, null);
                     JSScriptParameterList jsPars = new JSScriptParameterList();
@@ -1446,7 +1437,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// </summary>
         private WorkflowSeqRunDoState? RunSynchronization(WorkflowSeqRun run, WorkflowSeqActivity activity, WorkflowSeqRunDo jstep) {
             if (jstep.State == WorkflowSeqRunDoState.Ready) {
-                WorkflowSeqRunDoList runDos = DL.WorkFlowSeqDL().GetRunDoList(run.Id, activity.Id);
+                WorkflowSeqRunDoList runDos = DL.WorkFlowSeqDL().GetWorkflowSeqRunDosById(run.Id, activity.Id);
                 //Pokud je zvolen parametr povoleno pouzitji pouze jednou, pak se niz nespousti a konci finished, jinak se bezi
                 if (activity.Data_Synch_OnlyOnePassage) {
                     WorkflowSeqRunDo wStep = runDos.Find(
@@ -1455,13 +1446,13 @@ namespace Com.SelveDex.Common.BusinessLayers {
                         }
                     );
                     if (wStep != null) {
-                        DL.WorkFlowSeqDL().SetWorkflowSeqRunDoState(null, jstep.Id, WorkflowSeqRunDoState.Finished);
+                        DL.WorkflowSeqDao.SetWorkflowSeqRunDoState(null, jstep.Id, WorkflowSeqRunDoState.Finished);
                         return null;
                     }
                 }
 
                 //Synchronizace
-                WorkflowSeqActivityLinkList wfActivityLinksIn = DL.WorkFlowSeqDL().GetsLinkForActivity(activity.Id, false);
+                WorkflowSeqActivityLinkList wfActivityLinksIn = DL.WorkFlowSeqDL().GetWorkflowSeqVersionActivityLinks(activity.Id, false);
                 WorkflowSeqRunDo synchRunDo = runDos.Find(
                     delegate(WorkflowSeqRunDo rd) {
                         return rd.Id != jstep.Id && rd.State == WorkflowSeqRunDoState.WaitExternalAction;
@@ -1473,25 +1464,25 @@ namespace Com.SelveDex.Common.BusinessLayers {
                     }
                     //Ceka se na dalsi dostaveni
                     jstep.Data1 = jstep.PreviousWorkflowSeqActivityId.Value.ToString();
-                    DL.WorkFlowSeqDL().SaveWorkflowSeqRunDo(null, jstep);
+                    DL.WorkflowSeqDao.SaveWorkflowSeqRunDo(null, jstep);
                     return WorkflowSeqRunDoState.WaitExternalAction;
                 } else {
                     List<int> actIds = Utils.ConvertToList(synchRunDo.Data1, ',');
                     bool existsFromActivity = actIds.Contains(jstep.PreviousWorkflowSeqActivityId.Value);
                     if (existsFromActivity && !activity.Data_Synch_InoreDupCall) {
-                        WorkflowSeqActivity wfActivityFrom = DL.WorkFlowSeqDL().GetActivityByPk(jstep.PreviousWorkflowSeqActivityId.Value);
+                        WorkflowSeqActivity wfActivityFrom = DL.WorkFlowSeqDL().GetWorkflowSeqActivityById(jstep.PreviousWorkflowSeqActivityId.Value);
                         throw new ApplicationException(string.Format(ResourceStrings.GetResourceText218(), wfActivityFrom.Name));
                     }
-                    DL.WorkFlowSeqDL().SetWorkflowSeqRunDoState(null, jstep.Id, WorkflowSeqRunDoState.Finished);
+                    DL.WorkflowSeqDao.SetWorkflowSeqRunDoState(null, jstep.Id, WorkflowSeqRunDoState.Finished);
                     if (existsFromActivity && activity.Data_Synch_InoreDupCall) {
                         jstep.Data1 = ResourceStrings3.GetString(-607869698);
-                        DL.WorkFlowSeqDL().SaveWorkflowSeqRunDo(null, jstep);
+                        DL.WorkflowSeqDao.SaveWorkflowSeqRunDo(null, jstep);
                     } else if (actIds.Count + 1 == wfActivityLinksIn.Count) {
                         InsertRunLog(null, run.Id, activity.Id, WorkflowSeqRunLogType.Info, null, String.Format(ResourceStrings.GetResourceText219(), activity.Name));
-                        DL.WorkFlowSeqDL().SetWorkflowSeqRunDoState(null, synchRunDo.Id, WorkflowSeqRunDoState.PreFinished);
+                        DL.WorkflowSeqDao.SetWorkflowSeqRunDoState(null, synchRunDo.Id, WorkflowSeqRunDoState.PreFinished);
                     } else {
                         synchRunDo.Data1 = synchRunDo.Data1 + ResourceStrings3.GetString(-607863674) + jstep.PreviousWorkflowSeqActivityId.Value;
-                        DL.WorkFlowSeqDL().SaveWorkflowSeqRunDo(null, synchRunDo);
+                        DL.WorkflowSeqDao.SaveWorkflowSeqRunDo(null, synchRunDo);
                     }
                 }
                 return null;
@@ -1524,8 +1515,8 @@ namespace Com.SelveDex.Common.BusinessLayers {
                 } catch (Exception ex) {
                     throw new ApplicationException(string.Format(ResourceStrings.GetResourceText097(), ex.Message));
                 }
-                if (res.Run != null && res.Run.ResultStatus != ImportExportResultStatus.Success) {
-                    if (res.Run.ResultStatus == ImportExportResultStatus.ErrorFatal || res.Run.ResultStatus == ImportExportResultStatus.ErrorHandle) {
+                if (res.Run != null && res.Run.ResultStatus != (int)ResultStatusExportImportRun.Success) {
+                    if (res.Run.ResultStatus == (int)ResultStatusExportImportRun.ErrorFatal || res.Run.ResultStatus == (int)ResultStatusExportImportRun.ErrorHandle) {
                         throw new ApplicationException(ResourceStrings.GetResourceText099());
                     }
                 }
@@ -1547,8 +1538,8 @@ namespace Com.SelveDex.Common.BusinessLayers {
                 } catch (Exception ex) {
                     throw new ApplicationException(string.Format(ResourceStrings.GetResourceText100(), ex.Message));
                 }
-                if (res != null && res.ResultStatus != ImportExportResultStatus.Success) {
-                    if (res.ResultStatus == ImportExportResultStatus.ErrorFatal || res.ResultStatus == ImportExportResultStatus.ErrorHandle) {
+                if (res != null && res.ResultStatus != (int)ResultStatusExportImportRun.Success) {
+                    if (res.ResultStatus == (int)ResultStatusExportImportRun.ErrorFatal || res.ResultStatus == (int)ResultStatusExportImportRun.ErrorHandle) {
                         throw new ApplicationException(ResourceStrings.GetResourceText102());
                     }
                 }
@@ -1562,7 +1553,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             if (jstep.State == WorkflowSeqRunDoState.Ready) {
                 string eventCode = activity.Data_Task_Code;
                 if (!string.IsNullOrEmpty(activity.Data_Script)) {
-                    WorkflowSeqVersion ver = DL.WorkFlowSeqDL().GetVersionByWorkflowseqVersionId(run.WorkflowSeqVersionId);
+                    WorkflowSeqVersion ver = DL.WorkFlowSeqDL().GetOldVersionWorkflowSeqById(run.WorkflowSeqVersionId);
                     WorkflowSeq wf = GetById(ver.WorkflowSeqId);
                     JSOG jsOG = new JSOG(wf.ModelId, null);
                     JSScriptParameterList jsPars = new JSScriptParameterList();
@@ -1579,7 +1570,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                     }
                 }
                 jstep.Data1 = eventCode;
-                DL.WorkFlowSeqDL().SaveWorkflowSeqRunDo(null, jstep);
+                DL.WorkflowSeqDao.SaveWorkflowSeqRunDo(null, jstep);
                 InsertRunLog(null, run.Id, activity.Id, WorkflowSeqRunLogType.Info, null, string.Format(ResourceStrings.GetResourceText263(), eventCode));
                 return WorkflowSeqRunDoState.WaitExternalAction;
             }
@@ -1597,7 +1588,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             JSOG jsOG = null;
             JSScriptParameterList jsPars = null;
             if (jstep.State == WorkflowSeqRunDoState.Ready || jstep.State == WorkflowSeqRunDoState.Working) {
-                WorkflowSeqVersion ver = DL.WorkFlowSeqDL().GetVersionByWorkflowseqVersionId(run.WorkflowSeqVersionId);
+                WorkflowSeqVersion ver = DL.WorkFlowSeqDL().GetOldVersionWorkflowSeqById(run.WorkflowSeqVersionId);
                 WorkflowSeq wf = GetById(ver.WorkflowSeqId);
                 jsOG = new JSOG(wf.ModelId, null);
                 jsPars = new JSScriptParameterList();
@@ -1620,7 +1611,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                     throw new ApplicationException(ResourceStrings.GetResourceText271());
                 }
                 jstep.Data1 = forCycle.From + ";" + forCycle.To + ";" + forCycle.Step + ";" + forCycle.From;
-                DL.WorkFlowSeqDL().SaveWorkflowSeqRunDo(null, jstep);
+                DL.WorkflowSeqDao.SaveWorkflowSeqRunDo(null, jstep);
             }
             //Zde nastaveni hodnoty i --> 0; 10; 1 --> i = 0 --> i = 1 --> atd.
             if (jstep.State == WorkflowSeqRunDoState.Ready || jstep.State == WorkflowSeqRunDoState.Working) {
@@ -1642,7 +1633,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                         if (jstep.State == WorkflowSeqRunDoState.Working) {
                             InsertRunLog(null, run.Id, activity.Id, WorkflowSeqRunLogType.Info, null, String.Format(ResourceStrings.GetResourceText273(), valStep));
                             jstep.Data1 = valStep + ";" + valTo + ";" + valrStep + ";" + valLog;
-                            DL.WorkFlowSeqDL().SaveWorkflowSeqRunDo(null, jstep);
+                            DL.WorkflowSeqDao.SaveWorkflowSeqRunDo(null, jstep);
                         }
                     } else {
                         return WorkflowSeqRunDoState.Finished;
@@ -1666,11 +1657,11 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// Metoda pro vytvoření další aktivity
         /// </summary>
         private void CreateNextActivityForCycle(WorkflowSeqRun run, WorkflowSeqActivity activity, WorkflowSeqRunDo jstep) {
-            int? activityStartId = DL.WorkFlowSeqDL().ReserveWorkflowSeqRunId(null, run.WorkflowSeqVersionId, activity.Id);
+            int? activityStartId = DL.WorkflowSeqDao.ReserveWorkflowSeqRunId(null, run.WorkflowSeqVersionId, activity.Id);
             if (activityStartId == null) {
                 throw new ApplicationException(ResourceStrings.GetResourceText030());
             }
-            DL.WorkFlowSeqDL().SetWorkflowSeqRunDetails(null, run.Id, activityStartId.Value, 1, jstep.Id);
+            DL.WorkflowSeqDao.SetWorkflowSeqRunDetails(null, run.Id, activityStartId.Value, 1, jstep.Id);
         }
         #endregion
 
@@ -1837,7 +1828,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             filter.Filter_StartRowIndex = startRowIndex;
             filter.Filter_MaximumRows = maximumRows;
 
-            IList result = DL.WorkFlowSeqDL().GetWorkflowSeqTasksByFilter(trans, (WorkflowSeqTaskFilter) filter);
+            IList result = DL.WorkflowSeqDao.GetWorkflowSeqTasksByFilter(trans, (WorkflowSeqTaskFilter) filter);
             SetRowCount(result);
             return result;
         }
@@ -1871,7 +1862,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// 
         /// </summary>
         public bool IsClassDefForTask(int classDefId) {
-            return DL.WorkFlowSeqDL().IsClassDefIdWithTask(classDefId);
+            return DL.WorkFlowSeqDL().IsWorkflowSeqInUse(classDefId);
         }
         /// <summary>
         /// Metoda, která vrací ID sloupce, na kterého je task přiřazen - pokud se jedná o task, jinak null.
@@ -1880,7 +1871,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <param name="classDefId">ID třídy pro datorw.</param>
         /// <param name="dataRowId">ID datového řádku (ID třídy je v DataRow v ParentId).</param>
         public int? GetColumnIdAssignToForTask(int classDefId, int dataRowId) {
-            return DL.WorkFlowSeqDL().GetColumnIdAssignToForTask(classDefId, dataRowId);
+            return DL.WorkFlowSeqDL().FindRunDoStartedError(classDefId, dataRowId);
         }
         /// <summary>
         /// Metoda, která vrací ID sloupce s hodnotou dokončení - pokud se jedná o task, jinak null.
@@ -1889,7 +1880,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <param name="classDefId">ID třídy pro datorw.</param>
         /// <param name="dataRowId">ID datového řádku (ID třídy je v DataRow v ParentId).</param>
         public int? GetColumnIdDoneForTask(int classDefId, int dataRowId) {
-            return DL.WorkFlowSeqDL().GetColumnIdDoneForTask(classDefId, dataRowId);
+            return DL.WorkFlowSeqDL().FindSeqRunLink(classDefId, dataRowId);
         }
         /// <summary>
         /// Metoda, která kontroluje, zda v datovém řádku existuje task, který může přihlášený uživatel provést.
@@ -1914,7 +1905,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                 //Kontrola administratora modelu
                 if (BusinessLayerRegistry.Instance.Right.HaveUserRightByWorkflowSeq(list[0].WorkFlowSeqId, WorkflowSeqRoleOperation.Manage)) {
                     list[0].IsOk = false;
-                } else if (!BusinessLayerRegistry.Instance.PersonDeputy.ExistReferenceToPersonDeputyForPerson(list[0].TaskAssignTo.Id, list[0].ModelId, list[0].WorkFlowSeqId)) {
+                } else if (!BusinessLayerRegistry.Instance.PersonDeputy.HasActiveDeputy(list[0].TaskAssignTo.Id, list[0].ModelId, list[0].WorkFlowSeqId)) {
                     throw new ApplicationException(ResourceStrings.GetResourceText113());
                 }
             }
@@ -1937,8 +1928,8 @@ namespace Com.SelveDex.Common.BusinessLayers {
             }
 
             WorkflowSeqRun run = GetRunByWorkflowSeqRunId(list[0].WorkFlowSeqRunId);
-            WorkflowSeqRunDo runDo = DL.WorkFlowSeqDL().GetRunDo(list[0].WorkFlowSeqRunDoId);
-            WorkflowSeqActivity activity = DL.WorkFlowSeqDL().GetActivityByPk(list[0].WorkFlowSeqActivityId);
+            WorkflowSeqRunDo runDo = DL.WorkFlowSeqDL().GetWorkflowSeqRunDoById(list[0].WorkFlowSeqRunDoId);
+            WorkflowSeqActivity activity = DL.WorkFlowSeqDL().GetWorkflowSeqActivityById(list[0].WorkFlowSeqActivityId);
 
             int dataRowId = dr.Id;
             int parentId = dr.ParentId;
@@ -1972,13 +1963,13 @@ namespace Com.SelveDex.Common.BusinessLayers {
             //Update parameters
             dr.Id = dataRowId;
             dr.ParentId = parentId;
-            DL.WorkFlowSeqDL().SetWorkflowSeqTaskValues(trans, list[0].WorkFlowSeqRunDoId, dr.ParentId, dr.Id);
+            DL.WorkflowSeqDao.SetWorkflowSeqTaskValues(trans, list[0].WorkFlowSeqRunDoId, dr.ParentId, dr.Id);
 
             //Action after save
             if (activity.Data_WF_TaskActionAfterSave != null) {
                 if (activity.Data_WF_TaskActionAfterSave.Value == 0) {
-                    DL.WorkFlowSeqDL().DeleteWFSeqTasksExcept(trans, list[0].WorkFlowSeqRunDoId);
-                    DL.WorkFlowSeqDL().SetWorkflowSeqRunDoState(trans, list[0].WorkFlowSeqRunDoId, WorkflowSeqRunDoState.PreFinished);
+                    DL.WorkFlowSeqDL().CancelLinkedSubRuns(trans, list[0].WorkFlowSeqRunDoId);
+                    DL.WorkflowSeqDao.SetWorkflowSeqRunDoState(trans, list[0].WorkFlowSeqRunDoId, WorkflowSeqRunDoState.PreFinished);
                     return;
                 }
             }
@@ -2001,7 +1992,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                         }
                     }
                     if (finished) {
-                        DL.WorkFlowSeqDL().SetWorkflowSeqRunDoState(trans, list[0].WorkFlowSeqRunDoId, WorkflowSeqRunDoState.PreFinished);
+                        DL.WorkflowSeqDao.SetWorkflowSeqRunDoState(trans, list[0].WorkFlowSeqRunDoId, WorkflowSeqRunDoState.PreFinished);
                         return;
                     }
                 }
@@ -2027,14 +2018,14 @@ namespace Com.SelveDex.Common.BusinessLayers {
                 wfSeq.Code = duplName;
                 wfSeq.EnableWebServices = false;
                 wfSeq.ActualWorkflowSeqVersionId = null;
-                DL.WorkFlowSeqDL().SaveWorkflowSeq(trans, wfSeq);
+                DL.WorkflowSeqDao.SaveWorkflowSeq(trans, wfSeq);
                 //Vytvořím novou verzi, pokud předchozí je valid
                 int ver = CreateNewVersion(trans, wfSeq.Id, false);
                 if (wfsv.IsValid) {
-                    DL.WorkFlowSeqDL().SetWorkflowSeqFlag(trans, ver, true);
+                    DL.WorkflowSeqDao.SetWorkflowSeqFlag(trans, ver, true);
                 }
                 DuplicityWorkflowSchema(trans, actualIdVer, ver);
-                BusinessLayerRegistry.Instance.WFSeqProperty.DuplicityWorkflowProperty(trans, actualIdVer, ver);
+                BusinessLayerRegistry.Instance.WFSeqProperty.DeleteInTransaction(trans, actualIdVer, ver);
             });
             return duplName;
         }
@@ -2050,7 +2041,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             wfFilter.Filter_Sort = sort;
             wfFilter.Filter_MaximumRows = maximumRows;
             wfFilter.Filter_StartRowIndex = startRowIndex;
-            return DL.WorkFlowSeqDL().GetRunningWorkflowsByFilter(wfFilter);
+            return DL.WorkflowSeqDao.GetRunningWorkflowsByFilter(wfFilter);
         }
         /// <summary>
         /// Metoda, která vrací počet běžících workflow, které může uživatel spustit
@@ -2113,7 +2104,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             if (id != null && typeCall == WorkflowSeqActivityEventTypeCall.CallByAll) {
                 return ResourceStrings3.GetString(-607848496);
             }
-            WorkflowSeqRunDoList workflowSeqRunList = DL.WorkFlowSeqDL().GetWorkflowSeqRunDosByCall(eventCode, typeCall, id, callFrom);
+            WorkflowSeqRunDoList workflowSeqRunList = DL.WorkflowSeqDao.GetWorkflowSeqRunDosByCall(eventCode, typeCall, id, callFrom);
             if (workflowSeqRunList != null) {
                 EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans) {
                     foreach (WorkflowSeqRunDo runDo in workflowSeqRunList) {
@@ -2131,7 +2122,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                         }
                         InsertRunLog(null, runDo.WorkflowSeqRunId, runDo.WorkflowSeqActivityId, 
                             WorkflowSeqRunLogType.Info, AppObject.LoginUserId, ResourceStrings3.GetString(-607847581) + eventCode + ResourceStrings3.GetString(-607847562) + wt);
-                        DL.WorkFlowSeqDL().SetWorkflowSeqRunDoState(trans, runDo.Id, WorkflowSeqRunDoState.PreFinished);
+                        DL.WorkflowSeqDao.SetWorkflowSeqRunDoState(trans, runDo.Id, WorkflowSeqRunDoState.PreFinished);
                     }
                 });
                 return ResourceStrings3.GetString(-607848655) + workflowSeqRunList.Count;
@@ -2147,7 +2138,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// </summary>
         /// <param name="workFlowRunId">ID běžící instance workflow.</param>
         public WorkflowSeqRunLogList GetLogsByWorkflowRunId(int workFlowRunId) {
-            return DL.WorkFlowSeqDL().GetsRunLogByWorkflowSeqRunId(workFlowRunId);
+            return DL.WorkFlowSeqDL().GetWorkflowSeqRunLogsByRunId(workFlowRunId);
         }
         /// <summary>
         /// Metoda, která vkládá entitu logu do logu workflow
@@ -2157,7 +2148,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             workflowSeqRunLog.WorkflowSeqRunId = workflowSeqRunId;
             workflowSeqRunLog.WorkflowSeqActivityId = activityId;
             workflowSeqRunLog.Type = type;
-            workflowSeqRunLog.Person = PersonInfo.Create(personId, string.Empty, null);
+            workflowSeqRunLog.Person = PersonInfo.Create(personId, string.Empty, (DateTime?)null);
             workflowSeqRunLog.Message = message;
             workflowSeqRunLog.Date = DateTime.Now;
             workflowSeqRunLog.PreviousWorkflowSeqActivityId = previousActivityId;
@@ -2168,7 +2159,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// Metoda, která vkládá entitu logu do logu workflow
         /// </summary>
         public void InsertRunLog(SqlTransaction trans, WorkflowSeqRunLog log) {
-            DL.WorkFlowSeqDL().SaveWorkflowSeqRunLog(trans, log);
+            DL.WorkflowSeqDao.SaveWorkflowSeqRunLog(trans, log);
         }
         #endregion
     }

@@ -51,7 +51,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="id">WorkFlow transition role ID.</param>
         internal void DeleteInTransaction(SqlTransaction trans, int id)
         {
-            DataLayer.Instance.DeleteWorkflowSeqRole(trans, id);
+            DataLayer.WorkflowSeqRoleDao.DeleteWorkflowSeqRole(trans, id);
         }
         /// <summary>
         /// Deletes the WorkFlow transition roles of a specified WorkFlow transition.
@@ -60,7 +60,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="workFlowSeqRoleId">WorkFlow transition ID.</param>
         public void DeleteByWorkFlowSeqId(SqlTransaction trans, int workFlowSeqRoleId)
         {
-            DataLayer.Instance.DeleteWorkflowSeqRoleByWorkflowSeqId(trans, workFlowSeqRoleId);
+            DataLayer.WorkflowSeqRoleDao.LockWorkflowSeqRole(trans, workFlowSeqRoleId);
         }
         /// <summary>
         /// Deletes the WorkFlow transition roles of a specified role.
@@ -69,7 +69,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <param name="roleId">Role ID.</param>
         public void DeleteByRoleId(SqlTransaction trans, int roleId)
         {
-            DataLayer.Instance.DeleteWorkflowSeqRoleByRoleId(trans, roleId);
+            DataLayer.WorkflowSeqRoleDao.UnlockWorkflowSeqRole(trans, roleId);
         }
         /// <summary>
         /// Gets the list of WorkFlow transition role list, available for user in specified transaction.
@@ -78,7 +78,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// <returns>WorkFlow transition role list, available for user.</returns>
         public WorkflowSeqRoleList GetAll(SqlTransaction trans)
         {
-            return DataLayer.Instance.GetAllWorkflowSeqRole(trans);
+            return DataLayer.WorkflowSeqRoleDao.GetWorkflowSeqRoles(trans);
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             newItem.ModelId = workFlowSeq.ModelId;
             // With ignoreDuplicate set, an existing row with the same transition, role and
             // operation is not stored again.
-            DataLayer.Instance.SaveWorkflowSeqRole(trans, newItem, ignoreDuplicate);
+            DataLayer.WorkflowSeqRoleDao.SetWorkflowSeqRoleFlag(trans, newItem, ignoreDuplicate);
             // An item that was stored is no longer new, so true means a row was added and false
             // means it was skipped as a duplicate.
             return (!newItem.IsNew);
@@ -153,7 +153,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 // the stored set equals the requested set.
                 foreach (WorkflowSeqRole item in existingList)
                 {
-                    DataLayer.Instance.DeleteWorkflowSeqRole(trans, item.Id);
+                    DataLayer.WorkflowSeqRoleDao.DeleteWorkflowSeqRole(trans, item.Id);
                 }
             }
         }

@@ -1,7 +1,5 @@
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.Controls.Editors;
-using Com.SelveDex.Common.Controls.Grids;
 
 namespace Com.SelveDex.Common.ColumnWorkers
 {

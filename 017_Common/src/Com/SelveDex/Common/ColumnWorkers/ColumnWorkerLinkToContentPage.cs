@@ -1,11 +1,5 @@
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.Controls.Editors;
-using Com.SelveDex.Common.Controls.Editors.DataEditors;
-using Com.SelveDex.Common.Controls.Grids;
-using Com.SelveDex.Common.Controls.Grids.GridSearchers;
-using Com.SelveDex.Common.Controls.Grids.GridSorters;
-using Com.SelveDex.Common.Colerators;
 
 namespace Com.SelveDex.Common.ColumnWorkers
 {

@@ -3,7 +3,6 @@ using System.Web.UI.WebControls;
 
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Utils;
 
 namespace Com.SelveDex.Common.Controls
 {
@@ -142,7 +141,7 @@ namespace Com.SelveDex.Common.Controls
       }
       else if (ObjectId.HasValue && ObjectType.HasValue)
       {
-        l = BusinessLayerRegistry.Instance.System.GetObjectArchive(ObjectType.Value, ObjectId.Value);// ZClassDef: bez omezeni prav
+        l = BusinessLayerRegistry.Instance.System.GetDataRowArchives(ObjectType.Value, ObjectId.Value);// ZClassDef: bez omezeni prav
       }
 
       DataSource = l;

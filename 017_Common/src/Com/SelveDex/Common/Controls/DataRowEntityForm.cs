@@ -750,7 +750,7 @@ namespace Com.SelveDex.Common.Controls
 
             // Configuración de los controles respectivos
 
-            if (column.IsSystemColumn && column.ParentColumnType == EntityType.ClassDef && column.DBColumnName == ResourceStrings3.GetString(-607864843))
+            if (column.IsSystemColumn && column.ParentColumnType == ClassDefEntityType.ClassDef && column.DBColumnName == ResourceStrings3.GetString(-607864843))
                 item = new ShortDescriptionItem() { ParentId = column.ParentId };
             else
             {
@@ -1498,7 +1498,7 @@ namespace Com.SelveDex.Common.Controls
 
                 // El DataRow por configuración no es eliminable
                 if (existClassDef)
-                    this._auditItem.ShowDeleteRow = (ClassDef.DeleteType == (int)DeleteType.VisualAndPhysically);
+                    this._auditItem.ShowDeleteRow = (ClassDef.DeleteType == (int)ClassDefDeleteType.LogicalDelete);
 
                 // En caso de que la opción para mostrar la auditoria dentro de EntityForm este desabilitada por propiedad de la clase o por que el DataRow no existe(es Nuevo) no mostrar la auditoria
                 this._auditItem.Visible = existClassDef && this.EnableShowAudit && GetEntityId().HasValue ? true : false;

@@ -19,7 +19,7 @@ namespace Com.SelveDex.Common.DataLayers
                                 SqlParameterCreator.CreateIntParameter("@_overrideGroupId",overrideGroupId)                              
                             };
 
-            object res = GetAccessor().ExecuteScalar(dbTransaction, ResourceStrings3.GetString(-607817893), paramList, null);
+            object res = GetAccessor().ExecuteScalarInTransactionWithInfo(dbTransaction, ResourceStrings3.GetString(-607817893), paramList, null);
 
             // Only a null result means no group exists; the lookup and the create both run on
             // dbTransaction, so a rollback also discards the new group and its value sequences.
@@ -28,7 +28,7 @@ namespace Com.SelveDex.Common.DataLayers
                 // The insert query's scalar comes back as decimal (as SCOPE_IDENTITY-style results
                 // do in SqlClient), so it is unboxed to decimal first; a direct (int) cast on the
                 // boxed value would throw InvalidCastException.
-                returnValue = (int)((decimal)GetAccessor().ExecuteScalar(dbTransaction, ResourceStrings3.GetString(-607818003), paramList, null));
+                returnValue = (int)((decimal)GetAccessor().ExecuteScalarInTransactionWithInfo(dbTransaction, ResourceStrings3.GetString(-607818003), paramList, null));
 
                 SqlParameter[] paramList1 = new SqlParameter[]{
                                     SqlParameterCreator.CreateIntParameter("@_groupId",returnValue),                              
@@ -37,7 +37,7 @@ namespace Com.SelveDex.Common.DataLayers
                                     SqlParameterCreator.CreateNVarcharParameter("@_queryString",queryString)                                  
                                 };
 
-                GetAccessor().ExecuteNonQuery(dbTransaction, ResourceStrings3.GetString(-607818220), paramList1);
+                GetAccessor().ExecuteNonQueryInTransaction(dbTransaction, ResourceStrings3.GetString(-607818220), paramList1);
             }
             else
             {

@@ -9,7 +9,7 @@ namespace Com.SelveDex.Common.DataLayers
 	/// Holds one shared data-access hub per process. Every repository gets this instance in its
 	/// constructor and reaches the connection strings and sibling repositories through it.
 	/// </summary>
-	public class DataLayer
+	public partial class DataLayer
 	{
 		/// <summary>
 		/// Stays null until CreateInstance runs and goes back to null after DeleteInstance. Callers
@@ -34,7 +34,7 @@ namespace Com.SelveDex.Common.DataLayers
 		/// set before any repository is built, because each repository receives this object while
 		/// it is still under construction.
 		/// </summary>
-		private DataLayer(string connectionString, string adminConnectionString)
+		protected DataLayer(string connectionString, string adminConnectionString)
 		{
 			this.ConnectionString = connectionString;
 			this.AdminConnectionString = adminConnectionString;

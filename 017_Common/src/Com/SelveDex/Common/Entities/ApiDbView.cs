@@ -175,7 +175,7 @@ namespace Com.SelveDex.Common.Entities
 		/// </summary>
 		public static string CreateViewName(ApiDbViewType type, ClassDefEntityType EntityType, string modelCode, string parentCode, ColumnClassDef column)
 		{
-			string _typestring = (EntityType == ClassDefEntityType.Class) ? "cls" : "att";
+			string _typestring = (EntityType == ClassDefEntityType.ClassDef) ? "cls" : "att";
 			string _name = string.Format("vw_api_{0}_{1}_{2}", _typestring, modelCode, parentCode);
 			if (type == ApiDbViewType.file)
 			{

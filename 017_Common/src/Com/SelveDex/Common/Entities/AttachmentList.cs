@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Web;
 using System.Security.Principal;
 
-using Com.SelveDex.Common.Expressions.Lexers;
-using Com.SelveDex.Common.Expressions.Parsers;
 
 namespace Com.SelveDex.Common.Entities
 {

@@ -8,7 +8,7 @@ namespace Com.SelveDex.Common.Entities
     /// to ColumnType and ClassLinkType.
     /// </summary>
     [Serializable]
-    public sealed class ColumnClassDef : EntityBase, ICode, IIdentificationEntity
+    public sealed partial class ColumnClassDef : EntityBase, ICode, IIdentificationEntity
     {
         public const string Code_Task_AssignTo = "task_assigned_to";
         public const string Code_Task_Deadline = "task_deadline";

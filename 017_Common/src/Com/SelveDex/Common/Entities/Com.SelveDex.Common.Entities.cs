@@ -861,7 +861,7 @@ namespace Com.SelveDex.Common.Entities {
     /// NotificationSet
     /// </summary>
     [Serializable()]
-    public sealed class NotificationSet : EntityBase {
+    public sealed partial class NotificationSet : EntityBase {
 
         /// <summary>
         /// NotificationSet
@@ -1595,7 +1595,7 @@ namespace Com.SelveDex.Common.Entities {
         }
     }
 
-    public sealed class PersonRole : EntityBase {
+    public sealed partial class PersonRole : EntityBase {
 
         private int personId;
 

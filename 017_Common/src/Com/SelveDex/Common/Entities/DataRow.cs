@@ -4,12 +4,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls.Items;
-using Com.SelveDex.Common.Repositories.Iface;
 
 namespace Com.SelveDex.Common.Entities
 {
     [Serializable]
-    public sealed class DataRow : EntityBase, IEntityUrl, IIdentificationEntity
+    public sealed partial class DataRow : EntityBase, IEntityUrl, IIdentificationEntity
     {
         public const int DS_Web = 1;
         public const int DS_WebService = 2;

@@ -11,7 +11,7 @@ namespace Com.SelveDex.Common.Entities
     /// Filter for data rows. Column criteria are kept in a Hashtable keyed by column id.
     /// </summary>
     [Serializable]
-    public sealed class DataRowFilter : FilterBase
+    public sealed partial class DataRowFilter : FilterBase
     {
         private Hashtable htColumns = new Hashtable();
 

@@ -77,6 +77,8 @@ namespace Com.SelveDex.Common.Entities
         LinkToQuery = 34,
         /// <summary>Vazba na workflow</summary>
         LinkToWorkflowSeq = 36,
+        Undefined = -1,
+        ShortText = SmallText
     }
 
     #endregion
@@ -139,7 +141,15 @@ namespace Com.SelveDex.Common.Entities
         WWWLink,
         DataScheme = 7,
         WorkflowSeq,
-        Script
+        Script,
+        // Names under which the business layers use the same values
+        QueryAfterWorkflowAB = ClassDef,
+        QueryDialog = Query,
+        ExportSequence = Export,
+        ImportSequence = Import,
+        ChangeDatMetaObject = DataScheme,
+        ExecuteWF = WorkflowSeq,
+        ExecuteScript = Script
     }
 
     /// <summary>
@@ -286,6 +296,7 @@ namespace Com.SelveDex.Common.Entities
         Integer,
         DateTime,
         Boolean,
+        Undefined = -1
     }
 
     public enum DataSchemeColumnArrowOrientation
@@ -377,6 +388,18 @@ namespace Com.SelveDex.Common.Entities
         /// Datum bez roku 
         /// </summary>
         DayMonth,
+        /// <summary>
+        /// Vek (kinds of a date column offered by the column detail)
+        /// </summary>
+        Age,
+        /// <summary>
+        /// Casove obdobi
+        /// </summary>
+        TimePeriod,
+        /// <summary>
+        /// Datum od - do
+        /// </summary>
+        DateFromDateTo,
     }
 
     public enum DeputyType
@@ -491,7 +514,9 @@ namespace Com.SelveDex.Common.Entities
     public enum ExportResultType
     {
         ToFile,
-        ToPage
+        ToPage,
+        File = ToFile,
+        Area = ToPage
     }
 
 
@@ -513,6 +538,9 @@ namespace Com.SelveDex.Common.Entities
         Csv,
         Xml,
         Html,
+        // Kinds of an export menu entry
+        Export = 0,
+        Union = 1
     }
 
     public enum FileDeleteType
@@ -532,7 +560,12 @@ namespace Com.SelveDex.Common.Entities
         /// <summary>
         /// neodstranovat nic
         /// </summary>
-        NoDelete
+        NoDelete,
+        // Values of ColumnClassDef.FileDeleteType as the column detail offers them
+        None = 0,
+        OnlyInArchTable = 1,
+        OnlyInMainTable = 2,
+        RestoreInArchTable = 3
     }
 
     public enum ImportDestinationalType
@@ -572,6 +605,17 @@ namespace Com.SelveDex.Common.Entities
     /// Values are explicit, so reordering the members keeps their numbers.
     /// </summary>
     public enum JobResultStatus
+    {
+        OK = 0,
+        Error = 1,
+        Running = 2,
+        Cancel = 3
+    }
+
+    /// <summary>
+    /// Result of one job log entry, numbered like JobResultStatus.
+    /// </summary>
+    public enum JobLogResultStatus
     {
         OK = 0,
         Error = 1,
@@ -699,6 +743,9 @@ namespace Com.SelveDex.Common.Entities
         ImportRun,
         ExportShowLog,
         ExportRun,
+        DataList = ClassDefGrid,
+        DataDetail = ClassDefDetailNewRow,
+        Import = ImportRun
     }
 
     public enum MessageType
@@ -778,7 +825,8 @@ namespace Com.SelveDex.Common.Entities
         Max, 
         Sum, 
         Avg, 
-        Count
+        Count,
+        Empty = None
     }
 
     /// <summary>
@@ -789,7 +837,11 @@ namespace Com.SelveDex.Common.Entities
         Ne = 1, 
         Se = 3, 
         Sw = 5, 
-        Nw = 7
+        Nw = 7,
+        None = 0,
+        Top = 2,
+        Middle = 4,
+        Bottom = 6
     }
 
     public enum ReportLogState
@@ -815,7 +867,12 @@ namespace Com.SelveDex.Common.Entities
     public enum ReportShowType
     {
         List = 0, Pivot = 1, BarVertical = 2, BarHorizontal = 3, BarStacked = 4, Line = 5, 
-        Bubble = 6, Pie = 7, Radar = 8, PieDataInRow = 9
+        Bubble = 6, Pie = 7, Radar = 8, PieDataInRow = 9,
+        Column = BarVertical,
+        Bar = BarHorizontal,
+        Area = BarStacked,
+        /// <summary>Dual chart: columns and a line</summary>
+        ColumnLine = 10
     }
 
     /// <summary>
@@ -827,7 +884,16 @@ namespace Com.SelveDex.Common.Entities
         OK = 0,
         Error = 2,
         Running = 3,
-        Cancel = 4
+        Cancel = 4,
+        Success = OK,
+        // Stored while the run is going on, as Running
+        SomeWrong = Running,
+        Cancelled = Cancel,
+        /// <summary>Import stopped by the limit of accounts</summary>
+        AccountingBlocking = 1,
+        // Names of the workflow steps that run an import or export
+        ErrorFatal = Error,
+        ErrorHandle = Cancel
     }
 
     /// <summary>
@@ -837,7 +903,8 @@ namespace Com.SelveDex.Common.Entities
     {
         None,
         OnlyRole,
-        RoleWithOrgStructure
+        RoleWithOrgStructure,
+        Disabled = None
     }
 
     public enum RoleType
@@ -870,7 +937,11 @@ namespace Com.SelveDex.Common.Entities
         BeforeShowDeletedEntityInList,
         BeforeShowDeletedEntityInDetail,
         BeforeDeleteEntity,
-        AfterDeleteEntity
+        AfterDeleteEntity,
+        BeforeInsertEntity = BeforeSaveNewEntity,
+        AfterInsertEntity = AfterSaveNewEntity,
+        BeforeUpdateEntity = BeforeSaveExistEntity,
+        AfterUpdateEntity = AfterSaveExistEntity
     }
 
     public enum RuleParentType
@@ -953,7 +1024,8 @@ namespace Com.SelveDex.Common.Entities
         /// <summary>uzivatelský skript</summary>
         WFActivityDataTaskInitialize,
         /// <summary>uzivatelský skript</summary>    
-        WFActivityDataTaskUserSave
+        WFActivityDataTaskUserSave,
+        TemplatePart = None
     }
 
     /// <summary>
@@ -1011,14 +1083,6 @@ namespace Com.SelveDex.Common.Entities
         Small
     }
 
-    public enum WPInfoLinkImageType
-    {
-        None,
-        SmallImage,
-        BigImage,
-        OwnImage
-    }
-
     /// <summary>
     /// Value 7 is skipped; Grid is 8 and the members after it continue up to Clock at 18.
     /// </summary>
@@ -1057,7 +1121,8 @@ namespace Com.SelveDex.Common.Entities
     {
         CallByRun,
         CallByWorkflow,
-        CallByAll
+        CallByAll,
+        CallByAssociatedItem = CallByRun
     }
 
     public enum WorkflowSeqActivityEventTypeCallFrom
@@ -1085,7 +1150,11 @@ namespace Com.SelveDex.Common.Entities
         Exception,
         TimeLimit,
         Synchronization,
-        Event
+        Event,
+        /// <summary>
+        /// No activity type chosen yet; never stored.
+        /// </summary>
+        None = -1
     }
 
     public enum WorkflowSeqPropertyType

@@ -6,7 +6,7 @@ namespace Com.SelveDex.Common.Entities
     /// One execution of an import; DateTimeEnd stays null while it is still running.
     /// </summary>
     [Serializable]
-    public sealed class ImportRun : EntityBase
+    public sealed partial class ImportRun : EntityBase
     {
         public ImportRun() { }
 

@@ -1,6 +1,5 @@
 using System;
 using Com.SelveDex.Common.MapAttributes;
-using Com.SelveDex.Common.Configuration;
 
 namespace Com.SelveDex.Common.Entities
 {

@@ -4,7 +4,7 @@ namespace Com.SelveDex.Common.Entities
     /// <summary>
     /// One message logged for a job run, linked by JobRunId.
     /// </summary>
-    public sealed class JobLog : EntityBase
+    public sealed partial class JobLog : EntityBase
     {
         private int jobRunId;
         private string message;

@@ -1,6 +1,5 @@
 using System;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.JobInterface;
 
 namespace Com.SelveDex.Common.Entities
 {

@@ -9,7 +9,7 @@ namespace Com.SelveDex.Common.Entities
     /// </summary>
     [Serializable]
     [MovingData(DataObject.JobStep, DataObject.Job, "JobStep", 100)]
-    public sealed class JobStep : EntityBase, IIdentificationEntity
+    public sealed partial class JobStep : EntityBase, IIdentificationEntity
     {
         /// <summary>
         /// Constructor.

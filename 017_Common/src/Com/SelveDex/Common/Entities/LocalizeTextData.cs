@@ -1,7 +1,4 @@
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.Providers;
-using Com.SelveDex.Common.DataAccess;
-using Com.SelveDex.Common.Lang;
 
 namespace Com.SelveDex.Common.Entities
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.Providers;
 using Com.SelveDex.Common.MapAttributes;
 
 namespace Com.SelveDex.Common.Entities

@@ -12,7 +12,7 @@ namespace Com.SelveDex.Common.Entities
     /// </summary>
     [Serializable]
     [MovingData(DataObject.Query, DataObject.Model, "Query", 300)]
-    public sealed class Query : EntityBase, IClassDefBase, ICode, IIdentificationEntity
+    public sealed partial class Query : EntityBase, IClassDefBase, ICode, IIdentificationEntity
     {
         /// <summary>
         /// Holds the name in every language; Name_Loc, Name and Name_Ls all read and write this one

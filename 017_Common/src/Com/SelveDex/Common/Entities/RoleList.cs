@@ -33,9 +33,9 @@ namespace Com.SelveDex.Common.Entities
         /// <returns>Role with code</returns>
         public Role GetByCode(string code)
         {
-            // The cache is only consulted when IsCacheRolesByCode is on. A cached role stays
-            // returned even if the list later changes or the role's code is edited.
-            if (Engine.IsCacheRolesByCode && dicRolesCode.ContainsKey(code))
+            // The cache is only consulted while the list is read only (a cached list). A cached
+            // role stays returned even if the role's code is edited.
+            if (EnableHashtables() && dicRolesCode.ContainsKey(code))
                 return (Role)dicRolesCode[code];
             for (int i = 0; i < Count; i++)
             {
@@ -43,7 +43,7 @@ namespace Com.SelveDex.Common.Entities
                 if (role.Code == code)
                 {
                     // Only hits are cached; a missing code is scanned for again on each call.
-                    if (Engine.IsCacheRolesByCode)
+                    if (EnableHashtables())
                         dicRolesCode[code] = role;
                     return role;
                 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.Serialization;
 
 namespace Com.SelveDex.Common.Entities
 {

@@ -54,6 +54,11 @@ namespace Com.SelveDex.Common.Entities
         }
 
         /// <summary>
+        /// Set when the list holds every record (it was read without a filter).
+        /// </summary>
+        public bool AllRecordsLoaded { get; set; }
+
+        /// <summary>
         /// Vrac prvky z Koleckce s daym ModelId
         /// </summary>
         public UserDocumentationList GetByModelId(Int32 modelId)

@@ -1,7 +1,6 @@
 using System;
 using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Serialization;
 
 namespace Com.SelveDex.Common.Entities
 {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.BusinessLayers;
+using Com.SelveDex.Common.Properties;
 using System.Drawing;
 
 namespace Com.SelveDex.Common.Helpers

@@ -278,7 +278,7 @@ namespace Com.SelveDex.Common.Helpers
             // в mini картинка определяется
             if (dso.UseSmallImg || string.IsNullOrEmpty(imageUrl))
             {
-                imageUrl = dso.ShowType == ShowType.Mini ? dso.ImageUrl : dso.ImageBigUrl;
+                imageUrl = dso.ShowType == DataSchemeObjectShowType.Object ? dso.ImageUrl : dso.ImageBigUrl;
             }
             if (!string.IsNullOrEmpty(imageUrl))
             {
@@ -389,7 +389,7 @@ namespace Com.SelveDex.Common.Helpers
             tc.Controls.Add(new LiteralControl(scpJS));
             tr1.Cells.Add(tc);
 
-            if (dso.ShowType == ShowType.Mini)
+            if (dso.ShowType == DataSchemeObjectShowType.Object)
             {
                 if (!string.IsNullOrEmpty(dso.Description))
                     pBase.Controls.Add(new LiteralControl(string.Format("<pre>{0}</pre>",HttpUtility.HtmlEncode(dso.Description))));

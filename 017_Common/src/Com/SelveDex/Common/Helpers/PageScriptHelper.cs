@@ -12,6 +12,13 @@ namespace Com.SelveDex.Common.Helpers
     /// </summary>
     public class PageScriptHelper
     {
+        #region Parameter names
+        /// <summary>Names under which a web part's script gets its content page, model and web part.</summary>
+        public const string CONTENT_PAGE = "__p_ContentPage";
+        public const string MODEL = "__p_Model";
+        public const string WEB_PART = "__p_WebPart";
+        #endregion
+
         #region Private members
         private Int32? modelId;
         private string scriptEvents;

@@ -51,7 +51,7 @@ namespace Com.SelveDex.Common.Scripts
         {
             // This overload runs with no transaction and no parameters, so any value in the SQL
             // must already be part of the text.
-            BusinessLayerRegistry.Instance.System.ExecuteNonQuerry((IDbTransaction)null, sql, (SqlParameter[])null);
+            BusinessLayerRegistry.Instance.System.ExecuteSql((IDbTransaction)null, sql, (SqlParameter[])null);
         }//method
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace Com.SelveDex.Common.Scripts
         {
             // pars must not be null, because GetParameterArray is called on it directly; pass an
             // empty list from CreateParameterList instead.
-            BusinessLayerRegistry.Instance.System.ExecuteNonQuerry(trans, sql, pars.GetParameterArray());
+            BusinessLayerRegistry.Instance.System.ExecuteSql(trans, sql, pars.GetParameterArray());
         }//method
 
 
@@ -102,7 +102,7 @@ namespace Com.SelveDex.Common.Scripts
         {
             // parameterName is passed through to the business layer, which selects which column
             // feeds the list.
-            return BusinessLayerRegistry.Instance.System.GetStringList(sql, parameterName, pars.GetParameterArray());
+            return BusinessLayerRegistry.Instance.System.ExecuteSqlForList(sql, parameterName, pars.GetParameterArray());
         }//method
 
         /// <summary>

@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.Utils;
 using Com.SelveDex.Common.BusinessLayers;
 
 namespace Com.SelveDex.Common.Controls.DataBoundFields

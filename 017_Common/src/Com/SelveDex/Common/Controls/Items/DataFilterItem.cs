@@ -136,7 +136,7 @@ namespace Com.SelveDex.Common.Controls.Items
 
                 if (ParentData != null)
                 {
-                    if (ParentData.EntityType == EntityType.Trida)
+                    if (ParentData.EntityType == ClassDefEntityType.ClassDef)
                     {
                         int cnt = -1;
                         // cnt starts at -1 so that the first pre-incremented index is 0. The
@@ -439,7 +439,7 @@ namespace Com.SelveDex.Common.Controls.Items
 
             if (type == ColumnType.DateTime)
             {
-                if (string.IsNullOrEmpty(data) || (data == ((int)DateCompareType.Zvoleno).ToString() && dataDateTime == null))
+                if (string.IsNullOrEmpty(data) || (data == ((int)DataFilterDateTimeType.Datetime).ToString() && dataDateTime == null))
                 {
                     ret = true;
                 }

@@ -3,7 +3,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI;
 using System.ComponentModel;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Exceptions;
 
 namespace Com.SelveDex.Common.Controls.Items
 {

@@ -54,7 +54,7 @@ namespace Com.SelveDex.Common.Controls.Items
 
         protected void ibMe_Click(object sender, ImageClickEventArgs e)
         {
-            this.SetData(PersonInfo.Create(this.AppObject.LoginUser));
+            this.SetData(PersonInfo.Create(AppObject.LoginUser));
         }
 
         protected override void OnPreRender(EventArgs e)
@@ -64,8 +64,8 @@ namespace Com.SelveDex.Common.Controls.Items
             if (!this.MultiSelect && !this.ReadOnly)
             {
                 string s = @"showDialogAddUser('" + this.ID
-                    + @"', '" + this.AppObject.LoginUserId.Value
-                    + @"', '" + this.AppObject.LoginUser.FullName.Replace(@"'", @"\'")
+                    + @"', '" + AppObject.LoginUserId.Value
+                    + @"', '" + AppObject.LoginUser.FullName.Replace(@"'", @"\'")
                     + @"')";
 
                 this.ListBox.Attributes.Add("onchange", s);

@@ -237,7 +237,7 @@ namespace Com.SelveDex.Common.Controls.UIs
         {
             DataRow dr;
             string s1, s2, s3, s4, s7;
-            string language = this.AppObject.ActualShortLocalize;
+            string language = AppObject.ActualShortLocalize;
             if (language == ResourceStrings3.GetString(-607898726))
             {
                 language = ResourceStrings3.GetString(-607898733);

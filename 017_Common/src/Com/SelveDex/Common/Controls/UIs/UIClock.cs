@@ -2,9 +2,7 @@ namespace Com.SelveDex.Common.Controls.UIs {
 	using System;
 	using Com.SelveDex.Common.BusinessLayers;
 	using Com.SelveDex.Common.Entities;
-	using Com.SelveDex.Common.Entities.ReportService;
 	using Com.SelveDex.Common.Extensions;
-	using Com.SelveDex.Common.Utils;
 	using System.Text;
 	using System.Web;
 	using System.Web.UI;
