@@ -343,7 +343,7 @@ namespace ASP
             odsData.SortParameterName = "sort";
             // The parameter name and Int32 type must match the delete method's signature, or the
             // data source cannot find the method.
-            odsData.DeleteParameters.Add(new Parameter("id", TypeCode.Int32));
+            odsData.DeleteParameters.Add(new System.Web.UI.WebControls.Parameter("id", TypeCode.Int32));
             // Filter values from the model list and text box are applied to the filter object
             // here, after the data source creates it.
             odsData.AfterCreateFilter += odsData_AfterCreateFilter;

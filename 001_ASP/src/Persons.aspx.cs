@@ -399,7 +399,7 @@ namespace ASP
             dataSource.EnablePaging = true;
             // The delete key is converted to Int32 before Delete is called. A key that is not a
             // valid integer fails the conversion instead of reaching the business layer.
-            dataSource.DeleteParameters.Add(new Parameter("id", TypeCode.Int32));
+            dataSource.DeleteParameters.Add(new System.Web.UI.WebControls.Parameter("id", TypeCode.Int32));
             // The filter object is built per request in this handler, so the name box and checkbox
             // states are applied at select time rather than stored on the data source.
             dataSource.CreateFilter += odsData_CreateFilter;

@@ -13,9 +13,6 @@ namespace ASP {
     using System.Web.UI.WebControls.Adapters;
     using Com.SelveDex;
     using Com.SelveDex.Common.Controls;
-    using Com.SelveDex.Common.Events;
-    using Com.SelveDex.Events;
-    using Com.SelveDex.Permissions;
     using Com.SelveDex.Controls.Dns;
     using Com.SelveDex.Common.Controls.Buttons;
     using Com.SelveDex.Common.Controls.Items;

@@ -142,7 +142,7 @@ namespace ASP {
             this.tbObjRef = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ID = "tbObjRef";
-            @__ctrl.ObjectType = global::Com.SelveDex.Common.Entities.AllObjectType.WFSeq;
+            @__ctrl.ObjectType = global::Com.SelveDex.Common.Entities.AllObjectType.WorkFlowSeq;
             return @__ctrl;
         }
         

@@ -18,7 +18,6 @@ namespace ASP {
     
     #line default
     #line hidden
-    using Com.SelveDex.Applications;
 
     
     #line 1 "/Dns/System/DataFilters.aspx"
@@ -27,7 +26,6 @@ namespace ASP {
     #line default
     #line hidden
     using Com.SelveDex;
-    using Com.SelveDex.Util.date;
 
     
     #line 1 "/Dns/System/DataFilters.aspx"
@@ -74,13 +72,10 @@ namespace ASP {
     #line hidden
     
     #line 85 "/Dns/System/DataFilters.aspx"
-    using DS;
     
     #line default
     #line hidden
     using System.Linq.Expressions;
-    using OGDS;
-    using OGScheduler;
 
     /// <summary>
     /// Page class for the list of data filters. It derives from the code-behind class

@@ -19,7 +19,6 @@ namespace ASP {
     
     #line default
     #line hidden
-    using Com.SelveDex.Applications;
 
     
     #line 1 "/Dns/Import/ImportImmediatelyRun.aspx"
@@ -28,7 +27,6 @@ namespace ASP {
     #line default
     #line hidden
     using Com.SelveDex;
-    using Com.SelveDex.Util.date;
 
     
     #line 1 "/Dns/Import/ImportImmediatelyRun.aspx"

@@ -13,7 +13,6 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
-    using System.Web.UI.MobileControls;
     using System.Globalization;
     using Com.SelveDex;
     using Com.SelveDex.Controls.Dns;
@@ -132,7 +131,6 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
-    using System.Web.UI.MobileControls;
     using System.Globalization;
     using Com.SelveDex;
     using Com.SelveDex.Controls.Dns;

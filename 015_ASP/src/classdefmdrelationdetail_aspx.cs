@@ -70,7 +70,7 @@ namespace ASP {
         /// </summary>
         protected System.Web.Profile.DefaultProfile Profile {
             get {
-                return ((System.Web.Profile.DefaultProfile)(((System.Web.UI.Page)(this)).Context.Profile));
+                return ((System.Web.Profile.DefaultProfile)(this.Context.Profile));
             }
         }
 
@@ -80,7 +80,7 @@ namespace ASP {
         /// </summary>
         protected global_asax ApplicationInstance {
             get {
-                return ((global_asax)(((System.Web.UI.Page)(this)).Context.ApplicationInstance));
+                return ((global_asax)(this.Context.ApplicationInstance));
             }
         }
 

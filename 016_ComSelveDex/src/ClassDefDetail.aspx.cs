@@ -692,7 +692,7 @@ namespace Com.SelveDex
         {
             // Notification sets are tied to both the model and the class, and either one can be
             // null.
-            this.notificationSetUC.SetNotificationSets(this.ModelId.SelectedId, entityForm.GetEntityId());
+            this.notificationSetUC.LoadList(this.ModelId.SelectedId, entityForm.GetEntityId());
         }
 
         #endregion

@@ -102,5 +102,25 @@ namespace Com.SelveDex
         public const string SelectMultiple = "multiple";
 
         #endregion
+
+        #region WorkflowSeqRunInstance.aspx
+
+        /// <summary>
+        /// The workflow cannot be run (not found or no right).
+        /// </summary>
+        public static string 无权限
+        {
+            get { return WorkflowSeqRunTexts.NoRight; }
+        }
+
+        /// <summary>
+        /// The workflow was started.
+        /// </summary>
+        public static string 操作成功
+        {
+            get { return WorkflowSeqRunTexts.OperationSucceeded; }
+        }
+
+        #endregion
     }
 }

@@ -137,7 +137,7 @@ namespace Com.SelveDex
             AddWP(
                 new RatingWebPart(), WebPartType.Rating,
                 new CircleWebPart(), WebPartType.Circle,
-                new InfoLinksWebPart(), WebPartType.InfoLinks,
+                new InfoLinksWebPart(), WebPartType.InfoLink,
                 wpLinks);
 			
             AddWP(

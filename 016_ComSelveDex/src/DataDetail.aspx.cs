@@ -9,7 +9,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Com.SelveDex.Common;
-using Com.SelveDex.Common.AppConfiguration;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
@@ -171,10 +170,10 @@ namespace Com.SelveDex
             FormSystemModelMessage(model);
 
             GetSiteMaster().ModelIdForUserDocumentation = model.Id;
-            ErrorLogSourceObjectType eloSourceObjectType = classDefBase.EntityType == ClassDefEntityType.Normal ? ErrorLogSourceObjectType.Class : ErrorLogSourceObjectType.Query;
+            ErrorLogSourceObjectType eloSourceObjectType = classDefBase.EntityType == ClassDefEntityType.ClassDef ? ErrorLogSourceObjectType.ClassDefDetail : ErrorLogSourceObjectType.QueryDetail;
             // Script parameters are registered only when InitScript succeeds. Otherwise PageScript
             // may be null, which is why later code checks it before use.
-            if (InitScript(SystemPageScript.Script_DataDetail, classDefBase.ScriptDetail, eloSourceObjectType, classDefBase.Id, classDefBase.Id, ScriptBlockType.DataDetailForm))
+            if (InitScript(SystemPageScript.Script_DataDetail, classDefBase.ScriptDetail, eloSourceObjectType, classDefBase.Id, classDefBase.Id, ScriptBlockType.ClassDefDataDetail))
 			{
                 PageScript.AddParameter("__p_AllowInsert", (int)classDefBase.EntityType);
                 PageScript.AddParameter("__p_ClassDef", classDef);
@@ -212,7 +211,7 @@ namespace Com.SelveDex
             isTask = false;
             // Only Normal classes can be workflow tasks. This reads classDefId.Value, so a Normal
             // class requires classDefId from the URL.
-            if (classDefBase != null && classDefBase.EntityType == ClassDefEntityType.Normal)
+            if (classDefBase != null && classDefBase.EntityType == ClassDefEntityType.ClassDef)
             {
                 isTask = BL.Instance.WorkFlowSeq.IsClassDefForTask(classDefId.Value);
             }
@@ -261,7 +260,7 @@ namespace Com.SelveDex
 
             // Any result other than Invalid counts as granted. The value is needed before
             // ChecModeAsNewForTask_Load, which checks it.
-            canMultiChange = !(BL.Instance.Right.HaveUserRightByClassDef(entityForm.DataParent.Id, ClassDefRoleOperation.InsertBatch) == RoleRight.Invalid);
+            canMultiChange = !(BL.Instance.Right.HaveUserRightByClassDef(entityForm.DataParent.Id, ClassDefRoleOperation.MultiChange) == RoleRight.None);
             ChecModeAsNewForTask_Load();
             #endregion
 
@@ -292,7 +291,7 @@ namespace Com.SelveDex
                     ClassDefList allChildCd = BL.Instance.ClassDef.GetAll().GetAllChildFromClassDef(entityForm.ClassDef.Id);
                     if (allChildCd.Count > 0 && id.HasValue)
                     {
-                        DataRow dataRow = BL.Instance.DataRow.GetById(null, id.Value, classDefId.Value, ClassDefEntityType.Normal);
+                        DataRow dataRow = BL.Instance.DataRow.GetById(null, id.Value, classDefId.Value, ClassDefEntityType.ClassDef, null);
                         if (dataRow != null)
                         {
                             // Máme záznam, najděme jeho nejníže položeného potomka.
@@ -308,9 +307,9 @@ namespace Com.SelveDex
                         }
                     }
                 }
-                CheckAccessRight(entityForm.DataParent.Id, ClassDefRoleOperation.Read);
-                canInsert = !(BL.Instance.Right.HaveUserRightByClassDef(entityForm.DataParent.Id, ClassDefRoleOperation.Insert) == RoleRight.Invalid);
-                canUpdate = !(BL.Instance.Right.HaveUserRightByClassDef(entityForm.DataParent.Id, ClassDefRoleOperation.Update) == RoleRight.Invalid);
+                CheckAccessRight(entityForm.DataParent.Id, ClassDefRoleOperation.ReadDetail);
+                canInsert = !(BL.Instance.Right.HaveUserRightByClassDef(entityForm.DataParent.Id, ClassDefRoleOperation.Insert) == RoleRight.None);
+                canUpdate = !(BL.Instance.Right.HaveUserRightByClassDef(entityForm.DataParent.Id, ClassDefRoleOperation.Update) == RoleRight.None);
                 #endregion
             }
             #endregion
@@ -473,7 +472,7 @@ namespace Com.SelveDex
             if (isMassChange)
             {
                 CheckAccessRight(canMultiChange);
-                if (entityForm.DataParent.EntityType != ClassDefEntityType.Normal)
+                if (entityForm.DataParent.EntityType != ClassDefEntityType.ClassDef)
                 {
                     PageBase.MessageAddToForbidden(MessageProvider.Message_ClassDef_NotAssignedToEntityTypeNormal());
                 }
@@ -611,7 +610,7 @@ namespace Com.SelveDex
             }
             #endregion
 
-            AppObject.SetLastShowObjectId(LastShowObjectType.DataDetail, entityForm.GetEntityId(), entityForm.DataParent.Id);
+            AppObject.SetLastShowObjectId(LastShowObjectType.DataRow, entityForm.GetEntityId(), entityForm.DataParent.Id);
         }
 
         // Fyzické vytvoření entity
@@ -630,10 +629,10 @@ namespace Com.SelveDex
             {
                 // pro nové data row nejprve volám Rule
                 #region - volání RULE - pro nový objekt - 
-                RuleList ruleList = BL.Instance.Rule.GetAll().GetByParentId(classDefBase.Id, (classDefBase.EntityType == ClassDefEntityType.Normal) ? RuleParentType.ClassDef : RuleParentType.Query);
+                RuleList ruleList = BL.Instance.Rule.GetAll().GetByParentId(classDefBase.Id, (classDefBase.EntityType == ClassDefEntityType.ClassDef) ? RuleParentType.ClassDef : RuleParentType.Query);
                 // Only the first matching BeforeFormShowNew update rule is used, and only if it is
                 // enabled.
-                ruleList = ruleList.GetByEventActionType(RuleEventType.BeforeFormShowNew, RuleActionType.Update);
+                ruleList = ruleList.GetByEventActionType(RuleEventType.BeforeShowNewEntityInDetail, RuleActionType.CalculateValue);
                 if (ruleList.Count > 0 && ruleList[0].Enabled)
                 {
                     // provádět Rule ?
@@ -706,7 +705,7 @@ namespace Com.SelveDex
                         if (parentColumn.ColumnType == ColumnType.ClassLink)
                         {
                             DataRow tadyDataRow = BL.Instance.DataRow.GetById(null, TadyParentDataRowId.Value,
-                                parentColumn.ClassLinkForeingClassDefId.Value, ClassDefEntityType.Normal);
+                                parentColumn.ClassLinkForeingClassDefId.Value, ClassDefEntityType.ClassDef, null);
                             // Missing or deleted linked rows are ignored. ClassLinkType 2 stores a
                             // multi link with its display name. Other types store a single link
                             // plus its text.
@@ -756,13 +755,13 @@ namespace Com.SelveDex
                     ColumnClassDefUserSet col = entityForm.Columns[iCol];
                     if (col.Entity.SequenceEnabled)
                     {
-                        if (col.Entity.ColumnType == ColumnType.Sequence || col.Entity.ColumnType == ColumnType.AutoComplete || col.Entity.ColumnType == ColumnType.TextArea)
+                        if (col.Entity.ColumnType == ColumnType.Integer || col.Entity.ColumnType == ColumnType.SmallText || col.Entity.ColumnType == ColumnType.MiddleText)
                         {
                             if (a == null)
                             {
                                 a = new DataRow();
                             }
-                            if (col.Entity.ColumnType == ColumnType.Sequence)
+                            if (col.Entity.ColumnType == ColumnType.Integer)
                             {
                                 a.SetColumnData(col.Entity.Id, col.Entity.ColumnType, BL.Instance.Sequence.GetNextValue(col.Entity.Id, null));
                             }
@@ -819,7 +818,7 @@ namespace Com.SelveDex
 
         protected override void OnPreRender(EventArgs e)
         {
-            bool isModelEntityClassDef = entityForm.DataParent.EntityType == ClassDefEntityType.Normal;
+            bool isModelEntityClassDef = entityForm.DataParent.EntityType == ClassDefEntityType.ClassDef;
             int? entityId = entityForm.GetEntityId();
 
             #region - Title header -
@@ -864,7 +863,7 @@ namespace Com.SelveDex
             }
             #endregion
 
-            string entityTypeForUrlParam = entityForm.DataParent.EntityType == ClassDefEntityType.Normal ? Settings.Instance.EntityTypeNormalValue : Settings.Instance.EntityTypeQueryValue;
+            string entityTypeForUrlParam = entityForm.DataParent.EntityType == ClassDefEntityType.ClassDef ? Settings.Instance.EntityTypeNormalValue : Settings.Instance.EntityTypeQueryValue;
             // Model links show only when the model may be modified and the client is not mobile.
             // Class-definition links show for Normal classes and query links for queries.
             bool isModel = !AppObject.ShowForMobileClient && BL.Instance.Model.EnableModifyModel(entityForm.DataParent.ModelId);
@@ -938,7 +937,7 @@ namespace Com.SelveDex
             #endregion
 
             #region - Load - Front end Title/Description -
-            AppObject.SetLastShowObjectId(LastShowObjectType.DataDetail, entityId, entityForm.DataParent.Id);
+            AppObject.SetLastShowObjectId(LastShowObjectType.DataRow, entityId, entityForm.DataParent.Id);
             infoDesc.MoreText = classDefBase.DetailInfoDescription;
             #endregion
 
@@ -1003,7 +1002,7 @@ namespace Com.SelveDex
                     this.canDeleteRow = (entityForm.GetEntityId().HasValue && (!bIsDeletedEntity || (bIsDeletedEntity && entityForm.ClassDef.DeleteType == 0)) ? (!ChkHelpWithChild() ? BL.Instance.ClassDef.CanDeleteEntity(entityForm.ClassDef) : true) : false);
                     if (canDeleteRow.Value)
                     {
-                        DataRow dataRow = BL.Instance.DataRow.GetById(null, entityForm.GetEntityId().Value, entityForm.DataParent.Id, ClassDefEntityType.Normal, ClassDefRoleOperation.Delete);
+                        DataRow dataRow = BL.Instance.DataRow.GetById(null, entityForm.GetEntityId().Value, entityForm.DataParent.Id, ClassDefEntityType.ClassDef, ClassDefRoleOperation.Delete);
                         this.canDeleteRow = dataRow != null;
                     }
                 }
@@ -1088,7 +1087,7 @@ namespace Com.SelveDex
                 {
                     if (classDefExists && !entityForm.IsModeArchive)
                     {
-                        DataRow dataRow = BL.Instance.DataRow.GetById(null, entityId.Value, entityForm.DataParent.Id, ClassDefEntityType.Normal, ClassDefRoleOperation.Update);
+                        DataRow dataRow = BL.Instance.DataRow.GetById(null, entityId.Value, entityForm.DataParent.Id, ClassDefEntityType.ClassDef, ClassDefRoleOperation.Update);
                         canSave = dataRow != null;
                     }
                 }
@@ -1210,7 +1209,7 @@ namespace Com.SelveDex
         /// </summary>
         private void LazyLoadMdRelationWrap(IClassDefBase classDefBase)
         {
-            if (id.HasValue && !entityForm.IsModeAsNew && !entityForm.IsModeArchive && !isMassChange && mdRelationControls.Count == 0 && classDefBase != null && classDefBase.EntityType == ClassDefEntityType.Normal)
+            if (id.HasValue && !entityForm.IsModeAsNew && !entityForm.IsModeArchive && !isMassChange && mdRelationControls.Count == 0 && classDefBase != null && classDefBase.EntityType == ClassDefEntityType.ClassDef)
             {
                 ClassDefMDRelationList rels = BL.Instance.ClassDefMDRelation.GetAll().GetByClassDefId(classDefBase.Id);
                 if (rels != null && rels.Count > 0)
@@ -1231,19 +1230,19 @@ namespace Com.SelveDex
                         {
                             // Archive relations are skipped unless the class has archiving
                             // enabled.
-                            if (curRel.Type != (int)MDRelationType.Archive || ((ClassDef)classDefBase).ArchEnable)
+                            if (curRel.Type != (int)ClassDefMDRelationType.ArchiveDetail || ((ClassDef)classDefBase).ArchEnable)
                             {
                                 bool hasTabName = !string.IsNullOrEmpty(curRel.TabName);
                                 Control dynGridControl = null;
-                                if (curRel.Type == (int)MDRelationType.Master || curRel.Type == (int)MDRelationType.Child)
+                                if (curRel.Type == (int)ClassDefMDRelationType.ClassDef || curRel.Type == (int)ClassDefMDRelationType.Query)
                                 {
                                     // User controls are created with LoadControl so their markup
                                     // is loaded. The archive grid is a plain control and is
                                     // constructed directly.
-                                    DataRowGridUC dynControl = (DataRowGridUC)LoadControl("~/Controls/DataRowGrid.ascx");
+                                    DataRowGridUC dynControl = (DataRowGridUC)LoadControl("~/Controls/DataRowGridUC.ascx");
                                     dynGridControl = dynControl;
                                 }
-                                else if (curRel.Type == (int)MDRelationType.Archive)
+                                else if (curRel.Type == (int)ClassDefMDRelationType.ArchiveDetail)
                                 {
                                     DataArchiveGrid dynControl = new DataArchiveGrid();
                                     dynControl.DataParent = classDefBase;
@@ -1463,7 +1462,7 @@ namespace Com.SelveDex
 
             foreach (ClassDefMDRelation rel in mdRelationControls.Keys)
             {
-                if (rel.Type == (int)MDRelationType.Master || rel.Type == (int)MDRelationType.Child)
+                if (rel.Type == (int)ClassDefMDRelationType.ClassDef || rel.Type == (int)ClassDefMDRelationType.Query)
                 {
                     DataRowFilter aFilter = new DataRowFilter();
 
@@ -1475,7 +1474,7 @@ namespace Com.SelveDex
                     ClassDef currentClassDef = null;
                     Query currentQuery = null;
 
-                    if (rel.Type == (int)MDRelationType.Master)
+                    if (rel.Type == (int)ClassDefMDRelationType.ClassDef)
                     {
                         // With a back-link column, the grid shows rows of the class that owns that
                         // column, filtered to rows whose link points at the current row. Only in
@@ -1521,7 +1520,7 @@ namespace Com.SelveDex
 
                         childClassDef = currentClassDef;
                         aFilter.ParentId = currentClassDef.Id;
-                        aFilter.ParentColumnType = ClassDefEntityType.Normal;
+                        aFilter.ParentColumnType = ClassDefEntityType.ClassDef;
                         aFilter.Filter_LoadSubEntity = true;
 
                         // Delete and add are offered only when the relation allows them and the
@@ -1533,7 +1532,7 @@ namespace Com.SelveDex
                         canAddSubDataRow = rel.EnableNew && !isRowDeleted
                             && (classLinkColumnClassDefId.HasValue ? BL.Instance.ClassDef.CanNewEntity(currentClassDef, ref deleteDataSourceId) : false);
                     }
-                    else if (rel.Type == (int)MDRelationType.Child)
+                    else if (rel.Type == (int)ClassDefMDRelationType.Query)
                     {
                         // Query
                         currentQuery = BL.Instance.Query.GetById(column.ParentId);

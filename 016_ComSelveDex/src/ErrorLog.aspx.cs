@@ -7,13 +7,15 @@ using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Entities;
+using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Controls.Dns;
 
 namespace Com.SelveDex
 {
     /// <summary>
     /// Lists the registered errors (at most 300, LogBL caps the list), filtered by id, day, user,
-    /// page and message text; the stack trace column is shown on demand.
+    /// page and message text, or those of one module (ModuleId parameter); the stack trace column is
+    /// shown on demand.
     /// </summary>
     public class ErrorLog : PageBase
     {
@@ -38,6 +40,7 @@ namespace Com.SelveDex
         protected GridViewFce gvData;
 
         private const string StackTraceField = "StackTrace";
+        private const string ModuleIdKey = "ModuleId";
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -94,6 +97,9 @@ namespace Com.SelveDex
         private ErrorLogFilter CreateFilter()
         {
             ErrorLogFilter filter = new ErrorLogFilter();
+
+            // The module list links here with the module whose entries are wanted.
+            filter.ModuleId = Request.QueryString.GetInt(ModuleIdKey);
 
             int id;
             if (int.TryParse(fId.Text.Trim(), out id))

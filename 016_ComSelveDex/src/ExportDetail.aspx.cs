@@ -678,18 +678,18 @@ namespace Com.SelveDex
 
                         ExportColumnUC ec = (ExportColumnUC)Page.LoadControl("~/Controls/ExportColumnUC.ascx");
 
-                        // Only the first control gets SetRowsInItemWidth. After the loop, the last
-                        // one gets SetRowsInItemWidthFce.
+                        // Only the first control hides its move-up button. After the loop, the
+                        // last one hides its move-down button.
                         if (ecClassNameColumn == null)
                         {
-                            ec.SetRowsInItemWidth();
+                            ec.ShowRemoveUpButton();
                         }
                         ecClassNameColumn = ec;
 
                         // The control ID comes from the column definition ID, so the same column
                         // keeps the same ID across rebuilds and its posted values bind back to it.
                         ec.ID = "cUc" + columnClassDefParam.Id;
-                        ec.SetData(entity, columnClassDefParam, hasParentClassDef);
+                        ec.Prepare(entity, columnClassDefParam, hasParentClassDef);
 
                         ec.UpCommand += new EventHandler(ec_UpCommand);
                         ec.DownCommand += new EventHandler(ec_DownCommand);
@@ -699,7 +699,7 @@ namespace Com.SelveDex
 
                     if (ecClassNameColumn != null)
                     {
-                        ecClassNameColumn.SetRowsInItemWidthFce();
+                        ecClassNameColumn.ShowRemoveDownButton();
                     }
 
                     this.exColumns.Controls.Add(new Literal() { Text = "</table>", EnableViewState = false });
@@ -947,7 +947,7 @@ namespace Com.SelveDex
         /// </summary>
         private void PostProcessing_NotificationSets()
         {
-            notificationSetUC.LoadData(ModelId.SelectedId, entityForm.GetEntityId());
+            notificationSetUC.LoadList(ModelId.SelectedId, entityForm.GetEntityId());
         }
 	}
 }

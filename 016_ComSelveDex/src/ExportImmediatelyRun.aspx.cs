@@ -19,7 +19,7 @@ namespace Com.SelveDex
     /// Runs one export on demand and either keeps the output on the server or streams it to the
     /// browser as a download.
     /// </summary>
-    public class ExportImmediatelyRun : PageBase
+    public partial class ExportImmediatelyRun : PageBase
     {
         private Export export;
 
@@ -68,7 +68,7 @@ namespace Com.SelveDex
             this.dnExport.Export = export;
             this.dnExportImme.HRef = "ExportImmediatelyRun.aspx?id=" + export.Id.ToString();
             this.backButton.NavigateUrl = "ExportRuns.aspx?id=" + export.Id.ToString();
-            this.history.NavigateUrl = "ExportHistory.aspx?id=" + export.Id.ToString();
+            this.history.NavigateUrl = "ExportRuns.aspx?id=" + export.Id.ToString();
 
             // The "original" choice is offered only for table results; for any other result type
             // the return option is preselected, so one radio button is always checked.

@@ -13,7 +13,7 @@ namespace Com.SelveDex
     /// <summary>
     /// Lists the past runs of one export, with links to run it now and back to the export.
     /// </summary>
-    public class ExportRuns : PageBase
+    public partial class ExportRuns : PageBase
     {
         private Export export;
 
@@ -70,7 +70,7 @@ namespace Com.SelveDex
 
             this.dnExport.Export = export;
             this.dnExportRun.HRef = "ExportImmediatelyRun.aspx?id=" + this.export.Id.ToString();
-            backButton.NavigateUrl = "Export.aspx?id=" + this.export.Id.ToString();
+            backButton.NavigateUrl = "ExportDetail.aspx?Id=" + this.export.Id.ToString();
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace Com.SelveDex
     /// Lists exports per model with filters for active and enabled items, and handles delete and
     /// on/off toggling from the grid.
     /// </summary>
-    public class Exports : PageBase
+    public partial class Exports : PageBase
     {
         protected NewButton newButton2;
         protected ReloadGridButton relo;

@@ -14,7 +14,7 @@ namespace Com.SelveDex
     /// <summary>
     /// Manages full-text index columns per model: it lists them and adds or removes single columns.
     /// </summary>
-    public class FullTextIndexes : PageBase
+    public partial class FullTextIndexes : PageBase
     {
         private bool fulltextEnabled;
 

@@ -43,7 +43,7 @@ namespace Com.SelveDex
             BL.Instance.AppSettings.InstanceName = Properties.Settings.Default.InstanceName;
 
             //0. Zapiseme hlasku, ze se aplikace spoustí
-            BL.Instance.Log.Write(Constant.Application_Start, String.Empty, ErrorLogType.Information);
+            BL.Instance.Log.Write(Constant.Application_Start, String.Empty, ErrorLogType.StartApplication);
 
             //1. Nastavení e-mailu a dalších parametrů z konfigurace
             SmtpSection objSMTPServerNode = (SmtpSection)ConfigurationManager.GetSection(Constant.Section_Smtp);
@@ -73,7 +73,7 @@ namespace Com.SelveDex
             //2. Načteme si aktuální verzi aplikace z DB
             AppVersion appVersionActual = BL.Instance.AppVersion.GetActualVersion();
             //Pokud se verze ve webconfigu nerovna s verzi v databazi, pak chyba 
-            BL.Instance.AppSettings.AddMainError(BL.Instance.AppVersion.CheckVersion(appVersionActual, BL.Instance.AppSettings.WebAssemblyVersion));
+            BL.Instance.AppSettings.AddMainError(BL.Instance.AppVersion.CheckVersion(appVersionActual, BL.Instance.AppSettings.WebAssemblyVersion, AppVersionType.OG));
 
             //Nacteni Zpusob overovani autenticitity uzivatele: pokud AD, nebo forms - cokoliv jineho hlasku
             AuthenticationSection authenticationSection = (AuthenticationSection)WebConfigurationManager.GetSection(Constant.Section_System_Web_Authentication);
@@ -161,7 +161,7 @@ namespace Com.SelveDex
                                 BL.Instance.ClassDef.CheckClassDefForPersonExtend(personClassDef);
 
                                 //Otestujeme ještě sloupec s osobou
-                                if (personColumnClassDef.ColumnType != ColumnType.ClassLink || !personColumnClassDef.ClassLinkIsPerson.Value || personColumnClassDef.ClassLinkType.Value != (Int32)ClassLinkType.List || personColumnClassDef.ParentId != personClassDef.Id || personColumnClassDef.ParentColumnType != ClassDefEntityType.ClassDef)
+                                if (personColumnClassDef.ColumnType != ColumnType.ClassLink || !personColumnClassDef.ClassLinkIsPerson.Value || personColumnClassDef.ClassLinkType.Value != (Int32)ClassLinkType.SingleLink || personColumnClassDef.ParentId != personClassDef.Id || personColumnClassDef.ParentColumnType != ClassDefEntityType.ClassDef)
                                 {
                                     personClassDefError = Resources.Error.PersonColumnClassDefBadType;
                                 }
@@ -171,7 +171,7 @@ namespace Com.SelveDex
                                     Int32? personPhoneColumnClassDefId = Properties.Settings.Default.PersonPhoneColumnClassDefId;
                                     //Pokud je null, tak to je v pohodě a pokračujeme dále
                                     personPhoneColumnClassDef = BL.Instance.ColumnClassDef.GetAll().GetById(personPhoneColumnClassDefId);
-                                    if (personPhoneColumnClassDef != null && personPhoneColumnClassDef.ColumnType != ColumnType.Text)
+                                    if (personPhoneColumnClassDef != null && personPhoneColumnClassDef.ColumnType != ColumnType.SmallText)
                                     {
                                         personClassDefError = Resources.Error.PersonPhoneColumnClassDefBadType;
                                     }
@@ -247,7 +247,7 @@ namespace Com.SelveDex
                             ColumnClassDef columnClassDef = BL.Instance.ColumnClassDef.GetById((Int32)orgStructure.PersonColumnClassDefId);
                             Int32? classLinkType = columnClassDef.ClassLinkType;
 
-                            if (!classLinkType.HasValue || classLinkType != (Int32)ClassLinkType.Tree)
+                            if (!classLinkType.HasValue || classLinkType != (Int32)ClassLinkType.MultiLink)
                             {
                                 BL.Instance.Log.Write(Resources.Error.StrukturaOsobChybna, String.Empty, ErrorLogType.Error);
                                 BL.Instance.AppSettings.AddMainError(Resources.Error.StrukturaOsobChybna);
@@ -288,7 +288,7 @@ namespace Com.SelveDex
                                 {
                                     personClassDefError = Resources.Error.PersonsInGroupColumnClassDefBadParent;
                                 }
-                                else if (personsInGroupColumnClassDef.ColumnType != ColumnType.ClassLink || !personsInGroupColumnClassDef.ClassLinkIsPerson.Value || personsInGroupColumnClassDef.ClassLinkType.Value != (Int32)ClassLinkType.Tree)
+                                else if (personsInGroupColumnClassDef.ColumnType != ColumnType.ClassLink || !personsInGroupColumnClassDef.ClassLinkIsPerson.Value || personsInGroupColumnClassDef.ClassLinkType.Value != (Int32)ClassLinkType.MultiLink)
                                 {
                                     personClassDefError = Resources.Error.PersonsInGroupColumnClassDefBadType;
                                 }
@@ -325,7 +325,7 @@ namespace Com.SelveDex
                 String script = BL.Instance.DataParameter.ApplicationEventStart;
                 if (!String.IsNullOrEmpty(script))
                 {
-                    String function = BL.Instance.ScriptBlock.GetScriptByObject(0, ScriptBlockType.Global);
+                    String function = BL.Instance.ScriptBlock.GetScriptByObject(0, ScriptBlockType.ApplicationEventStart);
                     //Vyvolání události
                     BL.Instance.JSScript.Run(Constant.EventOnStart, BL.Instance.ScriptBlock.AppendScript(function, script), true);
                 }
@@ -357,7 +357,7 @@ namespace Com.SelveDex
                 }
                 catch (Exception ex) 
                 {
-                    BL.Instance.Log.Write(ex, ErrorLogSourceObjectType.System);
+                    BL.Instance.Log.Write(ex, ErrorLogSourceObjectType.StartSystem, null);
                 }
             }
 
@@ -398,7 +398,7 @@ namespace Com.SelveDex
                     role.ADName = adName;
                     role.Name = name;
                     role.Description_Loc = description_Loc;
-                    role.Type = RoleType.AppRole;
+                    role.Type = RoleType.System;
                     role.Enabled = true;
                     BL.Instance.Role.Save(role);
                 }
@@ -422,7 +422,7 @@ namespace Com.SelveDex
             String script = BL.Instance.DataParameter.ApplicationEventUserLogin;
             if (!String.IsNullOrEmpty(script))
             {
-                String function = BL.Instance.ScriptBlock.GetScriptByObject(0, ScriptBlockType.Login);
+                String function = BL.Instance.ScriptBlock.GetScriptByObject(0, ScriptBlockType.ApplicationEventLogin);
                 //Vyvolání události
                 BL.Instance.JSScript.Run(Constant.EventValidate, function + script, true);
             }
@@ -473,7 +473,7 @@ namespace Com.SelveDex
                 Person person = personList.Count == 1 ? personList[0] : null;
                 AppObject.LoginUser = person;
 
-                Boolean isAdmin = BL.Instance.Right.IsUserAdmin(loginUserName);
+                Boolean isAdmin = BL.Instance.Right.IsUserAdmin();
 
                 //Omezeny pristup pro neadministratory
                 String enableLoginForUsersId = BL.Instance.DataParameter.EnableLoginForUsers;

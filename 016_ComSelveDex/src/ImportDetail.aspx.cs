@@ -801,7 +801,7 @@ namespace Com.SelveDex
 
         private void UpdateTabControlVisibility()
         {
-            notificationSetUC.ButtonLoadModelRoles(ModelId.SelectedId, entityForm.GetEntityId());        
+            notificationSetUC.LoadList(ModelId.SelectedId, entityForm.GetEntityId());        
         }
     }
 }

@@ -109,8 +109,6 @@ namespace Com.SelveDex
             int? entityId = entityForm.GetEntityId();
             bool isDeleted = entityForm.GetEntityIsDeleted();
 
-            Code.ReadOnly = entityId.HasValue;
-
             int? modelId = ModelId.SelectedId;
             dnModel.Visible = modelId.HasValue;
             dnModel.ModelId = modelId;

@@ -1081,6 +1081,8 @@ namespace Com.SelveDex
         /// </summary>
         public static void InitPage() { SetCurrentModelId(null); }
 
+        public static void ProcessBehind() { InitPage(); }
+
         public void InitPageBase() { SetCurrentModelId(null); }
 
         /// <summary>

@@ -6,7 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-
+using Com.SelveDex.Common;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls;
@@ -132,21 +132,21 @@ namespace Com.SelveDex
 
                 foreach (ColumnClassDef cd in columns)
                 {
-                    if (cd.ColumnType == ColumnType.SlaveBaseClassDef ||
-                        (cd.ColumnType == ColumnType.Link && cd.ClassLinkType == (int)LinkType.TextPattern) ||
-                        cd.ColumnType == ColumnType.Link2 ||
-                        cd.ColumnType == ColumnType.ListDatas ||
-                        cd.ColumnType == ColumnType.DropDown ||
-                        cd.ColumnType == ColumnType.MultiDropDown ||
-                        cd.ColumnType == ColumnType.Text ||
-                        cd.ColumnType == ColumnType.TextByRichEditor ||
+                    if (cd.ColumnType == ColumnType.ClassDef ||
+                        (cd.ColumnType == ColumnType.ClassLink && cd.ClassLinkType == (int)ClassLinkType.SingleLink) ||
+                        cd.ColumnType == ColumnType.Integer ||
+                        cd.ColumnType == ColumnType.Double ||
+                        cd.ColumnType == ColumnType.Boolean ||
+                        cd.ColumnType == ColumnType.Color ||
+                        cd.ColumnType == ColumnType.SmallText || cd.ColumnType == ColumnType.MiddleText ||
+                        cd.ColumnType == ColumnType.LongText ||
                         cd.ColumnType == ColumnType.DateTime
                         )
                     {
                         allColumns.Add(cd);
                     }
 
-                    if (cd.ColumnType == ColumnType.Text || cd.ColumnType == ColumnType.TextByRichEditor || cd.ColumnType == ColumnType.DateTime)
+                    if (cd.ColumnType == ColumnType.SmallText || cd.ColumnType == ColumnType.MiddleText || cd.ColumnType == ColumnType.LongText || cd.ColumnType == ColumnType.DateTime)
                     {
                         stringColumnsWithSlaveClassDef.Add(cd);
                     }

@@ -3,10 +3,7 @@ using System.Collections;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.Commands;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Enums;
-using Com.SelveDex.Common.Utilities;
 using Com.SelveDex.Controls;
 using Com.SelveDex.Common.Constants;
 

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.Commands;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Enums;
-using Com.SelveDex.Common.Exceptions;
-using Com.SelveDex.Common.Utilities;
 using Com.SelveDex.WebParts.Systems;
 
 
@@ -53,7 +49,7 @@ namespace Com.SelveDex
         #region LoadDropDown
         private void LoadDropDown()
         {
-            ClassDefList cList = BL.Instance.ClassDef.GetInfoByModelId(this.cp.ModelId, false);
+            TypeBaseList cList = BL.Instance.ClassDef.GetInfoByModelId(this.cp.ModelId, false);
             this.ClassDefId.FillItems(cList);
         }
 
@@ -80,11 +76,11 @@ namespace Com.SelveDex
                     if (!c.IsSystemColumn)
                     {
                         //如果是评级列
-                        if (c.ColumnType == ColumnType.Rating)
+                        if (c.ColumnType == ColumnType.Integer)
                         {
                             rcColumns.Add(c);
                         }
-                        else if (c.ColumnType == ColumnType.CRef)
+                        else if (c.ColumnType == ColumnType.ClassLink)
                         {
                             // Only link type 1 references are taken. A person link goes to the
                             // user list; a non-person link with no master column is offered as the
@@ -142,7 +138,7 @@ namespace Com.SelveDex
                 ColumnClassDefList rcolumns = new ColumnClassDefList();
                 rcolumns.AddRange(columns);
                 // Only Decimal columns remain as result column choices.
-                rcolumns.DeleteColumnsWithNotType(new ColumnType[] { ColumnType.Decimal });
+                rcolumns.DeleteColumnsWithNotType(new ColumnType[] { ColumnType.Double });
                 this.ResultRatingColumnId.FillItems(rcolumns);
 
             }

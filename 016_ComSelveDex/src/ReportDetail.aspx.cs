@@ -22,7 +22,7 @@ using Drawing = System.Drawing;
 
 namespace Com.SelveDex
 {
-    public class ReportDetail : PageBase
+    public partial class ReportDetail : PageBase
     {
         #region private variable
         private bool isLoginCreateReport;
@@ -378,7 +378,7 @@ namespace Com.SelveDex
                 int? classDefId = report.ClassDefId ?? report.QueryId;
                 if (classDefId != null)
                 {
-                    isEditReport = BL.Instance.Right.HaveUserRightByClassDef(classDefId.Value, ClassDefRoleOperation.Read) != RoleRight.NoRight;
+                    isEditReport = BL.Instance.Right.HaveUserRightByClassDef(classDefId.Value, ClassDefRoleOperation.ReadList) != RoleRight.None;
                     if (!isEditReport)
                     {
                         IClassDefBase classDef = BL.Instance.Report.GetDataParent(report);
@@ -649,7 +649,7 @@ namespace Com.SelveDex
             {
                 List<int> modelIds = new List<int>();
                 modelIds.AddRange(modelsIdIT);
-                modelIds.AddRange(BL.Instance.ClassDefRole.GetModelIdsByRight(ClassDefRoleOperation.Read, modelIds));
+                modelIds.AddRange(BL.Instance.ClassDefRole.GetModelIdsByRight(ClassDefRoleOperation.ReadList, modelIds));
                 modelsForShow.AddRange(models.GetByIds(modelIds));
             }
 
@@ -696,7 +696,7 @@ namespace Com.SelveDex
                 {
                     if (!isUserAdmin)
                     {
-                        var res = BL.Instance.ClassDefRole.GetClassDefIdsByRight(ClassDefRoleOperation.Read, modelId.Value);
+                        var res = BL.Instance.ClassDefRole.GetClassDefIdsByRight(ClassDefRoleOperation.ReadList, modelId.Value);
                         classes = classes.GetByIds(res.Item1);
                         queries = queries.GetByIds(res.Item2);
                     }
@@ -750,9 +750,9 @@ namespace Com.SelveDex
                 ReportShowType previusTypeSelected = (ReportShowType)ShowType_SelectedId.Value;
                 ReportShowType currentTypeSelected = (ReportShowType)ShowType.SelectedId.Value;
 
-                if (previusTypeSelected == ReportShowType.ColumnChart || previusTypeSelected == ReportShowType.BarChart || previusTypeSelected == ReportShowType.AreaChart || previusTypeSelected == ReportShowType.LineChart)
+                if (previusTypeSelected == ReportShowType.BarVertical || previusTypeSelected == ReportShowType.BarHorizontal || previusTypeSelected == ReportShowType.BarStacked || previusTypeSelected == ReportShowType.Line)
                 {
-                    if (currentTypeSelected == ReportShowType.ColumnChart || currentTypeSelected == ReportShowType.BarChart || currentTypeSelected == ReportShowType.AreaChart || currentTypeSelected == ReportShowType.LineChart)
+                    if (currentTypeSelected == ReportShowType.BarVertical || currentTypeSelected == ReportShowType.BarHorizontal || currentTypeSelected == ReportShowType.BarStacked || currentTypeSelected == ReportShowType.Line)
                     {
                         clearDataColumns = false;
                     }
@@ -792,9 +792,9 @@ namespace Com.SelveDex
 
             // Double bar and scatter charts are not in this list, so their column tree stays
             // empty; they use only the data column lists filled below.
-            if (rst == ReportShowType.List || rst == ReportShowType.Pivot || rst == ReportShowType.ColumnChart ||
-                rst == ReportShowType.BarChart || rst == ReportShowType.AreaChart || rst == ReportShowType.LineChart ||
-                rst == ReportShowType.GaugeChart || rst == ReportShowType.PieChart)
+            if (rst == ReportShowType.List || rst == ReportShowType.Pivot || rst == ReportShowType.BarVertical ||
+                rst == ReportShowType.BarHorizontal || rst == ReportShowType.BarStacked || rst == ReportShowType.Line ||
+                rst == ReportShowType.Radar || rst == ReportShowType.Pie)
             {
                 // The second tree is filled only for pivot, where it holds the pivot column
                 // headers beside the row tree.
@@ -804,9 +804,9 @@ namespace Com.SelveDex
 
             if (classDefBase != null)
             {
-                if (rst == ReportShowType.Pivot || rst == ReportShowType.ColumnChart || rst == ReportShowType.BarChart ||
-                    rst == ReportShowType.AreaChart || rst == ReportShowType.LineChart || rst == ReportShowType.DoubleBarChart ||
-                    rst == ReportShowType.PieChart || rst == ReportShowType.ScatterChart)
+                if (rst == ReportShowType.Pivot || rst == ReportShowType.BarVertical || rst == ReportShowType.BarHorizontal ||
+                    rst == ReportShowType.BarStacked || rst == ReportShowType.Line || rst == ReportShowType.ColumnLine ||
+                    rst == ReportShowType.Pie || rst == ReportShowType.Bubble)
                 {
                     ColumnClassDefList columns = new ColumnClassDefList();
                     ColumnClassDefList summaryColumns = new ColumnClassDefList();
@@ -818,50 +818,50 @@ namespace Com.SelveDex
                     if (rst == ReportShowType.Pivot)
                     {
                         columns.DeleteColumnsWithNotType(
-                            ColumnType.Int,
-                            ColumnType.Decimal,
+                            ColumnType.Integer,
+                            ColumnType.Double,
                             ColumnType.ClassLink,
                             ColumnType.Boolean,
                             ColumnType.DateTime,
                             ColumnType.Guid,
-                            ColumnType.String,
-                            ColumnType.StringEnumerable,
-                            ColumnType.Note
+                            ColumnType.SmallText,
+                            ColumnType.MiddleText,
+                            ColumnType.LongText
                             );
                         columns.DeleteMultiClassLinks();
                         columns.DeleteOppositeClasslinks();
                     }
                     else
-                        if (rst == ReportShowType.ScatterChart)
+                        if (rst == ReportShowType.Bubble)
                         {
                             summaryColumns.AddRange(columns);
-                            columns.DeleteColumnsWithNotType(ColumnType.String, ColumnType.StringEnumerable, ColumnType.ClassLink);
+                            columns.DeleteColumnsWithNotType(ColumnType.SmallText, ColumnType.MiddleText, ColumnType.ClassLink);
                             columns.DeleteMultiClassLinks();
                             columns.DeleteOppositeClasslinks();
-                            summaryColumns.DeleteColumnsWithNotType(ColumnType.Int, ColumnType.Decimal);
+                            summaryColumns.DeleteColumnsWithNotType(ColumnType.Integer, ColumnType.Double);
                             summaryColumns.SortByName();
                         }
                         else
-                            if (rst == ReportShowType.ColumnChart || rst == ReportShowType.BarChart || rst == ReportShowType.AreaChart ||
-                                rst == ReportShowType.LineChart || rst == ReportShowType.DoubleBarChart)
+                            if (rst == ReportShowType.BarVertical || rst == ReportShowType.BarHorizontal || rst == ReportShowType.BarStacked ||
+                                rst == ReportShowType.Line || rst == ReportShowType.ColumnLine)
                             {
-                                columns.DeleteColumnsWithNotType(ColumnType.Int, ColumnType.Decimal, ColumnType.String, ColumnType.ClassLink);
+                                columns.DeleteColumnsWithNotType(ColumnType.Integer, ColumnType.Double, ColumnType.SmallText, ColumnType.ClassLink);
                                 columns.DeleteMultiClassLinks();
                             }
-                            else if (rst == ReportShowType.PieChart)
+                            else if (rst == ReportShowType.Pie)
                             {
-                                columns.DeleteColumnsWithNotType(ColumnType.String, ColumnType.StringEnumerable);
+                                columns.DeleteColumnsWithNotType(ColumnType.SmallText, ColumnType.MiddleText);
                             }
 
                     columns.SortByName();
                     DataColumnId.FillItems(columns);
-                    if (rst == ReportShowType.DoubleBarChart)
+                    if (rst == ReportShowType.ColumnLine)
                     {
                         ColumnClassDefList columns2 = new ColumnClassDefList();
                         // The second and third double bar value columns are limited to numbers.
                         // The B series category column uses the same list as the first.
                         columns2.AddRange(columns);
-                        columns2.DeleteColumnsWithNotType(ColumnType.Int, ColumnType.Decimal);
+                        columns2.DeleteColumnsWithNotType(ColumnType.Integer, ColumnType.Double);
                         DataColumnId2.FillItems(columns2);
                         DataColumnId3.FillItems(columns2);
 
@@ -869,7 +869,7 @@ namespace Com.SelveDex
                         DataColumnIdB2.FillItems(columns2);
                         DataColumnIdB3.FillItems(columns2);
                     }
-                    else if (rst == ReportShowType.ScatterChart)
+                    else if (rst == ReportShowType.Bubble)
                     {
                         DataColumnId2.FillItems(summaryColumns);
                     }
@@ -913,17 +913,17 @@ namespace Com.SelveDex
                 columns.DeleteSystemColumnFromParent(classDefBase.Id);
                 if (rst == ReportShowType.Pivot)
                 {
-                    columns.DeleteColumnsWithNotType(ColumnType.String, ColumnType.StringEnumerable, ColumnType.Note, ColumnType.Int, ColumnType.Decimal, ColumnType.ClassLink);
+                    columns.DeleteColumnsWithNotType(ColumnType.SmallText, ColumnType.MiddleText, ColumnType.LongText, ColumnType.Integer, ColumnType.Double, ColumnType.ClassLink);
                     // Walks backwards so RemoveAt does not skip the next element.
                     for (int i = columns.Count - 1; i >= 0; i--)
                         if (columns[i].ColumnType == ColumnType.ClassLink)
                             if (columns[i].ClassLinkType == 2 && columns[i].ClassLinkType != null)
                                 columns.RemoveAt(i);
                 }
-                else if (rst == ReportShowType.ColumnChart || rst == ReportShowType.BarChart || rst == ReportShowType.AreaChart ||
-                    rst == ReportShowType.LineChart || rst == ReportShowType.GaugeChart || rst == ReportShowType.PieChart)
+                else if (rst == ReportShowType.BarVertical || rst == ReportShowType.BarHorizontal || rst == ReportShowType.BarStacked ||
+                    rst == ReportShowType.Line || rst == ReportShowType.Radar || rst == ReportShowType.Pie)
                 {
-                    columns.DeleteColumnsWithNotType(ColumnType.Int, ColumnType.Decimal);
+                    columns.DeleteColumnsWithNotType(ColumnType.Integer, ColumnType.Double);
                 }
 
                 columns.SortByName();
@@ -1070,12 +1070,12 @@ namespace Com.SelveDex
 
             bool isList = isDataSelected && showType == ReportShowType.List;
             bool isPivot = isDataSelected && showType == ReportShowType.Pivot;
-            bool isChart = isDataSelected && (showType == ReportShowType.ColumnChart || showType == ReportShowType.BarChart ||
-                showType == ReportShowType.AreaChart || showType == ReportShowType.LineChart);
-            bool isDoubleChart = isDataSelected && showType == ReportShowType.DoubleBarChart;
-            bool isGauge = isDataSelected && showType == ReportShowType.GaugeChart;
-            bool isScatter = isDataSelected && showType == ReportShowType.ScatterChart;
-            bool isPie = isDataSelected && showType == ReportShowType.PieChart;
+            bool isChart = isDataSelected && (showType == ReportShowType.BarVertical || showType == ReportShowType.BarHorizontal ||
+                showType == ReportShowType.BarStacked || showType == ReportShowType.Line);
+            bool isDoubleChart = isDataSelected && showType == ReportShowType.ColumnLine;
+            bool isGauge = isDataSelected && showType == ReportShowType.Radar;
+            bool isScatter = isDataSelected && showType == ReportShowType.Bubble;
+            bool isPie = isDataSelected && showType == ReportShowType.Pie;
 
             tp3.Visible = canEdit && (isChart || isDoubleChart || isGauge || isScatter || isPie);
             // A class and a query exclude each other: once one is chosen, the row for the other is
@@ -1083,7 +1083,7 @@ namespace Com.SelveDex
             trCl.Visible = canEdit && isModelSelected && !isQuerySelected;
             trQ.Visible = canEdit && isModelSelected && !isClassDefSelected;
             trNic.Visible = canEdit && !isModelSelected;
-            trColumns.Visible = isDataSelected && showType != ReportShowType.DoubleBarChart && showType != ReportShowType.ScatterChart;
+            trColumns.Visible = isDataSelected && showType != ReportShowType.ColumnLine && showType != ReportShowType.Bubble;
             trFilter.Visible = isDataSelected;
             trOrders.Visible = isList;
             tdAdd.Visible = isList || isChart || isGauge || isPie;
@@ -1433,10 +1433,10 @@ namespace Com.SelveDex
             dSelCol.Controls.AddAt(dSelCol.Controls.Count - 1, ue);
 
             ue.ShowGroup = rs == ReportShowType.List;
-            ue.ShowFill = rs == ReportShowType.LineChart;
-            ue.ShowPoint = rs == ReportShowType.LineChart;
-            ue.ShowLine = rs == ReportShowType.LineChart;
-            ue.ShowAggregationFunction = !(rs == ReportShowType.GaugeChart || rs == ReportShowType.PieChart);
+            ue.ShowFill = rs == ReportShowType.Line;
+            ue.ShowPoint = rs == ReportShowType.Line;
+            ue.ShowLine = rs == ReportShowType.Line;
+            ue.ShowAggregationFunction = !(rs == ReportShowType.Radar || rs == ReportShowType.Pie);
 
             ue.SetData(rc);
 
@@ -1556,7 +1556,7 @@ namespace Com.SelveDex
                 // For a path such as "12.40" the column with id 40 decides whether ordering is
                 // possible.
                 ColumnClassDef column = ccds[ccds.Count - 1];
-                if (column != null && column.ColumnType != ColumnType.System)
+                if (column != null && !column.IsSystemColumn)
                 {
                     if (column.ColumnType == ColumnType.ClassLink && column.ClassLinkType == 2 && column.ClassLinkType != null)
                         return;

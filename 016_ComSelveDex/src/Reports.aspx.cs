@@ -75,7 +75,7 @@ namespace Com.SelveDex
             reportFilter.FindText = tbName.Text;
             BL.Instance.Report.AddRestrictByPersonToFilter(reportFilter);
 
-            ReportList reports = BL.Instance.Report.GetByFilter(reportFilter);
+            ReportList reports = (ReportList)BL.Instance.Report.GetByFilter(reportFilter);
             pReports.Controls.Clear();
 
             if (reports.Count > 0)

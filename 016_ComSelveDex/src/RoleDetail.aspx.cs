@@ -25,7 +25,7 @@ namespace Com.SelveDex
             // The users row appears only when roles are assigned to users directly.
             trUseUser.Visible = BL.Instance.AppSettings.AssignRoleToUser;
 
-            if (this.InitScript("DeleteReferencedBackup", ErrorLogSourceObjectType.RoleDetailPage, null, 0, ScriptBlockType.OnLoadEntityDetailPage))
+            if (this.InitScript("DeleteReferencedBackup", ErrorLogSourceObjectType.SystemPageScriptRoleDetail, null, 0, ScriptBlockType.RoleDetail))
             {
                 RunScriptFunction(Consts.CNClientScriptSetFocusFirstEditControl);
             }
@@ -56,7 +56,7 @@ namespace Com.SelveDex
             {
                 // The functional flag lives in view state so later postbacks and PreRender still
                 // know it without rebinding the entity.
-                setFunctionalRole(((Role)e.Entity).Type == RoleType.Functions);
+                setFunctionalRole(((Role)e.Entity).Type == RoleType.System);
                 BindModelRole();
             }
         }

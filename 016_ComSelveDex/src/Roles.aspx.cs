@@ -20,7 +20,7 @@ namespace Com.SelveDex
         {
             PageBase.InitToolbar();
 
-            if (this.InitScript("Roles", ErrorLogSourceObjectType.RolesPage, null, 0, ScriptBlockType.OnLoadPage))
+            if (this.InitScript("Roles", ErrorLogSourceObjectType.SystemPageScriptRole, null, 0, ScriptBlockType.Roles))
             {
                 RunScriptFunction(Consts.CNClientScriptSetFocusFirstEditControl);
             }

@@ -15,7 +15,7 @@ namespace Com.SelveDex
     /// Detail page for one script call: its settings, and the roles allowed to run it, which are
     /// kept in view state until the entity is saved.
     /// </summary>
-    public class ScriptCallDetail : PageBase
+    public partial class ScriptCallDetail : PageBase
     {
         protected BackToListButton backToListButton;
         protected NewButton newButton;

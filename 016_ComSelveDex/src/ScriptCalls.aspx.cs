@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Com.SelveDex.Common;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.CodeGeneration;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Controls.Items;
@@ -17,7 +16,7 @@ namespace Com.SelveDex
     /// <summary>
     /// List of script calls for one selected model; with no model selected the grid is hidden.
     /// </summary>
-    public class ScriptCalls : PageBase
+    public partial class ScriptCalls : PageBase
     {
         protected NewButton newButton2;
         protected ReloadGridButton ReloadGridButton1;

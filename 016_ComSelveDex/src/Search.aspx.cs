@@ -109,13 +109,13 @@ namespace Com.SelveDex
                     dataRowFilter.Filter_MaximumRows = 50;
 
                     // Pokud nemá uživatel v organizační struktuře oprávnění ke čtení, tak není důvod aplikovat filtr.
-                    RoleRight userRight = BL.Instance.Right.HaveUserRightByClassDef(dataRowFilter.ParentId, ClassDefRoleOperation.Read);
-                    if (userRight != RoleRight.No)
+                    RoleRight userRight = BL.Instance.Right.HaveUserRightByClassDef(dataRowFilter.ParentId, ClassDefRoleOperation.ReadList);
+                    if (userRight != RoleRight.None)
                     {
                         // Do dataRowFilter.Filter_AplyOrgStructureForOperation se nastaví operace podle kterých se zjistí oprávnění ke čtení dat
-                        // a která se použije v podmínce pro filtrování záznamů. Je to operace ClassDefRoleOperation.Read, je ovšem v konfiguraci
+                        // a která se použije v podmínce pro filtrování záznamů. Je to operace ClassDefRoleOperation.ReadList, je ovšem v konfiguraci
                         // pro aplikaci povoleno, že zobrazit své záznamy je vždý povoleno, tak je do kontroly přidána operace ClassDefRoleOperation.UpdateOwn.
-                        dataRowFilter.Filter_AplyOrgStructureForOperation = userRight == RoleRight.Yes ? ClassDefRoleOperation.Read : (ClassDefRoleOperation?)null;
+                        dataRowFilter.Filter_AplyOrgStructureForOperation = userRight == RoleRight.RoleWithOrgStructure ? ClassDefRoleOperation.ReadList : (ClassDefRoleOperation?)null;
 
                         // Přidám podmínku pro hledání do filtru.
                         for (int i = 0; i < columns.Count; i++)
@@ -128,7 +128,7 @@ namespace Com.SelveDex
                         }
 
                         // Provedu načtení dat a zjistím si počet řádků.
-                        DataRowGridUC grid = (DataRowGridUC)this.Page.LoadControl("Controls/Dns/DataRowGridUC.ascx");
+                        DataRowGridUC grid = (DataRowGridUC)this.Page.LoadControl("~/Controls/DataRowGridUC.ascx");
                         grid.ShowUserFilter = false;
                         grid.DoFilter(dataRowFilter, classDef, null, false, false, false, null, null, null, null, false, false,
                             "?" + ControlName.Search + "=" + HttpUtility.UrlEncode(searchText), null);
@@ -180,7 +180,7 @@ namespace Com.SelveDex
                             grid.Visible = true;
                             anyResult = true;
                         } // if (grid.RowCount > 0)
-                    } // if (userRight != RoleRight.No)
+                    } // if (userRight != RoleRight.None)
                 } // for (int classDefIndex = 0; classDefIndex < listForResults.Count; classDefIndex++)
 
                 // Pokud není nalezen žádný výsledek, tak se vypíše na formulář.

@@ -8,7 +8,6 @@ using System.IO;
 using Com.SelveDex.Controls;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.DatabaseProvider;
 using Com.SelveDex.Common.Entities.Conditions;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;

@@ -42,7 +42,7 @@ namespace Com.SelveDex
         protected void Page_Load(object sender, EventArgs e)
         {
             this.InitDnsAndButton(this.dnContentPage, this.dnPageDesign, this.dnWebPart, this.backToListButton, this.saveButton);
-            this.DistibutionGroupId.FillItems(BL.Instance.DistributionGroup.GetAll().GetByModelId(this.contentPage.ModelId, true).GetEnabledAndSendEmail());
+            this.DistibutionGroupId.FillItems(BL.Instance.DistributionGroup.GetAll().GetByModelId(this.cp.ModelId, true).GetEnabledAndSendEmail());
 
             // Pokud se jedná o první načtení stránky při editaci, tak je potřeba načíst data do formulářových komponent.
             if (!this.IsPostBack)
@@ -78,7 +78,7 @@ namespace Com.SelveDex
                     // Načtu data a zkontroluji duplicity.
                     WPSendNotification wp = new WPSendNotification();
                     wp.Id = this.id.Value;
-                    wp.ContentPageId = this.contentPage.Id;
+                    wp.ContentPageId = this.cp.Id;
                     wp.Code = this.Code.GetDataAsString();
                     wp.Title = this.cTitle.GetDataAsString();
                     wp.DistributionGroupId = this.DistibutionGroupId.SelectedId;

@@ -44,7 +44,7 @@ namespace Com.SelveDex
                 + " " + AppConstants.NameKodli
                 + " " + LicenceType.Private.ToString() + "|";            
 
-            string isDevelop = (AppObject.ActualLocalize == Localize.Czech ? "develop" : "develop-en");
+            string isDevelop = (AppObject.ActualLocalize == Constant.MultiLanguage_csCZ ? "develop" : "develop-en");
             this.ogLink.Text = "<span> &gt; " + isDevelop + "</span>";
 
             this.hlVersion.Text = string.Format(Res.Site_VersionTemplate, BL.Instance.AppSettings.WebAssemblyVersion);
@@ -408,7 +408,7 @@ namespace Com.SelveDex
                     {
                         if (classDef.EnableShowList || classDef.EnableShowDetailInList)
                         {
-                            if (BL.Instance.Right.HaveUserRightByClassDef(classDef.Id, ClassDefRoleOperation.Select) != RoleRight.None)
+                            if (BL.Instance.Right.HaveUserRightByClassDef(classDef.Id, ClassDefRoleOperation.ReadList) != RoleRight.None)
                             {
                                 modelClassDefs.Add(classDef);
                             }
@@ -437,7 +437,7 @@ namespace Com.SelveDex
                     {
                         if (query.EnableShowList || query.EnableShowDetailInList)
                         {
-                            if (BL.Instance.Right.HaveUserRightByClassDef(query.Id, ClassDefRoleOperation.Select) != RoleRight.None)
+                            if (BL.Instance.Right.HaveUserRightByClassDef(query.Id, ClassDefRoleOperation.ReadList) != RoleRight.None)
                             {
                                 modelQueries.Add(query);
                             }
@@ -612,18 +612,18 @@ namespace Com.SelveDex
                         }
                     #endregion
                     #region url link
-                    case MenuType.Url:
+                    case MenuType.Link:
                         {
                             createControl.Add(new UserControlCreateMenuItem(true, menu.Title, menu.Url, menu.ImageUrl));
                             break;
                         }
                     #endregion
                     #region Data View
-                    case MenuType.DataView:
+                    case MenuType.DataDetail:
                         {
                             if (menu.ClassDefId != null)
                             {
-                                if (BL.Instance.Right.HaveUserRightByClassDef((int)menu.ClassDefId, ClassDefRoleOperation.ShowDetail) != RoleRight.None)
+                                if (BL.Instance.Right.HaveUserRightByClassDef((int)menu.ClassDefId, ClassDefRoleOperation.ReadDetail) != RoleRight.None)
                                 {
                                     ClassDef classDef = classDefList.GetById((int)menu.ClassDefId);
                                     if (classDef != null && !classDef.IsDeleted)
@@ -643,7 +643,7 @@ namespace Com.SelveDex
                         {
                             if (menu.ClassDefId != null)
                             {
-                                if (BL.Instance.Right.HaveUserRightByClassDef((int)menu.ClassDefId, ClassDefRoleOperation.Select) != RoleRight.None)
+                                if (BL.Instance.Right.HaveUserRightByClassDef((int)menu.ClassDefId, ClassDefRoleOperation.ReadList) != RoleRight.None)
                                 {
                                     ClassDef classDef = classDefList.GetById((int)menu.ClassDefId);
                                     if (classDef != null && !classDef.IsDeleted)
@@ -667,18 +667,18 @@ namespace Com.SelveDex
                         }
                     #endregion
                     #region Data List Rows
-                    case MenuType.DataListRows:
+                    case MenuType.DataClassDef:
                         {
                             AddMenuDataRows(menu, true, createControl);
                             break;
                         }
                     #endregion
                     #region Query List
-                    case MenuType.QueryList:
+                    case MenuType.QueryGrid:
                         {
                             if (menu.QueryId != null)
                             {
-                                if (BL.Instance.Right.HaveUserRightByClassDef((int)menu.QueryId, ClassDefRoleOperation.Select) != RoleRight.None)
+                                if (BL.Instance.Right.HaveUserRightByClassDef((int)menu.QueryId, ClassDefRoleOperation.ReadList) != RoleRight.None)
                                 {
                                     Query query = queryList.GetById((int)menu.QueryId);
                                     if (query != null && !query.IsDeleted)
@@ -702,14 +702,14 @@ namespace Com.SelveDex
                         }
                     #endregion
                     #region Query List Rows
-                    case MenuType.QueryListRows:
+                    case MenuType.DataQuery:
                         {
                             AddMenuDataRows(menu, false, createControl);
                             break;
                         }
                     #endregion
                     #region Content Page View
-                    case MenuType.ContentPageView:
+                    case MenuType.ContentPage:
                         {
                             if (menu.ContentPageId != null)
                             {
@@ -727,11 +727,11 @@ namespace Com.SelveDex
                         }
                     #endregion
                     #region Execute Import Method
-                    case MenuType.ExecuteImportMethod:
+                    case MenuType.ImportShowLog:
                         {
                             if (menu.ImportId != null)
                             {
-                                if (BL.Instance.Right.HaveUserRightByImport((int)menu.ImportId, ImportRoleOperation.View))
+                                if (BL.Instance.Right.HaveUserRightByImport((int)menu.ImportId, ImportRoleOperation.ShowLog))
                                 {
                                     Import import = importList.GetById((int)menu.ImportId);
                                     if (import != null && import.Enabled && !import.IsDeleted)
@@ -747,11 +747,11 @@ namespace Com.SelveDex
                         }
                     #endregion
                     #region Execute Import Method With Progress Bar
-                    case MenuType.ExecuteImportMethodWithProgressBar:
+                    case MenuType.ImportRun:
                         {
                             if (menu.ImportId != null)
                             {
-                                if (BL.Instance.Right.HaveUserRightByImport((int)menu.ImportId, ImportRoleOperation.Execute))
+                                if (BL.Instance.Right.HaveUserRightByImport((int)menu.ImportId, ImportRoleOperation.Run))
                                 {
                                     Import import = importList.GetById((int)menu.ImportId);
                                     if (import != null && import.Enabled && !import.IsDeleted)
@@ -768,11 +768,11 @@ namespace Com.SelveDex
                         }
                     #endregion
                     #region Execute Export Method
-                    case MenuType.ExecuteExportMethod:
+                    case MenuType.ExportShowLog:
                         {
                             if (menu.ExportId != null)
                             {
-                                if (BL.Instance.Right.HaveUserRightByExport((int)menu.ExportId, ExportRoleOperation.View))
+                                if (BL.Instance.Right.HaveUserRightByExport((int)menu.ExportId, ExportRoleOperation.ShowLog))
                                 {
                                     Export export = exportList.GetById((int)menu.ExportId);
                                     if (export != null && export.Enabled && !export.IsDeleted)
@@ -788,11 +788,11 @@ namespace Com.SelveDex
                         }
                     #endregion
                     #region Execute Export Method With Progress Bar
-                    case MenuType.ExecuteExportMethodWithProgressBar:
+                    case MenuType.ExportRun:
                         {
                             if (menu.ExportId != null)
                             {
-                                if (BL.Instance.Right.HaveUserRightByExport((int)menu.ExportId, ExportRoleOperation.Execute))
+                                if (BL.Instance.Right.HaveUserRightByExport((int)menu.ExportId, ExportRoleOperation.Run))
                                 {
                                     Export export = exportList.GetById((int)menu.ExportId);
                                     if (export != null && export.Enabled && !export.IsDeleted)
@@ -809,7 +809,7 @@ namespace Com.SelveDex
                         }
                     #endregion
                     #region MenuNodeLike
-                    case MenuType.MenuNodeLike:
+                    case MenuType.Folder:
                         {
                             UserControlCreateMenuItem affc = new UserControlCreateMenuItem(false, menu.Title,
                                 null, Paths.ImgMenuNode);
@@ -850,19 +850,19 @@ namespace Com.SelveDex
                 classDefBase = BL.Instance.ClassDef.GetById(menu.ClassDefId.Value);
                 filter.ParentId = menu.ClassDefId.Value;
                 filter.ParentColumnType = ClassDefEntityType.ClassDef;
-                RoleRight right = BL.Instance.Right.HaveUserRightByClassDef(filter.ParentId, ClassDefRoleOperation.Select);
+                RoleRight right = BL.Instance.Right.HaveUserRightByClassDef(filter.ParentId, ClassDefRoleOperation.ReadList);
                 if (right == RoleRight.None)
                 {
                     return;
                 }
-                filter.Filter_AplyOrgStructureForOperation = right == RoleRight.OrgStructure
-                    ? (ClassDefRoleOperation?)ClassDefRoleOperation.Select
+                filter.Filter_AplyOrgStructureForOperation = right == RoleRight.RoleWithOrgStructure
+                    ? (ClassDefRoleOperation?)ClassDefRoleOperation.ReadList
                     : null;
             }
             else
             {
                 classDefBase = BL.Instance.Query.GetById(menu.QueryId.Value);
-                RoleRight right = BL.Instance.Right.HaveUserRightByClassDef(menu.QueryId.Value, ClassDefRoleOperation.Select);
+                RoleRight right = BL.Instance.Right.HaveUserRightByClassDef(menu.QueryId.Value, ClassDefRoleOperation.ReadList);
                 if (right == RoleRight.None)
                 {
                     return;
@@ -897,7 +897,7 @@ namespace Com.SelveDex
                 {
                     DataRow row = rows[i];
                     string url = string.Empty;
-                    if (linkColumn.ColumnType == ColumnType.ClassDefLink)
+                    if (linkColumn.ColumnType == ColumnType.ClassDef)
                     {
                         int? linkedClassDefId = row.GetClassDef(linkColumn.Id);
                         if (linkedClassDefId.HasValue)

@@ -116,8 +116,8 @@ namespace Com.SelveDex
 		{
 			// Both lists are refilled on every request so that postback selections still find
 			// their items.
-			this.ddlClassDef.FillItems(BL.Instance.ClassDef.GetInfoByModelId(this.contentPage.ModelId, false));
-			this.ddlQuery.FillItems(BL.Instance.Query.GetInfoByModelId(this.contentPage.ModelId, false));
+			this.ddlClassDef.FillItems(BL.Instance.ClassDef.GetInfoByModelId(this.cp.ModelId, false));
+			this.ddlQuery.FillItems(BL.Instance.Query.GetInfoByModelId(this.cp.ModelId, false));
 		}
 		protected void ddlClassDef_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
@@ -166,11 +166,11 @@ namespace Com.SelveDex
 				// Description accepts decimal, integer and string columns. Start, end, latest
 				// start and earliest end accept only date columns. Color accepts multi-line
 				// strings, image and icon accept files, and duration accepts bool columns.
-				allCCDs.DeleteColumnsWithNotType(ColumnType.Decimal, ColumnType.Integer, ColumnType.String);
-				allDateCCDs.DeleteColumnsWithNotType(ColumnType.Date);
-				allMultiStringCCDs.DeleteColumnsWithNotType(ColumnType.StringMulti);
+				allCCDs.DeleteColumnsWithNotType(ColumnType.Double, ColumnType.Integer, ColumnType.SmallText);
+				allDateCCDs.DeleteColumnsWithNotType(ColumnType.DateTime);
+				allMultiStringCCDs.DeleteColumnsWithNotType(ColumnType.MiddleText, ColumnType.LongText);
 				allFileCCDs.DeleteColumnsWithNotType(ColumnType.File);
-				allFillingCCDs.DeleteColumnsWithNotType(ColumnType.Bool);
+				allFillingCCDs.DeleteColumnsWithNotType(ColumnType.Boolean);
 
 				this.ColumnStartId.FillItems(allDateCCDs);
 				this.ColumnEndId.FillItems(allDateCCDs);
@@ -236,7 +236,7 @@ namespace Com.SelveDex
 					WPTimeLine entity = new WPTimeLine();
 
 					entity.Id = this.id.Value;
-					entity.ContentPageId = this.contentPage.Id;
+					entity.ContentPageId = this.cp.Id;
 					entity.Code = this.Code.GetDataAsString();
 					entity.Title = this.cTitle.GetDataAsString();
 					entity.ClassDefId = this.ddlClassDef.SelectedId;

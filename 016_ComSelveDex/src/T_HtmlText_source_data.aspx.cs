@@ -12,9 +12,6 @@ using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.Enums;
-using Com.SelveDex.Common.SecondaryFunctions;
-using Com.SelveDex.Common.SecondaryFunctions.Data;
 using Com.SelveDex.WebParts.Systems;
 using Com.SelveDex.Controls.Dns;
 

@@ -65,8 +65,8 @@ namespace Com.SelveDex
             InitPage(this.ModelId.SelectedId);
 
             //zapamatovat posledni zaznam
-            gvData.LastShowId = AppObject.GetLastShowObjectId(LastShowObjectType.Used, null);
-            AppObject.SetLastShowObjectId(LastShowObjectType.Used, null, null);
+            gvData.LastShowId = AppObject.GetLastShowObjectId(LastShowObjectType.UserUsed, null);
+            AppObject.SetLastShowObjectId(LastShowObjectType.UserUsed, null, null);
         }
 
         /// <summary>

@@ -67,7 +67,7 @@ namespace Com.SelveDex
             _isCanEditVersion = BL.Instance.WorkFlowSeq.CanEditVersion(_version.Id);
             if (!IsHideButtonForModel(_workflow.ModelId))
             {
-                if (BL.Instance.Right.HaveUserRightByWorkflowSeq(_workflow.Id, WorkflowSeqRoleOperation.Edit) || BL.Instance.Right.HaveUserRightByWorkflowSeq(_workflow.Id, WorkflowSeqRoleOperation.Design))
+                if (BL.Instance.Right.HaveUserRightByWorkflowSeq(_workflow.Id, WorkflowSeqRoleOperation.Manage) || BL.Instance.Right.HaveUserRightByWorkflowSeq(_workflow.Id, WorkflowSeqRoleOperation.Manage))
                 {
                     _isCanEditVersion = false;
                 }

@@ -173,8 +173,8 @@ namespace Com.SelveDex
         {
             // The id to highlight is read and then cleared at once, so a new or copied version is
             // marked on only one render.
-            this.gvVersion.LastShowId = AppObject.GetLastShowObjectId(LastShowObjectType.WorkflowSeqVersionShowLastId);
-            AppObject.SetLastShowObjectId(LastShowObjectType.WorkflowSeqVersionShowLastId, null);
+            this.gvVersion.LastShowId = AppObject.GetLastShowObjectId(LastShowObjectType.WorkflowSeqVersion);
+            AppObject.SetLastShowObjectId(LastShowObjectType.WorkflowSeqVersion, null);
 
             var list = BL.Instance.WorkFlowSeq.GetVersionByWorkflowSeqId(workflowSeqId, this.GetShowCount());
             this.gvVersion.DataSource = list;
@@ -236,7 +236,7 @@ namespace Com.SelveDex
                     var newVersionId = BL.Instance.WorkFlowSeq.CreateDupliciteVersion(versionId);
                     // The new version's id is stored so that FillVersions, run later in
                     // OnPreRender, highlights it.
-                    AppObject.SetLastShowObjectId(LastShowObjectType.WorkflowSeqVersionShowLastId, newVersionId);
+                    AppObject.SetLastShowObjectId(LastShowObjectType.WorkflowSeqVersion, newVersionId);
                     this.InfoPanel.SetSuccess(Resources.Validation.DUPLICATE_VERSION);
                 }
             }
@@ -405,7 +405,7 @@ namespace Com.SelveDex
 
             // The shown workflow is remembered on every render, and the id is null for an unsaved
             // one.
-            AppObject.SetLastShowObjectId(LastShowObjectType.WorkflowSeqShowLastId, listId);
+            AppObject.SetLastShowObjectId(LastShowObjectType.WorkflowSeq, listId);
         }
 
         /// <summary>
@@ -434,7 +434,7 @@ namespace Com.SelveDex
             // This relies on the form having an id once saving is done; a missing id would throw
             // here.
             int? id = this.entityForm.GetEntityId().Value;
-            AppObject.SetLastShowObjectId(LastShowObjectType.WorkflowSeqShowLastId, id);
+            AppObject.SetLastShowObjectId(LastShowObjectType.WorkflowSeq, id);
         }
 
         /// <summary>
@@ -637,7 +637,7 @@ namespace Com.SelveDex
                 try
                 {
                     int newVersionId = BL.Instance.WorkFlowSeq.CreateNewVersion(workflowSeqId.Value, true);
-                    AppObject.SetLastShowObjectId(LastShowObjectType.WorkflowSeqVersionShowLastId, newVersionId);
+                    AppObject.SetLastShowObjectId(LastShowObjectType.WorkflowSeqVersion, newVersionId);
                     this.InfoPanel.SetSuccess(Resources.Validation.NEW_VERSION);
                 }
                 catch (System.ApplicationException ex)

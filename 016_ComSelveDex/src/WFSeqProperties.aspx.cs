@@ -12,10 +12,8 @@ using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Controls.Buttons;
-using Com.SelveDex.Common.Collections;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.AppObject;
 using Com.SelveDex.Common.DataLayers;
 
 namespace Com.SelveDex
@@ -44,8 +42,8 @@ namespace Com.SelveDex
             canEditVersion = BL.Instance.WorkFlowSeq.CanEditVersion(this.workflowSeqVersion.Id);
             if(!HaveUserRightToModel(this.workflowSeq.ModelId))
             {
-                if(BL.Instance.Right.HaveUserRightByWorkflowSeq(this.workflowSeq.Id, WorkflowSeqRoleOperation.Edit)
-                    || BL.Instance.Right.HaveUserRightByWorkflowSeq(this.workflowSeq.Id, WorkflowSeqRoleOperation.EditVersion))
+                if(BL.Instance.Right.HaveUserRightByWorkflowSeq(this.workflowSeq.Id, WorkflowSeqRoleOperation.Manage)
+                    || BL.Instance.Right.HaveUserRightByWorkflowSeq(this.workflowSeq.Id, WorkflowSeqRoleOperation.Manage))
                 {
                     canEditVersion = false;
                 }
@@ -161,7 +159,7 @@ namespace Com.SelveDex
             if(gvData.SelectedRow != null)
             {
                 int id = (int)gvData.DataKeys[gvData.SelectedRow.RowIndex].Value;
-                WorkflowSeqProperty wfp = BL.Instance.WFSeqProperty.GetFirst(
+                WorkflowSeqProperty wfp = BL.Instance.WFSeqProperty.GetFirst<WorkflowSeqProperty>(
                     BL.Instance.WFSeqProperty
                     .GetByFilter(
                     new WorkflowSeqPropertyFilter() { Id = id }
@@ -185,7 +183,7 @@ namespace Com.SelveDex
                             FormTextAdd(wfp);
                             break;
 
-                        case WorkflowSeqPropertyType.Int:
+                        case WorkflowSeqPropertyType.Integer:
                             FormIntegerAdd(wfp);
                             break;
 
@@ -334,7 +332,7 @@ namespace Com.SelveDex
                 {
                     case WorkflowSeqPropertyType.Boolean: this.pBool.Visible = true; break;
                     case WorkflowSeqPropertyType.DateTime: this.pDateTime.Visible = true; break;
-                    case WorkflowSeqPropertyType.Int: this.pInt.Visible = true; break;
+                    case WorkflowSeqPropertyType.Integer: this.pInt.Visible = true; break;
                     case WorkflowSeqPropertyType.Text: this.pText.Visible = true; break;
                 }
             }
@@ -353,7 +351,7 @@ namespace Com.SelveDex
 
         protected void tbNewInt_Click(object sender, EventArgs e)
         {
-            SelectedType = WorkflowSeqPropertyType.Int;
+            SelectedType = WorkflowSeqPropertyType.Integer;
             SetTableBySelectedType(SelectedType);
             FormIntegerAdd(null);
         }
@@ -441,7 +439,7 @@ namespace Com.SelveDex
                 wf.Code = this.integerCode.Text;
                 // GetData returns object, so the cast keeps an empty field as null instead of 0.
                 wf.DefaultValueInteger = (int?)this.integerValue.GetData(); //kvuli tomu prestoze je to Integer, tak to je object
-                wf.Type = (int)WorkflowSeqPropertyType.Int;
+                wf.Type = (int)WorkflowSeqPropertyType.Integer;
                 wf.WorkflowSeqVersionId = this.workflowSeqVersion.Id;
 
                 BL.Instance.WFSeqProperty.Save(wf);

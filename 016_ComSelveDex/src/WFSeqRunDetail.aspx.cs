@@ -11,11 +11,9 @@ using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Controls.Items;
 using Com.SelveDex.Common.Controls.Buttons;
-using Com.SelveDex.Common.Collections;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Helpers;
-using Com.SelveDex.Common.AppObject;
-using Com.SelveDex.Common.EntityCriteria;
+using AppSettings = Com.SelveDex.Common.AppObject;
 
 namespace Com.SelveDex
 {
@@ -41,7 +39,7 @@ namespace Com.SelveDex
             this.gvLog.DataBind();
             // Current activities are queried only while the run is in the Actual state. For other
             // states the grid is bound to null and stays empty.
-            this.gvActivity.DataSource = this.WorkflowSeqRun.State == WorkflowSeqRunState.Actual ? BL.Instance.WorkFlowSeq.GetActualActivitiesByRunId(this.WorkflowSeqRun.Id) : null;
+            this.gvActivity.DataSource = this.WorkflowSeqRun.State == WorkflowSeqRunState.Running ? BL.Instance.WorkFlowSeq.GetActualActivitiesByRunId(this.WorkflowSeqRun.Id) : null;
             this.gvActivity.DataBind();
             // AllTask is set to true so that tasks of runs that are no longer actual are listed
             // too. Paging arguments of 0 are passed.

@@ -8,6 +8,7 @@ using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
+using app = Com.SelveDex.Common.AppObject;
 using Com.SelveDex.Controls.Dns;
 
 namespace Com.SelveDex
@@ -47,7 +48,7 @@ namespace Com.SelveDex
             // Zjistim, jstli je naposledy zobrazen objekt, jestliže ano tak se tato hodnota přidá do gridu aby byl ukázán daný záznam.
             gvData.LastShowId = app.GetLastShowObjectId(LastShowObjectType.WorkflowSeqRun);
             // Pokud je naposledy zobrazen objekt, tak se vynulují zastavádla na 0 aby se nezobrazoval pokaždé.
-            app.SetLastShowObjectId(LastShowObjectType.WorkflowSeqRun);
+            app.SetLastShowObjectId(LastShowObjectType.WorkflowSeqRun, null);
             // Dropping the stored filter makes the data source build a new one, so
             // odsData_AfterCreateFilter runs again and scopes it to this version.
             odsData.DeleteFilter();
@@ -114,8 +115,8 @@ namespace Com.SelveDex
                 ImageButton btnPause;
                 // One button toggles between two commands. A paused run gets "Run" to continue it,
                 // a running run gets "Pause", and in any other state the button is hidden.
-                bool visiblePause = wfsrun.State == WorkflowSeqRunState.Pause;
-                bool visibleRun = wfsrun.State == WorkflowSeqRunState.Runnning;
+                bool visiblePause = wfsrun.State == WorkflowSeqRunState.Paused;
+                bool visibleRun = wfsrun.State == WorkflowSeqRunState.Running;
                 btnPause = (ImageButton)e.Row.Cells[6].Controls[0];
                 btnPause.Visible = visiblePause || visibleRun;
                 if (btnPause.Visible)
@@ -136,7 +137,7 @@ namespace Com.SelveDex
                     }
                 }
                 // Cancel is offered in the same two states as the toggle, paused or running.
-                bool visibleCancel = ((wfsrun.State == WorkflowSeqRunState.Pause) || (wfsrun.State == WorkflowSeqRunState.Runnning));
+                bool visibleCancel = ((wfsrun.State == WorkflowSeqRunState.Paused) || (wfsrun.State == WorkflowSeqRunState.Running));
                 ImageButton btnCancel = (ImageButton)e.Row.Cells[7].Controls[0];
                 btnCancel.Visible = visibleCancel;
                 if (visibleCancel)

@@ -5,10 +5,9 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Com.SelveDex.Common;
-using Com.SelveDex.Common.AppClasses;
+using app = Com.SelveDex.Common.AppObject;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Controls;
-using Com.SelveDex.Common.DBLayers;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
 using System.Collections.Specialized;
@@ -63,7 +62,7 @@ namespace Com.SelveDex
 
             gvData.LastShowId = app.GetLastShowObjectId(LastShowObjectType.WorkflowSeq);
             // Pokud je naposledy zobrazen objekt, tak se vynulují zastavádla na 0 aby se nezobrazoval pokaždé.
-            app.SetLastShowObjectId(LastShowObjectType.WorkflowSeq);
+            app.SetLastShowObjectId(LastShowObjectType.WorkflowSeq, null);
         }
         #endregion
 

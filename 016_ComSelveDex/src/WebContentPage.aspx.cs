@@ -92,7 +92,7 @@ namespace Com.SelveDex
         protected override void OnLoadComplete(EventArgs e)
         {
             base.OnLoadComplete(e);
-            if (InitScript(SystemPageScript.Script_WebContentPage, _contentPage.Script, ErrorLogSourceObjectType.WebContentPage, _contentPage.Id, _contentPage.Id, ScriptBlockType.WebContentPage))
+            if (InitScript(SystemPageScript.Script_WebContentPage, _contentPage.Script, ErrorLogSourceObjectType.ContentPage, _contentPage.Id, _contentPage.Id, ScriptBlockType.WebContentPage))
             {
                 _webParts = new JSWebParts(_webPartOGs);
 

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Entities;
-using Com.SelveDex.Common.AppObject;
+using static Com.SelveDex.Common.AppObject;
 using Com.SelveDex.Common.Helpers;
 
 namespace Com.SelveDex

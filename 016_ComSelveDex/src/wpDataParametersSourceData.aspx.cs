@@ -12,9 +12,6 @@ using Com.SelveDex.Controls;
 using Com.SelveDex.Controls.Dns;
 using Com.SelveDex.Common.Controls.Buttons;
 using Com.SelveDex.Common.Controls.Items;
-using Com.SelveDex.Designs;
-using Com.SelveDex.Systems;
-using Com.SelveDex.Systems.Sys;
 using Com.SelveDex.WebParts.Systems;
 using System.Web.UI.WebControls;
 
@@ -96,7 +93,7 @@ namespace Com.SelveDex
                 {
                     // Table-type parameters cannot be picked, so they get no checkbox and can
                     // never be saved in the selection.
-                    if (dataParameter.Type != DataParameterType.DataTable)
+                    if (dataParameter.Type != DataParameterType.System)
                     {
                         this.giDataPar.Controls.Add(new LiteralControl(@"<div class=""wp-item"">"));
 

@@ -33,9 +33,9 @@ internal sealed class ContentPageRoleService : EntityManagerBase<ContentPageRole
 		SqlBuilder sql = new SqlBuilder(filter, string.Empty, "[ContentPageRole]");
 		sql.MappingColumnSeparator = ';';
 
-		sql.SubSelect = @"LEFT JOIN [Model] ON [Model].[Id] = " + sql.TABLE_NAME + @".[ModelId] AND [Model].[Enabled] = 1
-LEFT JOIN [Role] ON [Role].[Id] = " + sql.TABLE_NAME + @".[RoleId]
-LEFT JOIN [ContentPage] ON [ContentPage].[Id] = " + sql.TABLE_NAME + @".[ContentPageId]";
+		sql.SubSelect = @"LEFT JOIN [Model] ON [Model].[Id] = [ContentPageRole].[ModelId] AND [Model].[Enabled] = 1
+LEFT JOIN [Role] ON [Role].[Id] = [ContentPageRole].[RoleId]
+LEFT JOIN [ContentPage] ON [ContentPage].[Id] = [ContentPageRole].[ContentPageId]";
 
 		// Always true after the null check above.
 		if (filter != null)

@@ -167,7 +167,7 @@ DataRowFile_" + classDef.Id + "";
 		for (int i = 0; i < fileColumns.Count; i++)
 		{
 			ColumnClassDef columnClassDef = fileColumns[i];
-			if (columnClassDef.ParentColumnType == ClassDefParentType.None)
+			if (columnClassDef.ParentColumnType == ClassDefEntityType.None)
 			{
 				string sql = "DELETE FROM [DataRowFile_" + columnClassDef.ParentId + ResourceStrings3.GetString(-607843777);
 				GetAccessor().ExecuteNonQueryInTransaction(trans, sql, null);

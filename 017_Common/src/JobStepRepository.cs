@@ -34,15 +34,15 @@ internal sealed class JobStepRepository : EntityManagerBase<JobStep, JobStepList
         entity.Name  = dr.GetString( "Name") ; 
         entity.Enabled  = dr.GetBoolean( "Enabled") ; 
         entity.Description  = dr.GetString( "Description") ; 
-        // Casting an int to an enum does not validate it, so an unknown stored value yields an
-        // undefined JobStepType without an error. The same holds for SuccessAction and FailAction.
-        entity.Type = (JobStepType)dr.GetInteger( "Type") ; 
+        // The stored value is kept as it is, so an unknown value yields an undefined JobStepType
+        // without an error. The same holds for SuccessAction and FailAction.
+        entity.Type = dr.GetInteger( "Type") ; 
         // The Run*ID columns are nullable, and each holds the target of one kind of step.
         entity.RunExportId  = dr.GetNullInteger( "RunExportID") ; 
         entity.RunImportId  = dr.GetNullInteger( "RunImportID") ; 
         entity.RunJobId  = dr.GetNullInteger( "RunJobID") ; 
-        entity.SuccessAction = (JobStepActions)dr.GetInteger( "SuccessAction") ; 
-        entity.FailAction = (JobStepActions)dr.GetInteger( "FailAction") ; 
+        entity.SuccessAction = dr.GetInteger( "SuccessAction") ; 
+        entity.FailAction = dr.GetInteger( "FailAction") ; 
         entity.CommnadLine  = dr.GetString( "CommnadLine") ; 
         entity.UrlPage  = dr.GetString( "UrlPage") ; 
         entity.JSScript  = dr.GetString( "JSScript") ; 

@@ -8,6 +8,11 @@ using Base = Com.SelveDex.Common.Helpers;
 
 internal sealed class PersonDeputyDataAccess : EntityManagerBase<PersonDeputy, PersonDeputyList, PersonDeputyFilter, DataLayer>
 {
+    /// <summary>
+    /// Line break between the parts of the sub-select.
+    /// </summary>
+    private const string Cn = "\r\n";
+
     internal PersonDeputyDataAccess(DataLayer dataLayer) : base(dataLayer)
     {
     }

@@ -254,7 +254,7 @@ namespace ASP
             odsData.SortParameterName = "sort";
             // The parameter name and type must match the signature of Delete(int id). Its value
             // comes from the row's Id data key.
-            odsData.DeleteParameters.Add(new Parameter("id", TypeCode.Int32));
+            odsData.DeleteParameters.Add(new System.Web.UI.WebControls.Parameter("id", TypeCode.Int32));
             odsData.AfterCreateFilter += new AfterCreateFilterEventHandler(odsData_AfterCreateFilter);
             return odsData;
         }

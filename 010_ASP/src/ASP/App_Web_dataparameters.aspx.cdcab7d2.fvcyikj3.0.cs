@@ -15,7 +15,6 @@ namespace ASP {
     using System.Web.Security;
     using System.Web.SessionState;
     using System.Web.UI;
-    using System.Web.UI.DataVisualization.Charting;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;

@@ -7,7 +7,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Com.SelveDex.Common.BusinessLayers;
-using Com.SelveDex.Common.BusinessEntities;
 using Com.SelveDex.Common;
 using Com.SelveDex.Common.Controls;
 using Com.SelveDex;
@@ -16,7 +15,7 @@ using HyperLinkButton = Com.SelveDex.Common.Controls.Buttons.HyperLinkButton;
 using DropDownItem = Com.SelveDex.Common.Controls.Items.DropDownItem;
 using GroupItem = Com.SelveDex.Common.Controls.Items.GroupItem;
 using DnModel = Com.SelveDex.Controls.Dns.DnModel;
-using OrgStructureAccessLevelBoundField = Com.SelveDex.Controls.OrgStructureAccessLevelBoundField;
+using OrgStructureAccessLevelBoundField = Com.SelveDex.Common.Controls.OrgStructureAccessLevelBoundField;
 
 namespace ASP
 {

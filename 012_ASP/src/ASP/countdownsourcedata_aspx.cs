@@ -12,14 +12,8 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Globalization;
     using Com.SelveDex;
-    using Com.SelveDex.Reports;
-    using Com.SelveDex.Api;
     using Com.SelveDex.Common;
-    using Com.SelveDex.Common.Reflection;
-    using Com.SelveDex.Common.Connections;
     using Com.SelveDex.Common.Entities;
-    using Com.SelveDex.Common.Search;
-    using Com.SelveDex.Common.Session;
     using Com.SelveDex.Common.Controls.Buttons;
     using Com.SelveDex.Common.Controls.Items;
     using Com.SelveDex.Controls.Dns;
@@ -53,7 +47,7 @@ namespace ASP {
                 // Wraps the page, its user control and its master page as file dependencies. A
                 // change to any of the three files lets ASP.NET notice that this page is out of
                 // date.
-                global::ASP.countdownsourcedata_aspx.@__fileDependencies = ((System.Web.UI.Page)(this)).GetWrappedFileDependencies(dependencies);
+                global::ASP.countdownsourcedata_aspx.@__fileDependencies = this.GetWrappedFileDependencies(dependencies);
                 // The flag is set only after the dependencies are stored, so an instance built
                 // before this point fills the field itself. Two requests racing here both write an
                 // equivalent value.

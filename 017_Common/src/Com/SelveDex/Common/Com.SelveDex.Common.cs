@@ -580,7 +580,9 @@ namespace Com.SelveDex.Common.Entities
     {
         RunOnlyOnePerId,
         RunRepeatedly,
-        RunEveryDay = RunRepeatedly
+        RunEveryDay = RunRepeatedly,
+        // The repeated run is the one scheduled by date: its sends of one date share a row
+        CronExpression = RunRepeatedly
     }
 }
 
@@ -608,14 +610,25 @@ namespace Com.SelveDex.Common.Entities
         PhysicalDeleteFromDB,
         LogicalDelete,
         NoDelete,
-        Log = NoDelete
+        Log = NoDelete,
+        // Name of the physical delete in the import's delete of old rows
+        Delete = PhysicalDeleteFromDB
     }
 
     public enum ClassDefEntityType
     {
         ClassDef,
         Query,
-        Dataset = ClassDef
+        Dataset = ClassDef,
+        // Names under which the API views tell a class view (entity view) from a query view
+        Data = ClassDef,
+        Version = Query,
+        /// <summary>
+        /// Parent whose time group list binds to its people columns (ClassDefTimeUC).
+        /// </summary>
+        Project = 2,
+        // A column that belongs to neither a class nor a query
+        None = 3
     }
 
     public enum ClassDefMDRelationPosition
@@ -686,7 +699,9 @@ namespace Com.SelveDex.Common.Entities
         ConnectMe = MultiLink,
         Link = MultiLink,
         SearchThrough = MultiLink,
-        Enumeration = MultiLink
+        Enumeration = MultiLink,
+        // Name under which the report loads the linked rows of a link kept in its link table
+        Master = MultiLink
     }
 
     public enum ColumnShowRowType

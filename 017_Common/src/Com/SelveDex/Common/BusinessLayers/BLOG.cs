@@ -11,7 +11,7 @@ namespace Com.SelveDex.Common.BusinessLayers
     using System.Data.SqlClient;
     using System.Text;
 
-    public sealed class ScriptBlockBL : BLOGBase, IBL
+    public sealed partial class ScriptBlockBL : BLOGBase, IBL
     {
         public ScriptBlockBL()
         {
@@ -124,10 +124,11 @@ namespace Com.SelveDex.Common.BusinessLayers
                 // marker and are passed over.
                 foreach (string str in script.ToLower().Split(Environment.NewLine.ToCharArray()))
                 {
-                    int index = str.IndexOf("OG_ScriptBlock:");
+                    // The script is lower-cased above, so the marker is looked for in lower case.
+                    int index = str.IndexOf("og_scriptblock:");
                     if (index >= 0)
                     {
-                        string str2 = str.Substring(index + 9);
+                        string str2 = str.Substring(index + "og_scriptblock:".Length);
                         if (!string.IsNullOrEmpty(str2))
                         {
                             string str3;

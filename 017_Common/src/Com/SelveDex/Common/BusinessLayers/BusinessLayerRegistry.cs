@@ -17,7 +17,7 @@ namespace Com.SelveDex.Common.BusinessLayers
     /// Holds one instance of every business-logic service built over a single data layer, plus a
     /// lookup by object type for the services that were registered in the table.
     /// </summary>
-    public class BusinessLayerRegistry
+    public partial class BusinessLayerRegistry
     {
         /// <summary>
         /// Stays null until CreateInstance runs and becomes null again after DeleteInstance, so

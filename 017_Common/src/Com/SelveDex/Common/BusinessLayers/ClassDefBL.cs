@@ -468,8 +468,8 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 
         /// <summary>
-        /// Two passes over the same type XML: the first creates every class, the second adds
-        /// columns. Columns that link to other classes need all classes to exist first.
+        /// Creates the classes given one per line as "code;name[;description]" with the chosen
+        /// predefined columns, all in one transaction (CreateTypesTransacted).
         /// </summary>
         public void CreateTypes(int modelId, string types, List<PredefinedColumnType> predefinedColumns)
         {
@@ -485,118 +485,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             EnvelopeToTransaction(DataLayer.AdminConnectionString,
                 delegate(SqlTransaction trans)
                     {
-                        //Create classes
-                        int id = 1;
-                        CodeHelper ch = new CodeHelper("ClassDef", CommonMessages.TypeDigitList[TypeDigitListIndex.DigitVariant1]);
-                        (new TypeBase()).CreateTypes(trans, types,
-                            delegate(string name)
-                            {
-                                ClassDef cn = new ClassDef();
-                                cn.IsNew = true;
-                                cn.ModelId = modelId;
-                                cn.Name = name;
-                                return cn;
-                            }
-                            );
-
-                        //After all classes were created, their columns are created
-                        CodeHelper ch1 = new CodeHelper("ClassDef");
-                        (new TypeBase()).CreateTypes(trans, types,
-                            null,
-                            null,
-                            delegate(XmlElement parentEl, string parentName, XmlElement curElement, string curElementName)
-                            {
-                                // The increment happens on every callback, so the n-th element
-                                // gets system code n.
-                                ClassDef topParent = GetByCode(modelId, ch1.GetCode((int)ConfigSchemeCode.System, id++), true);
-                                CommonCodeHelper.SetCommonCode(DataLayer.BLDataBase.DataContext, DataLayer.BLDataBase, topParent.Id, ch.GetCode(2000000, 1));
-
-                                ClassDef parent = GetByCode(modelId, XmlHelper.GetXmlAttrubuteValue(curElement, TypeBase.AttrId), true);
-
-                                if (AppObject.PersonClassDefId != null)
-                                    if (parent.Id == AppObject.PersonClassDefId.Value)
-                                        CheckClassDefForPersonExtend(parent);
-
-                                //Convert to doc
-                                XmlDocument doc = new XmlDocument();
-                                // The element is copied into its own document so that
-                                // ConstructionObject parses only this type.
-                                doc.AppendChild(doc.ImportNode(curElement.CloneNode(true), true));
-
-                                //Create construction
-                                ConstructionObject co = new ConstructionObject(doc.InnerXml);
-                                foreach (ConstructionObject coCol in co.Children)
-                                {
-                                    //Create column
-                                    ColumnClassDef col = new ColumnClassDef();
-                                    col.IsNew = true;
-                                    col.ParentId = parent.Id;
-                                    col.Name = coCol.Name;
-
-                                    // Unknown attribute names are ignored. Numeric and boolean
-                                    // values use Parse and throw on bad text, which rolls back the
-                                    // whole transaction.
-                                    foreach (ConstructionObjectAttrubute coa in coCol.Attributes)
-                                    {
-                                        switch (coa.Name)
-                                        {
-                                            case ConstructionObject.AttrColumnType:
-                                                col.ColumnType = int.Parse(coa.Value);
-                                                break;
-                                            case ConstructionObject.AttrWidth:
-                                                col.Width = int.Parse(coa.Value);
-                                                break;
-                                            case ConstructionObject.AttrHeight:
-                                                col.Height = int.Parse(coa.Value);
-                                                break;
-                                            case ConstructionObject.AttrMinValue:
-                                                col.MinValue = int.Parse(coa.Value);
-                                                break;
-                                            case ConstructionObject.AttrMaxValue:
-                                                col.MaxValue = int.Parse(coa.Value);
-                                                break;
-                                            case ConstructionObject.AttrDefaultValue:
-                                                col.DefaultValue = coa.Value;
-                                                break;
-                                            case ConstructionObject.AttrDigitCount:
-                                                col.DigitCount = short.Parse(coa.Value);
-                                                break;
-                                            case ConstructionObject.AttrDecimalDigitCount:
-                                                col.DecimalDigitCount = short.Parse(coa.Value);
-                                                break;
-                                            case ConstructionObject.AttrFractionDigitCount:
-                                                col.FractionDigitCount = short.Parse(coa.Value);
-                                                break;
-                                            case ConstructionObject.AttrIsEncrypted:
-                                                col.IsEncrypted = bool.Parse(coa.Value);
-                                                break;
-                                            case ConstructionObject.AttrIsPassword:
-                                                col.IsPassword = bool.Parse(coa.Value);
-                                                break;
-                                            case ConstructionObject.AttrIsRequired:
-                                                col.IsRequired = bool.Parse(coa.Value);
-                                                break;
-                                        }
-                                    }
-
-                                    //Change type name from 'name' to 'columnType'
-                                    if (col.ColumnType == ColumnType.ClassLink)
-                                    {
-                                        // Takes the first predefined type whose id matches the
-                                        // first child's id attribute, and uses its value as the
-                                        // foreign class id.
-                                        foreach (PredefinedColumnType pColType in predefinedColumns)
-                                            if (XmlHelper.GetXmlAttrubuteValue(curElement.FirstChild, TypeBase.AttrId) == pColType.Id.ToString())
-                                            {
-                                                col.ClassLinkForeingClassDefId = int.Parse(pColType.Value);
-                                                break;
-                                            }
-                                    }
-
-                                    //Save
-                                    BusinessLayerRegistry.Instance.ColumnClassDef.SaveMy(trans, col);
-                                }
-                            });
+                        CreateTypesTransacted(trans, modelId, types, predefinedColumns);
                     }
         
         );

@@ -15,7 +15,7 @@ namespace Com.SelveDex.Common.BusinessLayers
     /// saving, assigns its order, code, type index and DB column name, and creates or drops the
     /// matching DB column, link tables and foreign keys.
     /// </summary>
-    public sealed class ColumnClassDefBL : BLOGBase, IBL
+    public sealed partial class ColumnClassDefBL : BLOGBase, IBL
     {
         // systemove sloupce se cachuji
         private static ColumnClassDefList _systemColumns;

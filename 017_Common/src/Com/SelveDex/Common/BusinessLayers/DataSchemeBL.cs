@@ -12,7 +12,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 	/// Business rules for data schemes: saving with role lists, default flag, user positions and
 	/// duplication.
 	/// </summary>
-	public sealed class DataSchemeBL : BLOGBase, IBL
+	public sealed partial class DataSchemeBL : BLOGBase, IBL
 	{
 		#region Konstruktor
 

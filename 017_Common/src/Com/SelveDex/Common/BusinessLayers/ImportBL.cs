@@ -1033,7 +1033,7 @@ namespace Com.SelveDex.Common.BusinessLayers
               {
                 foreach (var sourceObjectId in affectedRowIds)
                 {
-                  BusinessLayerRegistry.Instance.Event.DataRowDelete(tr, classDef, sourceObjectId);
+                  BusinessLayerRegistry.Instance.DataRow.DataRowDelete(tr, classDef, sourceObjectId);
                 }
               });
             }

@@ -20,7 +20,7 @@ namespace Com.SelveDex.Common.BusinessLayers
     /// <summary>
     /// Stores mailbox settings and runs the job that reads the mailboxes into data tables.
     /// </summary>
-    public sealed class MailboxBL : BLOGBase, IBL
+    public sealed partial class MailboxBL : BLOGBase, IBL
     {
         public MailboxBL()
         { }
@@ -161,32 +161,34 @@ namespace Com.SelveDex.Common.BusinessLayers
                                 // table.
                                 currentExtension.ReadEmails(mb, sbOperationInfo, delegate(Email email)
                                 {
-                                    bool isNewRecord = true;
-
                                     DataRow row = null;
-                                    // Only DT class definitions can take e-mail rows; any other
+                                    // Only class definitions of data rows can take e-mail rows; any other
                                     // type throws, the exception travels up through the extension,
                                     // and the whole run is marked Error.
-                                    if (c != null && c.Type == ClassDefType.DT)
+                                    if (c != null && c.EntityType == ClassDefEntityType.ClassDef)
                                     {
-                                        DataTableCache.DataTableCacheInfo dti = BusinessLayerRegistry.Instance.DataTable.GetDataTable(c, -999, null);
-                                        row = dti.CreateNewRow();
+                                        row = CreateEmailRow(c);
                                     }
                                     else
                                         throw new ArgumentNullException("ClassDef type 'DT' hasn't been found!");
 
 
-                                    DataRelatedFiles.DataRelatedFilesInfo dri = new DataRelatedFiles.DataRelatedFilesInfo();
+                                    // The attachments wait as temporary files under this code until
+                                    // the row is saved and binds them.
+                                    string tempCode = Guid.NewGuid().ToString();
 
                                     // The row goes through the before-save data rules before it is
-                                    // saved, as with a normal edit.
-                                    CheckDataOptions checkDataOptions = new CheckDataOptions(null, c, row, ColumnData.OperationContext.RuleBeforeSaveData, true, true);
+                                    // saved, as with a normal edit (DataRowBL.Save runs them).
                                     if (subjectColumnDef != null)
-                                        row.SetValue(subjectColumnDef, email.Subject);
-                                    checkDataOptions.Row.SetEmailData(checkDataOptions.OCD, email.From, email.To, email.Cc, email.Bcc, email.Subject, email.Body, email.IsBodyHtml, email.MessageId, email.Attachments);
+                                        row.SetColumnData(subjectColumnDef.Id, subjectColumnDef.ColumnType, email.Subject);
+                                    SetEmailData(mb, c, row, email, tempCode);
 
-                                    BusinessLayerRegistry.Instance.OperationLog.CheckDataBeforeSaveDT(checkDataOptions, dri);
-                                    int saveResult = BusinessLayerRegistry.Instance.DataTable.SaveRow(row, c, isNewRecord, null, dri);
+                                    BusinessLayerRegistry.Instance.DataRow.Save(null, row, new DataRowSaveOptions() { TempCode = tempCode });
+                                    processed++;
+                                    totalProcessedEmail++;
+
+                                    if (saveEmailToDBPauseInMilisecond > 0)
+                                        System.Threading.Thread.Sleep(saveEmailToDBPauseInMilisecond);
                                 });
                             }
 

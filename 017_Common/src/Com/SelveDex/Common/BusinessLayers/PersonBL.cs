@@ -18,7 +18,7 @@ namespace Com.SelveDex.Common.BusinessLayers
     /// membership user is created or updated before the person row is written, so a membership
     /// failure leaves no person row behind.
     /// </summary>
-    public sealed class PersonBL : BLOGBase, IBL, ISchemeRelation
+    public sealed partial class PersonBL : BLOGBase, IBL, ISchemeRelation
     {
         public PersonBL() { }
 
@@ -233,7 +233,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 this.DeleteAccessForPerson(tran, id);
                 BusinessLayerRegistry.Instance.Right.CancelByPersonId(tran, id);
                 BusinessLayerRegistry.Instance.PersonRole.DeleteByPersonId(tran, id);
-                BusinessLayerRegistry.Instance.PublishedReport.DeleteByPersonId(tran, id);
+                BusinessLayerRegistry.Instance.Report.DeleteByPersonId(tran, id);
                 BusinessLayerRegistry.Instance.PersonDeputy.DeleteByPersonId(tran, id);
                 BusinessLayerRegistry.Instance.PersonAccount.DeleteByPersonId(tran, id);
             });

@@ -154,19 +154,8 @@ namespace Com.SelveDex.Common.BusinessLayers
             EnvelopeToTransaction(DataLayer.ConnectionString,
                 delegate (SqlTransaction trans)
                 {
-                    rule.RuleFormats.Save();
-                    rule.CalculateValues.Save();
-
-                    // MainList is set before PreSave because PreSave works on that list.
-                    rule.SendTos.MainList = rule.SendTos;
-                    rule.SendTos.PreSave();
-                    rule.SendTos.Save();
-
-                    rule.DataParameterTransfers.MainList = rule.DataParameterTransfers;
-                    rule.DataParameterTransfers.PreSave();
-                    rule.DataParameterTransfers.Save();
-
-                    // The rule row is written after its child lists, within the same transaction.
+                    // SaveRule writes the rule row and then its child lists (formats and calculated
+                    // values, which need the rule id), within the same transaction.
                     if (rule.IsNew)
                         DataLayer.RuleDao.SaveRule(trans, rule);
                     else

@@ -94,7 +94,7 @@ namespace Com.SelveDex.Common.Entities
             get;
             set;
         }
-        public int IsPersonBlocked
+        public bool IsPersonBlocked
         {
             get;
             set;

@@ -540,7 +540,11 @@ namespace Com.SelveDex.Common.Entities
         Html,
         // Kinds of an export menu entry
         Export = 0,
-        Union = 1
+        Union = 1,
+        // The HTML table export, shown and offered as the Excel list
+        Excel = Html,
+        // Export of a whole model
+        Model = 3
     }
 
     public enum FileDeleteType
@@ -859,6 +863,8 @@ namespace Com.SelveDex.Common.Entities
     {
         UserRead = 0,
         GroupRead = 2,
+        // Name under which the report store reads and writes the read right of a user
+        Read = UserRead,
     }
 
     /// <summary>
@@ -1138,6 +1144,7 @@ namespace Com.SelveDex.Common.Entities
         End,
         SendEmail,
         Task,
+        Data,
         RunExport = 5,
         RunImport,
         RunScript,
