@@ -77,8 +77,8 @@ namespace Com.SelveDex
             Hashtable wptmp = new Hashtable();
             // The first pass builds the zone controls under dWP and collects the zones plus a
             // key-to-control map for the loop below.
-            WebPartZoneGenerator.DynamicComponents(cp, dWP.Controls, true, ref zones, ref wptmp);
-            WebPartZoneGenerator.DynamicComponents(cp, zones, true);           
+            WebPartZoneGenerator.GenerateZone(cp, dWP.Controls, true, ref zones, ref wptmp);
+            WebPartZoneGenerator.GenerateWPsInZone(cp, zones, true);           
             // Each collected control shows its own key as text; a DropDownList gets the key as an
             // item.
             foreach( string key in wptmp.Keys )
@@ -208,7 +208,7 @@ namespace Com.SelveDex
 
                 BL.Instance.WebPart.Move(cp.Id, zona, wpId, nextWpId);
                 // Zones are regenerated after the change so the page shows the new order.
-                WebPartZoneGenerator.DynamicComponents(cp, zones, true);
+                WebPartZoneGenerator.GenerateWPsInZone(cp, zones, true);
             }
             catch( Exception exc )
             {
@@ -221,7 +221,7 @@ namespace Com.SelveDex
             {
                 int zona = int.Parse(hfZona.Value); 
                 BL.Instance.WebPart.Delete(cp.Id, zona);
-                WebPartZoneGenerator.DynamicComponents(cp, zones, true);
+                WebPartZoneGenerator.GenerateWPsInZone(cp, zones, true);
             }
             catch( Exception exc )
             {
@@ -242,7 +242,7 @@ namespace Com.SelveDex
                     // title.
                     BL.Instance.WebPart.AddNewWebPart(cp.Id, zona, id , wpTitles[(WebPartType)id] as string );
                 }
-                WebPartZoneGenerator.DynamicComponents(cp, zones, true);
+                WebPartZoneGenerator.GenerateWPsInZone(cp, zones, true);
             }
             catch( Exception exc )
             {

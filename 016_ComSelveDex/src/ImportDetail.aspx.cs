@@ -345,8 +345,8 @@ namespace Com.SelveDex
 
         protected void ImportDeletedRow_CheckedChanged(object sender, EventArgs e)
         {
-            // Passing false keeps what is in the controls without calling BindData, so edits the
-            // user has already typed are not lost when the column set is rebuilt.
+            // Passing false reads the controls without validating them, so edits the user has
+            // already typed are kept and not checked when the column set is rebuilt.
             MarkImportColumnsAsChanged(false); // Changes do not need to be saved
 
             if ((int)DestinationalTypeIm.SelectedId == (int)DestinationalTypeIm_Enum.ToClassDef)
@@ -637,8 +637,8 @@ namespace Com.SelveDex
         {
             Import import = (Import)e.Entity;
 
-            // Passing true makes each control bind its current input before its Data is copied
-            // into the list that is saved.
+            // Passing true makes each control validate its null-value input before its Data is
+            // copied into the list that is saved.
             MarkImportColumnsAsChanged(true); // Changes need to be read from the controls and saved
 
             import.ImportColumns = GetImportColumnSet();
@@ -664,7 +664,7 @@ namespace Com.SelveDex
                         if(ctrl.ClassDefColumnId == importColumnList[i].ColumnClassDefId.Value)
                         {
                             if(bindControl)
-                                ctrl.BindData();
+                                ctrl.ValidateDoubles();
 
                             // The list entry is replaced by the control's own Data object, so what
                             // is saved is whatever the control holds rather than the entry first

@@ -3,7 +3,7 @@ using System;
 
 namespace Com.SelveDex
 {
-    public class PasswordRecovery : SitePageBase
+    public partial class PasswordRecovery : SitePageBase
     {
         protected System.Web.UI.WebControls.PasswordRecovery passwordRecovery;
 

@@ -44,7 +44,7 @@ namespace Com.SelveDex
                 this.PersonInfoItemsUC.AreYouAdmin();
             }
 
-            if (this.InitScript("PersonDetail_Page_Load", ScriptBlockType.PersonDetail))
+            if (this.InitScript("PersonDetail_Page_Load", ErrorLogSourceObjectType.SystemPageScriptPersonDetail, null, 0, ScriptBlockType.PersonDetail))
             {
                 this.RunScriptFunction("PersonDetail_Page_Load");
             }

@@ -81,8 +81,8 @@ namespace Com.SelveDex
         {
             Hashtable instances = new Hashtable();
             _htPageParameter = new Hashtable();
-            WebPartZoneGenerator.AddControlsToPage(_contentPage, dWP.Controls, false, ref instances, ref _htPageParameter);
-            _webPartOGs = WebPartZoneGenerator.AddControlsToPage(_contentPage, instances, false);
+            WebPartZoneGenerator.GenerateZone(_contentPage, dWP.Controls, false, ref instances, ref _htPageParameter);
+            _webPartOGs = WebPartZoneGenerator.GenerateWPsInZone(_contentPage, instances, false);
         }
 
         /// <summary>

@@ -309,7 +309,8 @@ internal sealed class JobRepository : EntityManagerBase<Job, JobList, FilterBase
             SqlParameterCreator.CreateNVarcharParameter("ResultText", entity.ResultInfo), 
             SqlParameterCreator.CreateNullIntParameter("ResultErrorId", resultErrorId)
         };
-        GetAccessor().ExecuteNonQuery("spNew_Job_Start_Log", prms);
+        // A procedure with parameters: as command text its name alone would run it without them.
+        GetAccessor().ExecuteStoredProcedureWithReturn("spNew_Job_Start_Log", prms);
     }
 
     internal JobStartLogList GetJobStartLogs(JobStartFilter filter) {

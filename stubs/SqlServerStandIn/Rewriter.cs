@@ -277,8 +277,35 @@ namespace SqlServerStandIn
                 st.ExecArgs = new List<KeyValuePair<string, string>>();
                 return st;
             }
+            // SELECT ... INTO name FROM ... -> CREATE [TEMP] TABLE name AS SELECT ... FROM ... (#name: a temp table)
+            if (sig[0].Is("select")) toks = SelectInto(toks);
             st.Sql = Emit(Transform(toks));
             return st;
+        }
+
+        static List<Tok> SelectInto(List<Tok> toks)
+        {
+            int d = 0;
+            for (int i = 0; i < toks.Count; i++) {
+                if (toks[i].IsP("(")) d++;
+                else if (toks[i].IsP(")")) d--;
+                else if (d == 0 && (toks[i].Is("union") || toks[i].Is("from"))) return toks;
+                else if (d == 0 && toks[i].Is("into")) {
+                    var name = new List<Tok>();
+                    int j = i + 1;
+                    while (j < toks.Count && toks[j].Kind == TokKind.Ws) j++;
+                    while (j < toks.Count && (toks[j].Kind == TokKind.Ident || toks[j].Kind == TokKind.QIdent || toks[j].IsP("."))) name.Add(toks[j++]);
+                    if (name.Count == 0) return toks;
+                    bool temp = name[name.Count - 1].Text.StartsWith("#");
+                    var o = new List<Tok> { new Tok(TokKind.Ident, temp ? "create temp table" : "create table"), new Tok(TokKind.Ws, " ") };
+                    o.AddRange(name);
+                    o.Add(new Tok(TokKind.Ws, " ")); o.Add(new Tok(TokKind.Ident, "as")); o.Add(new Tok(TokKind.Ws, " "));
+                    o.AddRange(toks.GetRange(0, i));
+                    o.AddRange(toks.GetRange(j, toks.Count - j));
+                    return o;
+                }
+            }
+            return toks;
         }
 
         /// <summary>Token-level rewrite of one statement.</summary>
@@ -313,7 +340,8 @@ namespace SqlServerStandIn
                         if (t.Text.Equals("information_schema", StringComparison.OrdinalIgnoreCase) && nx > 0 && toks[nx].IsP(".")) {
                             o.Add(new Tok(TokKind.Ident, "tsql_information_schema")); continue;
                         }
-                        if (t.Kind == TokKind.QIdent) { o.Add(new Tok(TokKind.QIdent, Quote(t.Text.ToLowerInvariant()))); continue; }
+                        // [x] and #temp names: quoted in lower case
+                        if (t.Kind == TokKind.QIdent || t.Text.StartsWith("#")) { o.Add(new Tok(TokKind.QIdent, Quote(t.Text.ToLowerInvariant()))); continue; }
                         string w = t.Text;
                         if (t.Is("top")) {
                             // TOP n | TOP (n) -> LIMIT n at the end of this query

@@ -113,6 +113,10 @@ namespace SqlServerStandIn
             noCount = false;
             fmtOnly = false;
             if (rollback && tx != null) { try { tx.Rollback(); } catch { } tx = null; }
+            // a reset connection drops its #temp tables, as in SQL Server
+            if (tx == null && pg != null && pg.State == ConnectionState.Open) {
+                try { using (var c = new NpgsqlCommand("discard temp", pg)) c.ExecuteNonQuery(); } catch { }
+            }
         }
 
         #region login

@@ -150,7 +150,7 @@ create or replace function public.objectproperty(integer, text) returns integer 
     else null end $$;
 create extension if not exists citext;
 create schema if not exists sys;
-drop view if exists sys.tables, sys.views, sys.columns, sys.indexes, sys.objects cascade;
+drop view if exists sys.tables, sys.views, sys.columns, sys.indexes, sys.objects, sys.dm_tran_locks cascade;
 create view sys.objects as
   select c.relname::citext as name, c.oid::int as object_id,
          (case c.relkind when 'v' then 'V' else 'U' end)::varchar(2) as type, false as is_ms_shipped
@@ -175,6 +175,14 @@ create view sys.indexes as
          i.indisprimary as is_primary_key
     from pg_index i join pg_class ic on ic.oid = i.indexrelid join pg_namespace n on n.oid = ic.relnamespace
    where n.nspname = 'public';
+-- the locks of the sessions: a table lock is resource_type OBJECT, a lock not yet granted is request_status WAIT
+create view sys.dm_tran_locks as
+  select (case l.locktype when 'relation' then 'OBJECT' when 'transactionid' then 'XACT' when 'page' then 'PAGE'
+            when 'tuple' then 'RID' else upper(l.locktype) end)::citext as resource_type,
+         l.relation::int as resource_associated_entity_id, l.mode::citext as request_mode,
+         (case when l.granted then 'GRANT' else 'WAIT' end)::citext as request_status,
+         l.pid as request_session_id, l.database::int as resource_database_id
+    from pg_locks l;
 
 -- INFORMATION_SCHEMA (the stand-in reads it as tsql_information_schema): the names compare without case
 create schema if not exists tsql_information_schema;

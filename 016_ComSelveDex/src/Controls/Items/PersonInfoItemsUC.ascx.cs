@@ -12,7 +12,7 @@ using Com.SelveDex.Common.Entities;
 
 namespace Com.SelveDex.Controls.Items
 {
-    public class PersonInfoItemsUC : UserControlBaseUC
+    public partial class PersonInfoItemsUC : UserControlBaseUC
     {
         protected GroupItem groupItem;
         protected TitleItem tAccount;

@@ -573,7 +573,10 @@ namespace Com.SelveDex.Common.Entities
     public enum AppVersionType
     {
         OG,
-        Administration
+        Administration,
+        // Name under which the background service checks its version: the version of the part
+        // besides the web (VersionAdministration)
+        BackgroundProccess = Administration
     }
 
     public enum AutomaticTimeOperationRunType
