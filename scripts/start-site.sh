@@ -1,10 +1,12 @@
 #!/usr/bin/env bash
 # Starts the web site: the database stand-in, fastcgi-mono-server4 and nginx on 127.0.0.1.
-# Environment: HTTP_PORT (default 8080), FCGI_PORT (default 9000). Stop with scripts/stop-site.sh.
+# Environment: HTTP_PORT (default 8080), FCGI_PORT (default HTTP_PORT + 920). Stop with scripts/stop-site.sh.
+# Its logs and pid files are in .run/site-HTTP_PORT.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-ROOT=$(pwd); RUN="$ROOT/.run"; SITE="$ROOT/site"
-HTTP_PORT=${HTTP_PORT:-8080}; FCGI_PORT=${FCGI_PORT:-9000}
+ROOT=$(pwd); SITE="$ROOT/site"
+HTTP_PORT=${HTTP_PORT:-8080}; FCGI_PORT=${FCGI_PORT:-$((HTTP_PORT + 920))}
+RUN="$ROOT/.run/site-$HTTP_PORT"
 mkdir -p "$RUN"
 bash scripts/install-deps.sh
 [ -x scripts/start-db.sh ] && bash scripts/start-db.sh
@@ -22,4 +24,4 @@ for i in $(seq 1 60); do
     [ "$code" != "000" ] && [ "$code" != "502" ] && break
     sleep 1
 done
-echo "site: http://127.0.0.1:$HTTP_PORT/ (answers $code; logs in .run/)"
+echo "site: http://127.0.0.1:$HTTP_PORT/ (answers $code; logs in .run/site-$HTTP_PORT)"
