@@ -1,7 +1,6 @@
 using System;
 using System.Web.SessionState;
 using Com.SelveDex.Common;
-using EGlobal = Com.SelveDex.Global;
 
 namespace Com.SelveDex
 {

@@ -4,23 +4,22 @@ using Com.SelveDex.Common;
 namespace Com.SelveDex
 {
     /// <summary>
-    /// Third piece of <see cref="Global"/>: the static handlers that the HttpApplication piece calls and
-    /// the static piece does not hold, and the wiring of the request handlers that no event called.
+    /// The wiring of the request handler that no event called: localisation, client kind and roles
+    /// of the request are set before its page runs.
     /// </summary>
     public partial class Global
     {
-        #region global events
-
-        /// <summary>
-        /// Localisation, client kind and roles of the request are set before its page runs.
-        /// </summary>
         protected void Application_ResolveRequestCache(Object sender, EventArgs e)
         {
-            Application_ResolveRequestCache();
+            EGlobal.Application_ResolveRequestCache();
         }
+    }
 
-        #endregion
-
+    /// <summary>
+    /// The static handlers that the HttpApplication calls and the static class does not hold.
+    /// </summary>
+    internal sealed partial class EGlobal
+    {
         /// <summary>
         /// A new session detects its client kind anew on its first request (see
         /// Application_ResolveRequestCache, which does it once per session).

@@ -22,7 +22,7 @@ using Com.SelveDex.Common.Helpers;
 
 namespace Com.SelveDex
 {
-    public partial class Global
+    internal sealed partial class EGlobal
     {
         internal static void Application_Start()
         {

@@ -26,7 +26,7 @@ internal sealed class SettingsPageHandlers
     internal void OnPageLoad(object s, EventArgs e) { PageBase.EnsureAccess(); if (!_pg.IsPostBack) {
         _pg.InstanceName.SetData(BL.Instance.AppSettings.InstanceName);
         _pg.EnvironmentName.SetData(MessageProvider.ResourceManager().GetString("Sys_Environment_" + Com.SelveDex.Common.AppObject.Environment.ToString()));
-        DateTime licenceDate = Global.GetActualDate();
+        DateTime licenceDate = EGlobal.GetActualDate();
         // A licence year after 2300 leaves the field empty instead of showing that date.
         if (licenceDate.Year <= 2300)
         {
