@@ -155,6 +155,9 @@ create view viewalllocalize as
 create function get_languages() returns setof language language sql stable as
     $$ select * from language order by id $$;
 
+-- the languages of the site (Constant.MultiLanguage_enGB, MultiLanguage_csCZ); LanguageBL.GetAll names them by culture
+insert into language (code, localizeapp, localizedata) values ('en-GB', true, true), ('cs-CZ', true, true);
+
 create function create_localizestring__localize(parentid int, parentlocalizetype int, languagecode text, text text)
     returns void language sql as
     $$ insert into localizestring__localize (parentid, parentlocalizetype, languagecode, text)

@@ -9,8 +9,8 @@ HTTP_PORT=${HTTP_PORT:-8080}; FCGI_PORT=${FCGI_PORT:-$((HTTP_PORT + 920))}
 RUN="$ROOT/.run/site-$HTTP_PORT"
 mkdir -p "$RUN"
 bash scripts/install-deps.sh
-[ -x scripts/start-db.sh ] && bash scripts/start-db.sh
-[ -f "$SITE/bin/Com.SelveDex.dll" ] || dotnet build Com.SelveDex.sln
+bash scripts/start-db.sh
+flock "$ROOT/.run/build.lock" dotnet build Com.SelveDex.sln >"$RUN/build.log" 2>&1 || { tail -20 "$RUN/build.log"; exit 1; }
 bash scripts/stop-site.sh >/dev/null 2>&1 || true
 export MONO_IOMAP=all
 nohup fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGI_PORT /printlog=true \

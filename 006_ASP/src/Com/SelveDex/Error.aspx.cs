@@ -3,5 +3,5 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 namespace Com.SelveDex {
-    public partial class Error : Page {}
+    public partial class Error : PageBase {}
 }

@@ -484,7 +484,8 @@ namespace Com.SelveDex.Common.Controls.Items
         MailTo,
         Url,
         Text = Label,
-        Email = MailTo
+        Email = MailTo,
+        Link = Url
     }
 }
 
@@ -548,7 +549,9 @@ namespace Com.SelveDex.Common.Entities
         JobStep,
         UserUsed,
         Person,
-        ScriptBlock
+        ScriptBlock,
+        // The name the content page markup gives the page kind
+        ContentPage = Page
     }
 
     public enum ApiDbViewStatus

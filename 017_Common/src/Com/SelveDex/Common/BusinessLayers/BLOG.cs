@@ -369,7 +369,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override void Save(EntityBase entity)
         {
-            this.Save(entity);
+            base.Save(entity);
         }
 
         public override void Delete(int id)

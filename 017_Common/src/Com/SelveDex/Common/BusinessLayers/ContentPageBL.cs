@@ -79,6 +79,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             base.EnvelopeToTransaction(DataLayer.ConnectionString,
                 delegate(SqlTransaction trans)
                 {
+                    DataLayer.ContentPageRepository.SaveContentPageEntity(trans, cp);
                     BusinessLayerRegistry.Instance.ContentPageRole.SyncRoles(trans, cp.Id, roles);
                 });
         }

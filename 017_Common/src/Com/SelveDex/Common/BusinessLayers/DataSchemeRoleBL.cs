@@ -25,12 +25,9 @@ namespace Com.SelveDex.Common.BusinessLayers
 			throw new NotSupportedException();
 		}
 
-		/// <summary>
-		/// Calls itself with the same argument, so it never returns normally.
-		/// </summary>
 		public override void Save(EntityBase entity)
 		{
-			this.Save(entity); 
+			base.Save(entity); 
 		}
 
 		public override void Delete(int id)

@@ -128,12 +128,13 @@ namespace Com.SelveDex.Common.Entities
                 }
             }
 
-            // On a cache miss, the very list returned to this caller is also the one stored. Later
-            // hits receive copies of it, so changes this caller makes to that list would show up
-            // in those copies.
+            // A copy is stored, so changes this caller makes to its list (a row insert drops the
+            // system columns) do not reach later callers.
             if (EnableHashtables())
             {
-                htByParentId[parentId] = list;
+                ColumnClassDefList cached = new ColumnClassDefList();
+                cached.AddRange(list);
+                htByParentId[parentId] = cached;
             }
 
             return list;

@@ -416,7 +416,9 @@ namespace Com.SelveDex.Common.Entities
         ColumnClassDef,
         Role,
         Page,
-        Query
+        Query,
+        // The name the content page markup gives the page kind
+        ContentPage = Page
     }
 
     public enum EmailOwnerType

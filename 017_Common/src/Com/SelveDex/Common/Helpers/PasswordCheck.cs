@@ -123,10 +123,8 @@ namespace Com.SelveDex.Common.Helpers
             if ((minLength > 0) && (password.Length < minLength))
             {
                 isMinLengthValid = false;
-                // The format arguments are given as the current length and then the limit, so each
-                // value shows under the other's label.
                 errorMessageMinLength = string.Format("Minimum password length = {0}, current password length = {1}",
-                                           password.Length, minLength);
+                                           minLength, password.Length);
             }
             return isMinLengthValid;
         }
@@ -144,7 +142,7 @@ namespace Com.SelveDex.Common.Helpers
             {
                 isMaxLengthValid = false;
                 errorMessageMaxLength = string.Format("Maximum password length = {0}, current password length = {1}",
-                                                           password.Length, maxLength);
+                                                           maxLength, password.Length);
             }
             return isMaxLengthValid;
         }
@@ -165,7 +163,7 @@ namespace Com.SelveDex.Common.Helpers
             {
                 isMinNonAlphanumericCharsValid = false;
                 errorMessageMinNonAlphanumericChars = string.Format("Minimum count of non chars alpha-numeric in password = {0}, non alpha-numeric symbols in password to be = {1}",
-                                           count, minCount);
+                                           minCount, count);
             }
             return isMinNonAlphanumericCharsValid;
         }
@@ -185,7 +183,7 @@ namespace Com.SelveDex.Common.Helpers
             {
                 isMinUpperCharsValid = false;
                 errorMessageMinUpperChars = string.Format("Minimum count of upper chars in password = {0}, upper case symbols in password to be = {1}",
-                                           count, minCount);
+                                           minCount, count);
             }
             return isMinUpperCharsValid;
         }
@@ -204,7 +202,7 @@ namespace Com.SelveDex.Common.Helpers
             {
                 isMinLowerCharsValid = false;
                 errorMessageMinLowerChars = string.Format("Minimum count of lower chars in password = {0}, lower case symbols in password to be = {1}",
-                                           count, minCount);
+                                           minCount, count);
             }
             return isMinLowerCharsValid;
         }
@@ -226,7 +224,7 @@ namespace Com.SelveDex.Common.Helpers
             {
                 isMinSpecCharsValid = false;
                 errorMessageMinSpecChars = string.Format("Minimum count of special chars in password = {0}, special symbols in password to be = {1} ({2})",
-                                           count, minCount, specChar);
+                                           minCount, count, specChar);
             }
             return isMinSpecCharsValid;
         }
@@ -260,7 +258,7 @@ namespace Com.SelveDex.Common.Helpers
             {
                 // Inserted only when there is at least one failure, so a valid password gives an
                 // empty string, not a bare prefix.
-                sums.Insert(0, "The password must contain");
+                sums.Insert(0, "The password must contain ");
                 sums.Append('.');
             }
 
@@ -270,8 +268,7 @@ namespace Com.SelveDex.Common.Helpers
 
         #region private members
         /// <summary>
-        /// Adds a failed rule's message with its first letter lowered and separated by ", ",
-        /// dropping the message's last character.
+        /// Adds a failed rule's message with its first letter lowered and separated by ", ".
         /// </summary>
         private void SummaryText(StringBuilder sums, string text, bool flag)
         {
@@ -282,9 +279,7 @@ namespace Com.SelveDex.Common.Helpers
                     sums.Append(", ");
                 }
                 sums.Append(char.ToLower(text[0]));
-                // Copies from index 1 for Length - 2 characters, so of "Abc" only "b" is kept
-                // after "a".
-                sums.Append(text, 1, text.Length - 2);
+                sums.Append(text, 1, text.Length - 1);
             }
         }
 

@@ -47,6 +47,38 @@ namespace Com.SelveDex.Common.Controls.Items
             }
         }
 
+        /// <summary>
+        /// A web link whose address names no protocol gets "http://" in front of it.
+        /// </summary>
+        public bool AdProtocolToUrl
+        {
+            get
+            {
+                object o = ViewState["AdProtocolToUrl"];
+                return o != null ? (bool)o : false;
+            }
+            set
+            {
+                ViewState["AdProtocolToUrl"] = value;
+            }
+        }
+
+        /// <summary>
+        /// A text of several lines is shown on several rows.
+        /// </summary>
+        public bool AsMultiRows
+        {
+            get
+            {
+                object o = ViewState["AsMultiRows"];
+                return o != null ? (bool)o : false;
+            }
+            set
+            {
+                ViewState["AsMultiRows"] = value;
+            }
+        }
+
         public string Text
         {
             get
@@ -108,7 +140,7 @@ namespace Com.SelveDex.Common.Controls.Items
                         writer.RenderEndTag();
                         break;
                     case LabelItemType.Url:
-                        writer.AddAttribute(HtmlTextWriterAttribute.Href, text);
+                        writer.AddAttribute(HtmlTextWriterAttribute.Href, AdProtocolToUrl && !text.Contains("://") ? "http://" + text : text);
                         writer.AddAttribute(HtmlTextWriterAttribute.Target, "_blank");
                         writer.RenderBeginTag(HtmlTextWriterTag.A);
                         writer.WriteEncodedText(text);
@@ -116,7 +148,7 @@ namespace Com.SelveDex.Common.Controls.Items
                         break;
                     default:
                         // The text may hold markup (e-mail bodies, links), so it is written as is.
-                        writer.Write(text);
+                        writer.Write(AsMultiRows ? text.Replace("\r\n", "\n").Replace("\n", "<br />") : text);
                         break;
                 }
             }

@@ -1,0 +1,2 @@
+<%-- ~/Controls/Items/PersonInfoItemsUC.ascx is served by its compiled class (bin/Controls.Items.PersonInfoItemsUC.ascx.compiled); this file is what the markup that registers it finds. --%>
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="Com.SelveDex.Controls.Items.PersonInfoItemsUC" %>

@@ -1,0 +1,1 @@
+/* Placeholder for a script that is not in the source. */

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Com.SelveDex.Common.BusinessLayers;
+using Com.SelveDex.Common.Entities;
+using Com.SelveDex.Common.Helpers;
+using Xunit;
+
+namespace Com.SelveDex.Tests
+{
+    // Rules behind the web site's pages: password rules (job 1), report checks (job 10) and content
+    // page layouts (job 13).
+    public class SiteRulesTests
+    {
+        [Fact]
+        public void PasswordSummaryNamesEachBrokenRuleWithItsLimit()
+        {
+            PasswordCheck check = new PasswordCheck("abc");
+
+            Assert.False(check.CheckMinLength(8));
+            Assert.True(check.CheckMinLowerChars(1));
+            Assert.False(check.CheckMinUpperChars(1));
+
+            Assert.False(check.IsValid());
+            Assert.Equal("The password must contain minimum password length = 8, current password length = 3, "
+                + "minimum count of upper chars in password = 1, upper case symbols in password to be = 0.", check.GetSummaryErrorMessage());
+        }
+
+        [Fact]
+        public void PasswordRuleCheckedAgainWithALooserLimitPasses()
+        {
+            PasswordCheck check = new PasswordCheck("abc");
+            check.CheckMinLength(8);
+
+            Assert.True(check.CheckMinLength(3));
+            Assert.True(check.IsValid());
+            Assert.Equal(string.Empty, check.GetSummaryErrorMessage());
+        }
+
+        [Fact]
+        public void ReportWithoutClassOrQueryIsRefused()
+        {
+            TestApp.Start();
+            Assert.Throws<ApplicationException>(() => BL.Instance.Report.Save(new Report()));
+        }
+
+        [Fact]
+        public void EachPageTypeHasTheSameZonesOnDesktopAndMobile()
+        {
+            // Saving a page of a type requires this of the layouts the type gives it.
+            TestApp.Start();
+            ContentPageBL pages = BL.Instance.ContentPage;
+            foreach (ContentPageType type in new[] { ContentPageType.Section, ContentPageType.Filter, ContentPageType.Report, ContentPageType.MiscObjectsPage })
+            {
+                int[] desktop = Zones(pages.ParsePageDesign(pages.GetPageDesignForType((int)type)));
+                Assert.NotEmpty(desktop);
+                Assert.Equal(desktop, Zones(pages.ParsePageDesign(pages.GetMobilePageDesignForType((int)type))));
+            }
+        }
+
+        private static int[] Zones(List<Tuple<PageDesignEntity, int, string>> items)
+        {
+            return items.Where(i => i.Item1 == PageDesignEntity.WebPartZone).Select(i => i.Item2).OrderBy(z => z).ToArray();
+        }
+
+        [Fact]
+        public void LayoutIsSplitIntoTextInputsAndZones()
+        {
+            TestApp.Start();
+
+            List<Tuple<PageDesignEntity, int, string>> items = BL.Instance.ContentPage.ParsePageDesign("<p>[[textbox:Name]][[2:Main]]</p>");
+
+            Assert.Equal(new[] {
+                Tuple.Create(PageDesignEntity.Text, 0, "<p>"),
+                Tuple.Create(PageDesignEntity.TextBox, 0, "Name"),
+                Tuple.Create(PageDesignEntity.WebPartZone, 2, "Main"),
+                Tuple.Create(PageDesignEntity.Text, 0, "</p>") }, items);
+        }
+    }
+}
