@@ -527,7 +527,7 @@ namespace ASP {
             // The control tree is built here on each request, then the cached file dependencies
             // are attached.
             this.@__BuildControlTree(this);
-            this.AddWrappedFileDependencies(((System.Collections.IDictionary)(global::ASP.useraccesslog_aspx.@__fileDependencies)));
+            this.AddWrappedFileDependencies(global::ASP.useraccesslog_aspx.@__fileDependencies);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1,0 +1,2 @@
+<%-- ~/Controls/Dns/DnsAllObjectUC.ascx is served by its compiled class (bin/Controls.Dns.DnsAllObjectUC.ascx.compiled); this file is what the markup that registers it finds. --%>
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="Com.SelveDex.Controls.Dns.DnsAllObjectUC" %>
