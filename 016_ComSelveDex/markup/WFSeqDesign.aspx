@@ -11,9 +11,40 @@
 </head>
 <body>
 <form id="form1" runat="server">
-<asp:Literal ID="lJS" runat="server" />
-<Cl:InfoPanel ID="info" runat="server" />
-<asp:HiddenField ID="hfPosition" runat="server" />
+<a id="dnNextDesignA" runat="server"><img id="dnNextDesignImg" runat="server" /><asp:Localize ID="dnNextDesignALink" runat="server" /></a>
+<Tb:SaveButton ID="saveButton" runat="server" OnClick="saveButton_Click" />
+<asp:Literal ID="lTitle" runat="server" />
+<a id="helpPageUrl" runat="server"><img id="helpImg" runat="server" /></a>
+<asp:Panel ID="pJS" runat="server" />
+<asp:Panel ID="pRelations" runat="server" />
+<span id="pSource2" runat="server"></span>
+<asp:Literal ID="ActivityList" runat="server" />
+<asp:Localize ID="tab1" runat="server" />
+<asp:Localize ID="tab2" runat="server" />
+<asp:Panel ID="pSourceA" runat="server" />
+<asp:Panel ID="pSourceB" runat="server" />
+<span id="pContainerBack" runat="server"></span>
+<asp:Literal ID="lContActName" runat="server" />
+<a id="aContainerBack" runat="server"><asp:Localize ID="Localize7" runat="server" /></a>
+<asp:HiddenField ID="hfNewL" runat="server" />
+<asp:HiddenField ID="hfNewT" runat="server" />
+<asp:HiddenField ID="hfNewA" runat="server" />
+<asp:HiddenField ID="hfId" runat="server" />
+<asp:HiddenField ID="hfName" runat="server" />
+<asp:HiddenField ID="hfDesc" runat="server" />
+<asp:HiddenField ID="hfT1" runat="server" />
+<asp:HiddenField ID="hfT2" runat="server" />
+<asp:HiddenField ID="hfT3" runat="server" />
+<asp:HiddenField ID="hfT4" runat="server" />
+<asp:HiddenField ID="hfId1" runat="server" />
+<asp:HiddenField ID="hfId2" runat="server" />
+<asp:HiddenField ID="hfId3" runat="server" />
+<asp:HiddenField ID="hfId4" runat="server" />
+<asp:HiddenField ID="hfId5" runat="server" />
+<asp:HiddenField ID="hfRelLineStyle" runat="server" />
+<asp:HiddenField ID="hfRelLineType" runat="server" />
+<asp:HiddenField ID="hfRelLineWidth" runat="server" />
+<asp:HiddenField ID="hfRelLineColor" runat="server" />
 <div id="dlgAct_SendEmail" runat="server" style="display: none">
     <table>
         <tr>

@@ -36,7 +36,7 @@ namespace Com.SelveDex
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
-            this.RootDirectory = "~/Img/";
+            this.RootDirectory = "Img/";
             this.mode = Request.QueryString["mode"];
             if (string.IsNullOrEmpty(this.mode))
             {

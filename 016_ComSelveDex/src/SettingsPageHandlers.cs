@@ -43,7 +43,7 @@ internal sealed class SettingsPageHandlers
         _pg.rbAssingRoleExternal.SetData(!BL.Instance.AppSettings.AssignRoleToUser);
         _pg.chbEnableCreateUsers.SetData(BL.Instance.AppSettings.EnableCreateUsers);
         _pg.MaxFileLength.SetData(UniteConversion.AutomaticConversion(BL.Instance.DataRowFile.MaxFileSize));
-        _pg.AppPath.SetData(_pg.Server.MapPath(@"\"));
+        _pg.AppPath.SetData(_pg.Server.MapPath("~/"));
         int? ClassDefId = BL.Instance.DataParameter.PersonClassDefId;
         ClassDef cd = BL.Instance.ClassDef.GetById(ClassDefId);
         // When no person class is configured, or the id is not found, a placeholder text is shown.
