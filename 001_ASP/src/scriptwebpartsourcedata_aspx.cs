@@ -1407,9 +1407,9 @@ namespace ASP
 #line 107 "ScriptWebPartSourceData.aspx"
 #line hidden
 
-            // Bound to the "StyleUrl" column, the same column as the StyleUrl item on the styles
-            // tab, so both fields load and save that one value.
-            @__ctrl.DataField = "StyleUrl";
+            // Bound to the "JavaScriptUrl" column, kept apart from the StyleUrl item on the styles
+            // tab.
+            @__ctrl.DataField = "JavaScriptUrl";
 
 #line default
 #line hidden
@@ -1497,8 +1497,8 @@ namespace ASP
 #line 110 "ScriptWebPartSourceData.aspx"
 #line hidden
 
-            // Bound to the "Style" column, the same column as the Style item on the styles tab.
-            @__ctrl.DataField = "Style";
+            // Bound to the "JavaScript" column, kept apart from the Style item on the styles tab.
+            @__ctrl.DataField = "JavaScript";
 
 #line default
 #line hidden
