@@ -257,7 +257,7 @@ namespace ASP {
             // The filter type is resolved the same way, so a mismatch in its name, version or
             // token also fails at run time.
             @__ctrl.FilterTypeName = "Com.SelveDex.Common.Entities.DataRowFilter, Com.SelveDex.Common, Version=1" +
-                ".3.0.0, Culture=neutral, PublicKeyToken=eafd5294b1a123a0";
+                ".4.1.0, Culture=neutral, PublicKeyToken=1de56407e747496a";
             // The grid starts unfiltered. Only rows passing the OnlyActive restriction are
             // requested.
             @__ctrl.IsFiltered = false;
