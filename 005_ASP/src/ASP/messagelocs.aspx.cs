@@ -253,8 +253,8 @@ namespace ASP {
             @__ctrl = new global::Com.SelveDex.Controls.MaxTextBoundField();
             @__ctrl.DataField = "Message";
             @__ctrl.HeaderText = "Hlášení";
-            // HTML encoding is off, so message text is written into the page as raw markup.
-            @__ctrl.HtmlEncode = false;
+            // HTML encoding is on, so message text is written into the page as encoded text.
+            @__ctrl.HtmlEncode = true;
             @__ctrl.ShowAsMultiRow = true;
             // The separator is the four literal characters backslash n backslash r, not a newline
             // control character. The field uses it when it splits text into multiple rows.
