@@ -502,9 +502,8 @@ namespace ASP {
             @__ctrl.ID = "TitleClock";
             
             #line 72 "ClockSourceData.aspx"
-            // This field and cTitle both use DataField "Title", so both inputs are tied to the
-            // same data field.
-            @__ctrl.DataField = "Title";
+            // This field uses DataField "ClockTitle", separate from the "Title" field of cTitle.
+            @__ctrl.DataField = "ClockTitle";
             
             #line default
             #line hidden
