@@ -60,7 +60,7 @@ namespace ASP {
             this.newButton2 = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ID = "newButton2";
-            @__ctrl.NavigateUrl = "PersonDeputieDetail.aspx";
+            @__ctrl.NavigateUrl = "PersonDeputyDetail.aspx";
             return @__ctrl;
         }
         
