@@ -51,10 +51,12 @@ namespace Com.SelveDex
         {
             Export export = (Export)e.Entity;
 
-            // Unlike ClassDefId and QueryId, a non-numeric model selection leaves the stored
-            // ModelId unchanged instead of setting it to null.
+            // Like ClassDefId and QueryId, a non-numeric model selection sets the stored
+            // ModelId to null.
             if (AuxFunc.IsNumeric(ModelId.SelectedValue))
                 export.ModelId = Convert.ToInt32(ModelId.SelectedValue);
+            else
+                export.ModelId = null;
 
             if (AuxFunc.IsNumeric(ClassDefId.SelectedValue))
                 export.ClassDefId = Convert.ToInt32(ClassDefId.SelectedValue);
