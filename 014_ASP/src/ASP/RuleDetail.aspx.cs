@@ -107,7 +107,7 @@ namespace ASP {
             this.saveButton = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ID = "saveButton";
-            @__ctrl.NavigateBackUrl = "ContentPages.aspx";
+            @__ctrl.NavigateBackUrl = "Rules.aspx";
             return @__ctrl;
         }
         
@@ -121,7 +121,7 @@ namespace ASP {
             this.deleteButton = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ID = "deleteButton";
-            @__ctrl.NavigateBackUrl = "ContentPages.aspx";
+            @__ctrl.NavigateBackUrl = "Rules.aspx";
             return @__ctrl;
         }
         
