@@ -395,8 +395,8 @@ namespace Com.SelveDex
                 String strId = id.Value.ToString();
 
                 // Both arguments receive the same ID, e.g. an ID of 42 yields
-                // ChangeObjectCode('42','42.
-                this.codeChange.HRef = "javascript:ChangeObjectCode('" + strId + "','" + strId;
+                // ChangeObjectCode('42','42').
+                this.codeChange.HRef = "javascript:ChangeObjectCode('" + strId + "','" + strId + "')";
             }
             // The date and identifier columns are fixed once the operation exists, because they
             // can be edited only while the record is new.
