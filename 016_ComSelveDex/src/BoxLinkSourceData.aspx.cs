@@ -376,6 +376,7 @@ namespace Com.SelveDex
             FillDropDownListClassDefColumnByClassDef(Level1ClassDefId.SelectedId, Level1TitleColumnId, null, Level1DateColumnId, Level1ColumnImageId);
             FillDropDownListForLinkColumn(Level1ClassDefId.SelectedId, Level12LinkColumnId);
             FillDropDownListForTextColumn(Level1ClassDefId.SelectedId, Level1TextColumnId);
+            FillDropDownListForDecimalColumn(Level1ClassDefId.SelectedId, Level1RatingColumnId);
             FillColumn1ForSearch(Level1ClassDefId.SelectedId);
         }
         
