@@ -248,7 +248,7 @@ namespace Com.SelveDex
             string format = "<a href='" + Globals.LinkClassDefDetail + "{0}'>{1}</a>";
             ClassDef parent = BL.Instance.ClassDef.GetById(a.ParentClassDefId);
             // A class without a parent shows an empty label instead of a link.
-            ParentClassName.SetData(parent == null ? String.Empty : string.Format(format, parent.Id, parent.Name));
+            ParentClassName.SetData(parent == null ? String.Empty : string.Format(format, parent.Id, HttpUtility.HtmlEncode(parent.Name)));
             //Dětské třídy
             int classDefId = a.Id;
             StringBuilder stringBuilder = new StringBuilder();
@@ -264,7 +264,7 @@ namespace Com.SelveDex
                         {
                             stringBuilder.Append("; ");
                         }
-                        stringBuilder.Append(String.Format(format, child.Id, child.Name));
+                        stringBuilder.Append(String.Format(format, child.Id, HttpUtility.HtmlEncode(child.Name)));
                     }
                 }
             }
