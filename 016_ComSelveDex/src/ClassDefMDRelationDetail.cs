@@ -483,7 +483,7 @@ namespace Com.SelveDex
                             if (col.ParentId == this.classDef.Id || (col.ParentId != this.classDef.Id && col.IsSystemColumn == false))
                             {
                                 string className = string.Empty;
-                                if (ht.ContainsKey(col.ParentId))
+                                if (!ht.ContainsKey(col.ParentId))
                                 {
                                     ht[col.ParentId] = BL.Instance.ClassDef.GetById(col.ParentId).Name;
                                 }
