@@ -113,7 +113,7 @@ namespace Com.SelveDex
           int id = (int)gvData.DataKeys[itemIndex].Value;
           if (e.CommandName == "ItemDown" || e.CommandName == "ItemUp")
           {
-            bool isUp = e.CommandName == "ItemDown";
+            bool isUp = e.CommandName == "ItemUp";
             BL.Instance.ClassDefMDRelation.ChangeOrder(id, isUp);
             // Keeps the moved row highlighted after the rebind.
             gvData.LastShowId = id;
