@@ -369,8 +369,8 @@ namespace Com.SelveDex
             }
 
             // Builds the "new" link for the same owner. For example, with a class owner 7 it gives
-            // "ControlOperationDetail.aspx?setid=idCd=7".
-            this.newButton.NavigateUrl = @"ControlOperationDetail.aspx?setid=" + 
+            // "ControlOperationDetail.aspx?setid=&idCd=7".
+            this.newButton.NavigateUrl = @"ControlOperationDetail.aspx?setid=&" + 
                                           (controlOperationOwnerType == ControlOperationOwnerType.ClassDef 
                                           ? "idCd" : controlOperationOwnerType == ControlOperationOwnerType.Query 
                                           ? "idQ" : "idCP") + @"=" + classDefParentId;
