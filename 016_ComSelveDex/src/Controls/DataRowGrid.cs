@@ -569,12 +569,14 @@ namespace Com.SelveDex.Controls
                 {
                     DataControlField dcf = Columns[i];
                     BoundField bf = dcf as BoundField;
-                    if (bf != null)
+                    HyperLinkField hlf = dcf as HyperLinkField;
+                    string fieldName = (bf != null) ? bf.DataField : ((hlf != null) ? hlf.DataTextField : null);
+                    if (fieldName != null)
                     {
                         // This is a case-sensitive comparison, unlike the case-insensitive checks
                         // used when the columns are built.
-                        if (string.Compare(bf.DataField, TI.dCh15) == 0
-                            || string.Compare(bf.DataField, TI.dCh14) == 0)
+                        if (string.Compare(fieldName, TI.dCh15) == 0
+                            || string.Compare(fieldName, TI.dCh14) == 0)
                         {
                             dcf.Visible = (bool)showDeletedCols;
                             num++;
