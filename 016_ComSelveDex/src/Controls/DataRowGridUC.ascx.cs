@@ -119,7 +119,7 @@ namespace Com.SelveDex.Controls
                 gvItems.AllowSorting = enableSorting;
                 gvItems.PageSize = BL.Instance.PersonSetting.GetShowRows(AppObject.LoginUserId);
                 if (String.IsNullOrEmpty(idUrl)) { idUrl = "../DataStructures/DataRows.aspx"; }
-                gvItems.IdNavigateUrl = idUrl + "?Cid=" + sourceId;
+                gvItems.IdNavigateUrl = idUrl + "?Cid=" + dataParent.Id + "&" + sourceId;
 
                 this.CurrentDataRowFilter = filter;
                 // Both filters hold the same object here, so later writes to the current filter's
