@@ -52,11 +52,11 @@ namespace Com.SelveDex.Controls.Dns
             if (ShowDetail && this.AutomaticTimeOperation != null)
             {
                 // The caption is encoded for JavaScript; the numeric id is written as it stands.
-                s += "{\"id\":" + this.AutomaticTimeOperation.Id + "\", \"version\":\"" + ModelsJS.Version.AutomaticTimeOperation + "\", \"type\":\"" + ModelsJS.TypeId.AutomaticTimeOperation + "\",  \"protogenesis\":\"list(" + ModelsJS.TypeId.AutomaticTimeOperation + ")\", \"caption\":\"" + HttpUtility.JavaScriptStringEncode(this.AutomaticTimeOperation.Name) + "\" }" + Constants.STR_LF;
+                s += "{\"id\":" + this.AutomaticTimeOperation.Id + ", \"version\":\"" + ModelsJS.Version.AutomaticTimeOperation + "\", \"type\":\"" + ModelsJS.TypeId.AutomaticTimeOperation + "\",  \"protogenesis\":\"list(" + ModelsJS.TypeId.AutomaticTimeOperation + ")\", \"caption\":\"" + HttpUtility.JavaScriptStringEncode(this.AutomaticTimeOperation.Name) + "\" }" + Constants.STR_LF;
             }
             else if (ShowDetail && this.AutomaticTimeOperationId != null)
             {
-                s += "{\"id\":" + this.AutomaticTimeOperationId.Value + "\", \"version\":\"" + ModelsJS.Version.AutomaticTimeOperation + "\", \"type\":\"" + ModelsJS.TypeId.AutomaticTimeOperation + "\",  \"protogenesis\":\"list(" + ModelsJS.TypeId.AutomaticTimeOperation + ")\", \"caption\":\"" + HttpUtility.JavaScriptStringEncode(this.AutomaticTimeOperationName) + "\" }" + Constants.STR_LF;
+                s += "{\"id\":" + this.AutomaticTimeOperationId.Value + ", \"version\":\"" + ModelsJS.Version.AutomaticTimeOperation + "\", \"type\":\"" + ModelsJS.TypeId.AutomaticTimeOperation + "\",  \"protogenesis\":\"list(" + ModelsJS.TypeId.AutomaticTimeOperation + ")\", \"caption\":\"" + HttpUtility.JavaScriptStringEncode(this.AutomaticTimeOperationName) + "\" }" + Constants.STR_LF;
             }
             else if (ShowDetail && this.ClassDef != null)
             {
