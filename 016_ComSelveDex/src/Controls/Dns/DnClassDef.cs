@@ -49,11 +49,11 @@ namespace Com.SelveDex.Controls.Dns
             // under the model.
             if (ShowDetail && this.ClassDef != null)
             {
-                s += "{\"id\":" + this.ClassDef.Id + "\", \"version\":\"" + ModelsJS.Version.ClassDef + "\", \"type\":\"" + ModelsJS.TypeId.ClassDef + "\",  \"protogenesis\":\"list(" + ModelsJS.TypeId.ClassDef + ")\", \"caption\":\"" + HttpUtility.JavaScriptStringEncode(this.ClassDef.Name) + "\" }" + Constants.STR_LF;
+                s += "{\"id\":" + this.ClassDef.Id + ", \"version\":\"" + ModelsJS.Version.ClassDef + "\", \"type\":\"" + ModelsJS.TypeId.ClassDef + "\",  \"protogenesis\":\"list(" + ModelsJS.TypeId.ClassDef + ")\", \"caption\":\"" + HttpUtility.JavaScriptStringEncode(this.ClassDef.Name) + "\" }" + Constants.STR_LF;
             }
             else if (ShowDetail && this.ClassDefId != null)
             {
-                s += "{\"id\":" + this.ClassDefId.Value + "\", \"version\":\"" + ModelsJS.Version.ClassDef + "\", \"type\":\"" + ModelsJS.TypeId.ClassDef + "\",  \"protogenesis\":\"list(" + ModelsJS.TypeId.ClassDef + ")\", \"caption\":\"" + HttpUtility.JavaScriptStringEncode(this.ClassDefName) + "\" }" + Constants.STR_LF;
+                s += "{\"id\":" + this.ClassDefId.Value + ", \"version\":\"" + ModelsJS.Version.ClassDef + "\", \"type\":\"" + ModelsJS.TypeId.ClassDef + "\",  \"protogenesis\":\"list(" + ModelsJS.TypeId.ClassDef + ")\", \"caption\":\"" + HttpUtility.JavaScriptStringEncode(this.ClassDefName) + "\" }" + Constants.STR_LF;
             }
             else if (ShowDetail && this.Model != null)
             {
