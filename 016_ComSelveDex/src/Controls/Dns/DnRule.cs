@@ -9,6 +9,7 @@ using System.Web.UI.HtmlControls;
 
 using Com.SelveDex;
 using Com.SelveDex.Common.Entities;
+using Rule = Com.SelveDex.Common.Entities.Rule;
 
 
 namespace Com.SelveDex.Controls.Dns
