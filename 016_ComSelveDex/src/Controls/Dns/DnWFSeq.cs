@@ -113,8 +113,8 @@ namespace Com.SelveDex.Controls.Dns
 
 			base.OnPreRender(e);
 
-			// This is empty unless WorkFlowSeqVersion is set. It is placed at the start of the
-			// href value of the two existing-item detail links.
+			// This is empty unless WorkFlowSeqVersion is set. It is placed just before the
+			// two existing-item detail links.
 			string vermod = WorkFlowSeqVersion == null ? string.Empty : @"<span style=""margin-right:5px""></span>";
 
 			// The suffix appears only when a version is set. For version number 3 it reads "
@@ -142,11 +142,11 @@ namespace Com.SelveDex.Controls.Dns
 			// then new without a model. ShowDetail therefore always yields exactly one link.
 			if (this.ShowDetail && this.WorkFlowSeq != null)
 			{
-				code = code + @"<a href="""+vermod+@"default.aspx?domain=system&module=workflowseqs&id="+ this.WorkFlowSeq.Id +@""">"+Domain.T("Detail")+": "+ HttpUtility.HtmlEncode(this.WorkFlowSeq.Name) + tail + "</a>";
+				code = code + vermod + @"<a href=""default.aspx?domain=system&module=workflowseqs&id="+ this.WorkFlowSeq.Id +@""">"+Domain.T("Detail")+": "+ HttpUtility.HtmlEncode(this.WorkFlowSeq.Name) + tail + "</a>";
 			}
 			else if (this.ShowDetail && this.WorkFlowSeqId != null)
 			{
-				code = code + @"<a href="""+vermod+@"default.aspx?domain=system&module=workflowseqs&id="+ this.WorkFlowSeqId.Value +@""">"+Domain.T("Detail")+": "+HttpUtility.HtmlEncode(this.WorkFlowSeqName) + tail + "</a>";
+				code = code + vermod + @"<a href=""default.aspx?domain=system&module=workflowseqs&id="+ this.WorkFlowSeqId.Value +@""">"+Domain.T("Detail")+": "+HttpUtility.HtmlEncode(this.WorkFlowSeqName) + tail + "</a>";
 			}
 			else if (this.ShowDetail && this.Model != null)
 			{
