@@ -15,10 +15,10 @@ namespace Com.SelveDex.Controls
 
         protected override string FormatDataValue(object dataValue, bool encode)
         {
-            if (dataValue != null)
+            if (dataValue is string)
             {
                 dataValue = encode
-                    ? ((string)dataValue).Replace("&", "&amp;").Replace(@">", "&gt;")
+                    ? dataValue
                     : HttpUtility.HtmlEncode((string)dataValue);
             }
 
