@@ -67,7 +67,7 @@ namespace Com.SelveDex.Controls
         protected override object GetValue(Control controlContainer)
         {
             DataRow dataItem = (DataRow)((GridViewRow)controlContainer).DataItem;
-            string output = IsClickable ? ("<a href=\"" + NavigateUrl + "\">{0}</a>") : ("{0}");
+            string output = IsClickable ? ("<a href=\"" + controlContainer.ResolveUrl(NavigateUrl) + "\">{0}</a>") : ("{0}");
             if (ShowContextMenu)
             {
                 output = "<a href=\"#\" onclick=\"cmShow(event,'row-context-menu-" + dataItem.Id + "');\" >" + output + "</a>";
