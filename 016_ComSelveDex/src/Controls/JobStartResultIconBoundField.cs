@@ -28,9 +28,9 @@ namespace Com.SelveDex.Controls
             string resultText = (jsl.Result == JobStartResult.OK) ? "OK" : "Error";
             if (jsl.ResultErrorId.HasValue == true)
             {
-                return string.Format("<a href='{3}' {2}><img src='{0}' alt='' {1} />", resultText, infoValue, imageUrl, jsl.ResultErrorId);
+                return string.Format("<a href='{3}'><img src='{2}' alt='{0}' {1} /></a>", resultText, infoValue, imageUrl, jsl.ResultErrorId);
             }
-            return string.Format("<img src='{0}' alt='' {1} {2}>", resultText, infoValue, imageUrl);
+            return string.Format("<img src='{2}' alt='{0}' {1} />", resultText, infoValue, imageUrl);
         }
     }
 }
