@@ -14,7 +14,8 @@ namespace Com.SelveDex.Controls
             if (dataValue != null)
             {
                 string s = dataValue.ToString();
-                return LocalizeString.GetActualLocalize(s);
+                string localized = LocalizeString.GetActualLocalize(s);
+                return encode ? System.Web.HttpUtility.HtmlEncode(localized) : localized;
             }
             return base.FormatDataValue(dataValue, encode);
         }
