@@ -1,4 +1,5 @@
 using System;
+using System.Web;
 using System.Web.UI.WebControls;
 
 namespace Com.SelveDex.Controls
@@ -58,9 +59,13 @@ namespace Com.SelveDex.Controls
                 {
                     ret = (ret.Length > MaxTextLength) ? ret.Substring(0, MaxTextLength) + "..." : ret;
                 }
+                if (encode)
+                {
+                    ret = HttpUtility.HtmlEncode(ret);
+                }
                 if (ShowAsMultiRow)
                 {
-                    ret = ret.Replace(MultiRowSeparator, "<br />");
+                    ret = ret.Replace(encode ? HttpUtility.HtmlEncode(MultiRowSeparator) : MultiRowSeparator, "<br />");
                 }
                 return ret;
             }
