@@ -87,7 +87,7 @@ namespace Com.SelveDex.Controls
 		{
 			base.OnPreRender(e);
 
-			trFilter.Visible = false;
+			trFilter.Visible = fParentType == NotificationSetType.ClassDef;
 		}
 
 		protected void gvNotificationSet_RowDeleting(object sender, GridViewDeleteEventArgs e)
