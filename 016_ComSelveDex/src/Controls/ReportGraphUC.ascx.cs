@@ -15,6 +15,7 @@ namespace Com.SelveDex.Controls
     using Com.SelveDex.Common.Controls.Items;
     using Com.SelveDex.Common;
     using System.Data;
+    using System.Globalization;
     using DataRow = System.Data.DataRow;
 
     /// <summary>
@@ -103,9 +104,9 @@ namespace Com.SelveDex.Controls
             }
             else if (value is int || value is decimal)
             {
-                // Integers and decimals are written as they are. They are assumed to carry no
-                // culture-specific separator.
-                return value.ToString();
+                // Integers and decimals are written with the invariant culture, so a decimal
+                // always uses a dot.
+                return Convert.ToString(value, CultureInfo.InvariantCulture);
             }
             else if (value is double || value is float)
             {
@@ -214,11 +215,11 @@ namespace Com.SelveDex.Controls
                                         if (this.Report.GraphLegendPosition != null)
                                         {
                                             labelForXAxis2 = HttpUtility.JavaScriptStringEncode(LocalizeString.GetActualLocalize(clsDefX.Name));
-                                            dataSetList.Append("['" + labelForXAxis2 + "']");
+                                            dataSetList.Append("['" + labelForXAxis2 + "',");
                                         }
                                         else
                                         {
-                                            dataSetList.Append("[]");
+                                            dataSetList.Append("[");
                                         }
                                     }
 
@@ -274,11 +275,11 @@ namespace Com.SelveDex.Controls
                                                 if (this.Report.GraphLegendPosition != null)
                                                 {
                                                     labelForDataset2 = HttpUtility.JavaScriptStringEncode(LocalizeString.GetActualLocalize(clsDefY.Name));
-                                                    dataSetList.Append("['" + labelForDataset2 + "']");
+                                                    dataSetList.Append("['" + labelForDataset2 + "',");
                                                 }
                                                 else
                                                 {
-                                                    dataSetList.Append("[]");
+                                                    dataSetList.Append("[");
                                                 }
                                             }
 
@@ -348,9 +349,9 @@ namespace Com.SelveDex.Controls
                             if ((double)arrSum < 0)
                                 arrSum = 0;
                         }
-                        // Each bar is written as [name, drawn value, raw value]. The double is
-                        // formatted with the culture, so a decimal comma can break the array here.
-                        dataSetList.AppendFormat("['{0}', {1}, {2}]", HttpUtility.JavaScriptStringEncode(LocalizeString.GetActualLocalize(crd.Name)), arrSum.ToString(), arrSum2);
+                        // Each bar is written as [name, drawn value, raw value]. Numbers are
+                        // formatted with the invariant culture, so they always use a dot.
+                        dataSetList.AppendFormat("['{0}', {1}, {2}]", HttpUtility.JavaScriptStringEncode(LocalizeString.GetActualLocalize(crd.Name)), Convert.ToString(arrSum, CultureInfo.InvariantCulture), Convert.ToString(arrSum2, CultureInfo.InvariantCulture));
                         first3 = true;
                     }
                     #endregion
@@ -386,10 +387,9 @@ namespace Com.SelveDex.Controls
                         }
                         else
                         {
-                            // Any non-int value is cast straight to double. A decimal column would
-                            // throw here.
-                            double v = (double)value;
-                            data2 = v.ToString();
+                            // Any non-int value is converted to double.
+                            double v = Convert.ToDouble(value);
+                            data2 = v.ToString(CultureInfo.InvariantCulture);
                             if (v < 0)
                                 v = 0;
                             data = v.ToString().Replace(',', '.');
@@ -441,7 +441,7 @@ namespace Com.SelveDex.Controls
                                 if ((double)value < 0)
                                     value = 0;
                             }
-                            if (value is double || value is float)
+                            if (value is double || value is float || value is decimal)
                             {
                                 value = value.ToString().Replace(',', '.');
                             }
@@ -551,11 +551,14 @@ namespace Com.SelveDex.Controls
                 if (labelValueX.Count > 0)
                 {
                     // Writes a global named "#<ClientID>data" holding {id,name} pairs in index
-                    // order. Nothing separates the items, so this array is only valid with at most
-                    // one label.
+                    // order, separated by commas.
                     labels.Append(elemId + "data = [");
                     for (int i = 0; i < labelValueX.Count; i++)
                     {
+                        if (i > 0)
+                        {
+                            labels.Append(',');
+                        }
                         labels.AppendFormat("{{id:{0},name:{1}}}", i, labelValueX[i]);
                     }
                     labels.Append("];");
