@@ -16,7 +16,7 @@ namespace Com.SelveDex.Controls {
             jsLocalize.Text = "<script type=\"text/javascript\">var AppLocalize='"+AppObject.ActualLocalize+"';</script>";
             // The quote marks inside the query string are literal characters that become part of
             // the parameter values.
-            ljs.Text = string.Format(@"<script type=""text/javascript"" src=""/webres/js/app.js?ver={0}&mobile={1}&uId={2}&uNm='{3}'&loc='{4}'&sLoc='{5}&evi={6}'""></script>", BL.Instance.AppSettings.WebAssemblyVersion, AppObject.ShowForMobileClient.ToString().ToLower(), AppObject.LoginUserId ?? 0, usrName, AppObject.ActualLocalize, AppObject.ActualShortLocalize, AppObject.Environment.ToString());
+            ljs.Text = string.Format(@"<script type=""text/javascript"" src=""/webres/js/app.js?ver={0}&mobile={1}&uId={2}&uNm='{3}'&loc='{4}'&sLoc='{5}'&evi={6}""></script>", BL.Instance.AppSettings.WebAssemblyVersion, AppObject.ShowForMobileClient.ToString().ToLower(), AppObject.LoginUserId ?? 0, usrName, AppObject.ActualLocalize, AppObject.ActualShortLocalize, AppObject.Environment.ToString());
         }
     }
 }
