@@ -33,7 +33,7 @@ namespace Com.SelveDex.Controls {
                 if (!String.IsNullOrEmpty(lText.Text)) lText.Text = lText.Text + "<br/>";
                 // Description and contact name are HTML-encoded; the contact id is written as it
                 // is.
-                lText.Text = lText.Text + Texts.ContactPerson() + ": <strong id=\"" + uus.ContactPerson.Id + "\">" + HttpUtility.HtmlEncode(uus.ContactPerson.DisplayName) + "</span>";
+                lText.Text = lText.Text + Texts.ContactPerson() + ": <strong id=\"" + uus.ContactPerson.Id + "\">" + HttpUtility.HtmlEncode(uus.ContactPerson.DisplayName) + "</strong>";
             }
             if (uus.Count == 0) {
                 if (!String.IsNullOrEmpty(lText.Text)) lText.Text = lText.Text + "<br/>";
