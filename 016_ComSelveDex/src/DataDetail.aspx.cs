@@ -178,7 +178,7 @@ namespace Com.SelveDex
                 PageScript.AddParameter("__p_AllowInsert", (int)classDefBase.EntityType);
                 PageScript.AddParameter("__p_ClassDef", classDef);
                 PageScript.AddParameter("__p_Query", query);
-                PageScript.AddParameter("__p_RowExists", parentId.HasValue);
+                PageScript.AddParameter("__p_RowExists", id.HasValue);
                 PageScript.AddParameter("__p_Model", model);
                 PageScript.AddParameter("__p_Id", id);
                 PageScript.AddParameter("__p_ParentId", parentId);
@@ -980,7 +980,7 @@ namespace Com.SelveDex
                 }
                 string statusMode = string.Format(MessageProvider.Message_DataDetail_DebugInfo() + ": " + (entityId.HasValue ? "Id=" + entityId.Value.ToString() : " - " + (isMassChange ? MessageProvider.Label_DataDetail_IsMassChange() : MessageProvider.Message_DataDetail_DebugInfo_NewMode())));
                 string statusInfo = UrlGenerator.GetDataDetailUrl(classDefBase) + "?parentId=" + (entityForm.ParentId.HasValue ? entityForm.ParentId.Value.ToString() : string.Empty) + "&id=" + (entityId.HasValue ? entityId.Value : 0).ToString();
-                dnLit.Text = string.Format(Settings.Instance.DebugInfoFormat, model.Name, model.Id, entityForm.DataParent.Name, urlBackToList, statusMode, statusInfo);
+                dnLit.Text = string.Format(Settings.Instance.DebugInfoFormat, HttpUtility.HtmlEncode(model.Name), model.Id, HttpUtility.HtmlEncode(entityForm.DataParent.Name), urlBackToList, statusMode, statusInfo);
             }
             #endregion
         }
