@@ -63,11 +63,11 @@ namespace Com.SelveDex
 
           if (Parameter != null)
           {
-            // A parameter without a model clears the selection, which shows the settings that
-            // belong to no model.
+            // For an admin, a parameter without a model clears the selection, which shows the
+            // settings that belong to no model.
             if (Parameter.ModelId != null)
               ModelId.TrySetData(Parameter.ModelId.Value);
-            else
+            else if (BL.Instance.Right.IsUserAdmin())
               ModelId.SelectedId = null;
           }
         }
