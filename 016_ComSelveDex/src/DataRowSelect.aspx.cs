@@ -204,7 +204,7 @@ namespace Com.SelveDex
 
                     // Without filter data no ParentId is set, and the search runs without a parent
                     // restriction.
-                    if (filter != null)
+                    if (filter != null && this._ccd != null)
                     {
                         filter.ParentId = this._ccd.ParentId;
                     }
