@@ -256,7 +256,7 @@ namespace Com.SelveDex
             DnContentPage.Visible = contentPage!=null;
             DnContentPage.ContentPage = contentPage;
 
-            dnDoc.HRef = "DocumentationList.aspx?listUrl=" + this.Request.QueryString["id"] + "&typeString=" + this.Request.QueryString["typeString"];
+            dnDoc.HRef = "DocumentationList.aspx?id=" + this.Request.QueryString["id"] + "&typeString=" + this.Request.QueryString["typeString"];
         }
         private int? DocumentationId
         {
