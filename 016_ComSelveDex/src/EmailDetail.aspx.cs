@@ -80,7 +80,7 @@ namespace Com.SelveDex
                         
             this.eEmailTo.SetData(this.entry.EmailTo);
             this.eSubject.SetData(this.entry.Subject);
-            this.eBody.SetData(this.entry.IsHtml == true ? this.entry.Body : (this.entry.Body ?? String.Empty).Replace("\n", "<br />"));
+            this.eBody.SetData(this.entry.IsHtml == true ? this.entry.Body : System.Web.HttpUtility.HtmlEncode(this.entry.Body ?? String.Empty).Replace("\n", "<br />"));
             this.eSender.SetData(this.entry.Sender);
             this.IsHtml.SetData(this.entry.IsHtml);            
             this.OwnerType.SetData(BL.Instance.Email.GetUrlAndTitle(this.entry.OwnerType, this.entry.OwnerId));
