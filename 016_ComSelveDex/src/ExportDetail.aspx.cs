@@ -372,14 +372,14 @@ namespace Com.SelveDex
                     // Nelze vyuzit napr. ComboField.. jelikoz v e.Entity hodnota muze byt null, ale v aktualnim controls by mela hodnotu
                     Entities.ClassDef classDef;
                     Entities.Query query;
-                    // If ClassDefId is null, QueryId is assumed to be set. A null QueryId here
-                    // would leave query null and fail on query.ModelId.
+                    // If neither ClassDefId nor QueryId is set, the model drop-down is left as it
+                    // is.
                     if (export.ClassDefId.HasValue)
                     {
                         classDef = BL.Instance.ClassDef.GetById(export.ClassDefId);
                         ModelId.SelectedId = classDef.ModelId;
                     }
-                    else
+                    else if (export.QueryId.HasValue)
                     {
                         query = BL.Instance.Query.GetById(export.QueryId);
                         ModelId.SelectedId = query.ModelId;
@@ -400,10 +400,10 @@ namespace Com.SelveDex
                 Entities.Export export = (Entities.Export)e.Entity;
 
                 // Columns 
-                CurrentExportColumns = export.ExportColumns;
+                CurrentExportColumns = export.ExportColumns ?? new ExportColumnList();
 
                 // Pridat novy sloupce (pokud nekdo vlozi nove preskladat)
-                int lastOrder = CurrentExportColumns[CurrentExportColumns.Count - 1].ColumnOrder;
+                int lastOrder = CurrentExportColumns.Count > 0 ? CurrentExportColumns[CurrentExportColumns.Count - 1].ColumnOrder : 0;
                 // The same variable holds either a class ID or a query ID, depending on which
                 // drop-down is selected.
                 int classDefId = ClassDefId.IsAnySelected ? ClassDefId.SelectedId.Value : QueryId.SelectedId.Value;
