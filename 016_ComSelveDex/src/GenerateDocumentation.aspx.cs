@@ -286,22 +286,22 @@ namespace Com.SelveDex
 
 		private void AppendTitleRow(string text, StringBuilder sb)
 		{
-			sb.AppendLine("<tr><td class='border_box title_box' colspan='5'>" + text + "</td></tr>");
+			sb.AppendLine("<tr><td class='border_box title_box' colspan='5'>" + System.Web.HttpUtility.HtmlEncode(text) + "</td></tr>");
 		}
 
 		private void AppendRow(string text, StringBuilder sb)
 		{
-			sb.AppendLine("<tr><td class='border_box header_box' colspan='5'>" + text + "</td></tr>");
+			sb.AppendLine("<tr><td class='border_box header_box' colspan='5'>" + System.Web.HttpUtility.HtmlEncode(text) + "</td></tr>");
 		}
 
 		private void AppendBlackRow(string text, StringBuilder sb)
 		{
-			sb.AppendLine("<tr><td class='border_box captionBig_box' colspan='5'>" + text + "</td></tr>");
+			sb.AppendLine("<tr><td class='border_box captionBig_box' colspan='5'>" + System.Web.HttpUtility.HtmlEncode(text) + "</td></tr>");
 		}
 
 		private void AppendGrayRow(string text, StringBuilder sb)
 		{
-			AppendText("<span class='tdGray'>" + text + "</span>", sb);
+			sb.AppendLine("<tr><td style='border-right: 0px solid #000;' class='td' colspan='5'><span class='tdGray'>" + text + "</span></td></tr>");
 		}
 
 		private void AppendCaption(string text, StringBuilder sb)
@@ -311,7 +311,7 @@ namespace Com.SelveDex
 
 		private void AppendCaption2(string text, StringBuilder sb)
 		{
-			sb.AppendLine("<tr><td colspan='5' class='captionBig_box' style='border-right: 0px solid #000;'>" + text + "</td></tr>");
+			sb.AppendLine("<tr><td colspan='5' class='captionBig_box' style='border-right: 0px solid #000;'>" + System.Web.HttpUtility.HtmlEncode(text) + "</td></tr>");
 		}
 
 		private void SetTitle(string text)
@@ -346,7 +346,7 @@ namespace Com.SelveDex
 			string desc = description;
 			if (!string.IsNullOrEmpty(desc))
 			{
-				desc = desc.Replace(Environment.NewLine, "<br />");
+				desc = System.Web.HttpUtility.HtmlEncode(desc).Replace(Environment.NewLine, "<br />");
 			}
 
 			sb.AppendLine("<tr><td style='border-right: 0px solid #000;' class='td' colspan='5'>" + desc + "</td></tr>");
