@@ -47,9 +47,9 @@ namespace Com.SelveDex
                 // The week is always shown from Monday, whatever day was picked; the control is
                 // then reset to that Monday.
                 DateTime d = DateTimeHelper.MoveTolastMonday(date.Date.Value).Date;
-                // First day of the month of the picked date, e.g. 17.5.2023 becomes 1.5.2023.
-                // Monthly jobs are placed relative to this month, not the Monday's month.
-                DateTime dateMonth = date.Date.Value.AddDays(-date.Date.Value.Day + 1).Date;
+                // First day of the month of the week's Monday, e.g. 17.5.2023 becomes 1.5.2023.
+                // Monthly jobs are placed relative to this month and the following one.
+                DateTime dateMonth = d.AddDays(-d.Day + 1).Date;
 
                 date.SetData(d);
 
@@ -120,10 +120,11 @@ namespace Com.SelveDex
                         {
                             if (job.FrequencyMonthDayInMonth != null)
                             {
-                                // A day of -1 means the last day of the month, e.g. 1.2 plus one
-                                // month minus one day is 28.2 or 29.2. Other values count from the
-                                // 1st, so 31 in a 30-day month rolls into the next month.
-                                DateTime date2 = (job.FrequencyMonthDayInMonth == -1 ? dateMonth.AddMonths(1).AddDays(-1) : dateMonth.AddDays(job.FrequencyMonthDayInMonth.Value - 1)).Date;
+                                // A day of -1 means the last day of the month, e.g. 28.2 or 29.2;
+                                // a day past the month's end (31 in a 30-day month) also gives
+                                // the last day, as the scheduler (JobBL) does.
+                                int day = job.FrequencyMonthDayInMonth.Value;
+                                DateTime date2 = dateMonth.AddDays((day == -1 || day > DateTime.DaysInMonth(dateMonth.Year, dateMonth.Month) ? DateTime.DaysInMonth(dateMonth.Year, dateMonth.Month) : day) - 1).Date;
 
                                 if (date2 == d) { DoDay(job, plan.PlanList[0], date2); }
                                 if (date2 == d.AddDays(1)) { DoDay(job, plan.PlanList[1], date2); }
@@ -136,7 +137,8 @@ namespace Com.SelveDex
                                 // A week can span two months, so the same day in the following
                                 // month is also checked, e.g. the 3rd of next month when the week
                                 // runs 29th to 4th.
-                                date2 = date2.AddMonths(1);
+                                DateTime month2 = dateMonth.AddMonths(1);
+                                date2 = month2.AddDays((day == -1 || day > DateTime.DaysInMonth(month2.Year, month2.Month) ? DateTime.DaysInMonth(month2.Year, month2.Month) : day) - 1).Date;
 
                                 if (date2 == d) { DoDay(job, plan.PlanList[0], date2); }
                                 if (date2 == d.AddDays(1)) { DoDay(job, plan.PlanList[1], date2); }
