@@ -34,6 +34,7 @@ namespace Com.SelveDex
             if (m == null)
             {
                 InitWithWarnings(Loc.Module_NoSearch);
+                return;
             }
 
             // Properties of the module's script object are listed as Internal. Methods that return
