@@ -398,8 +398,11 @@ namespace Com.SelveDex
         {
             // Roles left unchecked in the form become the session's disabled roles. The login
             // roles are then recomputed to match.
-            AppObject.UserDisabledRoles = GetRolesFromFormData();
-            AppObject.LoginUserRoles = BL.Instance.PersonRole.GetAllPersonRole(this.person);
+            if (this.IsPersonProfile())
+            {
+                AppObject.UserDisabledRoles = GetRolesFromFormData();
+                AppObject.LoginUserRoles = BL.Instance.PersonRole.GetAllPersonRole(this.person);
+            }
         }
 
         private PersonRoleList GetRolesFromFormData()
