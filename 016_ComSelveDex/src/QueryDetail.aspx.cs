@@ -208,7 +208,7 @@ namespace Com.SelveDex
             if (queryId.HasValue)
             {
                 string idString = queryId.ToString();
-                codeChange.HRef = "javascript:if(dnStaticIdPopup('" + idString + "'))window.location.href='Query.aspx?queryId=" + idString;
+                codeChange.HRef = "javascript:if(dnStaticIdPopup('" + idString + "'))window.location.href='Query.aspx?queryId=" + idString + "'";
                 aRss.HRef = ScriptConstants.RSS_ASPX + queryId.Value;
             }
 
