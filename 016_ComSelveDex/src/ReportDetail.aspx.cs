@@ -326,12 +326,14 @@ namespace Com.SelveDex
                 // Must run on every post-back so the dynamic column controls exist before their
                 // events and state are handled.
                 RefreshReportColumns();
-                report = RunReport;
-                if (report != null)
+                Report runReport = RunReport;
+                if (report == null)
+                    report = runReport;
+                if (runReport != null)
                 {
                     // Charts are not re-run here, only list and pivot.
-                    if (report.ShowType == (int)ReportShowType.List || report.ShowType == (int)ReportShowType.Pivot)
-                        DoRunReport(report);
+                    if (runReport.ShowType == (int)ReportShowType.List || runReport.ShowType == (int)ReportShowType.Pivot)
+                        DoRunReport(runReport);
                 }
             }
 
@@ -463,7 +465,8 @@ namespace Com.SelveDex
         /// </summary>
         private void FillReportFromControls(Report report, bool throwOnInvalid, bool validate)
         {
-            // The code is checked only for new reports, because it is read-only afterwards.
+            // The code is not required for a new report (ReportBL checks it only when set, and
+            // non-admins do not see it); afterwards it is read-only.
             if (!validate || GroupName.Validate() && (report.IsNew || Code.Validate()) && Name.Validate() && Description.Validate())
             {
                 if (ShowType.Validate() && ModelId2.Validate() && ClassDefId.Validate() && QueryId.Validate() &&
