@@ -96,11 +96,11 @@ namespace Com.SelveDex
                             // title colour format.
                             if (item.PersonDeleted.HasValue)
                             {
-                                sb.AppendFormat(Consts.CNColorStringTitle, item.PersonName);
+                                sb.AppendFormat(Consts.CNColorStringTitle, HttpUtility.HtmlEncode(item.PersonName));
                             }
                             else
                             {
-                                sb.Append(item.PersonName);
+                                sb.Append(HttpUtility.HtmlEncode(item.PersonName));
                             }
                         }
                         lUseuser.Text = sb.ToString();
@@ -132,7 +132,7 @@ namespace Com.SelveDex
             {
                 string roleIdStr = roleId.ToString();
                 codeChange.HRef =
-                    "javascript:editTextBox('tdCode','" + roleIdStr + "','false','true','edit$" + roleIdStr;
+                    "javascript:editTextBox('tdCode','" + roleIdStr + "','false','true','edit$" + roleIdStr + "')";
             }
 
             dnRole.RoleId = roleId;
