@@ -186,7 +186,7 @@ namespace Com.SelveDex
                 // Pokud není nalezen žádný výsledek, tak se vypíše na formulář.
                 if (!anyResult)
                 {
-                    this.pResult.Controls.Add(new LiteralControl(String.Format(MessageProvider.SearchNoTitles, searchText)));
+                    this.pResult.Controls.Add(new LiteralControl(String.Format(MessageProvider.SearchNoTitles, HttpUtility.HtmlEncode(searchText))));
                 }
                 else if (onlyOneResult && !String.IsNullOrEmpty(detailUrl))
                 {
@@ -233,7 +233,7 @@ namespace Com.SelveDex
                 sb.Append(@"start(%23myselect{");
                 foreach (string s in searchHistory)
                 {
-                    sb.AppendFormat(@"title~{0},", s);
+                    sb.AppendFormat(@"title~{0},", HttpUtility.JavaScriptStringEncode(s));
                     sb.AppendLine();
                 }
                 sb.Append(@"mmm})%3b");
