@@ -118,17 +118,17 @@ namespace Com.SelveDex
             StringBuilder head = new StringBuilder();
 
             // Načtu obsah aktuální cesty ke kořenu.
-            String root = Server.MapPath(@"~/" + rootDir).ToLower();
+            String root = Server.MapPath(@"~/" + rootDir).ToLower().TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
             DirectoryInfo dirInfo = new DirectoryInfo(Server.MapPath(@"~/" + rootDir + currentDirFromRoot));
-            while (true)
+            while (dirInfo != null)
             {
-                if (dirInfo.FullName.ToLower() == root)
+                if (dirInfo.FullName.ToLower().TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) == root)
                 {
                     break;
                 }
                 head.Insert(0, string.Format(@"<code>/</code><a href=""{1}"">{0}</a>", dirInfo.Name,
-                    toRootDirPath + @"SelectImage.aspx?dir=" + dirInfo.FullName.Substring(root.Length) + 
-                    @"&mode=" + this.mode + @"&editor=" + this.editor));
+                    toRootDirPath + @"SelectImage.aspx?dir=" + dirInfo.FullName.Substring(root.Length).TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + 
+                    @"&mode=" + HttpUtility.UrlEncode(this.mode) + @"&editor=" + HttpUtility.UrlEncode(this.editor)));
                 dirInfo = dirInfo.Parent;
             }
             this.head.Text = head.ToString();
@@ -207,7 +207,7 @@ namespace Com.SelveDex
             if (editableTextArea)
             {
                 string template = @"<div class=""item_dir"" rel=""{0}/""><a href=""{2}"">{1}</a></div>{3}";
-                return string.Format(template, itemPath, title, href + @"&mode=" + this.mode + @"&editor=" + this.editor, currentDirInfo);
+                return string.Format(template, itemPath, title, href + @"&mode=" + HttpUtility.UrlEncode(this.mode) + @"&editor=" + HttpUtility.UrlEncode(this.editor), currentDirInfo);
             }
             else
             {
