@@ -80,7 +80,8 @@ internal sealed class SettingsPageHandlers
         // The org structure is looked up only when an id is set. A disabled structure gets a
         // suffix after its name.
         if (osID != null) { OrgStructure org = BL.Instance.OrgStructure.GetById(Com.SelveDex.Common.AppObject.PersonOrgStructureId); 
-         _pg.PersonOrgStructure.SetData(string.Format(StringLookup.Get(-232232278), (org.Name + (org.Enabled? string.Empty: " (" + MessageProvider.OsNotArchive())), org.Id)); 
+         if (org != null) _pg.PersonOrgStructure.SetData(string.Format(StringLookup.Get(-232232278), (org.Name + (org.Enabled? string.Empty: " (" + MessageProvider.OsNotArchive())), org.Id)); 
+         else _pg.PersonOrgStructure.SetData(StringLookup.Get(-232232155));
         }
         else
         {
