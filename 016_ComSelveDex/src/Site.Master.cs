@@ -538,7 +538,7 @@ namespace Com.SelveDex
                     Model modelForMenu = models.GetById(menu.LinkModelId);
 
                     #region use default menu
-                    if (menu.Type == (int)MenuType.Model && modelForMenu.UseDefaultMenu)
+                    if (menu.Type == (int)MenuType.Model && modelForMenu != null && modelForMenu.UseDefaultMenu)
                     {
                         AddMenuDataForModel(menu, modelForMenu, classDefList, queryList,
                             contentPageList, menuList, zoRodica);
@@ -548,7 +548,7 @@ namespace Com.SelveDex
                     else
                     {
                         bool enabled = true;
-                        if (menu.Type == (int)MenuType.Model && !modelForMenu.Enabled)
+                        if (menu.Type == (int)MenuType.Model && (modelForMenu == null || !modelForMenu.Enabled))
                         {
                             enabled = false;
                         }
@@ -1183,7 +1183,7 @@ namespace Com.SelveDex
             if (divFilBl.Visible)
                 {
                     this.Page.ClientScript.RegisterStartupScript(typeof(Site),
-                        "RenderFilterBlock", "ShowFilterBlock(\"" + hfFilBl.Value + "\");", true);
+                        "RenderFilterBlock", "ShowFilterBlock(\"" + EncodeScriptArgument(hfFilBl.Value) + "\");", true);
                 }
             
         }
