@@ -82,7 +82,7 @@ namespace Com.SelveDex
                 if (jsl.EndDateWF != null && jsl.EndDateMax != null)
                 {
                     ts = jsl.EndDateMax.Value - jsl.EndDateWF.Value;
-                    if (ts.Seconds < 5)
+                    if (ts.TotalSeconds < 5)
                     {
                         e.Row.Cells[6].CssClass = e.Row.Cells[7].CssClass = "red";
                     }
