@@ -12,9 +12,9 @@ internal sealed class TagBuilder
 	/// <summary>
 	/// The key is appended to the output as given.
 	/// </summary>
-	public TagBuilder(string key) { stringBuilder = new StringBuilder(); stringBuilder.Append(@"<?xml version=""1.0"" encoding=""UTF-8""?><xml key=""").Append(key).Append('>'); baseLen = stringBuilder.Length; }
+	public TagBuilder(string key) { stringBuilder = new StringBuilder(); stringBuilder.Append(@"<?xml version=""1.0"" encoding=""UTF-8""?><xml key=""").Append(key).Append(@""">"); baseLen = stringBuilder.Length; }
 	public void Append1(string name, string value, string text) { Append2(name, value, text, false); }
-	public void Append2(string name, string value, string text, bool isCDATA, string label = null, string ups = null) { string val = string.IsNullOrEmpty(value) ? string.Empty : value; var label1 = string.IsNullOrEmpty(label) ? string.Empty : @"<title>" + label + @"</title>"; string cdataStart = isCDATA ? "<![CDATA[" : string.Empty; stringBuilder.AppendFormat(@"<{0}>{1}{2}</{0}>{3}{4}{5}", name, val, text, label1, cdataStart, ups); }
+	public void Append2(string name, string value, string text, bool isCDATA, string label = null, string ups = null) { string val = string.IsNullOrEmpty(value) ? string.Empty : value; var label1 = string.IsNullOrEmpty(label) ? string.Empty : @"<title>" + label + @"</title>"; string cdataStart = isCDATA ? "<![CDATA[" : string.Empty; string cdataEnd = isCDATA ? "]]>" : string.Empty; stringBuilder.AppendFormat(@"<{0}>{1}{4}{2}{6}{3}</{0}>{5}", name, val, text, label1, cdataStart, ups, cdataEnd); }
 	public void Append3(string name, string value) { string val = string.IsNullOrEmpty(value) ? string.Empty : value; stringBuilder.AppendFormat(@"<{0}>{1}</{0}>", name, val); }
 	public void Append5() { stringBuilder.Append(@"</xml>"); }
 	/// <summary>
@@ -43,9 +43,9 @@ internal sealed class TagBuilder
 			{
 				// An element node opens with its value, then writes its children, then a closing
 				// tag.
-				Append3(it.Name(), it.Value());
+				stringBuilder.Append('<').Append(it.Name()).Append('>').Append(it.Value());
 				ItemsAddValues(it.Children());
-				Append5();
+				stringBuilder.Append("</").Append(it.Name()).Append('>');
 			}
 		}
 	}
