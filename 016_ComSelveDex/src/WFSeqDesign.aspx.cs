@@ -69,7 +69,7 @@ namespace Com.SelveDex
             {
                 if (BL.Instance.Right.HaveUserRightByWorkflowSeq(_workflow.Id, WorkflowSeqRoleOperation.Manage) || BL.Instance.Right.HaveUserRightByWorkflowSeq(_workflow.Id, WorkflowSeqRoleOperation.Manage))
                 {
-                    _isCanEditVersion = false;
+                    // The version's own edit state from CanEditVersion applies.
                 }
                 else
                 {
@@ -112,13 +112,13 @@ namespace Com.SelveDex
                     {
                         EDeleteObject();
                     }
-                    else if (eventName.StartsWith("UPDATE"))
-                    {
-                        EUpdateObject(eventName);
-                    }
                     else if (eventName == "UPDATE_RELATION")
                     {
                         EUpdateRelation();
+                    }
+                    else if (eventName.StartsWith("UPDATE"))
+                    {
+                        EUpdateObject(eventName);
                     }
                     else if (eventName == "DELETE_RELATION")
                     {
@@ -297,7 +297,7 @@ namespace Com.SelveDex
 
                         if (!d[0].StartsWith("activity_link_"))
                         {
-                            id = int.Parse(d[0].Substring(6));
+                            id = int.Parse(d[0].Substring(9));
                             int x = int.Parse(d[1]);
                             int y = int.Parse(d[2]);
 
