@@ -103,7 +103,7 @@ namespace Com.SelveDex
             string selectedModelId = ModelId.SelectedId != null ? ModelId.SelectedId.Value.ToString() : string.Empty;
 
             this.newButton2.NavigateUrl = "WFSeqNew.aspx?IdModel=" + selectedModelId;
-            this.runwf.NavigateUrl = "WFSeqRunNew.aspx" + selectedModelId;
+            this.runwf.NavigateUrl = "WFSeqRunNew.aspx?IdModel=" + selectedModelId;
 
             chbOnlyActive.Visible = ModelId.IsAnySelected;
             var model = BL.Instance.Model.GetById(ModelId.SelectedId);
