@@ -133,7 +133,7 @@ namespace Com.SelveDex
 
             ControlOperationUserSetList ctrls = new ControlOperationUserSetList(BL.Instance.ControlOperation.GetAll().GetByOwnerContentPageId(_contentPage.Id));
 
-            if (!string.IsNullOrEmpty(_contentPage.ScriptFlag) && _contentPage.ScriptFlag.Contains('R'))
+            if (PageScript != null && !string.IsNullOrEmpty(_contentPage.ScriptFlag) && _contentPage.ScriptFlag.Contains('R'))
             {
                 // oAuth is visible to the script only for the GetOperAuthSet call and is removed
                 // right after.
@@ -158,13 +158,13 @@ namespace Com.SelveDex
             {
                 if (_model != null)
                 {
-                    dnLit.Text = string.Format(Resources.NaviLMS + " / <a href=\"SystemDesign.aspx?IdModel={1}\">{0}</a>" + " / " + Resources.NaviWCPNR + " <a href=\"WebContentpageNew?id={2}\">{3}</a>", _model.Name, _model.Id, _contentPage.Id, _contentPage.Title);
+                    dnLit.Text = string.Format(Resources.NaviLMS + " / <a href=\"SystemDesign.aspx?IdModel={1}\">{0}</a>" + " / " + Resources.NaviWCPNR + " <a href=\"WebContentpageNew?id={2}\">{3}</a>", HttpUtility.HtmlEncode(_model.Name), _model.Id, _contentPage.Id, HttpUtility.HtmlEncode(_contentPage.Title));
                 }
                 else
                 {
                     // Null is passed for {0} and {1} so the page id and title keep positions {2}
                     // and {3}, the same as in the branch with a model.
-                    dnLit.Text = string.Format(Resources.NaviWCPP + " <a href=\"WebContentpageNew?id={2}\">{3}</a>", null, null, _contentPage.Id, _contentPage.Title);
+                    dnLit.Text = string.Format(Resources.NaviWCPP + " <a href=\"WebContentpageNew?id={2}\">{3}</a>", null, null, _contentPage.Id, HttpUtility.HtmlEncode(_contentPage.Title));
                 }
             }
         }
