@@ -112,8 +112,12 @@ namespace Com.SelveDex.WebParts.Systems
                 WPBase wpBase = wpBaseList[i];
                 
                 // A widget whose zone number is not in the current design gets a null zone here,
-                // and adding to it throws.
+                // and is skipped.
                 ZoneForWP zone = (ZoneForWP)zoneHTRenderWebPart[wpBase.WpZone];
+                if (zone == null)
+                {
+                    continue;
+                }
 
                 WebPartBase wpBaseGenerated = GenerateWp(wpBase, contentPage, isWPDesign);
                 // The "wp" plus widget id prefix keeps control ids stable across postbacks, so
