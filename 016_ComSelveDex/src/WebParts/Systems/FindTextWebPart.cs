@@ -86,9 +86,9 @@ namespace Com.SelveDex.WebParts.Systems
             {
                 EnsureChildControls();                
 
-                // The filter is cleared unless the query string carries "reset_webpart", so a
+                // On the first request the filter is cleared unless the query string carries "reset_webpart", so a
                 // session-kept search text only survives requests that ask for it.
-                if (string.IsNullOrEmpty(Page.Request.QueryString["reset_webpart"]))
+                if (!Page.IsPostBack && string.IsNullOrEmpty(Page.Request.QueryString["reset_webpart"]))
                 {
                     // We must to drop last filter here because a user can execute a link from history in browser
                     // again and the WebPart will still does not update itself. Looks like some WP framework's logic 
