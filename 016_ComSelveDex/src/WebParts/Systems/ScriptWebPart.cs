@@ -95,7 +95,7 @@ namespace Com.SelveDex.WebParts.Systems
 
                 if (!string.IsNullOrEmpty(this._WPScript.StyleUrl))
                 {
-                    this.Page.Header.Controls.Add(new LiteralControl("<link href=\"" + this._WPScript.StyleUrl + "\" type=\"text/css\" />"));
+                    this.Page.Header.Controls.Add(new LiteralControl("<link rel=\"stylesheet\" href=\"" + this._WPScript.StyleUrl + "\" type=\"text/css\" />"));
                 }
 
                 if (!string.IsNullOrEmpty(this._WPScript.JavaScript))
