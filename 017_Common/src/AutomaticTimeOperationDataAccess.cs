@@ -32,8 +32,8 @@ internal sealed class AutomaticTimeOperationDataAccess : EntityManagerBase<Autom
             l.AddIfTrue("Enabled", filter.Enabled);
             l.Add("RunInMinute", filter.RunInMinute);
             // When Filter_OnlyActive is true, the condition is added with a null parameter, so the
-            // SqlBuilder decides how the date columns are compared.
-            l.AddIsNullIfTrue("(ActiveFromDate = @gn{0} or ActiveToDate = @gn{0})", filter.Filter_OnlyActive);
+            // SqlBuilder supplies the value the active date range is checked against.
+            l.AddIsNullIfTrue("((ActiveFromDate is null or ActiveFromDate <= @gn{0}) and (ActiveToDate is null or ActiveToDate >= @gn{0}))", filter.Filter_OnlyActive);
         }
 
         AutomaticTimeOperationList list = GetAccessor().QueryEntityList(l.Sql,
