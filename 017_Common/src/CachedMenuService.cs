@@ -131,5 +131,6 @@ internal sealed partial class CachedMenuService : IMenuRepository, IInitializabl
     public void SetMenuLabel(int id, LocalizeString value)
     {
         this.menuDL.SaveMenuLocalization(id, value);
+        this.Initialize();
     }
 }
