@@ -122,7 +122,7 @@ internal sealed partial class ClassDefCache : IClassDefRepository, IInitializabl
     public void ResetClassDef(SqlTransaction tran, int Id)
     {
         // Table, column, link and index changes below leave the cached list as it is; only the
-        // definition-row changes above and SetClassDefParent reset it.
+        // definition-row changes above, SetClassDefParent and SetClassDefLabel reset it.
         _repository.CreateClassDefTable(tran, Id);
     }
 
@@ -184,9 +184,9 @@ internal sealed partial class ClassDefCache : IClassDefRepository, IInitializabl
 
     public void SetClassDefLabel(int Id, LocalizeString Description)
     {
-        // No reset follows this save, so the cached list keeps the old label until another change
-        // clears it.
+        // A reset follows this save, so the next unfiltered read picks up the new label.
         _repository.SaveLocalizeString(Id, Description);
+        Initialize();
     }
 
     public EntityInfoList<EntityInfo> ListEntityInfos(List<int> SelectedClassDefID, List<int> PermittedClassDefID)
