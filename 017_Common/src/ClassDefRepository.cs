@@ -200,8 +200,8 @@ internal sealed class ClassDefRepository : EntityManagerBase<ClassDef, ClassDefL
     {
         SqlParameter[] parms = new SqlParameter[] 
 				{ SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607907643), classDefId) };
-        this.GetAccessor().ExecuteNonQueryInTransaction(transaction, "Net_ClassDefSort_DbAdd", parms);
-        this.GetAccessor().ExecuteNonQueryInTransaction(transaction, "Net_ClassDefSortLink_DbAdd", parms);
+        this.GetAccessor().ExecuteNonQueryInTransaction(transaction, "Net_ClassDefSort_DbDelete", parms);
+        this.GetAccessor().ExecuteNonQueryInTransaction(transaction, "Net_ClassDefSortLink_DbDelete", parms);
         this.GetAccessor().ExecuteNonQueryInTransaction(transaction, ResourceStrings3.GetString(-607884978) + 0, parms);
 
         this.GetDataLayer().GetCommonSqls().SaveLocalize(transaction, classDefId, ParentLocalizeType.ClassDef, null, true);
@@ -518,14 +518,14 @@ internal sealed class ClassDefRepository : EntityManagerBase<ClassDef, ClassDefL
                 SQLString.Append(string.Format("SELECT " + this.GetDataLayer().GetCommonSqls().GetUserPreferredLanguage(ParentLocalizeType.ClassDef, ResourceStrings3.GetString(-607889376)) + ".Name n{0} FROM ClassDef WITH (NOLOCK) WHERE Id = {0})", item.Id));
             }
 
-            SQLString.Append(") ORDER BY 5");
+            SQLString.Append(") ORDER BY 4");
 
             return this.GetAccessor().QueryTypedList<ClassModelInfo, ClassModelInfoList>(SQLString.ToString(), delegate(TypeDataReader dr)
                                                                 {
                                                                     ClassModelInfo info = new ClassModelInfo();
 
-                                                                    info.ClassDefId = dr.GetInteger("Id");
-                                                                    info.ClassDefName = dr.GetString("Name");
+                                                                    info.ClassDefId = dr.GetInteger("ClassDefId");
+                                                                    info.ClassDefName = dr.GetString("ClassDefName");
                                                                     info.RowCount = dr.GetInteger("RowCount");
                                                                     info.DeletedRowCount = dr.GetInteger("DeletedRowCount");
 
