@@ -89,7 +89,7 @@ internal sealed class ClassDefRoleDataAccess : EntityManagerBase<Entities.ClassD
 		entity.ClassDefName_Loc = reader.GetString("ClassDefName_Loc");
 		entity.RoleName     = reader.GetString("RoleName");
 		entity.RoleADNameLower = reader.GetString("RoleADNameLower").ToLower();
-        entity.Enabled      = reader.GetBoolean("Enabled") && reader.GetBoolean("Enabled1") && reader.GetBoolean("Enabled2", true);
+        entity.Enabled      = reader.GetBoolean("Enabled");
         entity.EntityType = (ClassDefEntityType)reader.GetInteger("EntityType");
         entity.OrgStructureId = reader.GetNullInteger("OrgStructureId");
         entity.OrgStructureName = reader.GetString("OrgStructureName");
