@@ -736,7 +736,7 @@ internal sealed class ColumnClassDefStore : EntityManagerBase<ColumnClassDef, Co
     string columnName = column.DBColumnName;
     // This list must match the non-text types in GetSqlType. A type missing here is returned
     // without the wrapping.
-    if (column.ColumnType == ColumnType.Boolean || column.ColumnType == ColumnType.ClassLink || column.ColumnType == ColumnType.Color || column.ColumnType == ColumnType.DateTime || column.ColumnType == ColumnType.Double || column.ColumnType == ColumnType.Guid || column.ColumnType == ColumnType.Integer)
+    if (column.ColumnType == ColumnType.Boolean || column.ColumnType == ColumnType.ClassLink || column.ColumnType == ColumnType.ClassDef || column.ColumnType == ColumnType.Color || column.ColumnType == ColumnType.DateTime || column.ColumnType == ColumnType.Double || column.ColumnType == ColumnType.Guid || column.ColumnType == ColumnType.Integer)
     {
       return ResourceStrings3.GetString(-607782757) + columnName + ResourceStrings3.GetString(-607869758);
     }
