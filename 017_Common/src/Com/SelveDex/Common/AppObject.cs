@@ -42,13 +42,15 @@ namespace Com.SelveDex.Common
             }
             set
             {
-                // The setter writes both the static field and the request item, so a value set
-                // during a request also stays in the static field after the request ends and is
-                // returned to later callers with no request.
-                _loginUserName = value;
+                // The setter writes the request item inside a request and the static field only
+                // outside a request, like LoginUser.
                 if (HttpContext.Current != null)
                 {
                     HttpContext.Current.Items[ResourceStrings3.GetString(-607862794)] = value;
+                }
+                else
+                {
+                    _loginUserName = value;
                 }
             }
         }
@@ -78,10 +80,13 @@ namespace Com.SelveDex.Common
             }
             set
             {
-                _loginUser = value;
                 if (HttpContext.Current != null)
                 {
                     HttpContext.Current.Items[ResourceStrings3.GetString(-607862820)] = value;
+                }
+                else
+                {
+                    _loginUser = value;
                 }
                 // Keeps LoginUserId in step with LoginUser; assigning null also clears the id.
                 // LoginUserId has no public setter, so this is the only way to change it.
@@ -115,15 +120,18 @@ namespace Com.SelveDex.Common
         }
 
         /// <summary>
-        /// Writes the id to the same two stores as the other properties, so readers inside and
-        /// outside a request see the same value.
+        /// Writes the id to the request item inside a request, and to the static field only
+        /// outside a request, matching LoginUser.
         /// </summary>
         private static void SetLoginUserId(int? userId)
         {
-            _loginUserId = userId;
             if (HttpContext.Current != null)
             {
                 HttpContext.Current.Items[ResourceStrings3.GetString(-607863008)] = userId;
+            }
+            else
+            {
+                _loginUserId = userId;
             }
         }
         #endregion
