@@ -99,11 +99,11 @@ namespace Com.SelveDex.Common.BusinessLayers
                     {
                         // Skips system columns, File columns (each has its own view), ClassLink
                         // columns with a master column that do not link to a person, and ClassLink
-                        // columns of type 2. ClassLinkIsPerson.Value throws if it is null on a
-                        // ClassLink column that is not type 2.
+                        // columns of type 2. An unset ClassLinkIsPerson counts as not linking to
+                        // a person.
                         if (!c.IsSystemColumn
                             && c.ColumnType != ColumnType.File
-                            && !(c.ColumnType == ColumnType.ClassLink && (!c.ClassLinkIsPerson.Value && c.ClassLinkMasterColumnClassDefId.HasValue))
+                            && !(c.ColumnType == ColumnType.ClassLink && (!c.ClassLinkIsPerson.GetValueOrDefault() && c.ClassLinkMasterColumnClassDefId.HasValue))
                             && !(c.ColumnType == ColumnType.ClassLink && c.ClassLinkType == 2))
                         {
                             sca.Add(c.Code);
