@@ -122,10 +122,10 @@ namespace Com.SelveDex.Common.BusinessLayers
                         result.AddPage(null, contentPage, MessageType.Info, LocalizedResources.LocalizedText420());
                     }
 
-                    MenuList pageMenus = menus.GetByContentPageId(contentPage.Id);
+                    MenuList pageMenus = menus != null ? menus.GetByContentPageId(contentPage.Id) : null;
 
-                    // The null test on menus comes after GetByContentPageId has already been
-                    // called on it, so it does not guard that call.
+                    // When no menu list is available, GetByContentPageId is not called and no
+                    // finding is added.
                     if (menus != null && pageMenus.Count == 0)
                     {
                         result.AddPage(null, contentPage, MessageType.Info, LocalizedResources.LocalizedText496());
