@@ -531,12 +531,12 @@ namespace Com.SelveDex.Common.BusinessLayers
                 // filtrace podle platnosti
                 if (operation.ActiveFromDate != null)
                 {
-                    ConditionBase c2 = new ConditionLe(dateColumn, operation.ActiveFromDate.Value.Date);
+                    ConditionBase c2 = new ConditionGe(dateColumn, operation.ActiveFromDate.Value.Date);
                     condition = LogicalConditionAnd.Combine(condition, c2, false);
                 }
                 if (operation.ActiveToDate != null)
                 {
-                    ConditionBase c2 = new ConditionGt(dateColumn, operation.ActiveToDate.Value.Date.AddDays(1));
+                    ConditionBase c2 = new ConditionLt(dateColumn, operation.ActiveToDate.Value.Date.AddDays(1));
                     condition = LogicalConditionAnd.Combine(condition, c2, false);
                 }
                 // In daily mode a row is excluded once a send record exists for this operation,
@@ -545,7 +545,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 if (operation.RunType == AutomaticTimeOperationRunType.RunEveryDay)
                 {
                     // pokud jsme v denni periode, musi byt dane hodnoty v databazovych datech a hlidame to vyhledanim do dnesniho historie
-                    string condSql = string.Format("ria_{0}.Id not in (select rua.DataRowId from ZaznamOnDate_DataRow_Map rua where rua.AutomaticTimeOperationId = '{0}' and rua.IdentificationColumnValue = ria_{1}.{2} and rua.Operation = {3} and rua.ActionDate = datediff(d, 0, ria_{4}.{5}))", 
+                    string condSql = string.Format("ria_{3}.Id not in (select rua.DataRowId from ZaznamOnDate_DataRow_Map rua where rua.AutomaticTimeOperationId = '{0}' and rua.IdentificationColumnValue = ria_{3}.{1} and rua.Operation = {2} and rua.ActionDate = datediff(d, 0, ria_{3}.{4}))", 
                         operation.Id,
                         identificationColumn.DBColumnName,
                         def.Operation,
@@ -564,7 +564,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     {
                         // druha varianta, zde pouze hlidani datumu od posledni provedene akce
                         // pokud jsme v denni periode, musi byt dane hodnoty v databazovych datech a hlidame to vyhledanim do dnesniho historie
-                        string condSql = string.Format("ria_{0}.Id not in (select rua.DataRowId from ZaznamOnDate_DataRow_Map rua where rua.AutomaticTimeOperationId = '{0}' and rua.IdentificationColumnValue = ria_{1}.{2} and rua.Operation = {3} and rua.ActionDate >= DATEADD(DAY, -{6}, ria_{4}.{5}) and rua.ActionDate <= DATEADD(DAY, {6}, ria_{4}.{5}))", 
+                        string condSql = string.Format("ria_{3}.Id not in (select rua.DataRowId from ZaznamOnDate_DataRow_Map rua where rua.AutomaticTimeOperationId = '{0}' and rua.IdentificationColumnValue = ria_{3}.{1} and rua.Operation = {2} and rua.ActionDate >= DATEADD(DAY, -{5}, ria_{3}.{4}) and rua.ActionDate <= DATEADD(DAY, {5}, ria_{3}.{4}))", 
                             operation.Id,
                             identificationColumn.DBColumnName,
                             def.Operation,
