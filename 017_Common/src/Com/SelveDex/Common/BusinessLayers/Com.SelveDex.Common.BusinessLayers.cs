@@ -602,6 +602,10 @@ namespace Com.SelveDex.Common.BusinessLayers {
 			}
 			// 3- create the columns 
 			Com.SelveDex.Common.Entities.ColumnClassDef column;
+			if ((ci == null))
+			{
+				return;
+			}
 			foreach (Com.SelveDex.Common.Entities.DBColumnInfo columnToAdd in ci)
 			{
 				column = new Com.SelveDex.Common.Entities.ColumnClassDef();
