@@ -526,7 +526,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
           }
           // IsNull and the Not* operators negate the same EXISTS used by their positive forms.
           String not = (filterOperator == DataFilterOperatorType.IsNull || filterOperator == DataFilterOperatorType.NotContains || filterOperator == DataFilterOperatorType.NotStartWith || filterOperator == DataFilterOperatorType.NotEndWith ? ResourceStrings3.GetString(-607867108) : string.Empty);
-          String sqlEx = String.Format("{0}EXISTS (SELECT Id FROM [attr{1}] WHERE Tab{2}Id=tab{2}.Id AND [attr{1}].{2}Id IN (SELECT {2}Id FROM [tab{2}Data] WHERE Id IN (SELECT DataId FROM [tab{2}File] fi WHERE {3}))) ", not, columnClassDef.ParentId, columnClassDef.Id, sqlCompare);
+          String sqlEx = String.Format("{0}EXISTS (SELECT Id FROM [attr{1}] WHERE Tab{2}Id=tab{2}.Id AND [attr{1}].{2}Id IN (SELECT {2}Id FROM [tab{2}Data] WHERE Id IN (SELECT DataId FROM [tab{2}File] fi{3}))) ", not, columnClassDef.ParentId, columnClassDef.Id, String.IsNullOrEmpty(sqlCompare) ? String.Empty : " WHERE " + sqlCompare);
           ConditionSql scs = new ConditionSql(sqlEx);
           // @param is added only when the comparison text refers to it.
           if (!String.IsNullOrEmpty(sqlCompare)) {
@@ -847,10 +847,11 @@ namespace Com.SelveDex.Common.BusinessLayers {
                 || filterOperator == DataFilterOperatorType.ColumnVetsiOrRovno || filterOperator == DataFilterOperatorType.ColumnMensi || filterOperator == DataFilterOperatorType.ColumnMensiOrRovno) {
                 ColumnClassDef colRovno = GetColumnClassDefByCode(allCols, dataParent, fc.Data);
                 fc.Data = colRovno.Id.ToString();
+              } else {
+                // načti datovou informaci použitou pro filtrování
+                ConvertDataForDateTime(fc, col);
+                this.ConvertDataForClassLink(fc, col);
               }
-              // načti datovou informaci použitou pro filtrování
-              ConvertDataForDateTime(fc, col);
-              this.ConvertDataForClassLink(fc, col);
             }
           }
         }
