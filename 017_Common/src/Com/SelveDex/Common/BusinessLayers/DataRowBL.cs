@@ -1222,6 +1222,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 				#endregion
 
 				
+				notificationSets = BusinessLayerRegistry.Instance.NotificationSet.GetAll().GetByParentId(NotificationSetType.ClassDef, currentClassDef.Id);
 				CommonNotification(trans, myModel, currentClassDef, d, notificationSets, NotificationSetSubType.ClassDefDelete, null, EmailOwnerType.ClassDef, classDefId, null);
 
 				Run(trans, d, null, RuleEventType.AfterDeleteEntity, ruleList, cl);
@@ -3511,6 +3512,18 @@ namespace Com.SelveDex.Common.BusinessLayers
 					operation,
 					onlyClassDef, out parent,
 					out classDefColumns);
+
+				if (ret.IsOk)
+				{
+					foreach (OGData od in datas)
+					{
+						if (od.ParentId == null && od.ParentType == datas[0].ParentType &&
+							od.ModelCode == datas[0].ModelCode && od.ParentCode == datas[0].ParentCode)
+						{
+							od.ParentId = datas[0].ParentId;
+						}
+					}
+				}
 
 				// The result of Do_Check is not used. Its error is carried in ret, and the callers
 				// read IsOk.
