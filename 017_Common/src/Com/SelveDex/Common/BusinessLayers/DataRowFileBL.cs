@@ -78,7 +78,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             // kontrola maximálního počtu souboru
             if (columnClassDef.FileMaxFiles != null)
             {
-                // Counts the files already stored for this class, row and temp code; with a null
+                // Counts the files already stored for this column, row and temp code; with a null
                 // row the temp code groups files uploaded before the row exists.
                 DataRowFileFilter filter = new DataRowFileFilter();
                 filter.ClassDefId = columnClassDef.ParentId;
@@ -89,7 +89,11 @@ namespace Com.SelveDex.Common.BusinessLayers
                 {
                     // Uses >= because the new file is not yet stored: with FileMaxFiles 3 and 3
                     // files present, the fourth is refused.
-                    if (files.Count >= columnClassDef.FileMaxFiles.Value)
+                    Int32 columnFileCount = 0;
+                    foreach (DataRowFile columnFile in files)
+                        if (columnFile.ColumnClassDefId == columnClassDefId)
+                            columnFileCount++;
+                    if (columnFileCount >= columnClassDef.FileMaxFiles.Value)
                         throw new System.ApplicationException(String.Format(LocalizedResources.LocalizedText022(), columnClassDef.FileMaxFiles.Value));
                 }
             }
