@@ -817,7 +817,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			
 			if (!string.IsNullOrEmpty(errMsg))
 			{
-				SendEmailAfterExportRun(model, export, exportResult.Run, exportResult.Content, nslSucceeded, NotificationSetSubType.ExportOnError, null);
+				SendEmailAfterExportRun(model, export, exportResult.Run, exportResult.Content, nslSucceeded, NotificationSetSubType.ExportOnError, errMsg);
 
 				// Errors are reported to an interactive caller by exception only after the run is
 				// recorded and the error notification sent; non-user runs return the result with
@@ -1007,7 +1007,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 								csvCell = string.Empty;
 
 							if (export.CsvEnvelopeText)
-								csvCell = csvEnvChar + csvCell + csvEnvChar;
+								csvCell = csvEnvChar + csvCell.Replace("\"", "\"\"") + csvEnvChar;
 							if (export.CsvReplaceNewLine)
 								csvCell = csvCell.Replace(Environment.NewLine, export.CsvReplaceNewLineToChar);
 
@@ -1145,10 +1145,10 @@ namespace Com.SelveDex.Common.BusinessLayers
 									if (export_val.Ex_Name)
 									{
 										sb.Append('<').Append(exportCol).Append('>');
-										sb.Append(
+										sb.Append(System.Security.SecurityElement.Escape(
 											ccd.ClassLinkIsPerson == true
 											? (pil == null ? string.Empty : Utils.ConvertToSeparatedString(pil, ResourceStrings3.GetString(-607863674), null))
-											: (ril == null ? string.Empty : Utils.ConvertToSeparatedString(ril, ResourceStrings3.GetString(-607863674), null)));
+											: (ril == null ? string.Empty : Utils.ConvertToSeparatedString(ril, ResourceStrings3.GetString(-607863674), null))));
 										sb.Append("</").Append(exportCol).Append('>');
 									}
 								}
@@ -1172,7 +1172,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 									if (export_val.Ex_Name)
 									{
 										sb.Append('<').Append(exportCol).Append('>');
-										sb.Append(val);
+										sb.Append(System.Security.SecurityElement.Escape(val));
 										sb.Append("</").Append(exportCol).Append('>');
 									}
 								}
@@ -1180,7 +1180,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 							else
 							{
 								sb.Append('<').Append(exportCol).Append('>');
-								sb.Append(val);
+								sb.Append(System.Security.SecurityElement.Escape(val));
 								sb.Append("</").Append(exportCol).Append('>');
 							}
 
