@@ -131,7 +131,18 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
             if (!String.IsNullOrEmpty(script))
             {
-                Run(scriptName, "// Segala puji bagi Allah yang maha suci, tiada hak disembah selain Dia\n" + script, false, true, null, (JSOG)null, null, ErrorLogSourceObjectType.None, null, ResourceStrings2.ScriptSyntaxErrorMessage());
+                try
+                {
+                    new Jint.Parser.JavaScriptParser().Parse("(function(){// Segala puji bagi Allah yang maha suci, tiada hak disembah selain Dia\n" + script + "\n});");
+                }
+                catch (ThreadAbortException)
+                {
+                    throw;
+                }
+                catch (Exception ex)
+                {
+                    throw new ApplicationException(String.Format(ResourceStrings2.ScriptSyntaxErrorMessage(), scriptName, ex.Message));
+                }
             }
         }
     }
