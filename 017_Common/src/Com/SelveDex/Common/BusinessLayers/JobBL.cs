@@ -769,7 +769,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 {
                     // Moves to the chosen day of the current month, e.g. the 20th with day 5 gives
                     // the 5th.
-                    result = result.Value.Date.AddDays(-result.Value.Day + job.FrequencyMonthDayInMonth.Value);
+                    result = SetMonthDay(result.Value, job.FrequencyMonthDayInMonth.Value);
                     DateTime? nextRun;
                     do
                     {
@@ -799,13 +799,15 @@ namespace Com.SelveDex.Common.BusinessLayers
                                     if (nextRun_CheckDuration >= durationEndEx)
                                         break;
                                 }
+                                if (nextRun_CheckDuration > dailyFrequencyEnd)
+                                    nextRun_CheckDuration = null;
                             }
                         }
                         if (nextRun_CheckOneTime == null && nextRun_CheckDuration == null)
                         {
                             // No time left on this day, so the same day of the next month is tried
                             // until the end cut-off is reached.
-                            result = result.Value.AddMonths(1);
+                            result = SetMonthDay(result.Value.AddMonths(1), job.FrequencyMonthDayInMonth.Value);
                         }
                         else if (nextRun_CheckOneTime != null && nextRun_CheckDuration != null)
                         {
@@ -888,6 +890,12 @@ namespace Com.SelveDex.Common.BusinessLayers
             while (dt.DayOfWeek != dayOfWeek)
                 dt = dt.AddDays(1);
             return dt;
+        }
+
+        private DateTime SetMonthDay(DateTime dt, int day)
+        {
+            int daysInMonth = DateTime.DaysInMonth(dt.Year, dt.Month);
+            return dt.Date.AddDays(-dt.Day + (day == -1 || day > daysInMonth ? daysInMonth : day));
         }
 
         public TypeBaseList GetAllFrequencyType()
