@@ -157,7 +157,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     subjectMessage = subjectMessage.Replace('\n', '_').Replace('\r', '_').Substring(0, Math.Min(subjectMessage.Length, 200));
 
                     str2 = "q68B7Dk9ZR";
-                    msgHtml = String.Format("<p>Zadaný čas: {0}<br />Užívateľ: {1}<br />Hlásenie chyby: {2}<br />Strata hlásenia chyby: {3}<br />Adresa: {4}<br />Verzia aplikácie: {5}<br />Referencia z internetovej stránky: {6}</p><p>Užívateľ počítača: {7}</p>{8}<p>{9}</p><p>http method: {10}<br />Browser: {11}</p>", DateTime.Now, account, errorMessage, stackTrace, url, BusinessLayerRegistry.Instance.AppSettings.WebAssemblyVersion, urlFrom, creatorInfo, sourceObjInfo, str1, httpMethodName, browserInfo);
+                    msgHtml = String.Format("<p>Zadaný čas: {0}<br />Užívateľ: {1}<br />Hlásenie chyby: {2}<br />Strata hlásenia chyby: {3}<br />Adresa: {4}<br />Verzia aplikácie: {5}<br />Referencia z internetovej stránky: {6}</p><p>Užívateľ počítača: {7}</p>{8}<p>{9}</p><p>http method: {10}<br />Browser: {11}</p>", DateTime.Now, HttpUtility.HtmlEncode(account), HttpUtility.HtmlEncode(errorMessage), HttpUtility.HtmlEncode(stackTrace), HttpUtility.HtmlEncode(url), BusinessLayerRegistry.Instance.AppSettings.WebAssemblyVersion, HttpUtility.HtmlEncode(urlFrom), HttpUtility.HtmlEncode(creatorInfo), sourceObjInfo, str1, HttpUtility.HtmlEncode(httpMethodName), HttpUtility.HtmlEncode(browserInfo));
 
                     // The alert is only queued in the e-mail table and linked to the log row when
                     // the insert returned a positive id.
