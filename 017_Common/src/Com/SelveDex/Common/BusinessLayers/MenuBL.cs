@@ -203,7 +203,13 @@ namespace Com.SelveDex.Common.BusinessLayers
                     for (int i = 0; i < entries.Count; i++)
                     {
                         if (entries[i].Id == id)
+                        {
+                            entries[i].Order = upDown ? (i > 0 ? orderValue - 3 : orderValue) : orderValue + 1;
+                            DataLayer.MenuRepository.SaveMenuEntity(trans, entries[i]);
+                            if (upDown && i == 0)
+                                orderValue += 2;
                             continue;
+                        }
 
                         if (upDown && entries.Count > (i + 1) && entries[i + 1].Id == id)
                             orderValue++;
