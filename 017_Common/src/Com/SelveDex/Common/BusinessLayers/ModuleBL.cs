@@ -157,10 +157,20 @@ namespace Com.SelveDex.Common.BusinessLayers
                             continue;
                         }
                         
-                        // GetTypes can throw ReflectionTypeLoadException. That is not caught per
-                        // file: the outer catch logs it and rethrows, which stops the scan of all
-                        // remaining files.
-                        Type[] ta = assm.GetTypes();
+                        // GetTypes can throw ReflectionTypeLoadException. That is caught per
+                        // file: the module is marked with an error and the scan continues with
+                        // the remaining files.
+                        Type[] ta = null;
+                        try
+                        {
+                            ta = assm.GetTypes();
+                        }
+                        catch (Exception ex)
+                        {
+                            ShowLoaderExceptions(ex);
+                            m.Error = LocalizedResources.LocalizedText367() + '\n' + ex.Message;
+                            continue;
+                        }
                         var tInterface = typeof(IModuleInterface);
 
                         var i = ta.Where(t => t.IsClass &&
