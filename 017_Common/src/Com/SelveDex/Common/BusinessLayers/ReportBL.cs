@@ -1441,9 +1441,8 @@ WHERE rnum BETWEEN {2} AND {3}"
 
                     string colname4 = GetColumnOutput(colDef, isClassDef, @"Data");
 
-                    // This branch uses report.DataGroup even on dataIndex 2, while GROUP BY below
-                    // uses the series-specific flag.
-                    if (report.DataGroup)
+                    // This branch uses the series-specific flag, as GROUP BY below does.
+                    if (_DataGroup)
                         selectLine.AppendFormat(@",{0}([{1}]) AS [{2}]", this.GetAggregationFunction(c.AggregationFunction), colname4, c.DBName);
                     else
                         selectLine.AppendFormat(@",[{1}] AS [{2}]", null, colname4, c.DBName);
