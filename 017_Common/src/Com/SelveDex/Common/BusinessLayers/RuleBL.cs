@@ -109,13 +109,19 @@ namespace Com.SelveDex.Common.BusinessLayers
                     throw new ApplicationException(LocalizedResources.LocalizedText285());
 
 
-                // For new-entity display, any stored rule with the same parent, event and action
+                // For new-entity display, any other stored rule with the same parent, event and action
                 // blocks the save.
                 if (rule.EventType == RuleEventType.BeforeShowNewEntityInDetail)//چک وجود قانون تکراری
                 {
                     RuleList rules = BusinessLayerRegistry.Instance.Rule.GetAll().GetByParentId(rule.ParentId, rule.ParentType).GetByEventActionType(rule.EventType, rule.ActionType);
-                    if (rules != null && rules.Count > 0)
-                        throw new ApplicationException(string.Format(LocalizedResources.LocalizedText286(), GetEventTypeAsString(rule.EventType), GetActionTypeAsString(rule.ActionType)));
+                    if (rules != null)
+                    {
+                        foreach (Rule rr in rules)
+                        {
+                            if (rr.Id != rule.Id)
+                                throw new ApplicationException(string.Format(LocalizedResources.LocalizedText286(), GetEventTypeAsString(rule.EventType), GetActionTypeAsString(rule.ActionType)));
+                        }
+                    }
                 }
             }
             else if (rule.ActionType == RuleActionType.Condition)
@@ -391,8 +397,8 @@ namespace Com.SelveDex.Common.BusinessLayers
         public double? EvaluateDoubleExpression(string expression, DataRow dr, int? gridRowIndex)
         {
             object res = EvaluateExpression(expression, dr, gridRowIndex, null);
-            // A decimal result is converted through double. Other results are unboxed as double.
-            return res == null ? (double?)null : (res is decimal ? (double?)(double)(decimal)res : (double?)res);
+            // A decimal result is converted through double. Other results go through Convert.ToDouble.
+            return res == null ? (double?)null : (res is decimal ? (double?)(double)(decimal)res : (double?)Convert.ToDouble(res));
         }
 
         public DateTime? EvaluateDateTimeExpression(string expression, DataRow dr, int? gridRowIndex)
