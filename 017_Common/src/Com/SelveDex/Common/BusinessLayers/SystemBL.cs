@@ -567,9 +567,9 @@ namespace Com.SelveDex.Common.BusinessLayers
             }
 
             List<int> cl = DL.GeneralDataAccess.GetDataTableIdWithNullCatalog();
-            // The table is registered only if its class id is not already in the list from
+            // The table is registered only if its class id is in the list from
             // GetDataTableIdWithNullCatalog.
-            if (!cl.Contains(classDefId))
+            if (cl.Contains(classDefId))
             { 
                 string tableName = ResourceStrings3.GetString(-607875169) + classDefId;
                 string columnName = DL.GeneralDataAccess.GetDataTable_FulltextIndexColumn(classDefId);
