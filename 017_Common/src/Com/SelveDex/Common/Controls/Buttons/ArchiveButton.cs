@@ -79,6 +79,7 @@ namespace Com.SelveDex.Common.Controls.Buttons
                 // Source holds the enum name rather than its number, for example
                 // "…?Source=Model&ItemId=12".
                 this.NavigateUrl = "../pages/archive.aspx?Source=" + this.ObjectType.ToString() + "&ItemId=" + this.ObjectId.Value;
+                this.Visible = true;
             }
         }
         #endregion
