@@ -57,7 +57,7 @@ namespace Com.SelveDex.Common.Controls.Buttons
                     // The type is sent as its integer value, and returnurl carries the current
                     // path and query so the documentation page can come back here.
                     this.NavigateUrl = "~/pages/documentation.aspx?dtype=" + (int)this.DocumentationType 
-                        + "&itemid=" + entityId.Value.ToString() + "&returnurl=" + Page.Request.Url.PathAndQuery;
+                        + "&itemid=" + entityId.Value.ToString() + "&returnurl=" + System.Web.HttpUtility.UrlEncode(Page.Request.Url.PathAndQuery);
                 }
             }
         }
