@@ -128,7 +128,7 @@ namespace Com.SelveDex.Common.Controls.DataBoundFields
         if (linkItem != null)
         {
           if (classLinkWithoutHtml)
-            return linkItem.DisplayName;
+            return HttpUtility.HtmlEncode(linkItem.DisplayName);
 
           stateStyle = linkItem.State != null && linkItem.State == (int)DataRowState.Deleted ? ConstantsHtmlData.ClassHistoricalDataData + linkItem.State.Value + ConstantsHtmlData.Div2End : string.Empty;
           dataItem = HttpUtility.HtmlEncode(linkItem.DisplayName);
@@ -148,7 +148,7 @@ namespace Com.SelveDex.Common.Controls.DataBoundFields
         if (linkId.HasValue)
         {
           if (classLinkWithoutHtml)
-            return row.GetClassLinkAsString(columnId);
+            return HttpUtility.HtmlEncode(row.GetClassLinkAsString(columnId));
 
           linkState = row.GetClassLinkState(columnId);
           stateStyle = linkState.HasValue && linkState.Value == (int)DataRowState.Deleted ? ConstantsHtmlData.ClassHistoricalDataData + linkState + ConstantsHtmlData.Div2End : string.Empty;
