@@ -38,7 +38,7 @@ namespace Com.SelveDex.Common.Controls.DataBoundFields
             return string.Format("{0} [{1},{2},{3}]", colorTitle, c.R, c.G, c.B);
         else
           if(showHexa1)
-            return string.Format("{0}#{0:X2}{0:X2}{0:X2}", colorTitle);
+            return string.Format("{0}#{1:X2}{2:X2}{3:X2}", colorTitle, c.R, c.G, c.B);
           else
             return string.Format("{0}", colorTitle);    
           
@@ -48,13 +48,13 @@ namespace Com.SelveDex.Common.Controls.DataBoundFields
 
     public bool ShowRGB
     {
-      get { return (bool)ViewState["ShowRGB"]; }
+      get { return (bool?)ViewState["ShowRGB"] ?? false; }
       set { ViewState["ShowRGB"] = value; }
     }
 
     public bool ShowHexa
     {
-      get { return (bool)ViewState["ShowHexa"]; }
+      get { return (bool?)ViewState["ShowHexa"] ?? false; }
       set { ViewState["ShowHexa"] = value; }
     }
   }
