@@ -26,7 +26,7 @@ namespace Com.SelveDex.Common.Controls.DataBoundFields
     /// </summary>
     public DateTimeType DateTimeType
     {
-      get { return (DateTimeType)ViewState["DateTimeType"]; }
+      get { object value = ViewState["DateTimeType"]; return value == null ? default(DateTimeType) : (DateTimeType)value; }
       set { ViewState["DateTimeType"] = value; }
     }
 
