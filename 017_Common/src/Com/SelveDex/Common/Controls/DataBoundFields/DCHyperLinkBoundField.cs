@@ -33,7 +33,7 @@ namespace Com.SelveDex.Common.Controls.DataBoundFields
 
     public ColumnType ColumnType
     {
-      get { return (ColumnType)ViewState["ColumnType"]; }
+      get { object o = ViewState["ColumnType"]; return o == null ? default(ColumnType) : (ColumnType)o; }
       set { ViewState["ColumnType"] = value; }
     }
 
