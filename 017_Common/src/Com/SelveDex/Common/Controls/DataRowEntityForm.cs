@@ -228,7 +228,7 @@ namespace Com.SelveDex.Common.Controls
             //Esto se manda por postBack
             if (this.Page.IsPostBack)
             {
-                // On postback the layout is rebuilt with the variant stored in session by the
+                // On postback the layout is rebuilt with the variant stored in view state by the
                 // previous build. Setting forceRecreateColumns stops BindToControl from building
                 // it a second time.
                 RecreateControles(columnType, GetColumnClassDefId());
@@ -418,7 +418,7 @@ namespace Com.SelveDex.Common.Controls
         /// </summary>
         private void RecreateControles(int? columnType, int? columnClassDefId)
         {
-            // The chosen variant is stored in session, so the next postback rebuilds with the same
+            // The chosen variant is stored in view state, so the next postback rebuilds with the same
             // variant. See GetColumnClassDefId.
             SetColumnClassDefId(columnClassDefId);
             this.IsAnyColumn = false;
@@ -1278,12 +1278,16 @@ namespace Com.SelveDex.Common.Controls
         /// </summary>
         private void RecreateColumns(ColumnClassDefUserSet columnClassDefUserSetPostBack, bool getSelvalueFromFormOrData, bool isLoadViewState)
         {
-            System.Nullable<int> parentIdFilter = null;
+            System.Nullable<int> parentIdFilter = GetColumnClassDefId();
             //Si fue un postback
             if (columnClassDefUserSetPostBack != null && !isLoadViewState)
             {
                 // ClassDef must have a variant selector column, or .Value throws.
                 parentIdFilter = GetColumnClassDefId(ResourceStrings3.GetString(-607854805) + ClassDef.MultiColumnColumnClassDefId.Value);
+            }
+            else if (getSelvalueFromFormOrData && !isLoadViewState && ClassDef.MultiColumnColumnClassDefId.HasValue)
+            {
+                parentIdFilter = GetColumnClassDefId(ResourceStrings3.GetString(-607854805) + ClassDef.MultiColumnColumnClassDefId.Value) ?? parentIdFilter;
             }
 
             Hashtable elementValues = new Hashtable();
@@ -1437,9 +1441,9 @@ namespace Com.SelveDex.Common.Controls
 
                 // The filtered list is kept in view state so the dropdown can be refilled on the
                 // next postback before its selection is read. This happens only when
-                // ClassLinkInDetailIsClickable has a value of false and the column does not use
+                // ClassLinkInDetailIsClickable is not true and the column does not use
                 // the select-form style.
-                if (!(column.ClassLinkInDetailIsClickable ?? true) && !column.GetClassLinkUserSelectFormByType())
+                if (!(column.ClassLinkInDetailIsClickable ?? false) && !column.GetClassLinkUserSelectFormByType())
                 {
                     this.ViewState[ResourceStrings3.GetString(-607854632) + column.Id] = data;
                 }
@@ -1675,12 +1679,12 @@ namespace Com.SelveDex.Common.Controls
         /// </summary>
         private int? GetColumnClassDefId()
         {
-            return (int?)this.Page.Session[ResourceStrings3.GetString(-607854782)];
+            return (int?)this.ViewState[ResourceStrings3.GetString(-607854782)];
         }
 
         private void SetColumnClassDefId(int? columnClassDefId)
         {
-            this.Page.Session[ResourceStrings3.GetString(-607854782)] = columnClassDefId;
+            this.ViewState[ResourceStrings3.GetString(-607854782)] = columnClassDefId;
         }
 
         /// <summary>
