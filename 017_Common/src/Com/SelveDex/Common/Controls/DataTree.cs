@@ -98,7 +98,7 @@ namespace Com.SelveDex.Common.Controls
                         o.Append("core:{animation:0, themes:{dots:").Append(ShowLines.ToString().ToLower()).Append(", stripes: true}");
                         // Lazy loading sends the node id and RootValue to AjaxDataUrl.
                         if (hasLoadSubNodes)
-                            o.Append(", data: {url:'").Append(AjaxDataUrl).Append("', data:function(node){return {id:node.id,root:'").Append(RootValue).Append("'}}");
+                            o.Append(", data: {url:'").Append(AjaxDataUrl).Append("', data:function(node){return {id:node.id,root:'").Append(RootValue).Append("'}}}");
                         o.Append('}');
                     }
                 }
@@ -182,11 +182,11 @@ namespace Com.SelveDex.Common.Controls
 
                     // Render node tag and sub-nodes
                     if (node.Nodes.Count == 0)
-                        builder.AppendFormat("<li data-id=\"{1}\"{2}>{0}{3}</li>", nodeTitle, nodeValue, state, theme);
+                        builder.AppendFormat("<li data-id=\"{1}\"{2}{3}>{0}</li>", nodeTitle, nodeValue, state, theme);
                     else
                     {
                         // Child nodes go in a nested ul inside the parent li, before it closes.
-                        builder.AppendFormat("<li data-id=\"{1}\"{2}>{0}{3}", nodeTitle, nodeValue, state, theme);
+                        builder.AppendFormat("<li data-id=\"{1}\"{2}{3}>{0}", nodeTitle, nodeValue, state, theme);
                         RenderNodes(node.Nodes, builder);
                         builder.Append("</li>");
                     }
