@@ -147,7 +147,7 @@ protected override void OnPreRender(EventArgs e)
 {
 base.OnPreRender(e);
 if (scripts.Count > 0)
-Page.ClientScript.RegisterStartupScript(this.GetType(), "Start_Up" + (++messagesCount).ToString(), Utils.ConvertToSeparatedString(scripts, "<br/>", String.Empty), true);
+Page.ClientScript.RegisterStartupScript(this.GetType(), "Start_Up" + (++messagesCount).ToString(), Utils.ConvertToSeparatedString(scripts, Environment.NewLine, String.Empty), true);
 }
 
 public void SetInfo(StringCollection messages)
