@@ -359,6 +359,7 @@ namespace Com.SelveDex.Common.Controls.Items
 
             this.trDelete = new TrItem();
             this.trDelete.ID = "trDelete";
+            this.trDelete.Visible = false;
             this.gr.Controls.Add(trDelete);
 
             this.tiDeleter = new TitleItem();
