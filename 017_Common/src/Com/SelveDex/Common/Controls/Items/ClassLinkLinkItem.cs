@@ -279,8 +279,8 @@ namespace Com.SelveDex.Common.Controls.Items
 
             if (this.AutoPostBack)
             {
-                // Registering makes the page call RaisePostDataChangedEvent, the only place
-                // SelectedDataChanged is raised.
+                // Registering makes the page call RaisePostDataChangedEvent, where
+                // SelectedDataChanged is raised for picks; deletes raise it in ibDel_Click.
                 this.Page.RegisterRequiresPostBack(this);
             }
         }
@@ -291,6 +291,10 @@ namespace Com.SelveDex.Common.Controls.Items
             int idTemp = int.Parse(imageButtonDel.CommandArgument);
 
             this.Data.RemoveByIdTemp(idTemp);
+
+            // Change events have already run by now, so the event is raised here.
+            if (this.AutoPostBack)
+                this.RaiseSelectedDataChanged();
 
             // Rebuild right away so the removed row disappears in this response.
             this.SetPanelControls();
