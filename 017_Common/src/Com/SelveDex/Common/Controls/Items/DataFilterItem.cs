@@ -71,7 +71,8 @@ namespace Com.SelveDex.Common.Controls.Items
                    ParentData.EntityType == value[0].ParentColumnType
                    ) return;
 
-                // Before OnInit has run EnsureChildControls, _hdnData is still null here.
+                // The child controls are created first, so _hdnData exists here.
+                EnsureChildControls();
                 _hdnData.Value = null;
             }
         }
@@ -262,10 +263,10 @@ namespace Com.SelveDex.Common.Controls.Items
                     DataFilterColumn item = new DataFilterColumn();
 
                     int c, startPoss, indexOdd;
-                    // The wire format is "A-2:7:{len}{data}Z:3:1;", that is andOr, column id, ':',
-                    // operator, ':', data length, the data itself, the bracket flag, ':', index,
-                    // ':', parent index. The parser reads it back by colons and does not follow
-                    // this order.
+                    // The wire format is "AZ3:1:-2:7:{len}:{data};", that is andOr, the bracket
+                    // flag, index, ':', parent index, ':', column id, ':', operator, ':', data
+                    // length, ':', the data itself. The parser reads it back by colons in this
+                    // order.
                     int start = rest[0] == ';' ? 3 : 2;
 
                     item.Order = ++order;
@@ -519,7 +520,7 @@ namespace Com.SelveDex.Common.Controls.Items
                             colId = -2;
                         }
 
-                        sb.AppendFormat("{0}{1}:{2}:{3}{4}{5}:{6}:{7};", andOr, colId, (int)item.Operator, data.Length, data, bracket, item.Index, item.ParentIndex);
+                        sb.AppendFormat("{0}{1}{2}:{3}:{4}:{5}:{6}:{7};", andOr, bracket, item.Index, item.ParentIndex, colId, (int)item.Operator, data.Length, data);
                     }
 
                     this._hdnData.Value = sb.ToString();
@@ -576,9 +577,9 @@ namespace Com.SelveDex.Common.Controls.Items
             {
                 sb.Append("document.getElementById('" + CheckBoxItem2.SPAN_ID_PREFIX + "dataFilter_" + this.ClientID + "') == null");
             }
-            sb.Append("</td></tr></table>");
+            sb.AppendLine();
 
-            this._pBody.Controls.Add(new LiteralControl(sb.ToString()));
+            this._pBody.Controls.Add(new LiteralControl("<script type=\"text/javascript\">" + sb.ToString() + "</script>"));
 
             this.ShowFilter();
         }
