@@ -95,7 +95,7 @@ namespace Com.SelveDex.Common.Controls.Items
         {
             sb.AppendLine("//JS vytvoreni pole sloupcu");
 
-            sb.AppendFormat("var {0}=null;", GetJsItemVarName());
+            sb.AppendFormat("var {0}=[];", GetJsItemVarName());
 
             if (Columns != null)
             {
@@ -241,6 +241,7 @@ namespace Com.SelveDex.Common.Controls.Items
             base.OnPreRender(e);
 
             StringBuilder sb = new StringBuilder(1000);
+            sb.Append("<script type=\"text/javascript\">");
 
             this.AddJsColumnDefinitions(sb);
 
@@ -255,10 +256,10 @@ namespace Com.SelveDex.Common.Controls.Items
                 sb.Append("document.getElementById('" + CheckBoxItem2.SPAN_ID_PREFIX + "dataOrder_" + this.ClientID + "') == null");
             }
 
-            sb.Append("</td></tr></table>");
+            sb.Append("</script></td></tr></table>");
 
             // The generated script and the closing table markup are placed in the trailing
-            // literal. The filter control instead puts them inside its panel.
+            // literal. The filter control instead puts its script inside its panel.
             this._lcErrorMessage.Text = sb.ToString();
 
             this.ShowOrders();
