@@ -86,9 +86,9 @@ namespace Com.SelveDex.Common.Controls.Items
         protected override void IdChanged()
         {
             base.IdChanged();
-            // Only the required validator is re-pointed here; the range validator keeps the text
-            // box ID it got in CreateChildControls.
+            // Both validators are re-pointed here to the current text box ID.
             if (this.reqValidator != null) { this.reqValidator.ControlToValidate = this.TextBox.ID; }
+            if (this.rgValidator != null) { this.rgValidator.ControlToValidate = this.TextBox.ID; }
         }
 
         protected override void OnPreRender(EventArgs e)
@@ -156,9 +156,9 @@ namespace Com.SelveDex.Common.Controls.Items
                         { throw new ApplicationException("DateTimeType can't be resolved: " + this.DateTimeType); }
                 }
 
-                // The key includes the control ID, so each item on a page registers its own script
-                // and a repeat registration in the same request is dropped.
-                this.Page.ClientScript.RegisterStartupScript(typeof(DateTimeItem), "DateTimeItem" + this.ID,
+                // The key includes the text box client ID, so each item on a page registers its own
+                // script and a repeat registration in the same request is dropped.
+                this.Page.ClientScript.RegisterStartupScript(typeof(DateTimeItem), "DateTimeItem" + this.TextBoxClientId,
                     string.Format(script, this.TextBoxClientId), true);
             }
             #endregion // Date picker
