@@ -308,9 +308,9 @@ namespace Com.SelveDex.Common.Controls.Items
             if (_literalBeforeAdd != null)
             {
                 _literalBeforeAdd.Visible = !ReadOnly;
-                _literalBeforeRemove.Visible = !ReadOnly;
+                _literalBeforeRemove.Visible = !ReadOnly && (bool)(ViewState["ShowDeleteButton"] ?? true);
                 _imageButtonAdd.Visible = !ReadOnly;
-                _imageButtonRemove.Visible = !ReadOnly;
+                _imageButtonRemove.Visible = !ReadOnly && (bool)(ViewState["ShowDeleteButton"] ?? true);
             }
 
             //set onclick for button add, for all pages
@@ -448,6 +448,7 @@ namespace Com.SelveDex.Common.Controls.Items
             }
             set
             {
+                ViewState["ShowDeleteButton"] = value;
                 if (_imageButtonRemove != null)
                 {
                     _imageButtonRemove.Visible = value;
