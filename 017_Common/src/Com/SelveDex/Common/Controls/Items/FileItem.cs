@@ -240,14 +240,14 @@ namespace Com.SelveDex.Common.Controls.Items
                         {
                             com = String.Format(ResourceStrings2.FileItemFormat2(), 
                                 UniteConversion.AutomaticConversion(file.FileLength),
-                                file.Creator, 
+                                HttpUtility.HtmlEncode(file.Creator), 
                                 file.Created,
-                                file.Deleter,
+                                HttpUtility.HtmlEncode(file.Deleter),
                                 file.Deleted);
                         }
                         else
                         {
-                            com = String.Format(ResourceStrings2.FileItemFormat1(), UniteConversion.AutomaticConversion(file.FileLength), file.Creator, file.Created);
+                            com = String.Format(ResourceStrings2.FileItemFormat1(), UniteConversion.AutomaticConversion(file.FileLength), HttpUtility.HtmlEncode(file.Creator), file.Created);
                         }
 
                         String currentData = null;
