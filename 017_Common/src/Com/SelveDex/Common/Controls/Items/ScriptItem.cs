@@ -221,6 +221,7 @@ namespace Com.SelveDex.Common.Controls.Items
             tbxScript.ID = String.IsNullOrEmpty(textBoxClientId) ? "txt" + ID : textBoxClientId;
             // Help ID derives from the text box ID, keeping the pair linked.
             scriptHelp.ID = "sh_" + tbxScript.ID;
+            rfvScript.ControlToValidate = tbxScript.ID;
         }
         
         #endregion
