@@ -64,7 +64,7 @@ namespace Com.SelveDex.Common.Controls.Items
             btnFile.ToolTip = btnFile.AlternateText;
             if(imageWidth != null)
             {
-                btnFile.Style.Add("display", imageWidth + "px");
+                btnFile.Style.Add("width", imageWidth + "px");
             }
             Controls.Add(btnFile);
 
