@@ -18,6 +18,7 @@ namespace Com.SelveDex.Common.Controls.Items
         int minLength;
         int rows;
         string defaultCssClass;
+        bool customErrorSet;
 
         public TextItem()
             : base()
@@ -208,6 +209,7 @@ namespace Com.SelveDex.Common.Controls.Items
         {
             // Re-enables the validator so the message renders even if OnPreRender had disabled it.
             rfv.Enabled = true;
+            customErrorSet = true;
             rfv.ErrorMessage = error;
             rfv.IsValid = false;
         }
@@ -288,8 +290,8 @@ namespace Com.SelveDex.Common.Controls.Items
             // DefaultCssClass as one string.
             tbx.CssClass = (ReadOnly ? "DisabledStyle" : String.Empty) + DefaultCssClass;
             bool isReadOnly = IsRegimeInsertCommented && VisibleInsertCommented ? ReadOnlyInsertCommented : ReadOnly;
-            rfv.Enabled = !isReadOnly;
-            rfv.Visible = rfv.Enabled && Mandatory && tbx.Visible;
+            rfv.Enabled = !isReadOnly || customErrorSet;
+            rfv.Visible = customErrorSet || (rfv.Enabled && Mandatory && tbx.Visible);
             if (tbxCommented != null)
             {
                 tbxCommented.ReadOnly = ReadOnlyInsertCommented;
