@@ -181,13 +181,19 @@ namespace Com.SelveDex.Common.Controls.Items
 
             _link.OnClientClick = this.ClientClick;
 
+            string cssClass = this.Attributes["class"] ?? string.Empty;
+            if (textTitle.Length > 0 && !(" " + cssClass + " ").Contains(textTitle + " "))
+            {
+                this.Attributes["class"] = cssClass + textTitle;
+            }
+
             if (this.TitleIsLink)
             {
-                _link.Text = title + s1 + textTitle + s3 + s4;
+                _link.Text = title + s1 + s3 + s4;
             }
             else
             {
-                _literal.Text = title + s1 + textTitle + s3 + s4;
+                _literal.Text = title + s1 + s3 + s4;
             }
 
             // Agar tidak selalu men-show LinkButton
