@@ -267,7 +267,7 @@ namespace Com.SelveDex.Common.Controls.UIs
                         DateTime? dFrom = dr.GetDateTime(this.DateFromColumnClassDefId.Value);
                         if (dFrom != null)
                         {
-                            s1 = String.Format(@", start: new Date({0})", dFrom.Value);
+                            s1 = String.Format(@", start: new Date({0}, {1}, {2}, {3}, {4}, {5})", dFrom.Value.Year, dFrom.Value.Month - 1, dFrom.Value.Day, dFrom.Value.Hour, dFrom.Value.Minute, dFrom.Value.Second);
                         }
                     }
                     if (this.DateToColumnClassDefId != null)
@@ -275,7 +275,7 @@ namespace Com.SelveDex.Common.Controls.UIs
                         DateTime? dTo = dr.GetDateTime(this.DateToColumnClassDefId.Value);
                         if (dTo != null)
                         {
-                            s2 = String.Format(@", end: new Date({0})", dTo.Value);
+                            s2 = String.Format(@", end: new Date({0}, {1}, {2}, {3}, {4}, {5})", dTo.Value.Year, dTo.Value.Month - 1, dTo.Value.Day, dTo.Value.Hour, dTo.Value.Minute, dTo.Value.Second);
                         }
                     }
                     if (this.DescriptionColumnClassDefId != null)
