@@ -100,11 +100,9 @@ namespace Com.SelveDex.Common.Controls.UIs
                 }
                 else
                 {
-                    // Cuts a run of separators from the fixed literal, one character per group
-                    // column, so text output lines up its header cells with the group columns. A
-                    // group column count longer than the literal makes Substring throw
-                    // ArgumentOutOfRangeException.
-                    th = th2 = " ;; ;; ;; ;; ;; ;; ;; ;; ;; ;; ;; ".Substring(0, m_numberOfGroupColumns);
+                    // Builds a run of separators, one per group column, so text output lines up
+                    // its header cells with the group columns.
+                    th = th2 = new string(';', m_numberOfGroupColumns);
                 }
 
                 string border = "; border-top: 1px solid #D8DEE7; padding-top:2px; margin-top: 6px";
