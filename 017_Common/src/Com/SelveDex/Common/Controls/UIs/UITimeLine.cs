@@ -130,7 +130,7 @@ namespace Com.SelveDex.Common.Controls.UIs
                             json.Append(@",");
 
                         json.Append(@"{");
-                        json.AppendFormat(@"title: '{0}'", HttpUtility.JavaScriptStringEncode(dr.ShortDescriptionOrFullIdEnvelope.Replace(Environment.NewLine, @"<br />").Replace('\'', '"')));
+                        json.AppendFormat(@"title: '{0}'", HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dr.ShortDescriptionOrFullIdEnvelope).Replace(Environment.NewLine, @"<br />").Replace('\'', '"')));
                         if (dr.ParentId != 0)
                             json.AppendFormat(@", description: '{0}'", HttpUtility.JavaScriptStringEncode(Convert.ToString(dr.FullId)));
                         json.AppendFormat(@", ""type"": ""{0}""", duration ? @"duration" : @"instant");
@@ -147,7 +147,7 @@ namespace Com.SelveDex.Common.Controls.UIs
                         {
                             string description = dr.GetText(m_wp.ColumnDescriptionId.Value);
                             if (!String.IsNullOrEmpty(description))
-                                json.AppendFormat(@", description: '{0}'", HttpUtility.JavaScriptStringEncode(description.Replace(Environment.NewLine, @"<br />").Replace('\'', '"')));
+                                json.AppendFormat(@", description: '{0}'", HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(description).Replace(Environment.NewLine, @"<br />").Replace('\'', '"')));
                         }
                         if (m_wp.ColumnColorId != null)
                         {
@@ -198,6 +198,7 @@ namespace Com.SelveDex.Common.Controls.UIs
                     "\n var {0}_Today = new Date();" +
                     "\n var {0}_Eras = [];" +
                     "\n var {0}_Data = {{ \"dateTimeFormat\" : \"iso8601\", \"wikiURL\" : \"http://simile.mit.edu/shelf/\", \"wikiSection\" : \"Simile Cubism Timeline\", \"events\" : [{3}] }};" +
+                    "\n {0}_Event_Source.loadJSON({0}_Data, '');" +
                     "\n var {0}_ZurichOffset = {0}_Today.toZurichOffset();" +
                     "\n function {0}_Create() {{ " +
                     "\n  return Timeline.create(document.getElementById('{0}'), {{ " +
