@@ -693,6 +693,7 @@ namespace Com.SelveDex.Common.Entities
             columnClassDef.FileDeleteType = FileDeleteType;
             columnClassDef.FileShowAsGallery = FileShowAsGallery;
             columnClassDef.FileScriptBeforeReadContent = FileScriptBeforeReadContent;
+            columnClassDef.EnabledFileExtensions = EnabledFileExtensions;
             columnClassDef.TextMinLength = TextMinLength;
             columnClassDef.TextMaxLength = TextMaxLength;
             columnClassDef.TextAsHtml = TextAsHtml;
