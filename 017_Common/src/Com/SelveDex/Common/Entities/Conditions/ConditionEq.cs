@@ -87,7 +87,8 @@ namespace Com.SelveDex.Common.Entities.Conditions
         /// <param name="value">Valor de caracteres</param>
         public ConditionEq(ColumnClassDef column, string value)
         {
-            // A null or empty string leaves Type at -1 and Sql null.
+            // A null or empty string sets Type 0 (no parameter) and leaves Sql null.
+            Type = 0;
             if (!string.IsNullOrEmpty(value))
             {
                 Type = 4;
