@@ -32,13 +32,13 @@ namespace Com.SelveDex.Common.Entities.Conditions
                 sValue = value;
                 parName = GetParName();
 
-                var pre = startLike ? "%" : string.Empty;
-                var post = endLike ? "%" : string.Empty;
+                var pre = startLike ? "'%' + " : string.Empty;
+                var post = endLike ? " + '%'" : string.Empty;
                 
                 // The wildcards are concatenated in SQL around the parameter, so the value itself
-                // stays a parameter. For example, with both flags set this gives C_3.[Name] like %
-                // + @p + %. Wildcard characters inside the value are not escaped.
-                Sql = string.Format(@"{0} like {2} + {1} + {3}", GetQualifiedColumnName(column), parName, pre, post);
+                // stays a parameter. For example, with both flags set this gives C_3.[Name] like '%'
+                // + @p + '%'. Wildcard characters inside the value are not escaped.
+                Sql = string.Format(@"{0} like {2}{1}{3}", GetQualifiedColumnName(column), parName, pre, post);
             }
         }
 
