@@ -75,8 +75,8 @@ namespace Com.SelveDex.Common.Entities.Conditions
 					}
 					else if (par.SqlDbType == System.Data.SqlDbType.NVarChar)
 					{
-						// There is no DBNull check here, so a DBNull value makes this cast throw.
-						Add(new Parameter(par.ParameterName, (string)par.Value));
+						// DBNull is mapped to a null string, as for the other types.
+						Add(new Parameter(par.ParameterName, isNull ? (string)null : (string)par.Value));
 					}
 				}
 			}
