@@ -41,7 +41,7 @@ namespace Com.SelveDex.Common.Entities
 
         public string GetUrl()
         {
-            if (String.IsNullOrEmpty(TmpCode))
+            if (!String.IsNullOrEmpty(TmpCode))
                 return String.Format("getFile.aspx?{0}={1}&{2}={3}", QueryString.Session.SESSION_FILE_ID, GetFileId(), QueryString.Session.SESSION_FILE_CODE, TmpCode);
             else
                 return String.Format("getFile.aspx?{0}={1}&{2}=", QueryString.Session.SESSION_FILE_ID, GetFileId(), QueryString.Session.SESSION_FILE_CODE);
