@@ -63,11 +63,12 @@ namespace Com.SelveDex.Common.Helpers
                     // values yields an empty collection.
                     for (int i = 0; i < searchResult.Properties["dneednformat"].Count; i++)
                     {
-                        DirectoryEntry de;
-                        de = new DirectoryEntry("LDAP://" + searchResult.Properties["dneednformat"][i].ToString());
-                        // The first three characters of each entry name are dropped before the
-                        // value is stored as a login.
-                        result.Add(de.Name.Remove(0,3));
+                        using (DirectoryEntry de = new DirectoryEntry("LDAP://" + searchResult.Properties["dneednformat"][i].ToString()))
+                        {
+                            // The first three characters of each entry name are dropped before the
+                            // value is stored as a login.
+                            result.Add(de.Name.Remove(0,3));
+                        }
                     }
                 }
             }
