@@ -172,8 +172,11 @@ namespace Com.SelveDex.Common.Helpers
 		{
 			if( this.dayCollection.Count > 0 )
 				return true;
-			if( this.specialDaysCollection.Count > 0 )
-				return true;
+			foreach( FromToIntervalList special in this.specialDaysCollection.Values )
+			{
+				if( special != null && special.Count > 0 )
+					return true;
+			}
 			// Any single source is enough: weekday intervals, special days, or exceptions from the
 			// configuration.
 			if( this.Configuration != null && this.Configuration.HasExceptions() )
@@ -444,6 +447,7 @@ namespace Com.SelveDex.Common.Helpers
 				// advancing the date and never ends.
 				while( remain > 0 )
 				{
+					DateTime currentDay = testDate.Date;
 					// A special day fully replaces the weekday intervals for that date; an empty
 					// special list falls through as a day off and the weekday list is not used.
 					FromToIntervalList ft = this.GetSpecialDay( testDate ) ?? this.GetDay( testDate.DayOfWeek );
@@ -484,7 +488,7 @@ namespace Com.SelveDex.Common.Helpers
 					if( remain > 0 )
 					{
 						//During next day
-						testDate = testDate.Date.AddDays( 1 );
+						testDate = currentDay.AddDays( 1 );
 						continue;
 					}
 					break;
