@@ -104,7 +104,7 @@ namespace Com.SelveDex.Common.Helpers
 
                     string s = string.Empty;
                     if (!string.IsNullOrEmpty(column.Label))
-                        s = " + \"<div class='LCl'>" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(column.Label)) + "</div>\"";
+                        s = (" + \"<div class='LCl'>" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(column.Label)) + "</div>\"").Replace("{", "{{").Replace("}", "}}");
 
                     string endObjectId = column.EndObjectId;
                     if (editMode && endObjectId.Contains('A'))
@@ -341,7 +341,7 @@ namespace Com.SelveDex.Common.Helpers
             string scpJS = string.Empty;
             if (editMode)
             {
-                string scheme = string.IsNullOrEmpty(dso.OwnImageUrl) ? "null" : dso.OwnImageUrl;
+                string scheme = string.IsNullOrEmpty(dso.OwnImageUrl) ? "null" : HttpUtility.JavaScriptStringEncode(dso.OwnImageUrl, true);
                 string lineScheme = string.Format(@"{{""Id"":""{0}"",""ShowType"":{1},""MultiShowDirection"":{2},""Color"":{3},""BgColor"":{4},""ObjId"":""o_{0}"",""ShowShadow"":{5},""ShowBorder"":{6},""RoundCornered"":{7},""BorderLineType"":{8},""AliasName"":""{9}"",""DX"":{10},""DY"":{11},""ImageUrl"":{12},""Name"":""{13}"",""ParentClassDefId"":{14},""UseSmallImg"":{15}}}", HttpUtility.JavaScriptStringEncode(id), (int)dso.ShowType, (int)dso.MultiShowDirection, (dso.ForeColor.HasValue ? @"""" + ColorTranslator.ToHtml(Color.FromArgb(dso.ForeColor.Value)) + @"""" : "null"), (dso.BackColor.HasValue ? @"""" + ColorTranslator.ToHtml(Color.FromArgb(dso.BackColor.Value)) + @"""" : "null"), ConvertHelper.To01(dso.ShowShadow), ConvertHelper.To01(dso.ShowBorder), ConvertHelper.To01(dso.RoundCorners), (int)dso.BorderLineType, HttpUtility.JavaScriptStringEncode(dso.AliasName), dso.DX, dso.DY, scheme, HttpUtility.JavaScriptStringEncode(nameLink), string.IsNullOrEmpty(dso.ParentObjectId) ? 0 : dso.ParentId, ConvertHelper.To01(dso.UseSmallImg));
 
                 scpJS += ResourceStrings3.GetString(-608137400) + id + ResourceStrings3.GetString(-608137378) + LocalizedResources.LocalizedText419() + ResourceStrings3.GetString(-608137588);
