@@ -32,8 +32,8 @@ namespace Com.SelveDex.Common.Helpers
 
         public int Parse(string text)
         {
-            // The long result is cast to int without a range check.
-            return (int)this.ParseLong(text);
+            // The long result is cast to int with an overflow check.
+            return checked((int)this.ParseLong(text));
         }
 
         public long ParseLong(string text)
