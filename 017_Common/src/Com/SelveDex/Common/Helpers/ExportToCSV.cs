@@ -65,6 +65,7 @@ namespace Com.SelveDex.Common.Helpers
                         // Line breaks inside a cell are replaced, so that one grid row stays on
                         // one output line.
                         if (!String.IsNullOrEmpty(text)) { text = text.Replace(Environment.NewLine, ResourceStrings3.GetString(-607869057)).Replace(ResourceStrings3.GetString(-607869456), ResourceStrings3.GetString(-607869057)); }
+                        if (!String.IsNullOrEmpty(text) && text.IndexOf(';') >= 0) { text = "\"" + text.Replace("\"", "\"\"") + "\""; }
                         if (!isFirstHeaderText) this.content.Append(';');
                         this.content.Append(text);
                         isFirstHeaderText = false;
