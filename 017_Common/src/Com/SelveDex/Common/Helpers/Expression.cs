@@ -185,6 +185,7 @@ namespace Com.SelveDex.Common.Helpers
                             }
                             if (actualNames[1] == ResourceStrings3.GetString(-608135803) || actualNames[1] == ResourceStrings3.GetString(-607717463))
                             {
+                                if (actualNames.Length < 3) { content = string.Format(LocalizedResources.LocalizedText789(), text); return false; }
                                 DataParameter dataParameter = GetDataParameter(null, actualNames[2]);
                                 if (dataParameter == null) { content = string.Format(LocalizedResources.LocalizedText788(), text); return false; }
                                 content = dataParameter.ValueAsString;
