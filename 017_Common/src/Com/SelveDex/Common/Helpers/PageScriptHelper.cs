@@ -88,7 +88,7 @@ namespace Com.SelveDex.Common.Helpers
         /// </summary>
         public void RunFunction(string script, string eventName, bool ignoreIfNotExistFunction, string parameters)
         {
-            string functionName = eventName + "_" + parameters + "(sender)";
+            string functionName = string.Format("if(typeof({0}_{1})=='function') {0}_{1}(sender);", eventName, parameters);
             string body;
             if (ignoreIfNotExistFunction)
             {
