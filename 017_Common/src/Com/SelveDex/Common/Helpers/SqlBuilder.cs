@@ -283,7 +283,7 @@ namespace Com.SelveDex.Common.Helpers
             {
                 return SelectColumnName(defaultParts[index], outer);
             }
-            return RemoveHiddenPrefix(defaultParts[0]);
+            return SelectColumnName(RemoveHiddenPrefix(defaultParts[0]), outer);
         }
 
         private string RemoveHiddenPrefix(string column)
@@ -372,8 +372,8 @@ namespace Com.SelveDex.Common.Helpers
                 {
                     start = (this.StartRowIndex.HasValue ? this.StartRowIndex.Value : 0);
                     count = (this.MaximumRows.HasValue ? this.MaximumRows.Value : 0);
-                    if (((start + count)
-                                < 1))
+                    if ((!this.MaximumRows.HasValue || ((start + count)
+                                < 1)))
                     {
                         count = 99999999;
                     }
