@@ -97,7 +97,7 @@ namespace Com.SelveDex.Common.Helpers
             /// </summary>
             public List<DateTime> GetValidDates(DateTime date)
             {
-                if (validDateLastUpdate == null || validDateLastUpdate.Value < date)
+                if (validDateLastUpdate == null || validDateLastUpdate.Value <= date)
                 {
                     GetValidDateInternal(date, validDates);
                     // lastDate now holds the next candidate beyond the last step. A request for
