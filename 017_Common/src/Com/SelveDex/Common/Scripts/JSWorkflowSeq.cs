@@ -550,10 +550,11 @@ namespace Com.SelveDex.Common.Scripts
             // Clear value.
             if (value == null)
             {
-                // Only the string and date values are cleared here; the integer and boolean values
-                // are left unchanged.
+                // The string, date, integer and boolean values are all cleared here.
                 wfsProperty.DefaultValue = null;
                 wfsProperty.DefaultValueDate = null;
+                wfsProperty.DefaultValueInteger = null;
+                wfsProperty.DefaultValueBool = null;
                 BusinessLayerRegistry.Instance.WFSeqProperty.Save(trans, wfsProperty);
                 // The log entry for a cleared value shows an empty string.
                 BusinessLayerRegistry.Instance.WorkFlowSeq.InsertRunLog(trans, actualRun.Id, null, WorkflowSeqRunLogType.PropertySet, null, string.Format(ResourceStrings.GetResourceText141(), code, string.Empty), null);
