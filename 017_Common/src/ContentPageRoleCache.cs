@@ -19,11 +19,16 @@ internal sealed partial class ContentPageRoleCache : IContentPageRoleRepository,
 	}
 
 	/// <summary>
-	/// Loaded lazily on the first call with the given transaction; later calls return the same
-	/// instance whatever transaction they pass.
+	/// Loaded lazily on the first call without a transaction; later calls without a transaction
+	/// return the same instance. Calls with a transaction always query the database.
 	/// </summary>
 	public Entities.ContentPageRoleList GetList(SqlTransaction transaction)
 	{
+		if (transaction != null)
+		{
+			return GetList(transaction, null);
+		}
+
 		if (this.list == null)
 		{
 			this.list = GetList(transaction, null);
