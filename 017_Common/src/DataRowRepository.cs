@@ -1952,8 +1952,8 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
       }
     }
 
-    // The search clause replaces the restrict clause built above instead of extending it, so
-    // searching and restricting cannot be combined.
+    // The search clause extends the restrict clause built above, so searching and restricting
+    // are combined.
     List<SqlParameter> paramList = new List<SqlParameter>();
     paramList.Add(SqlParameterCreator.CreateIntParameter("ClassDefId", classDefId));
 
@@ -1961,7 +1961,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
     if (!string.IsNullOrEmpty(searchText))
     {
       paramList.Add(SqlParameterCreator.CreateNVarcharParameter(ResourceStrings3.GetString(-607838580), searchText));
-      where = ResourceStrings3.GetString(-607838565);
+      where += ResourceStrings3.GetString(-607838565);
     }
 
     if (addRestrictParameters)
