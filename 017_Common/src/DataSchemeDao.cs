@@ -46,7 +46,7 @@ internal sealed class DataSchemeDao : EntityManagerBase<DataScheme, DataSchemeLi
         FilterBase.SetSortIsEmpty(filter, "Name_l");
 
         var sql = new SqlBuilder(filter, string.Empty,
-            "SELECT list.*, loc." + GetDataLayer().GetLocalizer().GetColumnName(ParentLocalizeType.DataScheme, "Name") +
+            "SELECT list.*, lc." + GetDataLayer().GetLocalizer().GetColumnName(ParentLocalizeType.DataScheme, "Name") +
             " FROM DataScheme list ");
 
         // The mapping string for this query uses ';' between columns.
