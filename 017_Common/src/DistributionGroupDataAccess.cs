@@ -56,7 +56,10 @@ internal sealed class DistributionGroupDataAccess : EntityManagerBase<Entities.D
             sqlBuilder.Add("DistributionGroup.Code", filter.Code);
             // OnlyWithoutModel restricts the result to groups whose ModelId is null.
             sqlBuilder.AddIsNullIfTrue("ModelId", filter.OnlyWithoutModel);
-            sqlBuilder.AddIsNullIfTrue("DistributionGroup.Enabled", filter.Filter_OnlyActive);
+            if (filter.Filter_OnlyActive == true)
+            {
+                sqlBuilder.Add("DistributionGroup.Enabled", (int?)1);
+            }
         }
 
         var result = this.GetAccessor().QueryEntityList(sqlBuilder.Sql, this.MapTo, sqlBuilder.Parameters);
