@@ -367,7 +367,7 @@ internal sealed class EntityDataAccess : EntityManagerBase<EntityBase, EntityLis
             INNER JOIN sys.tables AS t ON t.object_id = c.object_id               
             WHERE t.[name] = @tableName and c.[name] = @columnName";
 
-            columnType = (int)GetAccessor().ExecuteScalarInTransactionWithInfo(null, query, parameters, null);
+            columnType = Convert.ToInt32(GetAccessor().ExecuteScalarInTransactionWithInfo(null, query, parameters, null));
         }
 
         return new Tuple<int, int>(columnType, position);
@@ -379,7 +379,7 @@ internal sealed class EntityDataAccess : EntityManagerBase<EntityBase, EntityLis
     internal int ExecuteSchemaCommand(string tablename, string columnname)
     {
         var query = string.Format(@"DBCC CHECKIDENT ('{0}.{1}', RESEED, 0)", tablename, columnname);
-        return (int)GetAccessor().ExecuteScalar(query, null);
+        return Convert.ToInt32(GetAccessor().ExecuteScalar(query, null));
     }
 
     /// <summary>
@@ -771,7 +771,7 @@ internal sealed class EntityDataAccess : EntityManagerBase<EntityBase, EntityLis
     internal bool IsSchemaReady()
     {
         object result = GetAccessor().ExecuteScalar("Select (request_session_id) from sys.dm_tran_locks where resource_type = 'Object' and request_status = 'WAIT'", null) ?? (object)0;
-        return (int)result == 1;
+        return (int)result == 0;
     }
 
     /// <summary>
