@@ -38,7 +38,7 @@ internal sealed class EntityLookupDataAccess : EntityManagerBase<EntityBase, Ent
         
         // ##tcs is a global temporary table, and it is dropped and rebuilt on every call inside
         // the caller's transaction.
-        string cmdText = @"drop table ##tcs";
+        string cmdText = @"if object_id('tempdb..##tcs') is not null drop table ##tcs";
         base.GetAccessor().ExecuteNonQueryInTransaction(transaction, cmdText, null);
 
         // {0} is only ever ColumnClassDefId or Name, picked above, so the same text serves as both
