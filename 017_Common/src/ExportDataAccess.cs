@@ -286,7 +286,7 @@ insert into ExportColumns ( ExportId,COLUMNCLASSDEFID,COLUMNORDER,Ex_Id,Ex_Name,
     pars[0]=SqlParameterCreator.CreateIntParameter("Id", id);
     pars[1]=SqlParameterCreator.CreateNVarcharParameter("UserCode", GetDataLayer().GetUserCode());
     GetAccessor().ExecuteNonQueryInTransaction(trans,
-      "SELECT [Text], [Value] FROM vwLs_Export WHERE Id=@Id AND Language=(SELECT [Language] FROM UserSettings Where [Login]=@UserCode)",
+      "DELETE FROM Exports WHERE Id=@Id",
       pars);
 
     // Removes the localized names of the export within the same transaction.
@@ -458,7 +458,7 @@ where Id = @Id", pars);
     pars[1] = SqlParameterCreator.CreateNVarcharParameter("UserCode", GetDataLayer().GetUserCode());
     pars[2] = SqlParameterCreator.CreateIntParameter("Id", id);
     GetAccessor().ExecuteNonQuery(
-      "update dbo.ExportParameters set Name_Loc=@Name_Loc,Modifier=@UserCode where Id=@Id",
+      "update dbo.Exports set Name_Loc=@Name_Loc,Modifier=@UserCode where Id=@Id",
       pars);
   }
 
