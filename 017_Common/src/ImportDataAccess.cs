@@ -121,7 +121,7 @@ internal sealed class ImportDataAccess : EntityManagerBase<Import, ImportList, I
     SqlParameter[] ps = new SqlParameter[] { SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607907643), id),
                                              SqlParameterCreator.CreateNVarcharParameter(ResourceStrings3.GetString(-607865257), GetDataLayer().GetLoginUserId())};
 
-    GetAccessor().ExecuteNonQuery("spImport_LoadSourceFileContent", ps);
+    GetAccessor().ExecuteNonQuery("spImport_Delete", ps);
 
     GetDataLayer().GetLocalizeTextAccess().SaveTableLsList(null, id, ParentLocalizeType.Import, null, true);
   }
