@@ -346,7 +346,7 @@ internal sealed class JobRepository : EntityManagerBase<Job, JobList, FilterBase
             item.ProcessedJobs = r.GetNullInteger("ProcessedJobs");
             // Missing type or result values read as 0 and map to the enum member with that value.
             item.ProcessType = (JobStartProcessType)r.GetInteger("ProcessType", 0);
-            item.Result = (JobStartResult)r.GetInteger("ResultType", 0);
+            item.Result = (JobStartResult)r.GetInteger("ResultEnumId", 0);
             item.ResultInfo = r.GetString("ResultText");
             item.ResultErrorId = r.GetNullInteger("ResultErrorId");
             return item;
