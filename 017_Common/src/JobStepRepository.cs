@@ -54,7 +54,7 @@ internal sealed class JobStepRepository : EntityManagerBase<JobStep, JobStepList
     internal void DeleteJobStep(Int32 id)
     {
         SqlParameter[] parms = new SqlParameter[] {
-            SqlParameterCreator.CreateIntParameter( "(@ID" , id),
+            SqlParameterCreator.CreateIntParameter( "ID" , id),
         };
         GetAccessor().ExecuteNonQuery("vJobStepDeleteByID" , parms);
     }
