@@ -38,7 +38,7 @@ internal sealed class LanguageRepository : EntityManagerBase<Language, LanguageL
 	{
 		SqlParameter[] p = new SqlParameter[1];
 		p[0] = SqlParameterCreator.CreateIntParameter("id", id);
-		GetAccessor().ExecuteNonQuery("Create_Language", p);
+		GetAccessor().ExecuteNonQuery("Delete_Language", p);
 	}
 	
 	internal void DeleteLocalizations(SqlTransaction transaction, string objectType, ParentLocalizeType parentLocalizeType)
