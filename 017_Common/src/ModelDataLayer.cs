@@ -62,8 +62,8 @@ internal sealed class ModelDataLayer : EntityManagerBase<Model, ModelList, Model
 			sb.Add(ResourceStrings3.GetString(-607768314), filter.Description);
 			sb.Add(ResourceStrings3.GetString(-607768214), filter.Enabled);
 			sb.Add(ResourceStrings3.GetString(-607768198), filter.ITOwnerId1);
-			sb.Add(ResourceStrings3.GetString(-607768244), filter.ITOwnerId1);
-			sb.Add(ResourceStrings3.GetString(-607768225), filter.ITOwnerId2);
+			sb.Add(ResourceStrings3.GetString(-607768244), filter.ITOwnerId2);
+			sb.Add(ResourceStrings3.GetString(-607768225), filter.ITOwnerId3);
 			sb.Add(ResourceStrings3.GetString(-607768414), filter.BusinessOwnerId);
 			sb.Add(ResourceStrings3.GetString(-607768438), filter.EnableClassModelInfo);
 		}
