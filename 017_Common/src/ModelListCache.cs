@@ -125,8 +125,9 @@ internal sealed class ModelListCache : IModelDao, IInitializable
     /// </summary>
     public void SetModelCaption(int Id, LocalizeString description)
     {
-        // Unlike the other writers, this does not clear the caches.
+        // Like the other writers, this clears the caches.
         _se.SetModelLocalizedName(Id, description);
+        Initialize();
     }
     #endregion
 }
