@@ -42,7 +42,7 @@ internal sealed class ModuleDataAccess : EntityManagerBase<Module, ModuleList, M
                 item.Id = (int)GetAccessor().ExecuteScalar("usp_Module_I_Aut", prm);
                 // The code depends on the id just assigned, so this step must stay after the id
                 // lookup.
-                item.Code = (string)GetAccessor().ExecuteScalar("SELECT dbo.udfEnCode2DocCode('module',0," + item.Id, null);
+                item.Code = (string)GetAccessor().ExecuteScalar("SELECT dbo.udfEnCode2DocCode('module',0," + item.Id + ")", null);
             }
         }
     }
