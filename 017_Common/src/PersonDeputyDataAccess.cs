@@ -166,7 +166,7 @@ internal sealed class PersonDeputyDataAccess : EntityManagerBase<PersonDeputy, P
     /// </summary>
     internal bool DeputyExists(int personId, int deputyPersonId, int modelId, int excludeId)
     {
-        string query = @"SELECT COUNT (*) FROM [PersonDeputy a]
+        string query = @"SELECT COUNT (*) FROM [PersonDeputy] a
 WHERE ([PersonId] = @PersonId or a.DeputyPersonId = @PersonId)
 AND @DeputyPersonId IN (a.PersonId, a.DeputyPersonId)
 AND [ModelId] = @ModelId
