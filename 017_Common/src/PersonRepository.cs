@@ -140,7 +140,7 @@ internal sealed class PersonRepository : EntityManagerBase<Person, PersonList, P
 
 	internal PersonInfoList FindPersonInfos(string filter, ConditionBase fi, int nrRecords, bool ignoreOrgStructureFilters)
 	{
-		string sqlWhere = string.Empty;
+		string sqlWhere = " 1 = 1";
 		List<SqlParameter> parameters = new List<SqlParameter>();
 		
 		// Org structure filter
@@ -206,7 +206,7 @@ internal sealed class PersonRepository : EntityManagerBase<Person, PersonList, P
 	{
 		PersonInfo em = new PersonInfo();	 		 
 		em.Id = reader.GetInteger("Id");
-		em.DisplayName = reader.GetString("FullName");
+		em.DisplayName = reader.GetString("DisplayName");
 		return em;
 	}
 
