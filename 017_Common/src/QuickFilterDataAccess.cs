@@ -15,7 +15,7 @@ internal sealed class QuickFilterDataAccess : EntityManagerBase<QuickFilter, Qui
 
     internal QuickFilterList LoadFilters(int classDefId, bool loadFullEntity)
     {
-        string loadFullEntityText = loadFullEntity ? "true" : String.Empty;
+        string loadFullEntityText = loadFullEntity ? "1" : "0";
         // Rows come back in o_QuickFilter order, so the list keeps the stored display order. Each
         // row also carries a computed LoadedPropertyList column.
         string cmdText = @"select *, dbo.lzs_GetLoadedPropertyListText(" + loadFullEntityText + @") as LoadedPropertyList from dbo.QuickFilter where ClassDefId = " + classDefId +
