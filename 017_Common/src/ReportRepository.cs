@@ -67,7 +67,7 @@ internal sealed partial class ReportRepository : EntityManagerBase<Report, Repor
                 if (AppObject.PersonGroupClassDefId != null)
                     personWhere += ResourceStrings3.GetString(-607671684) + AppObject.PersonGroupClassDefId.Value + ResourceStrings3.GetString(-607671881) + AppObject.PersonsInGroupColumnClassDefId.Value + ResourceStrings3.GetString(-607671816) + filter.PersonId.Value + ResourceStrings3.GetString(-607869758);
 
-                if (filter.PersonRoleIds != null)
+                if ((filter.PersonRoleIds != null) && (filter.PersonRoleIds.Count > 0))
                 {
                     personWhere += ResourceStrings3.GetString(-607672005) + Utils.ConvertToSeparatedString(filter.PersonRoleIds, ResourceStrings3.GetString(-607863674), string.Empty) + ResourceStrings3.GetString(-607672066) + Utils.ConvertToSeparatedString(filter.PersonRoleIds, ResourceStrings3.GetString(-607863674), string.Empty) + ResourceStrings3.GetString(-607672448);
                 }
