@@ -108,7 +108,7 @@ internal sealed class RoleRepository : EntityManagerBase<Role, RoleList, RoleFil
         // The two format slots append the optional column list and the matching literal values;
         // both are empty unless the service-role branch ran.
         string sql = String.Format (@"
-insert into RoleL (Code {0})
+insert into RoleL (Code, Name, Description, Creator, Created, Note, Type, ADName {0})
 values (@Code, @Name, @Description, @Creator, getdate(), @Note, @Type, @ADName {1})
 select scope_identity()", sColumn, sParameter);
         // scope_identity() returns a decimal, so it must be unboxed as decimal before converting
@@ -125,7 +125,7 @@ select scope_identity()", sColumn, sParameter);
     /// </summary>
     protected override void OnUpdating(SqlTransaction transaction, Role obj)
     {
-        SqlParameter[] parameters = new SqlParameter[9];
+        SqlParameter[] parameters = new SqlParameter[10];
         parameters[0] = SqlParameterCreator.CreateNVarcharParameter("@Name", obj.Name);
         parameters[1] = SqlParameterCreator.CreateNVarcharParameter("@Description", obj.Description_Loc);
         parameters[2] = SqlParameterCreator.CreateBitParameter("@Enabled", obj.Enabled);
@@ -135,6 +135,7 @@ select scope_identity()", sColumn, sParameter);
         parameters[6] = SqlParameterCreator.CreateNVarcharParameter("@Note", obj.Note);
         parameters[7] = SqlParameterCreator.CreateIntParameter("@Version", obj.Version);
         parameters[8] = SqlParameterCreator.CreateBitParameter("@DefaultAssigned", obj.DefaultAssigned);
+        parameters[9] = SqlParameterCreator.CreateNVarcharParameter("@Code", obj.Code);
         string sql = @"
 if not exists (select Id from RoleH where Id = @Id)
     insert into RoleH (Id, Name, Code, Description, Note, Enabled, Creator, Created, LastModifier, LastModified, Version, ADName, Type)
@@ -143,9 +144,9 @@ update RoleL set
 Code = @Code, Name = @Name, Description = @Description, Note = @Note,
 Enabled = @Enabled, LastModifier = @Modifier, LastModified = getdate(), ADName = @ADName,
 Version = @Version, DefaultAssigned = @DefaultAssigned
-output inserted.Id, inserted.Name, inserted.Code, inserted.Description, inserted.Note, inserted.Enabled, inserted.Creator, inserted.Created, inserted.LastModifier, inserted.LastModified, inserted.Version, inserted.ADName, inserted.Type
 OUTPUT INSERTED.Id, INSERTED.Name, INSERTED.Code, INSERTED.Description, INSERTED.Note, INSERTED.Enabled, INSERTED.Creator, INSERTED.Created, INSERTED.LastModifier, INSERTED.LastModified, INSERTED.Version, INSERTED.ADName, INSERTED.Type
 into RoleH (Id, Name, Code, Description, Note, Enabled, Creator, Created, LastModifier, LastModified, Version, ADName, Type)
+output inserted.Id, inserted.Name, inserted.Code, inserted.Description, inserted.Note, inserted.Enabled, inserted.Creator, inserted.Created, inserted.LastModifier, inserted.LastModified, inserted.Version, inserted.ADName, inserted.Type
 where id = @Id";
         // CheckVersion uses the affected row count to detect a row that is missing or was changed
         // concurrently.
@@ -195,7 +196,7 @@ where id = @Id";
         // Filtering applies only when a name is given; then the Administrator role is left out of
         // the list.
         if (!string.IsNullOrEmpty(departmentLsName)) {
-            whereClause += " and L.Code <> 'Administrator'";
+            whereClause += " and id not in (select Id from RoleL where Code = 'Administrator')";
             departmentParams = new SqlParameter[1];
             departmentParams[0] = SqlParameterCreator.CreateNVarcharParameter("@ChampionName", departmentLsName);
         }
