@@ -82,8 +82,8 @@ internal sealed class RuleCache : IRuleDao, IInitializable
 
     public void SetRuleCaption(int RuleId, LocalizeString Description)
     {
-        // No reset follows this save, so the cached list keeps the old caption until some other
-        // change clears it.
+        // A reset follows this save, so the next GetRules call reloads the new caption.
         _repository.SaveLocalizedErrorMessage(RuleId, Description);
+        Initialize();
     }
 }
