@@ -8,8 +8,8 @@ using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
 
 /// <summary>
-/// Caches the full script block list; every write except InitializeScriptBlocks and
-/// SetScriptBlockTypeIds drops the cache so the next read reloads it.
+/// Caches the full script block list; every write except SetScriptBlockTypeIds
+/// drops the cache so the next read reloads it.
 /// </summary>
 sealed class ScriptBlockCache : IScriptBlockDao, IInitializable
 {
@@ -57,12 +57,13 @@ sealed class ScriptBlockCache : IScriptBlockDao, IInitializable
 	}
 
 	/// <summary>
-	/// Does not drop the cached list, so GetScriptBlockList can still return the blocks held before
+	/// Drops the cached list, so GetScriptBlockList reloads the blocks after
 	/// this delete.
 	/// </summary>
 	public void InitializeScriptBlocks(SqlTransaction tran) 
 	{
 		_dl.DeleteAll(tran);
+		Initialize();
 	}
 
 	public void DeleteScriptBlock(int id) 
