@@ -95,7 +95,7 @@ internal sealed class ScriptCallAccess : EntityManagerBase<ScriptCall, ScriptCal
 			SqlParameterCreator.CreateIntParameter("@Id", id),
 		};
 
-		GetAccessor().ExecuteNonQueryInTransaction(tran, "spScriptCallSave", paras);
+		GetAccessor().ExecuteNonQueryInTransaction(tran, "spScriptCallDelete", paras);
 	}
 
 	internal void PurgeScriptCall(SqlTransaction tran, int id)
