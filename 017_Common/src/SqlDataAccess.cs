@@ -38,12 +38,14 @@ internal sealed class SqlDataAccess<TEntity, TList> where TEntity : EntityBase w
         TypeDataReader tdr = OpenReader(commandText, commandParameters);
         // Only the first row is mapped. If there are no rows the result stays null, and any
         // further rows are left unread.
-        if (tdr.Read()) {
-            result = dataReaderReadMethod(tdr);
+        try {
+            if (tdr.Read()) {
+                result = dataReaderReadMethod(tdr);
+            }
+        } finally {
+            // Close runs even if the mapper throws.
+            tdr.Close();
         }
-        // Close is skipped if the mapper throws. The reader is then left open until it is
-        // collected.
-        tdr.Close();
         return result;
     }
 
@@ -52,10 +54,13 @@ internal sealed class SqlDataAccess<TEntity, TList> where TEntity : EntityBase w
         TypeDataReader tdr = OpenReader(commandText, commandParameters);
         // With no rows this returns default(TT), so for value types 0 or false cannot be told
         // apart from a missing row.
-        if (tdr.Read()) {
-            result = dataReaderReadMethod(tdr);
+        try {
+            if (tdr.Read()) {
+                result = dataReaderReadMethod(tdr);
+            }
+        } finally {
+            tdr.Close();
         }
-        tdr.Close();
         return result;
     }
 
@@ -73,53 +78,71 @@ internal sealed class SqlDataAccess<TEntity, TList> where TEntity : EntityBase w
         // An empty result set gives an empty list, never null.
         TList result = new TList();
         TypeDataReader tdr = OpenReader(commandText, commandParameters);
-        // If OpenReader's error was handled, tdr is null and Read throws NullReferenceException.
-        while (tdr.Read()) {
-            result.Add(dataReaderReadMethod(tdr));
+        // If OpenReader's error was handled, tdr is null and the empty list is returned.
+        if (tdr == null) {
+            return result;
         }
-        tdr.Close();
+        try {
+            while (tdr.Read()) {
+                result.Add(dataReaderReadMethod(tdr));
+            }
+        } finally {
+            tdr.Close();
+        }
         return result;
     }
 
     public TList QueryEntityListInTransaction(IDbTransaction tx, string commandText, EntityMapper dataReaderReadMethod, params SqlParameter[] commandParameters) {
         TList result = new TList();
         TypeDataReader tdr = OpenReaderInTransaction(tx, commandText, commandParameters);
-        while (tdr.Read()) {
-            result.Add(dataReaderReadMethod(tdr));
+        try {
+            while (tdr.Read()) {
+                result.Add(dataReaderReadMethod(tdr));
+            }
+        } finally {
+            tdr.Close();
         }
-        tdr.Close();
         return result;
     }
 
     public TList QueryEntityListWithArg(string commandText, EntityMapperWithArg dataReaderReadMethod, SqlParameter[] commandParameters, object entity) {
         TList result = new TList();
         TypeDataReader tdr = OpenReader(commandText, commandParameters);
-        while (tdr.Read()) {
-            result.Add(dataReaderReadMethod(tdr, entity));
+        try {
+            while (tdr.Read()) {
+                result.Add(dataReaderReadMethod(tdr, entity));
+            }
+        } finally {
+            tdr.Close();
         }
-        tdr.Close();
         return result;
     }
 
     public TList QueryEntityListWithArgInTransaction(IDbTransaction tx, string commandText, EntityMapperWithArg dataReaderReadMethod, SqlParameter[] commandParameters, object entity) {
         TList result = new TList();
         TypeDataReader tdr = OpenReaderInTransaction(tx, commandText, commandParameters);
-        while (tdr.Read()) {
-            result.Add(dataReaderReadMethod(tdr, entity));
+        try {
+            while (tdr.Read()) {
+                result.Add(dataReaderReadMethod(tdr, entity));
+            }
+        } finally {
+            tdr.Close();
         }
-        tdr.Close();
         return result;
     }
 
     public TList QueryEmptyEntityList(string commandText, EntityMapperWithArg dataReaderReadMethod, SqlParameter[] commandParameters, object entity) {
         TList result = new TList();
         TypeDataReader tdr = OpenReader(commandText, commandParameters);
-        while (tdr.Read()) {
-            // One null entry is added per row and the mapper and entity are never used, so only
-            // the row count carries meaning.
-            result.Add(null);
+        try {
+            while (tdr.Read()) {
+                // One null entry is added per row and the mapper and entity are never used, so only
+                // the row count carries meaning.
+                result.Add(null);
+            }
+        } finally {
+            tdr.Close();
         }
-        tdr.Close();
         return result;
     }
 
@@ -139,10 +162,13 @@ internal sealed class SqlDataAccess<TEntity, TList> where TEntity : EntityBase w
     public TTC QueryTypedListWithArg<TT, TTC>(string commandText, ReaderWithArgMapper<TT> dataReaderReadMethod, SqlParameter[] commandParameters, object entity) where TT : EntityBase where TTC : IList, new() {
         TTC result = new TTC();
         TypeDataReader tdr = OpenReader(commandText, commandParameters);
-        while (tdr.Read()) {
-            result.Add(dataReaderReadMethod(tdr, entity));
+        try {
+            while (tdr.Read()) {
+                result.Add(dataReaderReadMethod(tdr, entity));
+            }
+        } finally {
+            tdr.Close();
         }
-        tdr.Close();
         return result;
     }
 
@@ -160,10 +186,13 @@ internal sealed class SqlDataAccess<TEntity, TList> where TEntity : EntityBase w
     public TTC QueryTypedList<TT, TTC>(string commandText, RowMapper<TT> dataReaderReadMethod, params SqlParameter[] commandParameters) where TT : EntityBase where TTC : IList, new() {
         TTC result = new TTC();
         TypeDataReader tdr = OpenReader(commandText, commandParameters);
-        while (tdr.Read()) {
-            result.Add(dataReaderReadMethod(tdr));
+        try {
+            while (tdr.Read()) {
+                result.Add(dataReaderReadMethod(tdr));
+            }
+        } finally {
+            tdr.Close();
         }
-        tdr.Close();
         return result;
     }
 
@@ -181,10 +210,13 @@ internal sealed class SqlDataAccess<TEntity, TList> where TEntity : EntityBase w
     public TTC QueryTypedListInTransaction<TT, TTC>(IDbTransaction tx, string commandText, RowMapper<TT> dataReaderReadMethod, params SqlParameter[] commandParameters) where TT : EntityBase where TTC : IList, new() {
         TTC result = new TTC();
         TypeDataReader tdr = OpenReaderInTransaction(tx, commandText, commandParameters);
-        while (tdr.Read()) {
-            result.Add(dataReaderReadMethod(tdr));
+        try {
+            while (tdr.Read()) {
+                result.Add(dataReaderReadMethod(tdr));
+            }
+        } finally {
+            tdr.Close();
         }
-        tdr.Close();
         return result;
     }
 
@@ -430,32 +462,41 @@ internal sealed class SqlDataAccess<TEntity, TList> where TEntity : EntityBase w
     public List<int> QueryIntegers(string sql, string columnName, params SqlParameter[] commandParameters) {
         List<int> result = new List<int>();
         TypeDataReader tdr = OpenReader(sql, commandParameters);
-        while (tdr.Read()) {
-            // Each row must have a value in columnName. How a NULL is treated depends on
-            // TypeDataReader.GetInteger.
-            result.Add(tdr.GetInteger(columnName));
+        try {
+            while (tdr.Read()) {
+                // Each row must have a value in columnName. How a NULL is treated depends on
+                // TypeDataReader.GetInteger.
+                result.Add(tdr.GetInteger(columnName));
+            }
+        } finally {
+            tdr.Close();
         }
-        tdr.Close();
         return result;
     }
 
     public List<int> QueryIntegersInTransaction(IDbTransaction tx, string sql, string columnName, params SqlParameter[] commandParameters) {
         List<int> result = new List<int>();
         TypeDataReader tdr = this.OpenReaderInTransaction(tx, sql, commandParameters);
-        while (tdr.Read()) {
-            result.Add(tdr.GetInteger(columnName));
+        try {
+            while (tdr.Read()) {
+                result.Add(tdr.GetInteger(columnName));
+            }
+        } finally {
+            tdr.Close();
         }
-        tdr.Close();
         return result;
     }
 
     public StringCollection QueryStrings(string sql, string columnName, params SqlParameter[] commandParameters) {
         var result = new StringCollection();
         TypeDataReader tdr = OpenReader(sql, commandParameters);
-        while (tdr.Read()) {
-            result.Add(tdr.GetString(columnName));
+        try {
+            while (tdr.Read()) {
+                result.Add(tdr.GetString(columnName));
+            }
+        } finally {
+            tdr.Close();
         }
-        tdr.Close();
         return result;
     }
 
