@@ -108,13 +108,12 @@ namespace ASP {
             @__ctrl = new global::Com.SelveDex.Common.Controls.EntityObjectDataSource();
             this.odsData = @__ctrl;
             @__ctrl.ID = "odsData";
-            // The business type and the filter type are named by full assembly names with
-            // different versions and key tokens; each must match a loadable assembly, or
-            // resolution fails when data is selected.
+            // The business type and the filter type are named by full assembly names; each must
+            // match the loadable assembly, or resolution fails when data is selected.
             @__ctrl.TypeName = "Com.SelveDex.Common.BusinessLayers.ReportBL, Com.SelveDex.Common, Version=1.4.1" +
                 ".0, Culture=neutral, PublicKeyToken=1de56407e747496a";
             @__ctrl.FilterTypeName = "Com.SelveDex.Common.Entities.ReportFilter, Com.SelveDex.Common, Version=1." +
-                "3.0.0, Culture=neutral, PublicKeyToken=eafd5294b1a123a0";
+                "4.1.0, Culture=neutral, PublicKeyToken=1de56407e747496a";
             @__ctrl.IsFiltered = false;
             @__ctrl.OnlyActive = true;
             // The count method gives the total row count for the pager; it and the select method
