@@ -184,7 +184,7 @@ namespace Com.SelveDex
             if (model != null && idcb != null)
             {
                 backToDatas.NavigateUrl = String.Format(STATES.BACK_TO_DATAS_HTML, idcb.Prom, idcb.Id);
-                dnLit.Text = String.Format(STATES.DATA_NAVIGATION_HTML, model.Name, model.Id, idcb.Name, idcb.Prom, idcb.Id, Proj.BTN_BACK_TO_DATA_ELEMENTS);
+                dnLit.Text = String.Format(STATES.DATA_NAVIGATION_HTML, HttpUtility.HtmlEncode(model.Name), model.Id, HttpUtility.HtmlEncode(idcb.Name), idcb.Prom, idcb.Id, Proj.BTN_BACK_TO_DATA_ELEMENTS);
             }
         }
 
