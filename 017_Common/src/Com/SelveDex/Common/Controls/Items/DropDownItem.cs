@@ -18,6 +18,7 @@ namespace Com.SelveDex.Common.Controls.Items
         #region Fields & Constructors
         protected DropDownList dropDownList;
         private CustomValidator cvMandatory;
+        private bool customErrorSet;
         private bool fillingItems = false;
         private IList items;
 
@@ -168,6 +169,7 @@ namespace Com.SelveDex.Common.Controls.Items
         public void SetErrorMessage(string error)
         {
             this.cvMandatory.Enabled = true;
+            this.customErrorSet = true;
             this.cvMandatory.ErrorMessage = error;
             this.cvMandatory.IsValid = false;
         }
@@ -231,7 +233,7 @@ namespace Com.SelveDex.Common.Controls.Items
         {
             base.OnPreRender(e); 
             this.dropDownList.Enabled = !this.ReadOnly;
-            cvMandatory.Enabled = !this.ReadOnly;
+            cvMandatory.Enabled = !this.ReadOnly || this.customErrorSet;
             if (this.items != null)
             {
                 // Walks backwards, although each pass changes at most one list entry and then
