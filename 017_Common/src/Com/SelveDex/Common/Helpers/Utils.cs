@@ -51,7 +51,8 @@ namespace Com.SelveDex.Common.Helpers
                         sb.Append(separator);
                     }
                     first = false;
-                    sb.Append(envelope).Append(Convert.ToString(item, CultureInfo.InvariantCulture)).Append(envelope);
+                    string text = Convert.ToString(item, CultureInfo.InvariantCulture);
+                    sb.Append(envelope).Append(envelope == "\"" ? text.Replace("\"", "\"\"") : text).Append(envelope);
                 }
             }
             return sb.ToString();
