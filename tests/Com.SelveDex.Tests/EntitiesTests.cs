@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using Com.SelveDex.Common;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Entities;
+using Com.SelveDex.Common.Entities.Conditions;
 using Com.SelveDex.Common.Helpers;
 using Xunit;
 
@@ -73,6 +76,18 @@ namespace Com.SelveDex.Tests
 
             Assert.Equal(42, row.GetClassLink(10));
             Assert.Equal(42, row.GetClassLink(11));
+        }
+
+        [Fact]
+        public void TextFilterPutsQuotedWildcardsAroundItsParameter()
+        {
+            ColumnClassDef column = Column(1, 5);
+            column.DBColumnName = "Name";
+
+            string sql = new ConditionLike(column, "abc").GetSql(new List<SqlParameter>());
+
+            Assert.StartsWith("C_5.[Name] like '%' + ", sql);
+            Assert.EndsWith(" + '%'", sql);
         }
 
         [Fact]

@@ -30,6 +30,12 @@ namespace Com.SelveDex.Tests
         }
 
         [Fact]
+        public void FormulaWithAWholeNumberResultGivesItAsADouble()
+        {
+            Assert.Equal(3.0, BL.Instance.Rule.EvaluateDoubleExpression("1 + 2", null, null));
+        }
+
+        [Fact]
         public void IfNullTakesTheFallbackForEmptyTextAndEvaluatesItOnlyThen()
         {
             Assert.Equal("x", BL.Instance.Rule.EvaluateStringExpression("IfNull('', 'x')", null, null));
@@ -79,6 +85,13 @@ namespace Com.SelveDex.Tests
             ApplicationException ex = Assert.Throws<ApplicationException>(() =>
                 BL.Instance.JSScript.Run("order", "reserve(5);", true, true, null, (int?)null, functions));
             Assert.Equal("Only 3 pieces are in stock.", ex.Message);
+        }
+
+        [Fact]
+        public void ScriptUsingTheHostObjectPassesTheSyntaxCheckAndABrokenOneIsRefused()
+        {
+            BL.Instance.JSScript.CheckSyntax("var a = OG.Name(); return a;", "block");
+            Assert.ThrowsAny<Exception>(() => BL.Instance.JSScript.CheckSyntax("var a = ;", "block"));
         }
 
         [Fact]

@@ -44,6 +44,17 @@ namespace Com.SelveDex.Tests
         }
 
         [Fact]
+        public void WorkTimeRunningToMidnightGoesOnWithTheNextDaysHours()
+        {
+            CalculateWorkTime calendar = CalculateWorkTime.Create("t" + Guid.NewGuid().ToString("N"));
+            calendar.AddDay(DayOfWeek.Monday, 0, 24 * 60);
+            calendar.AddDay(DayOfWeek.Tuesday, 8 * 60, 16 * 60);
+
+            // Monday 23:00 plus two working hours: one on Monday, one on Tuesday
+            Assert.Equal(new DateTime(2024, 5, 21, 9, 0, 0), calendar.CalculateEndDate(new DateTime(2024, 5, 20, 23, 0, 0), 120));
+        }
+
+        [Fact]
         public void LoggedErrorShowsTheCauseOfAReflectionCallAndAbortedThreadsAreSkipped()
         {
             string message = "Division failed " + Guid.NewGuid();
