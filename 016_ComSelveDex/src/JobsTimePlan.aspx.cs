@@ -123,8 +123,7 @@ namespace Com.SelveDex
                                 // A day of -1 means the last day of the month, e.g. 28.2 or 29.2;
                                 // a day past the month's end (31 in a 30-day month) also gives
                                 // the last day, as the scheduler (JobBL) does.
-                                int day = job.FrequencyMonthDayInMonth.Value;
-                                DateTime date2 = dateMonth.AddDays((day == -1 || day > DateTime.DaysInMonth(dateMonth.Year, dateMonth.Month) ? DateTime.DaysInMonth(dateMonth.Year, dateMonth.Month) : day) - 1).Date;
+                                DateTime date2 = JobBL.SetMonthDay(dateMonth, job.FrequencyMonthDayInMonth.Value);
 
                                 if (date2 == d) { DoDay(job, plan.PlanList[0], date2); }
                                 if (date2 == d.AddDays(1)) { DoDay(job, plan.PlanList[1], date2); }
@@ -137,8 +136,7 @@ namespace Com.SelveDex
                                 // A week can span two months, so the same day in the following
                                 // month is also checked, e.g. the 3rd of next month when the week
                                 // runs 29th to 4th.
-                                DateTime month2 = dateMonth.AddMonths(1);
-                                date2 = month2.AddDays((day == -1 || day > DateTime.DaysInMonth(month2.Year, month2.Month) ? DateTime.DaysInMonth(month2.Year, month2.Month) : day) - 1).Date;
+                                date2 = JobBL.SetMonthDay(dateMonth.AddMonths(1), job.FrequencyMonthDayInMonth.Value);
 
                                 if (date2 == d) { DoDay(job, plan.PlanList[0], date2); }
                                 if (date2 == d.AddDays(1)) { DoDay(job, plan.PlanList[1], date2); }

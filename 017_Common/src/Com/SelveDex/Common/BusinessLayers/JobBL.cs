@@ -892,7 +892,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             return dt;
         }
 
-        private DateTime SetMonthDay(DateTime dt, int day)
+        public static DateTime SetMonthDay(DateTime dt, int day)
         {
             int daysInMonth = DateTime.DaysInMonth(dt.Year, dt.Month);
             return dt.Date.AddDays(-dt.Day + (day == -1 || day > daysInMonth ? daysInMonth : day));
