@@ -175,7 +175,7 @@ internal sealed class WebPartRepository : EntityManagerBase<EntityBase, EntityLi
         SqlParameter[] sqlParameters;
 
         sqlParameters = new SqlParameter[] {
-                    SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607699233), contentPageId),
+                    SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607787964), contentPageId),
                     SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607699175), entity.Int01.Value),
                     SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607864836), entity.Id)
               };
