@@ -36,7 +36,7 @@ internal sealed class WorkflowSeqRoleRepository : EntityManagerBase<WorkflowSeqR
 WFR.Id, WFR.ModelId, WFR.WorkflowSeqId, WFR.RoleId, WFR.Enabled, WFR.Operation,
 dbo.GetLocalString(M.NameLocalizationId, M.NameLocalizationId, '') ModelName_LS,
 dbo.GetLocalString(WFS.NameLocalizationId, WFS.NameLocalizationId, '') WorkflowSeqName_LS,
-WFR.ADName RoleADName, R.ADName RoleADNameSource, WFR.Enabled AND R.Enabled Enabled");
+WFR.ADName RoleADName, R.ADName RoleADNameSource, R.Enabled RoleEnabled");
         // A semicolon separates the mapping columns, so the commas inside the GetLocalString calls
         // are not read as column breaks.
         builder.MappingColumnSeparator = ';';
@@ -111,11 +111,12 @@ from Model inner join WorkflowSeq on Model.BasicWorkflowId = WorkflowSeq.Workflo
 
     internal void SaveWorkflowSeqRole(SqlTransaction transaction, WorkflowSeqRole obj, bool overrideCurrentFalse)
     {
-        SqlParameter[] parameters = new SqlParameter[4];
+        SqlParameter[] parameters = new SqlParameter[5];
         parameters[0] = SqlParameterCreator.CreateNullIntParameter("@ModelId", obj.ModelId);
         parameters[1] = SqlParameterCreator.CreateIntParameter("@RoleId", obj.RoleId);
         parameters[2] = SqlParameterCreator.CreateIntParameter("@WorkflowSeqId", obj.WorkflowSeqId);
         parameters[3] = SqlParameterCreator.CreateIntParameter("@Operation", (int)obj.Operation);
+        parameters[4] = SqlParameterCreator.CreateBitParameter("@Enabled", obj.Enabled);
         string sql = @"
 INSERT
 INTO WorkflowRoleL (ModelId, RoleId, WorkflowSeqId, Enabled, Operation, ADName)
