@@ -1085,8 +1085,8 @@ internal sealed class WorkflowSeqStore : EntityManagerBase<WorkflowSeq, Workflow
 					sqlParameters.Add(SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607853155), filter.DataRowId.Value));
 					sql += ResourceStrings3.GetString(-608127267);
 				}
-				// The assignment condition is added when either person filter is set. The group
-				// part is included only when a person-group class is configured.
+				// The assignment condition is added when either person filter yields a fragment.
+				// The group part is included only when a person-group class is configured.
 				if (filter.AssignToPersonId != null || filter.AssingToGroupForPersonId != null)
 				{
 					string addToUserOrGroup = string.Empty;
@@ -1114,8 +1114,11 @@ internal sealed class WorkflowSeqStore : EntityManagerBase<WorkflowSeq, Workflow
 								AppObject.PersonsInGroupColumnClassDefId == null ? 0 : AppObject.PersonsInGroupColumnClassDefId.Value);
 						}
 					}
-					sql = sql + ResourceStrings3.GetString(-607867079)
-						+ (isBothAssigned ? ResourceStrings3.GetString(-607874358) + addToUserOrGroup + ResourceStrings3.GetString(-607869758) : addToUserOrGroup);
+					if (!string.IsNullOrEmpty(addToUserOrGroup))
+					{
+						sql = sql + ResourceStrings3.GetString(-607867079)
+							+ (isBothAssigned ? ResourceStrings3.GetString(-607874358) + addToUserOrGroup + ResourceStrings3.GetString(-607869758) : addToUserOrGroup);
+					}
 				}
 				if (filter.WorkflowSeqRunId != null)
 				{
