@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the background service (020_part, FenteZo.exe) under mono-service, building it first when
+# Starts the background service (FenteZo.exe) under mono-service, building it first when
 # its sources are newer than the exe, with the Exchange mailbox extension in its Extensions folder
 # and the Exchange Web Services stand-in (stubs/ExchangeStandIn) on 127.0.0.1:14340.
 #
@@ -15,9 +15,9 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 ROOT="$(pwd)"
 RUN="$ROOT/.run/service"
-OUT="$ROOT/020_part/bin/Debug/net48"
-EXT_PROJ="018_ComSelveDexExtensionMailboxexcha/Com.SelveDex.Extension.Mailbox.Exchange.csproj"
-EXT_DLL="018_ComSelveDexExtensionMailboxexcha/bin/Debug/net48/Com.SelveDex.Extension.Mailbox.Exchange.dll"
+OUT="$ROOT/FenteZo/bin/Debug/net48"
+EXT_PROJ="Com.SelveDex.Extension.Mailbox.Exchange/Com.SelveDex.Extension.Mailbox.Exchange.csproj"
+EXT_DLL="Com.SelveDex.Extension.Mailbox.Exchange/bin/Debug/net48/Com.SelveDex.Extension.Mailbox.Exchange.dll"
 STANDIN="stubs/ExchangeStandIn/bin/Debug/net48/ExchangeStandIn.exe"
 STANDIN_PORT=14340
 LOCK="$RUN/FenteZo.lock"
@@ -67,10 +67,10 @@ needs_build() {
   [ -n "$(find "$@" \( -name '*.cs' -o -name '*.csproj' -o -name '*.config' -o -name '*.resx' \) \
           -not -path '*/obj/*' -not -path '*/bin/*' -newer "$target" -print -quit)" ]
 }
-if needs_build "$OUT/FenteZo.exe" 020_part 017_Common Directory.Build.props; then
-  dotnet build 020_part/FenteZo.csproj
+if needs_build "$OUT/FenteZo.exe" FenteZo Com.SelveDex.Common Directory.Build.props; then
+  dotnet build FenteZo/FenteZo.csproj
 fi
-if needs_build "$EXT_DLL" 018_ComSelveDexExtensionMailboxexcha 017_Common Directory.Build.props; then
+if needs_build "$EXT_DLL" Com.SelveDex.Extension.Mailbox.Exchange Com.SelveDex.Common Directory.Build.props; then
   dotnet build "$EXT_PROJ"
 fi
 if needs_build "$STANDIN" stubs/ExchangeStandIn Directory.Build.props; then
