@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Com.SelveDex.Tests
 {
-    // Class definitions (job 2), data rows (job 3), data schemes (job 4) and localisation (job 14):
+    // Class definitions, data rows, data schemes and localisation:
     // the column lists, row values, scheme layout and multi-language texts the pages work with.
     public class EntitiesTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Com.SelveDex.Tests
 {
-    // Job 15 (rules and scripts): the formulas of rules and columns go through RuleBL's expression
+    // Rules and scripts: the formulas of rules and columns go through RuleBL's expression
     // evaluation and its rule functions; scripts run in the JavaScript engine through JSScriptBL,
     // with the script blocks they name.
     public class RulesAndScriptsTests

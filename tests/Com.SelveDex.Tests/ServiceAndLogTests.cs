@@ -8,8 +8,7 @@ using Xunit;
 
 namespace Com.SelveDex.Tests
 {
-    // Work-time calendars (job 12), the system log (job 16) and the background service's job pass
-    // (job 17).
+    // Work-time calendars, the system log and the background service's job pass.
     public class ServiceAndLogTests
     {
         public ServiceAndLogTests()

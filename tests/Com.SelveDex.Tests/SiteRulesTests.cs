@@ -8,8 +8,7 @@ using Xunit;
 
 namespace Com.SelveDex.Tests
 {
-    // Rules behind the web site's pages: password rules (job 1), report checks (job 10) and content
-    // page layouts (job 13).
+    // Rules behind the web site's pages: password rules, report checks and content page layouts.
     public class SiteRulesTests
     {
         [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Com.SelveDex.Tests
 {
-    // Job 19 (SOAP service OGService.asmx): while the web services are switched off, every method
+    // The SOAP service OGService.asmx: while the web services are switched off, every method
     // answers with a failed result and calls no business logic.
     public class SoapServiceTests
     {
