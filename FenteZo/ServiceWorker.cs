@@ -235,7 +235,7 @@ public sealed partial class ServiceWorker : ServiceBase
         {
             eventLog.WriteEntry(e.Message);
         }
-        catch (Exception e1)
+        catch (Exception eventLogException)
         {
             try
             {
@@ -246,7 +246,7 @@ public sealed partial class ServiceWorker : ServiceBase
                 {
                     sw.WriteLine(message);
                     sw.WriteLine(WindowsServiceConstants.Exception + e.Message);
-                    sw.WriteLine(WindowsServiceConstants.EventLogEx + e1.Message);
+                    sw.WriteLine(WindowsServiceConstants.EventLogEx + eventLogException.Message);
                 }
             }
             catch
@@ -509,12 +509,12 @@ public sealed partial class ServiceWorker : ServiceBase
             TimerJob.Enabled = true;
         }
 
-        // Uses ExtensionRepeatIntervalInMinute, in minutes despite the variable name. Zero or less
-        // leaves the mailbox timer off.
-        int second = Properties.Settings.Default.ExtensionRepeatIntervalInMinute;
-        if (second > 0)
+        // Uses ExtensionRepeatIntervalInMinute, in minutes. Zero or less leaves the mailbox timer
+        // off.
+        int mailboxMinutes = Properties.Settings.Default.ExtensionRepeatIntervalInMinute;
+        if (mailboxMinutes > 0)
         {
-            TimerMailbox.Interval = second * 60000;
+            TimerMailbox.Interval = mailboxMinutes * 60000;
             TimerMailbox.Enabled = true;
         }
 
