@@ -11,59 +11,59 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
     [System.Web.Services.WebServiceBindingAttribute(Name="ExchangeServiceBinding", Namespace="http://schemas.microsoft.com/exchange/services/2006/messages")]
     public partial class ExchangeServiceBinding {
         
-        private GetStreamingEventsCompletedEventHandler ch;
+        private GetStreamingEventsCompletedEventHandler getStreamingEventsCompleted;
         
-        private SyncFolderHierarchyCompletedEventHandler ci;
+        private SyncFolderHierarchyCompletedEventHandler syncFolderHierarchyCompleted;
         
-        private SyncFolderItemsCompletedEventHandler cj;
+        private SyncFolderItemsCompletedEventHandler syncFolderItemsCompleted;
         
-        private CreateManagedFolderCompletedEventHandler ck;
+        private CreateManagedFolderCompletedEventHandler createManagedFolderCompleted;
         
-        private GetItemCompletedEventHandler cl;
+        private GetItemCompletedEventHandler getItemCompleted;
         
-        private CreateItemCompletedEventHandler cm;
+        private CreateItemCompletedEventHandler createItemCompleted;
         
-        private DeleteItemCompletedEventHandler cn;
+        private DeleteItemCompletedEventHandler deleteItemCompleted;
         
-        private UpdateItemCompletedEventHandler co;
+        private UpdateItemCompletedEventHandler updateItemCompleted;
         
-        private SendItemCompletedEventHandler cp;
+        private SendItemCompletedEventHandler sendItemCompleted;
         
-        private MoveItemCompletedEventHandler cq;
+        private MoveItemCompletedEventHandler moveItemCompleted;
         
-        private CopyItemCompletedEventHandler cr;
+        private CopyItemCompletedEventHandler copyItemCompleted;
         
-        private CreateAttachmentCompletedEventHandler cs;
+        private CreateAttachmentCompletedEventHandler createAttachmentCompleted;
         
-        private DeleteAttachmentCompletedEventHandler ct;
+        private DeleteAttachmentCompletedEventHandler deleteAttachmentCompleted;
         
-        private GetAttachmentCompletedEventHandler cu;
+        private GetAttachmentCompletedEventHandler getAttachmentCompleted;
         
-        private GetDelegateCompletedEventHandler cv;
+        private GetDelegateCompletedEventHandler getDelegateCompleted;
         
-        private AddDelegateCompletedEventHandler cw;
+        private AddDelegateCompletedEventHandler addDelegateCompleted;
         
-        private RemoveDelegateCompletedEventHandler cx;
+        private RemoveDelegateCompletedEventHandler removeDelegateCompleted;
         
-        private UpdateDelegateCompletedEventHandler cy;
+        private UpdateDelegateCompletedEventHandler updateDelegateCompleted;
         
-        private CreateUserConfigurationCompletedEventHandler cz;
+        private CreateUserConfigurationCompletedEventHandler createUserConfigurationCompleted;
         
-        private DeleteUserConfigurationCompletedEventHandler da;
+        private DeleteUserConfigurationCompletedEventHandler deleteUserConfigurationCompleted;
         
-        private GetUserConfigurationCompletedEventHandler db;
+        private GetUserConfigurationCompletedEventHandler getUserConfigurationCompleted;
         
-        private UpdateUserConfigurationCompletedEventHandler dc;
+        private UpdateUserConfigurationCompletedEventHandler updateUserConfigurationCompleted;
         
-        private GetUserAvailabilityCompletedEventHandler dd;
+        private GetUserAvailabilityCompletedEventHandler getUserAvailabilityCompleted;
         
-        private GetUserOofSettingsCompletedEventHandler de;
+        private GetUserOofSettingsCompletedEventHandler getUserOofSettingsCompleted;
         
-        private SetUserOofSettingsCompletedEventHandler df;
+        private SetUserOofSettingsCompletedEventHandler setUserOofSettingsCompleted;
         
-        private GetServiceConfigurationCompletedEventHandler dg;
+        private GetServiceConfigurationCompletedEventHandler getServiceConfigurationCompleted;
         
-        private GetMailTipsCompletedEventHandler dh;
+        private GetMailTipsCompletedEventHandler getMailTipsCompleted;
         
         public ExchangeServiceBinding() {
         }

@@ -12,7 +12,7 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
             add {
                 // Take a snapshot of the current handler list. It may be null when nobody is
                 // subscribed, and Delegate.Combine treats null as an empty list.
-                GetStreamingEventsCompletedEventHandler current = this.ch;
+                GetStreamingEventsCompletedEventHandler current = this.getStreamingEventsCompleted;
                 GetStreamingEventsCompletedEventHandler previous;
                 do {
                     // On each retry, "previous" becomes the value another thread last stored, so
@@ -26,14 +26,14 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
                     // The new list is stored only if the field still holds "previous". The call
                     // always returns what the field held just before, so a mismatch means another
                     // thread won the race and this attempt was discarded.
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ch, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getStreamingEventsCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             // Unsubscription uses the same retry loop as add, so a concurrent add or remove is
             // never overwritten.
             remove {
-                GetStreamingEventsCompletedEventHandler current = this.ch;
+                GetStreamingEventsCompletedEventHandler current = this.getStreamingEventsCompleted;
                 GetStreamingEventsCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -44,7 +44,7 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
                     GetStreamingEventsCompletedEventHandler updated = ((GetStreamingEventsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
                     // If another thread changed the field since the snapshot, nothing is stored,
                     // and the removal is recomputed against the newer list.
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ch, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getStreamingEventsCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -56,26 +56,26 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event SyncFolderHierarchyCompletedEventHandler SyncFolderHierarchyCompleted {
             add {
-                SyncFolderHierarchyCompletedEventHandler current = this.ci;
+                SyncFolderHierarchyCompletedEventHandler current = this.syncFolderHierarchyCompleted;
                 SyncFolderHierarchyCompletedEventHandler previous;
                 do {
                     previous = current;
                     // The cast is needed because Delegate.Combine returns Delegate. Combining a
                     // delegate of another type throws ArgumentException before anything is stored.
                     SyncFolderHierarchyCompletedEventHandler updated = ((SyncFolderHierarchyCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ci, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.syncFolderHierarchyCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                SyncFolderHierarchyCompletedEventHandler current = this.ci;
+                SyncFolderHierarchyCompletedEventHandler current = this.syncFolderHierarchyCompleted;
                 SyncFolderHierarchyCompletedEventHandler previous;
                 do {
                     previous = current;
                     // If the handler was never added, the list stays as it was, and the loop still
                     // ends after one successful exchange.
                     SyncFolderHierarchyCompletedEventHandler updated = ((SyncFolderHierarchyCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ci, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.syncFolderHierarchyCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -87,24 +87,24 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event SyncFolderItemsCompletedEventHandler SyncFolderItemsCompleted {
             add {
-                SyncFolderItemsCompletedEventHandler current = this.cj;
+                SyncFolderItemsCompletedEventHandler current = this.syncFolderItemsCompleted;
                 SyncFolderItemsCompletedEventHandler previous;
                 do {
                     previous = current;
                     // Duplicate subscriptions are kept, and each one is called on completion.
                     SyncFolderItemsCompletedEventHandler updated = ((SyncFolderItemsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cj, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.syncFolderItemsCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                SyncFolderItemsCompletedEventHandler current = this.cj;
+                SyncFolderItemsCompletedEventHandler current = this.syncFolderItemsCompleted;
                 SyncFolderItemsCompletedEventHandler previous;
                 do {
                     previous = current;
                     // A single remove drops one copy of a handler that was added more than once.
                     SyncFolderItemsCompletedEventHandler updated = ((SyncFolderItemsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cj, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.syncFolderItemsCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -115,25 +115,25 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event CreateManagedFolderCompletedEventHandler CreateManagedFolderCompleted {
             add {
-                CreateManagedFolderCompletedEventHandler current = this.ck;
+                CreateManagedFolderCompletedEventHandler current = this.createManagedFolderCompleted;
                 CreateManagedFolderCompletedEventHandler previous;
                 do {
                     previous = current;
                     // A null "previous" means no subscribers yet. The result is then just "value".
                     CreateManagedFolderCompletedEventHandler updated = ((CreateManagedFolderCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ck, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.createManagedFolderCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                CreateManagedFolderCompletedEventHandler current = this.ck;
+                CreateManagedFolderCompletedEventHandler current = this.createManagedFolderCompleted;
                 CreateManagedFolderCompletedEventHandler previous;
                 do {
                     previous = current;
                     // Removing the only subscriber leaves null, which Combine later treats as an
                     // empty list.
                     CreateManagedFolderCompletedEventHandler updated = ((CreateManagedFolderCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ck, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.createManagedFolderCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -144,25 +144,25 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event GetItemCompletedEventHandler GetItemCompleted {
             add {
-                GetItemCompletedEventHandler current = this.cl;
+                GetItemCompletedEventHandler current = this.getItemCompleted;
                 GetItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     // Builds a new list rather than changing the stored one, so a concurrent raise
                     // sees either the old list or the new one.
                     GetItemCompletedEventHandler updated = ((GetItemCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cl, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getItemCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                GetItemCompletedEventHandler current = this.cl;
+                GetItemCompletedEventHandler current = this.getItemCompleted;
                 GetItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     // An absent handler leaves the list unchanged, and no exception is thrown.
                     GetItemCompletedEventHandler updated = ((GetItemCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cl, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getItemCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -173,24 +173,24 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event CreateItemCompletedEventHandler CreateItemCompleted {
             add {
-                CreateItemCompletedEventHandler current = this.cm;
+                CreateItemCompletedEventHandler current = this.createItemCompleted;
                 CreateItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     // The retry loop runs again whenever another thread changed the field between
                     // the snapshot and the exchange.
                     CreateItemCompletedEventHandler updated = ((CreateItemCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cm, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.createItemCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                CreateItemCompletedEventHandler current = this.cm;
+                CreateItemCompletedEventHandler current = this.createItemCompleted;
                 CreateItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     CreateItemCompletedEventHandler updated = ((CreateItemCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cm, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.createItemCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -201,24 +201,24 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event DeleteItemCompletedEventHandler DeleteItemCompleted {
             add {
-                DeleteItemCompletedEventHandler current = this.cn;
+                DeleteItemCompletedEventHandler current = this.deleteItemCompleted;
                 DeleteItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     // Handler order follows subscription order, because Combine appends "value"
                     // after "previous".
                     DeleteItemCompletedEventHandler updated = ((DeleteItemCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cn, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.deleteItemCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                DeleteItemCompletedEventHandler current = this.cn;
+                DeleteItemCompletedEventHandler current = this.deleteItemCompleted;
                 DeleteItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     DeleteItemCompletedEventHandler updated = ((DeleteItemCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cn, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.deleteItemCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -229,22 +229,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event UpdateItemCompletedEventHandler UpdateItemCompleted {
             add {
-                UpdateItemCompletedEventHandler current = this.co;
+                UpdateItemCompletedEventHandler current = this.updateItemCompleted;
                 UpdateItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateItemCompletedEventHandler updated = ((UpdateItemCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.co, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.updateItemCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                UpdateItemCompletedEventHandler current = this.co;
+                UpdateItemCompletedEventHandler current = this.updateItemCompleted;
                 UpdateItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateItemCompletedEventHandler updated = ((UpdateItemCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.co, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.updateItemCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -255,22 +255,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event SendItemCompletedEventHandler SendItemCompleted {
             add {
-                SendItemCompletedEventHandler current = this.cp;
+                SendItemCompletedEventHandler current = this.sendItemCompleted;
                 SendItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     SendItemCompletedEventHandler updated = ((SendItemCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cp, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.sendItemCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                SendItemCompletedEventHandler current = this.cp;
+                SendItemCompletedEventHandler current = this.sendItemCompleted;
                 SendItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     SendItemCompletedEventHandler updated = ((SendItemCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cp, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.sendItemCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -281,22 +281,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event MoveItemCompletedEventHandler MoveItemCompleted {
             add {
-                MoveItemCompletedEventHandler current = this.cq;
+                MoveItemCompletedEventHandler current = this.moveItemCompleted;
                 MoveItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     MoveItemCompletedEventHandler updated = ((MoveItemCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cq, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.moveItemCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                MoveItemCompletedEventHandler current = this.cq;
+                MoveItemCompletedEventHandler current = this.moveItemCompleted;
                 MoveItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     MoveItemCompletedEventHandler updated = ((MoveItemCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cq, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.moveItemCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -307,22 +307,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event CopyItemCompletedEventHandler CopyItemCompleted {
             add {
-                CopyItemCompletedEventHandler current = this.cr;
+                CopyItemCompletedEventHandler current = this.copyItemCompleted;
                 CopyItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     CopyItemCompletedEventHandler updated = ((CopyItemCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cr, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.copyItemCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                CopyItemCompletedEventHandler current = this.cr;
+                CopyItemCompletedEventHandler current = this.copyItemCompleted;
                 CopyItemCompletedEventHandler previous;
                 do {
                     previous = current;
                     CopyItemCompletedEventHandler updated = ((CopyItemCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cr, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.copyItemCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -333,22 +333,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event CreateAttachmentCompletedEventHandler CreateAttachmentCompleted {
             add {
-                CreateAttachmentCompletedEventHandler current = this.cs;
+                CreateAttachmentCompletedEventHandler current = this.createAttachmentCompleted;
                 CreateAttachmentCompletedEventHandler previous;
                 do {
                     previous = current;
                     CreateAttachmentCompletedEventHandler updated = ((CreateAttachmentCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cs, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.createAttachmentCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                CreateAttachmentCompletedEventHandler current = this.cs;
+                CreateAttachmentCompletedEventHandler current = this.createAttachmentCompleted;
                 CreateAttachmentCompletedEventHandler previous;
                 do {
                     previous = current;
                     CreateAttachmentCompletedEventHandler updated = ((CreateAttachmentCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cs, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.createAttachmentCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -359,22 +359,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event DeleteAttachmentCompletedEventHandler DeleteAttachmentCompleted {
             add {
-                DeleteAttachmentCompletedEventHandler current = this.ct;
+                DeleteAttachmentCompletedEventHandler current = this.deleteAttachmentCompleted;
                 DeleteAttachmentCompletedEventHandler previous;
                 do {
                     previous = current;
                     DeleteAttachmentCompletedEventHandler updated = ((DeleteAttachmentCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ct, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.deleteAttachmentCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                DeleteAttachmentCompletedEventHandler current = this.ct;
+                DeleteAttachmentCompletedEventHandler current = this.deleteAttachmentCompleted;
                 DeleteAttachmentCompletedEventHandler previous;
                 do {
                     previous = current;
                     DeleteAttachmentCompletedEventHandler updated = ((DeleteAttachmentCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ct, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.deleteAttachmentCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -385,22 +385,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event GetAttachmentCompletedEventHandler GetAttachmentCompleted {
             add {
-                GetAttachmentCompletedEventHandler current = this.cu;
+                GetAttachmentCompletedEventHandler current = this.getAttachmentCompleted;
                 GetAttachmentCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetAttachmentCompletedEventHandler updated = ((GetAttachmentCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cu, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getAttachmentCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                GetAttachmentCompletedEventHandler current = this.cu;
+                GetAttachmentCompletedEventHandler current = this.getAttachmentCompleted;
                 GetAttachmentCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetAttachmentCompletedEventHandler updated = ((GetAttachmentCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cu, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getAttachmentCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -411,22 +411,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event GetDelegateCompletedEventHandler GetDelegateCompleted {
             add {
-                GetDelegateCompletedEventHandler current = this.cv;
+                GetDelegateCompletedEventHandler current = this.getDelegateCompleted;
                 GetDelegateCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetDelegateCompletedEventHandler updated = ((GetDelegateCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cv, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getDelegateCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                GetDelegateCompletedEventHandler current = this.cv;
+                GetDelegateCompletedEventHandler current = this.getDelegateCompleted;
                 GetDelegateCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetDelegateCompletedEventHandler updated = ((GetDelegateCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cv, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getDelegateCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -437,22 +437,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event AddDelegateCompletedEventHandler AddDelegateCompleted {
             add {
-                AddDelegateCompletedEventHandler current = this.cw;
+                AddDelegateCompletedEventHandler current = this.addDelegateCompleted;
                 AddDelegateCompletedEventHandler previous;
                 do {
                     previous = current;
                     AddDelegateCompletedEventHandler updated = ((AddDelegateCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cw, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.addDelegateCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                AddDelegateCompletedEventHandler current = this.cw;
+                AddDelegateCompletedEventHandler current = this.addDelegateCompleted;
                 AddDelegateCompletedEventHandler previous;
                 do {
                     previous = current;
                     AddDelegateCompletedEventHandler updated = ((AddDelegateCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cw, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.addDelegateCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -463,22 +463,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event RemoveDelegateCompletedEventHandler RemoveDelegateCompleted {
             add {
-                RemoveDelegateCompletedEventHandler current = this.cx;
+                RemoveDelegateCompletedEventHandler current = this.removeDelegateCompleted;
                 RemoveDelegateCompletedEventHandler previous;
                 do {
                     previous = current;
                     RemoveDelegateCompletedEventHandler updated = ((RemoveDelegateCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cx, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.removeDelegateCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                RemoveDelegateCompletedEventHandler current = this.cx;
+                RemoveDelegateCompletedEventHandler current = this.removeDelegateCompleted;
                 RemoveDelegateCompletedEventHandler previous;
                 do {
                     previous = current;
                     RemoveDelegateCompletedEventHandler updated = ((RemoveDelegateCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cx, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.removeDelegateCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -489,22 +489,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event UpdateDelegateCompletedEventHandler UpdateDelegateCompleted {
             add {
-                UpdateDelegateCompletedEventHandler current = this.cy;
+                UpdateDelegateCompletedEventHandler current = this.updateDelegateCompleted;
                 UpdateDelegateCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateDelegateCompletedEventHandler updated = ((UpdateDelegateCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cy, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.updateDelegateCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                UpdateDelegateCompletedEventHandler current = this.cy;
+                UpdateDelegateCompletedEventHandler current = this.updateDelegateCompleted;
                 UpdateDelegateCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateDelegateCompletedEventHandler updated = ((UpdateDelegateCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cy, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.updateDelegateCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -515,22 +515,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event CreateUserConfigurationCompletedEventHandler CreateUserConfigurationCompleted {
             add {
-                CreateUserConfigurationCompletedEventHandler current = this.cz;
+                CreateUserConfigurationCompletedEventHandler current = this.createUserConfigurationCompleted;
                 CreateUserConfigurationCompletedEventHandler previous;
                 do {
                     previous = current;
                     CreateUserConfigurationCompletedEventHandler updated = ((CreateUserConfigurationCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cz, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.createUserConfigurationCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                CreateUserConfigurationCompletedEventHandler current = this.cz;
+                CreateUserConfigurationCompletedEventHandler current = this.createUserConfigurationCompleted;
                 CreateUserConfigurationCompletedEventHandler previous;
                 do {
                     previous = current;
                     CreateUserConfigurationCompletedEventHandler updated = ((CreateUserConfigurationCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.cz, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.createUserConfigurationCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -541,22 +541,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event DeleteUserConfigurationCompletedEventHandler DeleteUserConfigurationCompleted {
             add {
-                DeleteUserConfigurationCompletedEventHandler current = this.da;
+                DeleteUserConfigurationCompletedEventHandler current = this.deleteUserConfigurationCompleted;
                 DeleteUserConfigurationCompletedEventHandler previous;
                 do {
                     previous = current;
                     DeleteUserConfigurationCompletedEventHandler updated = ((DeleteUserConfigurationCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.da, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.deleteUserConfigurationCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                DeleteUserConfigurationCompletedEventHandler current = this.da;
+                DeleteUserConfigurationCompletedEventHandler current = this.deleteUserConfigurationCompleted;
                 DeleteUserConfigurationCompletedEventHandler previous;
                 do {
                     previous = current;
                     DeleteUserConfigurationCompletedEventHandler updated = ((DeleteUserConfigurationCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.da, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.deleteUserConfigurationCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -567,22 +567,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event GetUserConfigurationCompletedEventHandler GetUserConfigurationCompleted {
             add {
-                GetUserConfigurationCompletedEventHandler current = this.db;
+                GetUserConfigurationCompletedEventHandler current = this.getUserConfigurationCompleted;
                 GetUserConfigurationCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetUserConfigurationCompletedEventHandler updated = ((GetUserConfigurationCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.db, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getUserConfigurationCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                GetUserConfigurationCompletedEventHandler current = this.db;
+                GetUserConfigurationCompletedEventHandler current = this.getUserConfigurationCompleted;
                 GetUserConfigurationCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetUserConfigurationCompletedEventHandler updated = ((GetUserConfigurationCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.db, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getUserConfigurationCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -593,22 +593,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event UpdateUserConfigurationCompletedEventHandler UpdateUserConfigurationCompleted {
             add {
-                UpdateUserConfigurationCompletedEventHandler current = this.dc;
+                UpdateUserConfigurationCompletedEventHandler current = this.updateUserConfigurationCompleted;
                 UpdateUserConfigurationCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateUserConfigurationCompletedEventHandler updated = ((UpdateUserConfigurationCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dc, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.updateUserConfigurationCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                UpdateUserConfigurationCompletedEventHandler current = this.dc;
+                UpdateUserConfigurationCompletedEventHandler current = this.updateUserConfigurationCompleted;
                 UpdateUserConfigurationCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateUserConfigurationCompletedEventHandler updated = ((UpdateUserConfigurationCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dc, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.updateUserConfigurationCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -619,22 +619,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event GetUserAvailabilityCompletedEventHandler GetUserAvailabilityCompleted {
             add {
-                GetUserAvailabilityCompletedEventHandler current = this.dd;
+                GetUserAvailabilityCompletedEventHandler current = this.getUserAvailabilityCompleted;
                 GetUserAvailabilityCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetUserAvailabilityCompletedEventHandler updated = ((GetUserAvailabilityCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dd, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getUserAvailabilityCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                GetUserAvailabilityCompletedEventHandler current = this.dd;
+                GetUserAvailabilityCompletedEventHandler current = this.getUserAvailabilityCompleted;
                 GetUserAvailabilityCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetUserAvailabilityCompletedEventHandler updated = ((GetUserAvailabilityCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dd, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getUserAvailabilityCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -645,22 +645,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event GetUserOofSettingsCompletedEventHandler GetUserOofSettingsCompleted {
             add {
-                GetUserOofSettingsCompletedEventHandler current = this.de;
+                GetUserOofSettingsCompletedEventHandler current = this.getUserOofSettingsCompleted;
                 GetUserOofSettingsCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetUserOofSettingsCompletedEventHandler updated = ((GetUserOofSettingsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.de, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getUserOofSettingsCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                GetUserOofSettingsCompletedEventHandler current = this.de;
+                GetUserOofSettingsCompletedEventHandler current = this.getUserOofSettingsCompleted;
                 GetUserOofSettingsCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetUserOofSettingsCompletedEventHandler updated = ((GetUserOofSettingsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.de, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getUserOofSettingsCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -671,22 +671,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event SetUserOofSettingsCompletedEventHandler SetUserOofSettingsCompleted {
             add {
-                SetUserOofSettingsCompletedEventHandler current = this.df;
+                SetUserOofSettingsCompletedEventHandler current = this.setUserOofSettingsCompleted;
                 SetUserOofSettingsCompletedEventHandler previous;
                 do {
                     previous = current;
                     SetUserOofSettingsCompletedEventHandler updated = ((SetUserOofSettingsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.df, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.setUserOofSettingsCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                SetUserOofSettingsCompletedEventHandler current = this.df;
+                SetUserOofSettingsCompletedEventHandler current = this.setUserOofSettingsCompleted;
                 SetUserOofSettingsCompletedEventHandler previous;
                 do {
                     previous = current;
                     SetUserOofSettingsCompletedEventHandler updated = ((SetUserOofSettingsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.df, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.setUserOofSettingsCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -697,22 +697,22 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event GetServiceConfigurationCompletedEventHandler GetServiceConfigurationCompleted {
             add {
-                GetServiceConfigurationCompletedEventHandler current = this.dg;
+                GetServiceConfigurationCompletedEventHandler current = this.getServiceConfigurationCompleted;
                 GetServiceConfigurationCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetServiceConfigurationCompletedEventHandler updated = ((GetServiceConfigurationCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dg, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getServiceConfigurationCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                GetServiceConfigurationCompletedEventHandler current = this.dg;
+                GetServiceConfigurationCompletedEventHandler current = this.getServiceConfigurationCompleted;
                 GetServiceConfigurationCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetServiceConfigurationCompletedEventHandler updated = ((GetServiceConfigurationCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dg, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getServiceConfigurationCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -723,26 +723,26 @@ namespace Com.SelveDex.Extension.Mailbox.exchangeServer {
         /// </summary>
         public event GetMailTipsCompletedEventHandler GetMailTipsCompleted {
             add {
-                GetMailTipsCompletedEventHandler current = this.dh;
+                GetMailTipsCompletedEventHandler current = this.getMailTipsCompleted;
                 GetMailTipsCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetMailTipsCompletedEventHandler updated = ((GetMailTipsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
                     // The store succeeds only if the field was not changed meanwhile. Otherwise
                     // the loop rebuilds the list from the value returned here.
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dh, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getMailTipsCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove {
-                GetMailTipsCompletedEventHandler current = this.dh;
+                GetMailTipsCompletedEventHandler current = this.getMailTipsCompleted;
                 GetMailTipsCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetMailTipsCompletedEventHandler updated = ((GetMailTipsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
                     // Removal is retried the same way. Under contention a single call may run
                     // Delegate.Remove several times, but it stores exactly one result.
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dh, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getMailTipsCompleted, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
