@@ -437,7 +437,7 @@ public sealed partial class ServiceWorker : ServiceBase
                 {
                     foreach (Com.SelveDex.Common.Entities.Extension ext in ExtensionBL.Extensions)
                     {
-                        eventLog.WriteEntry(WindowsServiceConstants.ExtensionPath + ext.FileName);
+                        eventLog.WriteEntry(WindowsServiceConstants.ExtensionLoaded + ext.FileName);
                     }
                 }
             }
@@ -454,7 +454,7 @@ public sealed partial class ServiceWorker : ServiceBase
             // Logged in milliseconds, e.g. RepeatIntervalInMinute 10 gives 600000.
             eventLog.WriteEntry(
                 WindowsServiceConstants.JobsInterval + TimerJob.Interval.ToString() +
-                WindowsServiceConstants.EmailMilisecondInterval + TimerMailbox.Interval.ToString() +
+                WindowsServiceConstants.MailboxInterval + TimerMailbox.Interval.ToString() +
                 WindowsServiceConstants.ServiceStarted
                 );
         }

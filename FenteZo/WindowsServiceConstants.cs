@@ -16,10 +16,10 @@ namespace FenteZo
         public const string ServiceLoaded = "SelveDex service loaded.";
         public const string ServiceOnStart = "SelveDex service is starting.";
         public const string ConfigurationFile = "Configuration of the assembly: ";
-        public const string ExtensionPath = "Extension loaded: ";
+        public const string ExtensionLoaded = "Extension loaded: ";
         public const string ExtensionExceptionMessage = " Exception: ";
         public const string JobsInterval = "Service started. Job timer interval (ms): ";
-        public const string EmailMilisecondInterval = ", mailbox timer interval (ms): ";
+        public const string MailboxInterval = ", mailbox timer interval (ms): ";
         public const string ServiceStarted = ". Timers are running.";
         public const string ErrorAtStart = "Error at start in step [";
         public const string BracketError = "]: ";
