@@ -27,7 +27,7 @@ namespace __ASP {
         }
 
         /// <summary>
-        /// Builds the sibling person-details section the same way.
+        /// Returns a fresh person-details control on each call.
         /// </summary>
         private static object Create_ASP_controls_items_personinfoitemsuc_ascx() {
             ASP.controls_items_personinfoitemsuc_ascx @__obj;
