@@ -955,7 +955,7 @@ namespace Com.SelveDex
             }
             #endregion
 
-            SetHtmlForControlVisivilityFromScript(visibleIdList, ((ISiteMaster)GetSiteMaster()).ToolbarControls, null, null, tbNext, false, id);
+            SetHtmlForControlVisivilityFromScript(visibleIdList, GetSiteMaster().ToolbarControls, null, null, tbNext, false, id);
 
             #region - Help with child -
             if (ChkHelpWithChild() && !this.Page.IsPostBack)

@@ -197,7 +197,7 @@ namespace Com.SelveDex
             else
             {
                 ShowMenu(id);
-                ShowMenu((int?)id);
+                ShowMenu(id);
 
                 //V případě, že z detailu modelu doklikámě rovnou na dokumentaci modelu
                 if (this.model == null)

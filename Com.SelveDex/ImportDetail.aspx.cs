@@ -555,7 +555,7 @@ namespace Com.SelveDex
             }
             var list = GetImportColumnSet();
 
-            bool ctImport = (int)DestinationalTypeIm.SelectedId.Value == (int)DestinationalTypeIm_Enum.ToClassDef;
+            bool ctImport = DestinationalTypeIm.SelectedId.Value == (int)DestinationalTypeIm_Enum.ToClassDef;
             if (ctImport)
             {
                 FillClassDef();

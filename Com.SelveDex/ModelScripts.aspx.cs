@@ -89,7 +89,7 @@ namespace Com.SelveDex
                     textForSearch = tbScript.Text;
                     // The -1 "all models" entry becomes a null model id, which searches across
                     // every model.
-                    list = BL.Instance.Model.FindAllScripts((id.Value != -1 ? id : null) as int?, textForSearch);
+                    list = BL.Instance.Model.FindAllScripts(id.Value != -1 ? id : null, textForSearch);
 
                     if (list != null && list.Count > 0)
                     {

@@ -112,7 +112,7 @@ namespace Com.SelveDex
 
             this.dnPerQui.HRef = "PersonDeputyDetail.aspx?PersonId=" + this._getPerson().Id;
 
-            ((ToolbarButton)this.newButton2).NavigateUrl = "PersonDeputyDetail.aspx?PersonId=" + this._getPerson().Id;
+            this.newButton2.NavigateUrl = "PersonDeputyDetail.aspx?PersonId=" + this._getPerson().Id;
             this.dnPersonDeputy.PersonId = this._getPerson().Id;
         }
 

@@ -217,7 +217,7 @@ namespace Com.SelveDex
             {
                 SelectedId = wfp.Id;
                 this.booleanCode.Text = wfp.Code;
-                this.booleanValue.Checked = (bool)wfp.GetDefaultValueBool(false);
+                this.booleanValue.Checked = wfp.GetDefaultValueBool(false);
 
                 booleanCodeChange.HRef = ProgramPath.WORKFLOWPROPERTYCHANGE + wfp.Id + "&action=edit&lastid=" + wfp.WorkflowSeqVersionId;
             }

@@ -174,7 +174,7 @@ namespace Com.SelveDex.Controls
 			}
 			private set
 			{
-				((EntityListBase<NotificationSet>)value).GenerateIdTemp();
+				value.GenerateIdTemp();
 				ViewState[af.arn(-232236826)] = value;
 			}
 		}

@@ -219,7 +219,7 @@ namespace Com.SelveDex.Controls {
                         // column's CLR type (bool, int, DateTime); any other stored type throws
                         // here.
                         if (hasRowFilter && (value != null)) {
-                            ((ItemBase) yesNoItem).SetData((bool) value);
+                            yesNoItem.SetData((bool) value);
                         }
                         this.filterControls[column.Id] = yesNoItem;
                     }
@@ -230,7 +230,7 @@ namespace Com.SelveDex.Controls {
                         colorItem.ShowRGB = column.ColorShowRGB;
                         this.AddCell(controlRow, colorItem, quickFilter.ColSpan);
                         if (hasRowFilter && (value != null)) {
-                            ((ItemBase) colorItem).SetData((int) value);
+                            colorItem.SetData((int) value);
                         }
                         this.filterControls[column.Id] = colorItem;
                     }
@@ -241,11 +241,11 @@ namespace Com.SelveDex.Controls {
                         this.AddCell(controlRow, dateItem, quickFilter.ColSpan);
                         if (hasRowFilter) {
                             if (value != null) {
-                                ((ItemBase) dateItem).SetData((DateTime) value);
+                                dateItem.SetData((DateTime) value);
                             }
                         }
                         else if (!string.IsNullOrEmpty(quickFilter.DefaultValueString)) {
-                            ((ItemBase) dateItem).SetData(DateTime.ParseExact(quickFilter.DefaultValueString, af.arn(-232228317), null));
+                            dateItem.SetData(DateTime.ParseExact(quickFilter.DefaultValueString, af.arn(-232228317), null));
                         }
                         this.filterControls[column.Id] = dateItem;
                     }
@@ -260,11 +260,11 @@ namespace Com.SelveDex.Controls {
                             this.AddCell(controlRow, userItem, quickFilter.ColSpan);
                             if (hasRowFilter) {
                                 if (value != null) {
-                                    ((ItemBase) userItem).SetData(PersonInfo.Create(BL.Instance.Person.GetById(new int?((int) value))));
+                                    userItem.SetData(PersonInfo.Create(BL.Instance.Person.GetById(new int?((int) value))));
                                 }
                             }
                             else if (quickFilter.DefaultValueInteger.HasValue) {
-                                ((ItemBase) userItem).SetData(PersonInfo.Create(BL.Instance.Person.GetById(new int?(quickFilter.DefaultValueInteger.Value))));
+                                userItem.SetData(PersonInfo.Create(BL.Instance.Person.GetById(new int?(quickFilter.DefaultValueInteger.Value))));
                             }
                             this.filterControls[column.Id] = userItem;
                         }
@@ -314,13 +314,13 @@ namespace Com.SelveDex.Controls {
                                             }
                                         };
                                         rowFilter.Filter_LoadSubEntity = false;
-                                        DataRowList byFilter = (DataRowList) ((BLBase) BL.Instance.DataRow).GetByFilter(rowFilter);
+                                        DataRowList byFilter = (DataRowList) BL.Instance.DataRow.GetByFilter(rowFilter);
                                         if ((byFilter != null) && (byFilter.Count > 0)) {
                                             EntityInfo info = new EntityInfo {
                                                 Id = byFilter[0].Id,
                                                 DisplayName = byFilter[0].ShortDescription
                                             };
-                                            ((ItemBase) selectItem).SetData(info);
+                                            selectItem.SetData(info);
                                         }
                                     }
                                     catch {
@@ -335,7 +335,7 @@ namespace Com.SelveDex.Controls {
                                     AddNullRow = true,
                                     RemoveDeletedItems = false
                                 };
-                                dropDown.FillItems(((BLBase) BL.Instance.DataRow).GetByFilter(linkFilter));
+                                dropDown.FillItems(BL.Instance.DataRow.GetByFilter(linkFilter));
                                 dropDown.ID = af.arn(-232235758) + column.Id;
                                 this.AddCell(controlRow, dropDown, quickFilter.ColSpan);
                                 this.filterControls[column.Id] = dropDown;
@@ -398,7 +398,7 @@ namespace Com.SelveDex.Controls {
                     if ((containerFilter.DataFilter != null) && ((containerFilter.DataFilter.FilterColumns != null) && (containerFilter.DataFilter.FilterColumns.Count > 0))) {
                         hasFilter = true;
                     }
-                    ((ItemBase) this.DFilter).SetData(containerFilter.DataFilter);
+                    this.DFilter.SetData(containerFilter.DataFilter);
                 }
             }
             return hasFilter;
@@ -443,7 +443,7 @@ namespace Com.SelveDex.Controls {
                 }
                 else if (c is UserItem) {
                     UserItem item = (UserItem) c;
-                    ((ItemBase) item).SetData(null);
+                    item.SetData(null);
                 }
                 else if (c is DropDownItem) {
                     DropDownItem item2 = (DropDownItem) c;
@@ -451,18 +451,18 @@ namespace Com.SelveDex.Controls {
                 }
                 else if (c is ClassLinkSelectItem) {
                     ClassLinkSelectItem item3 = (ClassLinkSelectItem) c;
-                    ((ItemBase) item3).SetData(null);
+                    item3.SetData(null);
                 }
                 else if (c is DateTimeItem) {
                     DateTimeItem item4 = (DateTimeItem) c;
-                    ((ItemBase) item4).SetData(null);
+                    item4.SetData(null);
                 }
                 else if (c is ColorItem) {
                     ColorItem item5 = (ColorItem) c;
-                    ((ItemBase) item5).SetData(null);
+                    item5.SetData(null);
                 }
             }
-            ((ItemBase) this.DFilter).SetData(null);
+            this.DFilter.SetData(null);
             this.DoFilter();
         }
 
@@ -521,12 +521,12 @@ namespace Com.SelveDex.Controls {
                 }
                 else if (c is UserItem) {
                     UserItem item2 = (UserItem) c;
-                    EntityInfo data = (EntityInfo) ((ItemBase) item2).GetData();
+                    EntityInfo data = (EntityInfo) item2.GetData();
                     filter.DataRowFilter.SetColumnData(columnId, (data != null) ? new int?(data.Id) : null);
                 }
                 else if (c is ColorItem) {
                     ColorItem item3 = (ColorItem) c;
-                    filter.DataRowFilter.SetColumnData(columnId, (int?) ((ItemBase) item3).GetData());
+                    filter.DataRowFilter.SetColumnData(columnId, (int?) item3.GetData());
                 }
                 else if (c is DropDownItem) {
                     DropDownItem item4 = (DropDownItem) c;
@@ -538,7 +538,7 @@ namespace Com.SelveDex.Controls {
                 }
                 else if (c is ClassLinkSelectItem) {
                     ClassLinkSelectItem item5 = (ClassLinkSelectItem) c;
-                    EntityInfo info2 = (EntityInfo) ((ItemBase) item5).GetData();
+                    EntityInfo info2 = (EntityInfo) item5.GetData();
                     filter.DataRowFilter.SetColumnData(columnId, (info2 != null) ? new int?(info2.Id) : null);
                 }
                 else if (c is DateTimeItem) {
@@ -562,7 +562,7 @@ namespace Com.SelveDex.Controls {
             FilteringEventHandler handler = this.Filtering;
             if (handler != null) {
                 DatasContainerFilter e = this.CreateContainerFilter();
-                if (((ItemBase) this.DFilter).Validate()) {
+                if (this.DFilter.Validate()) {
                     DataFilter dataAsFilter = this.DFilter.GetDataAsFilter();
                     if (dataAsFilter != null) {
                         // The advanced filter is AND-ed onto the condition already in the row

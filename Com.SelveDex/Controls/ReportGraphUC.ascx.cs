@@ -144,7 +144,7 @@ namespace Com.SelveDex.Controls
                 {
                     // The stored colour is an ARGB integer, converted here to an HTML colour such
                     // as #FF0000.
-                    legendLabel += ",labelBoxBorderColor: '" + ColorTranslator.ToHtml(Color.FromArgb((int)this.Report.GraphLegendBackgroundColor.Value)) + "'";
+                    legendLabel += ",labelBoxBorderColor: '" + ColorTranslator.ToHtml(Color.FromArgb(this.Report.GraphLegendBackgroundColor.Value)) + "'";
                 }
                 legendLabel += "},";
             }

@@ -179,7 +179,7 @@ namespace Com.SelveDex.WebParts.Systems
                     own.ParentId = this._wpRating.ClassDefId.Value;
                     own.ParentType = ClassDefEntityType.ClassDef;
                     own.SetPerson(this._wpRating.UserColumnId.Value, user.ToPersonInfo());
-                    own.SetClassLink(this._wpRating.ParentColumnClassDefId.Value, (int?)parentId);
+                    own.SetClassLink(this._wpRating.ParentColumnClassDefId.Value, parentId);
                 }
                 own.SetInteger(this._wpRating.RatingColumnId.Value, value);
                 BL.Instance.DataRow.Save(own);
