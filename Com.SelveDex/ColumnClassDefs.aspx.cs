@@ -459,19 +459,19 @@ namespace Com.SelveDex
 			if (tcl != null && tcl.Count > 0)
 			{
 				//min 1 viditelny sloupec bez typu wrapper existuje
-				bool flag = false;
+				bool anyShownInForm = false;
 				foreach (ColumnClassDef td in tcl)
 				{
 					if (td.ShowInForm)
 					{
-						flag = true;
+						anyShownInForm = true;
 						break;
 					}
 				}
 
 				// This warns when the class or query has columns but none of them is shown in the
 				// form. A class or query with no columns gives no warning.
-				if (!flag)
+				if (!anyShownInForm)
 				{
 					//neexistuje
 					if (mCurrentClassDefEntityType == ClassDefEntityType.ClassDef)

@@ -83,7 +83,7 @@ namespace Com.SelveDex
         }
         private void BuildQuickFilterCol(QuickFilterList qList, bool IsSub)
         {
-            bool flag = false;
+            bool headerAdded = false;
 
             bool canAdd;
 
@@ -109,7 +109,7 @@ namespace Com.SelveDex
                 {
                     // The table header is written once, just before the first row that can be
                     // added, so a table with no eligible columns gets neither header nor footer.
-                    if (!flag)
+                    if (!headerAdded)
                     {
                         string cssType = "qf-col " + GetResourcesMessage("QuickFilter-HeaderCss") + " header";
                         ControlCollection headerControls = this.qfCol.Controls;
@@ -124,7 +124,7 @@ namespace Com.SelveDex
                             GetResourcesMessage("QuickFilter-Operator"),
                             GetResourcesMessage("QuickFilter-Hide"));
                         headerControls.Add(header);
-                        flag = true;
+                        headerAdded = true;
                     }
 
                     // May find no saved filter for a column that has never been configured; the
@@ -142,7 +142,7 @@ namespace Com.SelveDex
             }
             // Closes the tbody opened by the header literal; it is added only when the header was
             // added.
-            if (flag)
+            if (headerAdded)
             {
                 Literal footer = new Literal();
                 footer.EnableViewState = false;

@@ -561,7 +561,7 @@ namespace Com.SelveDex.Controls
             bool? showDeletedCols = ShowDeletedColumns;
             if (showDeletedCols != null)
             {
-                int num = 0;
+                int matchCount = 0;
                 // The scan runs from the end and stops after two matches, because at most the
                 // delete-date and delete-by columns are expected to match. A duplicate binding
                 // earlier in the list is left untouched.
@@ -579,8 +579,8 @@ namespace Com.SelveDex.Controls
                             || string.Compare(fieldName, TI.dCh14) == 0)
                         {
                             dcf.Visible = (bool)showDeletedCols;
-                            num++;
-                            if (num >= 2)
+                            matchCount++;
+                            if (matchCount >= 2)
                                 break;
                         }
                     }

@@ -49,25 +49,25 @@ namespace Com.SelveDex.Controls {
         }
 
         private void AddCell(TableRow row, Control control, int? colSpan) {
-            TableCell item = new TableCell {
+            TableCell cell = new TableCell {
                 CssClass = af.arn(-232235549)
             };
-            item.Controls.Add(control);
+            cell.Controls.Add(control);
             if (colSpan.HasValue && (colSpan.Value > 1)) {
-                item.ColumnSpan = colSpan.Value;
+                cell.ColumnSpan = colSpan.Value;
             }
-            row.Controls.Add(item);
+            row.Controls.Add(cell);
         }
 
         private void AddHeaderCell(TableRow row, string text, int? colSpan) {
-            TableHeaderCell item = new TableHeaderCell {
+            TableHeaderCell cell = new TableHeaderCell {
                 CssClass = af.arn(-232235549),
                 Text = text
             };
             if (colSpan.HasValue && (colSpan.Value > 1)) {
-                item.ColumnSpan = colSpan.Value;
+                cell.ColumnSpan = colSpan.Value;
             }
-            row.Controls.Add(item);
+            row.Controls.Add(cell);
         }
 
         /// <summary>
@@ -121,12 +121,12 @@ namespace Com.SelveDex.Controls {
                         }
                     }
                     if (!found) {
-                        QuickFilter item = new QuickFilter {
+                        QuickFilter idFilter = new QuickFilter {
                             ColumnClassDefId = idColumn.Id,
                             ClassDefId = classDefBase.Id,
                             Show = true
                         };
-                        allByClassDefId.Insert(0, item);
+                        allByClassDefId.Insert(0, idFilter);
                     }
                 }
                 // Layout state: rowIndex counts table rows in steps of two (header row plus input
@@ -438,28 +438,28 @@ namespace Com.SelveDex.Controls {
                     box.Text = string.Empty;
                 }
                 else if (c is CheckBox) {
-                    CheckBox box2 = (CheckBox) c;
-                    box2.Checked = false;
+                    CheckBox checkBox = (CheckBox) c;
+                    checkBox.Checked = false;
                 }
                 else if (c is UserItem) {
-                    UserItem item = (UserItem) c;
-                    item.SetData(null);
+                    UserItem userItem = (UserItem) c;
+                    userItem.SetData(null);
                 }
                 else if (c is DropDownItem) {
-                    DropDownItem item2 = (DropDownItem) c;
-                    item2.SelectedId = null;
+                    DropDownItem dropDown = (DropDownItem) c;
+                    dropDown.SelectedId = null;
                 }
                 else if (c is ClassLinkSelectItem) {
-                    ClassLinkSelectItem item3 = (ClassLinkSelectItem) c;
-                    item3.SetData(null);
+                    ClassLinkSelectItem selectItem = (ClassLinkSelectItem) c;
+                    selectItem.SetData(null);
                 }
                 else if (c is DateTimeItem) {
-                    DateTimeItem item4 = (DateTimeItem) c;
-                    item4.SetData(null);
+                    DateTimeItem dateItem = (DateTimeItem) c;
+                    dateItem.SetData(null);
                 }
                 else if (c is ColorItem) {
-                    ColorItem item5 = (ColorItem) c;
-                    item5.SetData(null);
+                    ColorItem colorItem = (ColorItem) c;
+                    colorItem.SetData(null);
                 }
             }
             this.DFilter.SetData(null);
@@ -480,72 +480,72 @@ namespace Com.SelveDex.Controls {
                 object c = this.filterControls[columnId];
                 if (c is TextBox) {
                     TextBox box = (TextBox) c;
-                    string str = box.Text;
-                    if (!string.IsNullOrEmpty(str)) {
+                    string text = box.Text;
+                    if (!string.IsNullOrEmpty(text)) {
                         // Key -1 is the archive box; it has no column definition, so the -1 check
                         // must stay ahead of any use of column.
                         if (columnId == -1) {
                             int archiveId;
-                            if (int.TryParse(str, out archiveId)) {
+                            if (int.TryParse(text, out archiveId)) {
                                 filter.DataRowFilter.ArchiveId = new int?(archiveId);
                             }
                         }
                         else if ((column.ColumnType == ColumnType.SmallText) || (column.ColumnType == ColumnType.MiddleText) || (column.ColumnType == ColumnType.LongText)) {
-                            filter.DataRowFilter.SetColumnData(columnId, str);
+                            filter.DataRowFilter.SetColumnData(columnId, text);
                         }
                         else if (column.ColumnType == ColumnType.Integer) {
                             int number;
-                            if (int.TryParse(str, out number)) {
+                            if (int.TryParse(text, out number)) {
                                 filter.DataRowFilter.SetColumnData(columnId, number);
                             }
                         }
                         else if (column.ColumnType == ColumnType.Double) {
-                            double length;
-                            if (double.TryParse(str, out length)) {
-                                filter.DataRowFilter.SetColumnData(columnId, length);
+                            double doubleValue;
+                            if (double.TryParse(text, out doubleValue)) {
+                                filter.DataRowFilter.SetColumnData(columnId, doubleValue);
                             }
                         }
                         else {
                             Guid guid;
-                            if ((column.ColumnType == ColumnType.Guid) && Guid.TryParse(str, out guid)) {
+                            if ((column.ColumnType == ColumnType.Guid) && Guid.TryParse(text, out guid)) {
                                 filter.DataRowFilter.SetColumnData(columnId, guid);
                             }
                         }
                     }
                 }
                 else if (c is YesNoDropDownItem) {
-                    YesNoDropDownItem item = (YesNoDropDownItem) c;
-                    if (item.IsAnySelected) {
-                        filter.DataRowFilter.SetColumnData(columnId, item.GetValueNullBool().Value);
+                    YesNoDropDownItem yesNoItem = (YesNoDropDownItem) c;
+                    if (yesNoItem.IsAnySelected) {
+                        filter.DataRowFilter.SetColumnData(columnId, yesNoItem.GetValueNullBool().Value);
                     }
                 }
                 else if (c is UserItem) {
-                    UserItem item2 = (UserItem) c;
-                    EntityInfo data = (EntityInfo) item2.GetData();
+                    UserItem userItem = (UserItem) c;
+                    EntityInfo data = (EntityInfo) userItem.GetData();
                     filter.DataRowFilter.SetColumnData(columnId, (data != null) ? new int?(data.Id) : null);
                 }
                 else if (c is ColorItem) {
-                    ColorItem item3 = (ColorItem) c;
-                    filter.DataRowFilter.SetColumnData(columnId, (int?) item3.GetData());
+                    ColorItem colorItem = (ColorItem) c;
+                    filter.DataRowFilter.SetColumnData(columnId, (int?) colorItem.GetData());
                 }
                 else if (c is DropDownItem) {
-                    DropDownItem item4 = (DropDownItem) c;
+                    DropDownItem dropDown = (DropDownItem) c;
                     int? selectedId = null;
-                    if (item4.IsAnySelected) {
-                        selectedId = item4.SelectedId;
+                    if (dropDown.IsAnySelected) {
+                        selectedId = dropDown.SelectedId;
                     }
                     filter.DataRowFilter.SetColumnData(columnId, selectedId);
                 }
                 else if (c is ClassLinkSelectItem) {
-                    ClassLinkSelectItem item5 = (ClassLinkSelectItem) c;
-                    EntityInfo info2 = (EntityInfo) item5.GetData();
-                    filter.DataRowFilter.SetColumnData(columnId, (info2 != null) ? new int?(info2.Id) : null);
+                    ClassLinkSelectItem selectItem = (ClassLinkSelectItem) c;
+                    EntityInfo selectedRow = (EntityInfo) selectItem.GetData();
+                    filter.DataRowFilter.SetColumnData(columnId, (selectedRow != null) ? new int?(selectedRow.Id) : null);
                 }
                 else if (c is DateTimeItem) {
-                    DateTimeItem item6 = (DateTimeItem) c;
-                    DateTime? date = item6.Date;
+                    DateTimeItem dateItem = (DateTimeItem) c;
+                    DateTime? date = dateItem.Date;
                     if (date.HasValue) {
-                        filter.DataRowFilter.SetColumnData(columnId, item6.Date.Value);
+                        filter.DataRowFilter.SetColumnData(columnId, dateItem.Date.Value);
                     }
                 }
             }
@@ -596,7 +596,7 @@ namespace Com.SelveDex.Controls {
                         // Text columns match with Contains; every other type matches with Rovno
                         // (equal) on the value's string form.
                         bool isText = (column.ColumnType == ColumnType.SmallText) || ((column.ColumnType == ColumnType.MiddleText) || (column.ColumnType == ColumnType.LongText));
-                        DataFilterColumn item = new DataFilterColumn {
+                        DataFilterColumn filterColumn = new DataFilterColumn {
                             ParentIndex = 0,
                             Index = dataAsFilter.FilterColumns.GetMaxIndex() + 1,
                             ColumnClassDefId = new int?(columnId),
@@ -607,12 +607,12 @@ namespace Com.SelveDex.Controls {
                         // Date and class-link values are converted from their default string form
                         // into what the filter expects for those types.
                         if (column.ColumnType == ColumnType.DateTime) {
-                            BL.Instance.DataFilter.ConvertDataForDateTime(item, column);
+                            BL.Instance.DataFilter.ConvertDataForDateTime(filterColumn, column);
                         }
                         else if (column.ColumnType == ColumnType.ClassLink) {
-                            BL.Instance.DataFilter.ConvertDataForClassLink(item, column);
+                            BL.Instance.DataFilter.ConvertDataForClassLink(filterColumn, column);
                         }
-                        dataAsFilter.FilterColumns.Add(item);
+                        dataAsFilter.FilterColumns.Add(filterColumn);
                     }
                 }
             }

@@ -119,13 +119,13 @@ namespace Com.SelveDex.Controls {
         /// and null the key is "A|", so null and an empty string give the same key.
         /// </summary>
         private String GetHeaderRowKey(DataRow pivotRow, ColumnClassDefList representColumns) {
-            StringBuilder tmp = new StringBuilder();
+            StringBuilder rowKey = new StringBuilder();
             for (int i = 0; i < representColumns.Count; i++) {
-                if (i > 0) tmp.Append("|");
-                object obj = pivotRow["col_" + representColumns[i].Id];
-                tmp.Append(obj == DBNull.Value ? String.Empty : obj.ToString());
+                if (i > 0) rowKey.Append("|");
+                object cellValue = pivotRow["col_" + representColumns[i].Id];
+                rowKey.Append(cellValue == DBNull.Value ? String.Empty : cellValue.ToString());
             }
-            return tmp.ToString();
+            return rowKey.ToString();
         }
 
     }
