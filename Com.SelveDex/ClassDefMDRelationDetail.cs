@@ -193,9 +193,7 @@ namespace Com.SelveDex
         /// </summary>
 		protected FilterBase entityForm_CreateFilter()
 		{
-			ClassDefMDRelationFilter f = new ClassDefMDRelationFilter();
-
-			return f;
+			return new ClassDefMDRelationFilter();
 		}
 		
         /// <summary>
@@ -207,9 +205,7 @@ namespace Com.SelveDex
 			if(e.CreateEntityType != Com.SelveDex.Common.Controls.CreateEntityType.BindToNewEntity)
 				return null;
 
-			ClassDefMDRelation n1 = new ClassDefMDRelation();
-
-			return n1;
+			return new ClassDefMDRelation();
 		}
 		
         /// <summary>

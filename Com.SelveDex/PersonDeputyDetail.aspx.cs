@@ -87,8 +87,7 @@ namespace Com.SelveDex
 
         protected FilterBase entityForm_CreateFilter()
         {
-            PersonDeputyFilter filter = new PersonDeputyFilter();
-            return filter;
+            return new PersonDeputyFilter();
         }
 
         protected EntityBase entityForm_CreateEntity(object sender, Common.Controls.CreateEntityEventArgs e)

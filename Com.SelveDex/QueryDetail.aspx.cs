@@ -94,9 +94,7 @@ namespace Com.SelveDex
             // Only a default new entity is created here. Any other creation type returns null.
             if (e.CreateEntityType == CreateEntityType.BindToNewEntity)
             {
-                var entity = new Query();
-
-                return entity;
+                return new Query();
             }
             else
             {

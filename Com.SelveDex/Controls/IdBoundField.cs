@@ -24,8 +24,7 @@ namespace Com.SelveDex.Controls
         {
             get
             {
-                var v = (System.String)this.ViewState["NavigateUrl"];
-                return v;
+                return (System.String)this.ViewState["NavigateUrl"];
             }
             set
             {
