@@ -150,7 +150,7 @@ namespace Com.SelveDex
                     //
                     if (
                         (columnType == ColumnType.DateTime) ||
-                        ((columnType == ColumnType.ClassLink) && (a.ClassLinkType == 1)) ||
+                        ((columnType == ColumnType.ClassLink) && (a.ClassLinkType == (int)ClassLinkType.SingleLink)) ||
                         (columnType == ColumnType.DateTime) ||
                         (columnType == ColumnType.DateTime) ||
                         (columnType == ColumnType.File) ||
@@ -170,7 +170,7 @@ namespace Com.SelveDex
                     {
                         if (!a.ClassLinkIsPerson.Value)
                         {
-                            if (a.ClassLinkType == 1)
+                            if (a.ClassLinkType == (int)ClassLinkType.SingleLink)
                             {
                                 if (!a.ClassLinkMasterColumnClassDefId.HasValue)
                                 {

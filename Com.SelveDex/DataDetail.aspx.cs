@@ -711,7 +711,7 @@ namespace Com.SelveDex
                             // plus its text.
                             if (tadyDataRow != null && !tadyDataRow.IsDeleted)
                             {
-                                if (parentColumn.ClassLinkType == 2)
+                                if (parentColumn.ClassLinkType == (int)ClassLinkType.MultiLink)
                                 {
                                     EntityInfoList<EntityInfo> info = new EntityInfoList<EntityInfo>();
                                     info.Add(new EntityInfo { Id = TadyParentDataRowId.Value, DisplayName = tadyDataRow.ShortDescription });
@@ -999,7 +999,7 @@ namespace Com.SelveDex
                 if (entityForm.ClassDef != null && !isMassChange && !entityForm.IsModeArchive)
                 {
                     bool bIsDeletedEntity = entityForm.GetEntityIsDeleted();
-                    this.canDeleteRow = (entityForm.GetEntityId().HasValue && (!bIsDeletedEntity || (bIsDeletedEntity && entityForm.ClassDef.DeleteType == 0)) ? (!ChkHelpWithChild() ? BL.Instance.ClassDef.CanDeleteEntity(entityForm.ClassDef) : true) : false);
+                    this.canDeleteRow = (entityForm.GetEntityId().HasValue && (!bIsDeletedEntity || (bIsDeletedEntity && entityForm.ClassDef.DeleteType == (int)ClassDefDeleteType.PhysicalDeleteFromDB)) ? (!ChkHelpWithChild() ? BL.Instance.ClassDef.CanDeleteEntity(entityForm.ClassDef) : true) : false);
                     if (canDeleteRow.Value)
                     {
                         DataRow dataRow = BL.Instance.DataRow.GetById(null, entityForm.GetEntityId().Value, entityForm.DataParent.Id, ClassDefEntityType.ClassDef, ClassDefRoleOperation.Delete);
@@ -1493,7 +1493,7 @@ namespace Com.SelveDex
                             // Without a back-link, the grid shows the rows this row links to.
                             // ClassLinkType 1 is a single link and any other value is a multi
                             // link.
-                            if (column.ClassLinkType == 1)
+                            if (column.ClassLinkType == (int)ClassLinkType.SingleLink)
                             {
                                 aFilter.Id = dataRow.GetClassLink(column.Id);
                             }

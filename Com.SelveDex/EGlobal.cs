@@ -242,7 +242,7 @@ namespace Com.SelveDex
                     }
                     else
                     {
-                        if (orgStructure.Type == 1 || orgStructure.PersonColumnClassDefId.HasValue)
+                        if (orgStructure.Type == (int)OrgStructureType.Team || orgStructure.PersonColumnClassDefId.HasValue)
                         {
                             ColumnClassDef columnClassDef = BL.Instance.ColumnClassDef.GetById((Int32)orgStructure.PersonColumnClassDefId);
                             Int32? classLinkType = columnClassDef.ClassLinkType;

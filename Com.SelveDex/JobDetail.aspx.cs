@@ -156,10 +156,10 @@ namespace Com.SelveDex
 
         private void GroupDailyControl()
         {
-            bool daily = FrequencyType.SelectedId == 0;
-            bool monthly = FrequencyType.SelectedId == 1;
-            bool once = FrequencyType.SelectedId == 3;
-            bool cylic = FrequencyType.SelectedId == 2;
+            bool daily = FrequencyType.SelectedId == (int)JobFrequencyType.Daily;
+            bool monthly = FrequencyType.SelectedId == (int)JobFrequencyType.Monthly;
+            bool once = FrequencyType.SelectedId == (int)JobFrequencyType.OneTime;
+            bool cylic = FrequencyType.SelectedId == (int)JobFrequencyType.AfterStartApplication;
 
             trDay.Visible = daily;
             trMonth.Visible = monthly;

@@ -173,7 +173,7 @@ namespace Com.SelveDex
                 // LoadForm shows. If the stored import or export has since been disabled or
                 // deleted, it is missing from the list and is added so the current value can still
                 // be selected.
-                if (jobStep.Type == 0 && jobStep.RunImportId != null)
+                if (jobStep.Type == (int)JobStepType.Import && jobStep.RunImportId != null)
                 {
                     if (!RunImportId.ExistValue(jobStep.RunImportId.Value.ToString()))
                     {
@@ -181,7 +181,7 @@ namespace Com.SelveDex
                         RunImportId.AddItem(importBase.Name, importBase.Id.ToString());
                     }
                 }
-                if (jobStep.Type == 1 && jobStep.RunExportId != null)
+                if (jobStep.Type == (int)JobStepType.Export && jobStep.RunExportId != null)
                 {
                     if (!RunExportId.ExistValue(jobStep.RunExportId.Value.ToString()))
                     {
@@ -254,13 +254,13 @@ namespace Com.SelveDex
             // With no type selected the value is -1, which hides every type-specific row. Type 3
             // has no row of its own, so none are shown for it either.
             var stepType = Type.SelectedId ?? -1;
-            trExport     .Visible = (stepType == 1);
-            trImport     .Visible = (stepType == 0);
-            trJob        .Visible = (stepType == 2);
-            trGetUlrPage .Visible = (stepType == 4);
-            trCommnadLine.Visible = (stepType == 5);
-            trJSScript   .Visible = (stepType == 6);
-            trWorkflowSeq.Visible = (stepType == 7);
+            trExport     .Visible = (stepType == (int)JobStepType.Export);
+            trImport     .Visible = (stepType == (int)JobStepType.Import);
+            trJob        .Visible = (stepType == (int)JobStepType.Job);
+            trGetUlrPage .Visible = (stepType == (int)JobStepType.GetUlrPage);
+            trCommnadLine.Visible = (stepType == (int)JobStepType.CommnadLine);
+            trJSScript   .Visible = (stepType == (int)JobStepType.JSScript);
+            trWorkflowSeq.Visible = (stepType == (int)JobStepType.WorkflowSeq);
 
             if (trJSScript.Visible)
                 JSScript.ScriptHelp.AddXYNode();

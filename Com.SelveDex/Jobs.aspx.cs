@@ -65,9 +65,9 @@ namespace Com.SelveDex
                     return;
                 }
 
-                // An enabled job with FrequencyType 2 is not treated as an error even when no next
-                // run is set.
-                if (item.Enabled && item.FrequencyType == 2)
+                // An enabled job that runs after the application starts is not treated as an error,
+                // even when no next run is set.
+                if (item.Enabled && item.FrequencyType == (int)JobFrequencyType.AfterStartApplication)
                     return; // nejde o chybu
 
                 if (item.Enabled)

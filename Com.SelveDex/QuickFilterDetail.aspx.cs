@@ -95,7 +95,7 @@ namespace Com.SelveDex
                 if (c.IsSystemColumn && c.ParentId != _currentClassDef.Id)
                     canAdd = false;
                 else //如果是字段
-                    if (this._currentClassDef.DeleteType != 1)
+                    if (this._currentClassDef.DeleteType != (int)ClassDefDeleteType.LogicalDelete)
                     {
                         // The deleted and remarked fields are left out unless DeleteType is 1.
                         if (String.Compare(c.DBColumnName, ColumnClassDef.FIELD_DELETED) == 0 ||

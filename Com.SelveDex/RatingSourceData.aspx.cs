@@ -85,7 +85,7 @@ namespace Com.SelveDex
                             // Only link type 1 references are taken. A person link goes to the
                             // user list; a non-person link with no master column is offered as the
                             // parent link.
-                            if (c.ClassLinkType == 1)
+                            if (c.ClassLinkType == (int)ClassLinkType.SingleLink)
                             {
                                 // Reading .Value throws when ClassLinkIsPerson has no value.
                                 if (c.ClassLinkIsPerson.Value == true)

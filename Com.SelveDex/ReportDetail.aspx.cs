@@ -920,7 +920,7 @@ namespace Com.SelveDex
                     // Walks backwards so RemoveAt does not skip the next element.
                     for (int i = columns.Count - 1; i >= 0; i--)
                         if (columns[i].ColumnType == ColumnType.ClassLink)
-                            if (columns[i].ClassLinkType == 2 && columns[i].ClassLinkType != null)
+                            if (columns[i].ClassLinkType == (int)ClassLinkType.MultiLink && columns[i].ClassLinkType != null)
                                 columns.RemoveAt(i);
                 }
                 else if (rst == ReportShowType.BarVertical || rst == ReportShowType.BarHorizontal || rst == ReportShowType.BarStacked ||
@@ -944,7 +944,7 @@ namespace Com.SelveDex
                     {
                         if (col.ColumnType == ColumnType.ClassLink)
                         {
-                            if (col.ClassLinkType == 1 && col.ClassLinkType != null)
+                            if (col.ClassLinkType == (int)ClassLinkType.SingleLink && col.ClassLinkType != null)
                             {
                                 if (col.ClassLinkMasterColumnClassDefId == null)
                                 {
@@ -1561,7 +1561,7 @@ namespace Com.SelveDex
                 ColumnClassDef column = ccds[ccds.Count - 1];
                 if (column != null && !column.IsSystemColumn)
                 {
-                    if (column.ColumnType == ColumnType.ClassLink && column.ClassLinkType == 2 && column.ClassLinkType != null)
+                    if (column.ColumnType == ColumnType.ClassLink && column.ClassLinkType == (int)ClassLinkType.MultiLink && column.ClassLinkType != null)
                         return;
                     ColumnClassDef ccd = new ColumnClassDef();
                     ccd.Id = rc.IdTemp;

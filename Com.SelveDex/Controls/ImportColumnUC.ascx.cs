@@ -517,7 +517,7 @@ namespace Com.SelveDex.Controls
                     {
                         // Class links of type 2 and class links that depend on a master column are
                         // not offered as remap sources.
-                        if ((listCl[i].ColumnType == ColumnType.ClassLink && listCl[i].ClassLinkType == 2) ||
+                        if ((listCl[i].ColumnType == ColumnType.ClassLink && listCl[i].ClassLinkType == (int)ClassLinkType.MultiLink) ||
                             listCl[i].ColumnType == ColumnType.ClassLink && listCl[i].ClassLinkMasterColumnClassDefId != null)
                         {
                             listCl.RemoveAt(i);

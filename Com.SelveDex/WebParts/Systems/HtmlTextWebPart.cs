@@ -322,7 +322,7 @@ namespace Com.SelveDex.WebParts.Systems
                         // A category is a non-person class link of link type 1 without a master
                         // column; ClassLinkIsPerson is read with .Value, so it must be set on
                         // every class-link column.
-                        if (!columnForPictures.ClassLinkIsPerson.Value && columnForPictures.ClassLinkType == 1)
+                        if (!columnForPictures.ClassLinkIsPerson.Value && columnForPictures.ClassLinkType == (int)ClassLinkType.SingleLink)
                         {
                             if (!columnForPictures.ClassLinkMasterColumnClassDefId.HasValue)
                             {
