@@ -33,7 +33,7 @@ namespace Com.SelveDex.Controls
 
         protected override object GetValue(Control controlContainer)
         {
-            AutomaticTimeOperationSend item = (AutomaticTimeOperationSend)((GridViewRow)(object)controlContainer).DataItem;
+            AutomaticTimeOperationSend item = (AutomaticTimeOperationSend)((GridViewRow)controlContainer).DataItem;
 
             DateTime? date = null;
             int? notifCount = null;

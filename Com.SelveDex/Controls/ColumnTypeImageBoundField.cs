@@ -23,7 +23,7 @@ namespace Com.SelveDex.Controls
 
         protected override object GetValue(Control controlContainer)
         {
-            ColumnClassDef ccdef = (ColumnClassDef)((GridViewRow)(object)controlContainer).DataItem;
+            ColumnClassDef ccdef = (ColumnClassDef)((GridViewRow)controlContainer).DataItem;
             return BL.Instance.ColumnClassDef.GetColumnImage(ccdef);
         }
     }
