@@ -123,28 +123,28 @@ namespace Com.SelveDex
                                 // A day of -1 means the last day of the month, e.g. 28.2 or 29.2;
                                 // a day past the month's end (31 in a 30-day month) also gives
                                 // the last day, as the scheduler (JobBL) does.
-                                DateTime date2 = JobBL.SetMonthDay(dateMonth, job.FrequencyMonthDayInMonth.Value);
+                                DateTime runDate = JobBL.SetMonthDay(dateMonth, job.FrequencyMonthDayInMonth.Value);
 
-                                if (date2 == d) { DoDay(job, plan.PlanList[0], date2); }
-                                if (date2 == d.AddDays(1)) { DoDay(job, plan.PlanList[1], date2); }
-                                if (date2 == d.AddDays(2)) { DoDay(job, plan.PlanList[2], date2); }
-                                if (date2 == d.AddDays(3)) { DoDay(job, plan.PlanList[3], date2); }
-                                if (date2 == d.AddDays(4)) { DoDay(job, plan.PlanList[4], date2); }
-                                if (date2 == d.AddDays(5)) { DoDay(job, plan.PlanList[5], date2); }
-                                if (date2 == d.AddDays(6)) { DoDay(job, plan.PlanList[6], date2); }
+                                if (runDate == d) { DoDay(job, plan.PlanList[0], runDate); }
+                                if (runDate == d.AddDays(1)) { DoDay(job, plan.PlanList[1], runDate); }
+                                if (runDate == d.AddDays(2)) { DoDay(job, plan.PlanList[2], runDate); }
+                                if (runDate == d.AddDays(3)) { DoDay(job, plan.PlanList[3], runDate); }
+                                if (runDate == d.AddDays(4)) { DoDay(job, plan.PlanList[4], runDate); }
+                                if (runDate == d.AddDays(5)) { DoDay(job, plan.PlanList[5], runDate); }
+                                if (runDate == d.AddDays(6)) { DoDay(job, plan.PlanList[6], runDate); }
 
                                 // A week can span two months, so the same day in the following
                                 // month is also checked, e.g. the 3rd of next month when the week
                                 // runs 29th to 4th.
-                                date2 = JobBL.SetMonthDay(dateMonth.AddMonths(1), job.FrequencyMonthDayInMonth.Value);
+                                runDate = JobBL.SetMonthDay(dateMonth.AddMonths(1), job.FrequencyMonthDayInMonth.Value);
 
-                                if (date2 == d) { DoDay(job, plan.PlanList[0], date2); }
-                                if (date2 == d.AddDays(1)) { DoDay(job, plan.PlanList[1], date2); }
-                                if (date2 == d.AddDays(2)) { DoDay(job, plan.PlanList[2], date2); }
-                                if (date2 == d.AddDays(3)) { DoDay(job, plan.PlanList[3], date2); }
-                                if (date2 == d.AddDays(4)) { DoDay(job, plan.PlanList[4], date2); }
-                                if (date2 == d.AddDays(5)) { DoDay(job, plan.PlanList[5], date2); }
-                                if (date2 == d.AddDays(6)) { DoDay(job, plan.PlanList[6], date2); }
+                                if (runDate == d) { DoDay(job, plan.PlanList[0], runDate); }
+                                if (runDate == d.AddDays(1)) { DoDay(job, plan.PlanList[1], runDate); }
+                                if (runDate == d.AddDays(2)) { DoDay(job, plan.PlanList[2], runDate); }
+                                if (runDate == d.AddDays(3)) { DoDay(job, plan.PlanList[3], runDate); }
+                                if (runDate == d.AddDays(4)) { DoDay(job, plan.PlanList[4], runDate); }
+                                if (runDate == d.AddDays(5)) { DoDay(job, plan.PlanList[5], runDate); }
+                                if (runDate == d.AddDays(6)) { DoDay(job, plan.PlanList[6], runDate); }
                             }
                         }
                     }
@@ -180,10 +180,10 @@ namespace Com.SelveDex
             {
                 // The end time is start plus duration; Hours and Minutes drop whole days, so a run
                 // past midnight shows a smaller end time, e.g. 23:50 plus 15 min ends at 0:05.
-                TimeSpan d2 = j.DailyFrequencyInTime.Value.Add(duration);
+                TimeSpan endTime = j.DailyFrequencyInTime.Value.Add(duration);
                 Plan p = planList.Add(j.Name, "id" + j.Id,
                     j.DailyFrequencyInTime.Value.Hours, j.DailyFrequencyInTime.Value.Minutes,
-                    d2.Hours, d2.Minutes);
+                    endTime.Hours, endTime.Minutes);
 
                 p.Active = j.Enabled;
             }
@@ -197,10 +197,10 @@ namespace Com.SelveDex
                 {
                     if (j.Created.Value < d.Add(ts))
                     {
-                        TimeSpan d2 = ts.Add(duration);
+                        TimeSpan endTime = ts.Add(duration);
                         Plan p = planList.Add(j.Name, "id" + j.Id,
                             ts.Hours, ts.Minutes,
-                            d2.Hours, d2.Minutes);
+                            endTime.Hours, endTime.Minutes);
 
                         p.Active = j.Enabled;
                     }

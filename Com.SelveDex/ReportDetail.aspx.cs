@@ -860,17 +860,17 @@ namespace Com.SelveDex
                     DataColumnId.FillItems(columns);
                     if (rst == ReportShowType.ColumnLine)
                     {
-                        ColumnClassDefList columns2 = new ColumnClassDefList();
+                        ColumnClassDefList numberColumns = new ColumnClassDefList();
                         // The second and third double bar value columns are limited to numbers.
                         // The B series category column uses the same list as the first.
-                        columns2.AddRange(columns);
-                        columns2.DeleteColumnsWithNotType(ColumnType.Integer, ColumnType.Double);
-                        DataColumnId2.FillItems(columns2);
-                        DataColumnId3.FillItems(columns2);
+                        numberColumns.AddRange(columns);
+                        numberColumns.DeleteColumnsWithNotType(ColumnType.Integer, ColumnType.Double);
+                        DataColumnId2.FillItems(numberColumns);
+                        DataColumnId3.FillItems(numberColumns);
 
                         DataColumnIdB.FillItems(columns);
-                        DataColumnIdB2.FillItems(columns2);
-                        DataColumnIdB3.FillItems(columns2);
+                        DataColumnIdB2.FillItems(numberColumns);
+                        DataColumnIdB3.FillItems(numberColumns);
                     }
                     else if (rst == ReportShowType.Bubble)
                     {

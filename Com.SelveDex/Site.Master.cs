@@ -344,21 +344,21 @@ namespace Com.SelveDex
             if (filteredContentPage.Count > 0)
             {
                 //Filtrovanie záznamov
-                ContentPageList filteredContentPage2 = new ContentPageList();
+                ContentPageList allowedContentPages = new ContentPageList();
                 for (int i = 0; i < filteredContentPage.Count; i++)
                 {
                     ContentPage contentPage = filteredContentPage[i];
                     if (contentPage.ShowInDefaultMenu
                         && BL.Instance.Right.HaveUserRightByContentPage(contentPage.Id))
                     {
-                        filteredContentPage2.Add(contentPage);
+                        allowedContentPages.Add(contentPage);
                     }
                 }
 
-                if (filteredContentPage2.Count > 0)
+                if (allowedContentPages.Count > 0)
                 {
                     //Sortovanie záznamov
-                    filteredContentPage2.SortByTitle();
+                    allowedContentPages.SortByTitle();
 
                     //vlozenie html-kodu do <ul id=
                     UserControlCreateMenuItem affc = new UserControlCreateMenuItem(false,
@@ -366,9 +366,9 @@ namespace Com.SelveDex
                     createControl.Add(affc);
 
                     //Konret. aplikacne stranky
-                    for (int i = 0; i < filteredContentPage2.Count; i++)
+                    for (int i = 0; i < allowedContentPages.Count; i++)
                     {
-                        ContentPage contentPage = filteredContentPage2[i];
+                        ContentPage contentPage = allowedContentPages[i];
                         affc.AddOnTopLevelA(true, contentPage.Title,
                             UrlBuilder.ContentPageView + contentPage.Id, contentPage.ImageUrl);
                     }
@@ -462,31 +462,31 @@ namespace Com.SelveDex
                 if (modelContentPages != null && modelContentPages.Count > 0)
                 {
                     //Filtrovanie
-                    ContentPageList modelContentPages2 = new ContentPageList();
+                    ContentPageList allowedModelContentPages = new ContentPageList();
                     for (int i = 0; i < modelContentPages.Count; i++)
                     {
                         ContentPage contentPage = modelContentPages[i];
                         if (contentPage.ShowInDefaultMenu
                             && BL.Instance.Right.HaveUserRightByContentPage(contentPage.Id))
                         {
-                            modelContentPages2.Add(contentPage);
+                            allowedModelContentPages.Add(contentPage);
                         }
                     }
-                    if (modelContentPages2.Count > 0)
+                    if (allowedModelContentPages.Count > 0)
                     {
                         //vlozenie html-kodu do <ul id=
-                        UserControlCreateMenuItem affc2 =
+                        UserControlCreateMenuItem contentPagesMenu =
                             affc.AddOnTopLevelA(false, Res.Menu_ContentPage_Text,
                                 null, Paths.ImgModelContentPages);
 
                         //Sortovanie
-                        modelContentPages2.SortByTitle();
+                        allowedModelContentPages.SortByTitle();
 
                         //Konret. aplikacne stranky
-                        for (int i = 0; i < modelContentPages2.Count; i++)
+                        for (int i = 0; i < allowedModelContentPages.Count; i++)
                         {
-                            ContentPage contentPage = modelContentPages2[i];
-                            affc2.AddOnTopLevelA(true, contentPage.Title,
+                            ContentPage contentPage = allowedModelContentPages[i];
+                            contentPagesMenu.AddOnTopLevelA(true, contentPage.Title,
                                 UrlBuilder.ContentPageView + contentPage.Id, contentPage.ImageUrl);
                         }
                     }

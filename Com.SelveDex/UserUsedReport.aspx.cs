@@ -61,9 +61,9 @@ namespace Com.SelveDex
 
             // Runs after the click handlers, so the links follow the person chosen during this
             // request.
-            PersonInfo user2 = user.GetDataAsUser();
+            PersonInfo selectedPerson = user.GetDataAsUser();
 
-            if (user2 == null)
+            if (selectedPerson == null)
             {
                 dnPerQui.Visible = false;
                 // Without a person the report link falls back to the page that is not tied to a
@@ -73,8 +73,8 @@ namespace Com.SelveDex
             else
             {
                 dnPerQui.Visible = true;
-                dnPerQui.HRef = "Duvod.aspx?pId=" + user2.Id;
-                dnPerRep.HRef = "UserUsedReport.aspx?pId=" + user2.Id;
+                dnPerQui.HRef = "Duvod.aspx?pId=" + selectedPerson.Id;
+                dnPerRep.HRef = "UserUsedReport.aspx?pId=" + selectedPerson.Id;
             }
         }
 

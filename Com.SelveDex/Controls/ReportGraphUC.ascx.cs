@@ -241,9 +241,9 @@ namespace Com.SelveDex.Controls
                         {
                             if ((dtDataGraph.Rows != null) && (dtDataGraph.Rows.Count > 0))
                             {
-                                // hasData2 remembers whether the first series was written, so a
+                                // This remembers whether the first series was written, so a
                                 // comma separates the two series only when both exist.
-                                bool hasData2 = hasData;
+                                bool firstSeriesHasData = hasData;
                                 hasData = false;
                                 ColumnClassDef clsDefY = BL.Instance.ColumnClassDef.GetById(this.Report.DataColumnIdB);
                                 isDbColumnY = clsDefY != null && (clsDefY.ColumnType == ColumnType.SmallText || clsDefY.ColumnType == ColumnType.LongText);
@@ -268,7 +268,7 @@ namespace Com.SelveDex.Controls
                                             }
                                             else
                                             {
-                                                if (hasData2)
+                                                if (firstSeriesHasData)
                                                 {
                                                     dataSetList.Append(',');
                                                 }
