@@ -175,10 +175,10 @@ namespace Com.SelveDex.Controls
                     // Class definition links, and class links to several rows, cannot be
                     // aggregated or grouped. ClassLinkType.Value is read for every class link, so
                     // it must be set on those.
-                    bool b = ccd.ColumnType != ColumnType.ClassDef
+                    bool canAggregateOrGroup = ccd.ColumnType != ColumnType.ClassDef
                         && (ccd.ColumnType != ColumnType.ClassLink || ccd.ClassLinkType.Value != (int)ClassLinkType.MultiLink);
-                    ddlAgr.Visible = b && ShowAggregationFunction;
-                    chbGroup.Visible = b && ShowGroup;
+                    ddlAgr.Visible = canAggregateOrGroup && ShowAggregationFunction;
+                    chbGroup.Visible = canAggregateOrGroup && ShowGroup;
                     if (ccd.ColumnType == ColumnType.SmallText
                         || ccd.ColumnType == ColumnType.MiddleText
                         || ccd.ColumnType == ColumnType.Boolean

@@ -13,9 +13,9 @@ namespace Com.SelveDex.Controls {
         protected override string FormatDataValue(object dataValue, bool encode) {
             if (dataValue != null) {
                 WorkflowSeqRunState status = (WorkflowSeqRunState)dataValue;
-                string v = BL.Instance.WorkFlowSeq.ConvertRunStateToString(status);
+                string stateText = BL.Instance.WorkFlowSeq.ConvertRunStateToString(status);
                 
-                return status == WorkflowSeqRunState.Failed ? ("<span class=\"msg_error\">" + v + "</span>") : (v);
+                return status == WorkflowSeqRunState.Failed ? ("<span class=\"msg_error\">" + stateText + "</span>") : (stateText);
             }
             return base.FormatDataValue(dataValue, encode);
         }
