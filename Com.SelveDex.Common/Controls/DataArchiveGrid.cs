@@ -8,7 +8,7 @@ namespace Com.SelveDex.Common.Controls
 {
   public sealed class DataArchiveGrid : GridViewFce
   {
-    bool vypadni;
+    bool alternateRowStyle;
     HyperLinkField hlfArchiveId;
     int rowCount;
 
@@ -121,20 +121,20 @@ namespace Com.SelveDex.Common.Controls
 
       if (DataParent != null && DataRowId.HasValue)
       {
-        bool u = true;
-        ClassDefRoleOperation? w = ClassDefRoleOperation.ReadDetail;
+        bool hasReadRight = true;
+        ClassDefRoleOperation? orgStructureOperation = ClassDefRoleOperation.ReadDetail;
         RoleRight r = BusinessLayerRegistry.Instance.Right.HaveUserRightByClassDef(DataParent.Id, ClassDefRoleOperation.ReadDetail);
         if (r == RoleRight.None)
-          u = false;
+          hasReadRight = false;
         else if (r == RoleRight.OnlyRole)
-          w = null;
+          orgStructureOperation = null;
 
-        if (u)
+        if (hasReadRight)
         {
           DataRowArchiveFilter f = new DataRowArchiveFilter();
           f.Id = DataRowId;
           f.ClassDefId = DataParent.Id;
-          f.Filter_AplyOrgStructureForOperation = w;
+          f.Filter_AplyOrgStructureForOperation = orgStructureOperation;
 
           l = BusinessLayerRegistry.Instance.DataRow.GetDetailArchive(f);
         }
@@ -155,8 +155,8 @@ namespace Com.SelveDex.Common.Controls
       {
         DataRowArchive r = (DataRowArchive)e.Row.DataItem;
         if (r.DrId.HasValue)
-          vypadni = !vypadni;
-        e.Row.CssClass = vypadni ? "R1" : "R2";
+          alternateRowStyle = !alternateRowStyle;
+        e.Row.CssClass = alternateRowStyle ? "R1" : "R2";
       }
     }
   }

@@ -212,18 +212,18 @@ namespace Com.SelveDex.Common.Controls
             if (DataParent != null && DataParent.EnableMultiColumn)
                 _multiColumnList = BusinessLayerRegistry.Instance.MultiColumn.GetAll(null).GetByColumnClassDefId(Columns.OriginalColumnList.GetIds());
             
-            // columnType holds the id of the column whose selected value picks the active variant.
-            // It stays null when the parent does not use variants.
-            columnType = null;
+            // variantSelectorColumnId holds the id of the column whose selected value picks the
+            // active variant. It stays null when the parent does not use variants.
+            variantSelectorColumnId = null;
 
             if (DataParent.EnableMultiColumn)
-                columnType = ((ClassDef)DataParent).MultiColumnColumnClassDefId;
+                variantSelectorColumnId = ((ClassDef)DataParent).MultiColumnColumnClassDefId;
 
             // First request with no record id: build an empty layout now. When an id is present,
             // BindToControl builds the layout once the row is loaded, so the variant stored in the
             // row can be used.
             if (this.IdFromUrl == null && !this.Page.IsPostBack)
-                RecreateControles(columnType, null);
+                RecreateControles(variantSelectorColumnId, null);
             
             //Esto se manda por postBack
             if (this.Page.IsPostBack)
@@ -231,7 +231,7 @@ namespace Com.SelveDex.Common.Controls
                 // On postback the layout is rebuilt with the variant stored in view state by the
                 // previous build. Setting forceRecreateColumns stops BindToControl from building
                 // it a second time.
-                RecreateControles(columnType, GetColumnClassDefId());
+                RecreateControles(variantSelectorColumnId, GetColumnClassDefId());
                 forceRecreateColumns = true;
             }
         }
@@ -416,7 +416,7 @@ namespace Com.SelveDex.Common.Controls
         /// cell, or 'X' for a cell taken by a control that spans from another row. Example: two
         /// plain columns go to (p1, c0) and (p2, c0), and the third wraps to (p1, c1).
         /// </summary>
-        private void RecreateControles(int? columnType, int? columnClassDefId)
+        private void RecreateControles(int? variantSelectorColumnId, int? columnClassDefId)
         {
             // The chosen variant is stored in view state, so the next postback rebuilds with the same
             // variant. See GetColumnClassDefId.
@@ -567,14 +567,14 @@ namespace Com.SelveDex.Common.Controls
 
                         if (table[1].ContainsKey(x))
                         {
-                            object obj = table[1][x];
+                            object cell = table[1][x];
 
                             // 'P' cells print blank markup and 'X' cells print nothing, because
                             // the spanning control's own rowspan/colspan already covers them.
-                            if (obj is char && (char)obj == 'P')
+                            if (cell is char && (char)cell == 'P')
                                 groupItem.Controls.Add(new Literal() { Text = ResourceStrings3.GetString(-607854471), EnableViewState = false });
-                            else if (!(obj is char && (char)obj == 'X'))
-                                AddColumnToControl(this.DataParent, (ColumnClassDefUserSet)obj, groupItem, htMultiColumn, columnType);
+                            else if (!(cell is char && (char)cell == 'X'))
+                                AddColumnToControl(this.DataParent, (ColumnClassDefUserSet)cell, groupItem, htMultiColumn, variantSelectorColumnId);
                         }
 
                         // In mobile layout every field sits alone in the left cell, so the right
@@ -583,12 +583,12 @@ namespace Com.SelveDex.Common.Controls
                         {
                             if (table[2].ContainsKey(x))
                             {
-                                object obj = table[2][x];
+                                object cell = table[2][x];
 
-                                if (obj is char && (char)obj == 'P')
+                                if (cell is char && (char)cell == 'P')
                                     groupItem.Controls.Add(new Literal() { Text = ResourceStrings3.GetString(-607854471), EnableViewState = false });
-                                else if (!(obj is char && (char)obj == 'X'))
-                                    AddColumnToControl(this.DataParent, (ColumnClassDefUserSet)obj, groupItem, htMultiColumn, columnType);
+                                else if (!(cell is char && (char)cell == 'X'))
+                                    AddColumnToControl(this.DataParent, (ColumnClassDefUserSet)cell, groupItem, htMultiColumn, variantSelectorColumnId);
                             }
                         }
 
@@ -637,12 +637,12 @@ namespace Com.SelveDex.Common.Controls
                     c++;
                 }
 
-                object obj = table[p].ContainsKey(c) ? table[p][c] : null;
-                object obj1 = table[2].ContainsKey(c) ? table[2][c] : null;
+                object cell = table[p].ContainsKey(c) ? table[p][c] : null;
+                object rightCell = table[2].ContainsKey(c) ? table[2][c] : null;
 
                 // A normal field takes the first empty cell. A full-row field waits for an empty
                 // left cell and returns there, skipping free right cells.
-                if (obj == null || (column.ShowFullRow == true && obj == null && obj1 == null))
+                if (cell == null || (column.ShowFullRow == true && cell == null && rightCell == null))
                 {
                     if (!column.ShowFullRow)
                         break;
@@ -1523,13 +1523,13 @@ namespace Com.SelveDex.Common.Controls
 
                 if (ClassDef != null && ClassDef.EnableMultiColumn)
                 {
-                    // columnType must have a value whenever ClassDef uses variants, or .Value
-                    // throws.
-                    ColumnClassDef columnMultiColumn = this.Columns.OriginalColumnList.GetById(new System.Nullable<int>(columnType.Value));
+                    // variantSelectorColumnId must have a value whenever ClassDef uses variants, or
+                    // .Value throws.
+                    ColumnClassDef columnMultiColumn = this.Columns.OriginalColumnList.GetById(new System.Nullable<int>(variantSelectorColumnId.Value));
                     defaultForMultiColumn = dataRow.GetClassLink(columnMultiColumn.Id);
                 }
                         
-                RecreateControles(columnType,defaultForMultiColumn);
+                RecreateControles(variantSelectorColumnId,defaultForMultiColumn);
             }
 
             // Dependent lists are filtered before base binding, so their saved selections can be
@@ -1672,7 +1672,7 @@ namespace Com.SelveDex.Common.Controls
 
         private bool forceRecreateColumns;
 
-        private int? columnType = null;
+        private int? variantSelectorColumnId = null;
 
         /// <summary>
         /// Obtiene el columnClassDefId que se esta utilizando del MultiColumn
@@ -1791,9 +1791,9 @@ namespace Com.SelveDex.Common.Controls
         {
             if (_key_value != null)
             {
-                foreach (object obj in this._key_value.Keys)
+                foreach (object columnUS in this._key_value.Keys)
                 {
-                    TextItem textItem = _key_value[obj] as TextItem;
+                    TextItem textItem = _key_value[columnUS] as TextItem;
 
                     if (textItem != null && textItem.IsRegimeInsertCommented)
                     {

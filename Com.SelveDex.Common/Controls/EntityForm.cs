@@ -370,20 +370,20 @@ namespace Com.SelveDex.Common.Controls
             FilterBase filter;
             IList list;
             bool ret;
-            object obj;
+            object entity;
 
             filter = OnCreateFilter();
             filter.Id = id;
             list = OnLoadEntity(filter);
             // Only the first row of the result is used; an empty or null list counts as not found.
             ret = list != null && list.Count > 0;
-            obj = (ret ? list[0] : null);
+            entity = (ret ? list[0] : null);
             // AfterLoadEntity fires even when nothing is found, with null.
-            OnAfterLoadEntity(obj);
+            OnAfterLoadEntity(entity);
 
             if (ret)
             {
-                BindToControl(obj);
+                BindToControl(entity);
             }
 
             return ret;
@@ -922,16 +922,16 @@ namespace Com.SelveDex.Common.Controls
                     {
                         // Any other value must be a string; an empty string stores null, so the
                         // target must accept null.
-                        string pom = (string)val;
+                        string text = (string)val;
 
-                        if (string.IsNullOrEmpty(pom))
+                        if (string.IsNullOrEmpty(text))
                         {
                             //spatne prirazeni, ale je to kvuli Nullable - nejde se prirutym zpusobem
                             pi.SetValue(en, null, null);
                         }
                         else
                         {
-                            pi.SetValue(en, int.Parse(pom), null);
+                            pi.SetValue(en, int.Parse(text), null);
                         }
                     }
                 }

@@ -247,7 +247,7 @@ namespace Com.SelveDex.Common.Entities
         /// <summary>
         /// Indica si existe alguna columna de tipo ClassLink con tipo de vinculo 2.
         /// </summary>
-        internal bool HasTypeTwoClassLink()
+        internal bool HasManyToManyClassLink()
         {
             for (int i = 0; i < Count; i++)
             {
@@ -276,11 +276,11 @@ namespace Com.SelveDex.Common.Entities
             {
                 ColumnClassDef current = this[i];
 
-                bool b = current.IsEmptyDBColumnName;
+                bool isEmptyName = current.IsEmptyDBColumnName;
 
-                // The comparison b != false is the same as b, so the second operand reads as "not
-                // filtering and the name is empty".
-                if (filter && !b || !filter && b != false)
+                // The comparison isEmptyName != false is the same as isEmptyName, so the second
+                // operand reads as "not filtering and the name is empty".
+                if (filter && !isEmptyName || !filter && isEmptyName != false)
                 {
                     cl.Add(current);
                 }

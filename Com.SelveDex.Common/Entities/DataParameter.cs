@@ -45,11 +45,11 @@ namespace Com.SelveDex.Common.Entities
             set { name = value; }
         }
 
-        string text;
+        string description;
         public string Description
         {
-            get { return text; }
-            set { text = value; }
+            get { return description; }
+            set { description = value; }
         }
 
         /// <summary>

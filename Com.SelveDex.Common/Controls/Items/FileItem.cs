@@ -235,10 +235,10 @@ namespace Com.SelveDex.Common.Controls.Items
                                     "/Scripts/Com.SelveDex.Common/Images.js");
                         }
 
-                        String com;
+                        String fileDetails;
                         if (file.Deleted != null)
                         {
-                            com = String.Format(ResourceStrings2.FileItemFormat2(), 
+                            fileDetails = String.Format(ResourceStrings2.FileItemFormat2(), 
                                 UniteConversion.AutomaticConversion(file.FileLength),
                                 HttpUtility.HtmlEncode(file.Creator), 
                                 file.Created,
@@ -247,7 +247,7 @@ namespace Com.SelveDex.Common.Controls.Items
                         }
                         else
                         {
-                            com = String.Format(ResourceStrings2.FileItemFormat1(), UniteConversion.AutomaticConversion(file.FileLength), HttpUtility.HtmlEncode(file.Creator), file.Created);
+                            fileDetails = String.Format(ResourceStrings2.FileItemFormat1(), UniteConversion.AutomaticConversion(file.FileLength), HttpUtility.HtmlEncode(file.Creator), file.Created);
                         }
 
                         String currentData = null;
@@ -258,7 +258,7 @@ namespace Com.SelveDex.Common.Controls.Items
                             currentData = String.Format(html,
                                 file.Id,
                                 HttpUtility.HtmlEncode(file.Name),
-                                com,
+                                fileDetails,
                                 null,
                                 file.TmpCode,
                                 file.ColumnClassDefId,
@@ -270,7 +270,7 @@ namespace Com.SelveDex.Common.Controls.Items
                             currentData = String.Format(html,
                                 file.Id,
                                 HttpUtility.HtmlEncode(file.Name),
-                                com,
+                                fileDetails,
                                 null,
                                 file.TmpCode,
                                 file.ColumnClassDefId);

@@ -142,7 +142,7 @@ namespace Com.SelveDex.Common.Controls.Items
 
             #region Variabel
 
-            string title, s1;
+            string title, mandatoryMark;
             string textTitle = string.Empty;
 
             title = this.ShowTitle ? this.Text : null;
@@ -157,24 +157,24 @@ namespace Com.SelveDex.Common.Controls.Items
             }
 
             // Mandatory
-            s1 = string.Empty;
+            mandatoryMark = string.Empty;
             if (this.Mandatory)
             {
-                s1 += "<span class=\"starField_Red\">" + LocalizedStrings.GetResourceText237() + "</span>";
+                mandatoryMark += "<span class=\"starField_Red\">" + LocalizedStrings.GetResourceText237() + "</span>";
             }
 
             // Help
-            string s3 = string.Empty;
+            string helpLink = string.Empty;
             if (!string.IsNullOrEmpty(this.Help) && !AppObject.ShowForMobileClient)
             {
-                s3 = @"<a href=""" + this.Help + "\" target=\"fullHelp\">" + @"<span class=""help"">?</span>" + @"</a>";
+                helpLink = @"<a href=""" + this.Help + "\" target=\"fullHelp\">" + @"<span class=""help"">?</span>" + @"</a>";
             }
 
             // Description
-            string s4 = string.Empty;
+            string descriptionSpan = string.Empty;
             if (!string.IsNullOrEmpty(this.Description))
             {
-                s4 = @"<span class=""titleItemDescription"">" + this.Description + @"</span>";
+                descriptionSpan = @"<span class=""titleItemDescription"">" + this.Description + @"</span>";
             }
 
             #endregion Variabel
@@ -189,11 +189,11 @@ namespace Com.SelveDex.Common.Controls.Items
 
             if (this.TitleIsLink)
             {
-                _link.Text = title + s1 + s3 + s4;
+                _link.Text = title + mandatoryMark + helpLink + descriptionSpan;
             }
             else
             {
-                _literal.Text = title + s1 + s3 + s4;
+                _literal.Text = title + mandatoryMark + helpLink + descriptionSpan;
             }
 
             // Agar tidak selalu men-show LinkButton

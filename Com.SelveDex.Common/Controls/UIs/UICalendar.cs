@@ -236,7 +236,7 @@ namespace Com.SelveDex.Common.Controls.UIs
         private void RenderClientScript(DataRowList drList, bool validData)
         {
             DataRow dr;
-            string s1, s2, s3, s4, s7;
+            string startPart, endPart, descriptionPart, colorPart, urlPart;
             string language = AppObject.ActualShortLocalize;
             if (language == ResourceStrings3.GetString(-607898726))
             {
@@ -255,19 +255,19 @@ namespace Com.SelveDex.Common.Controls.UIs
                 {
                     dr = drList[i];
                     // Add detail url
-                    s7 = (validData && dr.ParentId != 0) ? ", url: '" + System.Web.HttpUtility.JavaScriptStringEncode(dr.DetailUrl) + "'" : string.Empty;
+                    urlPart = (validData && dr.ParentId != 0) ? ", url: '" + System.Web.HttpUtility.JavaScriptStringEncode(dr.DetailUrl) + "'" : string.Empty;
 
-                    s1 = string.Empty;
-                    s2 = string.Empty;
-                    s3 = string.Empty;
-                    s4 = string.Empty;
+                    startPart = string.Empty;
+                    endPart = string.Empty;
+                    descriptionPart = string.Empty;
+                    colorPart = string.Empty;
 
                     if (this.DateFromColumnClassDefId != null)
                     {
                         DateTime? dFrom = dr.GetDateTime(this.DateFromColumnClassDefId.Value);
                         if (dFrom != null)
                         {
-                            s1 = String.Format(@", start: new Date({0}, {1}, {2}, {3}, {4}, {5})", dFrom.Value.Year, dFrom.Value.Month - 1, dFrom.Value.Day, dFrom.Value.Hour, dFrom.Value.Minute, dFrom.Value.Second);
+                            startPart = String.Format(@", start: new Date({0}, {1}, {2}, {3}, {4}, {5})", dFrom.Value.Year, dFrom.Value.Month - 1, dFrom.Value.Day, dFrom.Value.Hour, dFrom.Value.Minute, dFrom.Value.Second);
                         }
                     }
                     if (this.DateToColumnClassDefId != null)
@@ -275,7 +275,7 @@ namespace Com.SelveDex.Common.Controls.UIs
                         DateTime? dTo = dr.GetDateTime(this.DateToColumnClassDefId.Value);
                         if (dTo != null)
                         {
-                            s2 = String.Format(@", end: new Date({0}, {1}, {2}, {3}, {4}, {5})", dTo.Value.Year, dTo.Value.Month - 1, dTo.Value.Day, dTo.Value.Hour, dTo.Value.Minute, dTo.Value.Second);
+                            endPart = String.Format(@", end: new Date({0}, {1}, {2}, {3}, {4}, {5})", dTo.Value.Year, dTo.Value.Month - 1, dTo.Value.Day, dTo.Value.Hour, dTo.Value.Minute, dTo.Value.Second);
                         }
                     }
                     if (this.DescriptionColumnClassDefId != null)
@@ -283,7 +283,7 @@ namespace Com.SelveDex.Common.Controls.UIs
                         string description = dr.GetText(this.DescriptionColumnClassDefId.Value);
                         if (!string.IsNullOrEmpty(description))
                         {
-                            s3 = String.Format(@", desc: '{0}'", System.Web.HttpUtility.JavaScriptStringEncode(description.Replace('\'', '\"').Replace(Environment.NewLine, "<br />")));
+                            descriptionPart = String.Format(@", desc: '{0}'", System.Web.HttpUtility.JavaScriptStringEncode(description.Replace('\'', '\"').Replace(Environment.NewLine, "<br />")));
                         }
                     }
                     if (this.ColorColumnClassDefId != null)
@@ -292,7 +292,7 @@ namespace Com.SelveDex.Common.Controls.UIs
                         if (color != null)
                         {
                             System.Drawing.Color clr = System.Drawing.Color.FromArgb(color.Value);
-                            s4 = String.Format(@", color: '{0}'", System.Drawing.ColorTranslator.ToHtml(clr));
+                            colorPart = String.Format(@", color: '{0}'", System.Drawing.ColorTranslator.ToHtml(clr));
                         }
                     }
 
@@ -300,11 +300,11 @@ namespace Com.SelveDex.Common.Controls.UIs
     {{id:{0},title:'{1}'{2}{3}{4}{5}{6}}},"
                         , dr.Id
                         , System.Web.HttpUtility.JavaScriptStringEncode(dr.ShortDescriptionOrFullIdEnvelope.Replace('\'', '"').Replace(Environment.NewLine, "<br />"))
-                        , s1
-                        , s2
-                        , s7
-                        , s3
-                        , s4);
+                        , startPart
+                        , endPart
+                        , urlPart
+                        , descriptionPart
+                        , colorPart);
                 }
             }
 

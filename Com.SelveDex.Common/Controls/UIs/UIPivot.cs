@@ -556,7 +556,7 @@ namespace Com.SelveDex.Common.Controls.UIs
                 int i, j;
                 System.Web.UI.Control item;
                 int n;
-                Tuple<int, int, System.Web.UI.Control> obj;
+                Tuple<int, int, System.Web.UI.Control> placement;
                 int max;
                 string percents;
 
@@ -580,10 +580,10 @@ namespace Com.SelveDex.Common.Controls.UIs
                         // recorded when it was added.
                         for (n = 0; n < coms.Count; n++)
                         {
-                            obj = coms[n];
-                            if (obj.Item1 == i && obj.Item2 == j)
+                            placement = coms[n];
+                            if (placement.Item1 == i && placement.Item2 == j)
                             {
-                                item = obj.Item3;
+                                item = placement.Item3;
                                 break;
                             }
                         }
