@@ -152,9 +152,7 @@ namespace Com.SelveDex.Common.Controls
         protected override object SaveViewState()
         {
             object baseState = base.SaveViewState();
-            object[] savedState = { baseState, this.Columns };
-
-            return savedState;
+            return new object[] { baseState, this.Columns };
         }
 
         /// <summary>

@@ -887,7 +887,7 @@ namespace Com.SelveDex.Common.Controls
                                 object val = itBase.GetData();
                                 if (val != null)
                                 {
-                                    SetPropertyValue((object)fl, pi, val);
+                                    SetPropertyValue(fl, pi, val);
                                 }
                             }
                         }

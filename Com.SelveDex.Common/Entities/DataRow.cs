@@ -286,9 +286,7 @@ namespace Com.SelveDex.Common.Entities
 
         public string GetServerImage(int columnId)
         {
-            object value = this.GetColumnData(columnId);
-
-            return (string)value;
+            return (string)this.GetColumnData(columnId);
         }
         private string GetServerImageAsString(int columnId)
         {
@@ -669,9 +667,7 @@ namespace Com.SelveDex.Common.Entities
 
         public object GetColumnData(ColumnClassDef column)
         {
-            ColumnType type = column.ColumnType;
-
-            switch (type)
+            switch (column.ColumnType)
             {
                 case Entities.ColumnType.SmallText: return this.GetText(column.Id);
                 case Entities.ColumnType.LongText: return this.GetText(column.Id);
@@ -723,9 +719,7 @@ namespace Com.SelveDex.Common.Entities
 
         public string GetColumnDataAsString2(int columnId, ColumnType type)
         {
-            ColumnType columnType = type;
-
-            switch (columnType)
+            switch (type)
             {
                 case Entities.ColumnType.SmallText: return this.GetText(columnId);
                 case Entities.ColumnType.LongText: return this.GetText(columnId);

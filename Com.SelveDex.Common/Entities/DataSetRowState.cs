@@ -5,6 +5,6 @@ namespace Com.SelveDex.Common.Entities
     /// </summary>
     public static class DataSetRowState
     {
-        public const int Deleted = (int)DataRowState.Deleted;
+        public const int Deleted = DataRowState.Deleted;
     }
 }

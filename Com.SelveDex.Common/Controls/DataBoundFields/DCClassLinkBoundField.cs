@@ -52,7 +52,7 @@ namespace Com.SelveDex.Common.Controls.DataBoundFields
               }
               else
               {
-                stateStyle = stateStyleClass + (linkItem.State == (int)DataRowState.Deleted ? ConstantsCss.Space + (int)DataRowState.Deleted : string.Empty);
+                stateStyle = stateStyleClass + (linkItem.State == DataRowState.Deleted ? ConstantsCss.Space + DataRowState.Deleted : string.Empty);
                 stateStyle = string.IsNullOrEmpty(stateStyle) ? string.Empty : ConstantsHtmlData.ClassAttributeBegin + stateStyle + ConstantsHtmlData.Div2End;
 
                 if (sbAllItems.Length > 0)
@@ -94,7 +94,7 @@ namespace Com.SelveDex.Common.Controls.DataBoundFields
               else
               {
                 linkState = linkItem.State ?? 0;
-                stateStyle = stateStyleClass + (linkState == (int)DataRowState.Deleted ? ConstantsCss.Space + linkState : string.Empty);
+                stateStyle = stateStyleClass + (linkState == DataRowState.Deleted ? ConstantsCss.Space + linkState : string.Empty);
                 stateStyle = string.IsNullOrEmpty(stateStyle) ? string.Empty : ConstantsHtmlData.ClassAttributeBegin + stateStyle + ConstantsHtmlData.Div2End;
 
                 if (sbAllItems.Length > 0)
@@ -130,7 +130,7 @@ namespace Com.SelveDex.Common.Controls.DataBoundFields
           if (classLinkWithoutHtml)
             return HttpUtility.HtmlEncode(linkItem.DisplayName);
 
-          stateStyle = linkItem.State != null && linkItem.State == (int)DataRowState.Deleted ? ConstantsHtmlData.ClassHistoricalDataData + linkItem.State.Value + ConstantsHtmlData.Div2End : string.Empty;
+          stateStyle = linkItem.State != null && linkItem.State == DataRowState.Deleted ? ConstantsHtmlData.ClassHistoricalDataData + linkItem.State.Value + ConstantsHtmlData.Div2End : string.Empty;
           dataItem = HttpUtility.HtmlEncode(linkItem.DisplayName);
 
           if (linkInGridIsClickable && linkItem != null)
@@ -151,7 +151,7 @@ namespace Com.SelveDex.Common.Controls.DataBoundFields
             return HttpUtility.HtmlEncode(row.GetClassLinkAsString(columnId));
 
           linkState = row.GetClassLinkState(columnId);
-          stateStyle = linkState.HasValue && linkState.Value == (int)DataRowState.Deleted ? ConstantsHtmlData.ClassHistoricalDataData + linkState + ConstantsHtmlData.Div2End : string.Empty;
+          stateStyle = linkState.HasValue && linkState.Value == DataRowState.Deleted ? ConstantsHtmlData.ClassHistoricalDataData + linkState + ConstantsHtmlData.Div2End : string.Empty;
           dataItem = HttpUtility.HtmlEncode(row.GetClassLinkAsString(columnId));
 
           if (!string.IsNullOrEmpty(dataItem))

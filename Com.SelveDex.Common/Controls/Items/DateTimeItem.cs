@@ -222,8 +222,7 @@ namespace Com.SelveDex.Common.Controls.Items
 
         public static string GetFormat(DateTimeType dateTimeType)
         {
-            DateTimeType type = dateTimeType;
-            switch (type)
+            switch (dateTimeType)
             {
                 case DateTimeType.DayMonth:
                     return DataRow.DayMonth_Format;
@@ -252,8 +251,7 @@ namespace Com.SelveDex.Common.Controls.Items
 
         public static string[] GetFormatForParse(DateTimeType dateTimeType)
         {
-            DateTimeType type = dateTimeType;
-            switch (type)
+            switch (dateTimeType)
             {
                 case DateTimeType.DayMonth:
                     return DataRow.DayMonth_ParseFormats;

@@ -391,7 +391,7 @@ namespace Com.SelveDex.Common.Controls.Items
                     ListItem listItem = new ListItem(entity.DisplayName, entity.Id.ToString());
                     if (entity.IsDeleted || entity.State == DataSetRowState.Deleted)
                     {
-                        listItem.Attributes.Add("class", "class" + (int)DataSetRowState.Deleted);
+                        listItem.Attributes.Add("class", "class" + DataSetRowState.Deleted);
                     }
                     _listBox.Items.Add(listItem);
                 }
@@ -403,7 +403,7 @@ namespace Com.SelveDex.Common.Controls.Items
                         ListItem listItem = new ListItem(entity.DisplayName, entity.Id.ToString());
                         if (entity.IsDeleted || entity.State == DataSetRowState.Deleted)
                         {
-                            listItem.Attributes.Add("class", "class" + (int)DataSetRowState.Deleted);
+                            listItem.Attributes.Add("class", "class" + DataSetRowState.Deleted);
                         }
                         _listBox.Items.Add(listItem);
                         if (!MultiSelect)
