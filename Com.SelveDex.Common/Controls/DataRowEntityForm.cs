@@ -532,9 +532,9 @@ namespace Com.SelveDex.Common.Controls
 
                                     if (!showForMobileClient)
                                     {
-                                        // Row types 1 and 2 take both cells of the row, so the
+                                        // Row types FullRow and AcrossPage take both cells of the row, so the
                                         // right cell is marked as used.
-                                        if (column.ShowRowType == 1 || column.ShowRowType == 2)
+                                        if (column.ShowRowType == (int)ColumnShowRowType.FullRow || column.ShowRowType == (int)ColumnShowRowType.AcrossPage)
                                         {
                                             p++;
 
@@ -705,7 +705,7 @@ namespace Com.SelveDex.Common.Controls
                 }
             }
 
-            if (column.ShowRowType == 2 && !showForMobileClient)
+            if (column.ShowRowType == (int)ColumnShowRowType.AcrossPage && !showForMobileClient)
             {
                 titleItem.ColSpan = 4;
             }
@@ -716,13 +716,13 @@ namespace Com.SelveDex.Common.Controls
             // Estilo del control del título
             string titleItemStyle = string.Empty;
 
-            if (column.ShowRowType == 2 || showForMobileClient)
+            if (column.ShowRowType == (int)ColumnShowRowType.AcrossPage || showForMobileClient)
                 titleItemStyle = ResourceStrings3.GetString(-607854509);
 
             int titleItemColSpan = 0;
 
-            // A full-row title spans 3 cells for row type 1 and 4 cells otherwise.
-            if (column.ShowRowType == 1)
+            // A full-row title spans 3 cells for row type FullRow and 4 cells otherwise.
+            if (column.ShowRowType == (int)ColumnShowRowType.FullRow)
                 titleItemColSpan = 3;
             else
                 titleItemColSpan = 4;
@@ -733,7 +733,7 @@ namespace Com.SelveDex.Common.Controls
 
             string itemStyle = string.Empty;
 
-            if (column.ShowRowType == 2)
+            if (column.ShowRowType == (int)ColumnShowRowType.AcrossPage)
                 itemStyle = ResourceStrings3.GetString(-607854623);
             else if (column.ShowFullRow)
                 itemStyle = ResourceStrings3.GetString(-607854697);

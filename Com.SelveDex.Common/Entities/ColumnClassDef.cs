@@ -196,11 +196,11 @@ namespace Com.SelveDex.Common.Entities
             set;
         }
         /// <summary>
-        /// Rows of type 1 or 2 use the full row width. Every other value does not.
+        /// Rows of type FullRow or AcrossPage use the full row width. Every other value does not.
         /// </summary>
         public bool ShowFullRow
         {
-            get { return ShowRowType == 1 || ShowRowType == 2; }
+            get { return ShowRowType == (int)ColumnShowRowType.FullRow || ShowRowType == (int)ColumnShowRowType.AcrossPage; }
         }
         public int ShowRowType
         {
@@ -331,12 +331,12 @@ namespace Com.SelveDex.Common.Entities
             set;
         }
         /// <summary>
-        /// Throws when ClassLinkType is null. The select form is skipped only for link type 1 with
+        /// Throws when ClassLinkType is null. The select form is skipped only for link type ManyToOne with
         /// ClassLinkUseSelectForm off.
         /// </summary>
         public bool GetClassLinkUserSelectFormByType ()
         {
-            if (this.ClassLinkType.Value == 1 && !this.ClassLinkUseSelectForm) return false;
+            if (this.ClassLinkType.Value == (int)ClassLinkCardinality.ManyToOne && !this.ClassLinkUseSelectForm) return false;
             return true;
         }
         public int DateTimeType

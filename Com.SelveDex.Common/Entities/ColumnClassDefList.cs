@@ -254,7 +254,7 @@ namespace Com.SelveDex.Common.Entities
                 ColumnClassDef current = this[i];
 
                 if (current.ColumnType == ColumnType.ClassLink &&
-                    current.ClassLinkType == 2)
+                    current.ClassLinkType == (int)ClassLinkCardinality.ManyToMany)
                 {
                     return true;
                 }
@@ -404,7 +404,7 @@ namespace Com.SelveDex.Common.Entities
         {
             for (int i = Count - 1; i >= 0; i--)
             {
-                if (this[i].ColumnType == ColumnType.ClassLink && this[i].ClassLinkType == 2)
+                if (this[i].ColumnType == ColumnType.ClassLink && this[i].ClassLinkType == (int)ClassLinkCardinality.ManyToMany)
                 {
                     RemoveAt(i);
                 }

@@ -1255,7 +1255,7 @@ namespace Com.SelveDex.Common.Entities {
         
         public PersonInfo ToPersonInfo() {
             // State 2 marks a person that has a Deleted value; otherwise the state is left null.
-            return new PersonInfo(Id, FullName, Deleted.HasValue ? (Nullable<int>) 2 : null);
+            return new PersonInfo(Id, FullName, Deleted.HasValue ? (Nullable<int>) DataRowState.Deleted : null);
         }
     }
 
@@ -1502,7 +1502,7 @@ namespace Com.SelveDex.Common.Entities {
         /// no id, returns null and the date is dropped.
         /// </summary>
         public static PersonInfo Create(Nullable<int> id,string fullName,Nullable<DateTime> deleted) {
-            var personInfo = Create(id,fullName,deleted.HasValue ? (Nullable<int>) 2 : null);
+            var personInfo = Create(id,fullName,deleted.HasValue ? (Nullable<int>) DataRowState.Deleted : null);
 
             if (personInfo != null) {
                 personInfo.Deleted = deleted;
@@ -1524,7 +1524,7 @@ namespace Com.SelveDex.Common.Entities {
         /// Person.ToPersonInfo.
         /// </summary>
         public static PersonInfo Create(Person person) {
-            return person != null ? Create(person.Id,person.FullName,person.Deleted.HasValue ? (Nullable<int>) 2 : null) : null;
+            return person != null ? Create(person.Id,person.FullName,person.Deleted.HasValue ? (Nullable<int>) DataRowState.Deleted : null) : null;
         }
     }
 

@@ -680,14 +680,14 @@ namespace Com.SelveDex.Common.Entities
                     bool? isPerson = column.ClassLinkIsPerson;
                     int? classLinkType;
                     // ClassLinkIsPerson must have a value here, or .Value throws. A ClassLinkType
-                    // of 1 means a single link; any other value, including null, is read as a
+                    // of ManyToOne means a single link; any other value, including null, is read as a
                     // multi-value list.
                     if (isPerson.Value)
                     {
                         classLinkType = column.ClassLinkType;
-                        // The comparison with 1 is already false for null, so the null check adds
+                        // The comparison with ManyToOne is already false for null, so the null check adds
                         // nothing.
-                        if (classLinkType == 1 && classLinkType != null)
+                        if (classLinkType == (int)ClassLinkCardinality.ManyToOne && classLinkType != null)
                             return this.GetPerson(column.Id);
                         else
                             return this.GetMultiPerson(column.Id);
@@ -695,7 +695,7 @@ namespace Com.SelveDex.Common.Entities
                     else
                     {
                         classLinkType = column.ClassLinkType;
-                        if (classLinkType == 1 && classLinkType != null)
+                        if (classLinkType == (int)ClassLinkCardinality.ManyToOne && classLinkType != null)
                             return this.GetClassLink(column.Id);
                         else
                             return this.GetMultiClassLink(column.Id);
@@ -927,7 +927,7 @@ namespace Com.SelveDex.Common.Entities
                             throw new ApplicationException(string.Format(ResourceStrings2.DataRow_ClassLinkPersonIsLastColumnInPath(), paths[i]));
 
                         classLinkType = column.ClassLinkType;
-                        if (classLinkType.Value == 1)
+                        if (classLinkType.Value == (int)ClassLinkCardinality.ManyToOne)
                         {
                             PersonInfo person = dr.GetPerson(columnId1);
 
@@ -957,7 +957,7 @@ namespace Com.SelveDex.Common.Entities
                     else
                     {
                         classLinkType = column.ClassLinkType;
-                        if (classLinkType.Value == 1)
+                        if (classLinkType.Value == (int)ClassLinkCardinality.ManyToOne)
                         {
                             int? clId = dr.GetClassLink(columnId1);
 

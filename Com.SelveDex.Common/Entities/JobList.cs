@@ -22,7 +22,7 @@ namespace Com.SelveDex.Common.Entities
         }
 
         /// <summary>
-        /// Drops jobs whose FrequencyType is 3; the result is a new list with the same instances.
+        /// Drops jobs whose FrequencyType is OneTime; the result is a new list with the same instances.
         /// </summary>
         public JobList RemoveOneTime()
         {
@@ -30,7 +30,7 @@ namespace Com.SelveDex.Common.Entities
             for (int i = 0; i < this.Count; i++)
             {
                 Job j = this[i];
-                if (j.FrequencyType != 3)
+                if (j.FrequencyType != (int)JobFrequencyType.OneTime)
                 {
                     result.Add(j);
                 }

@@ -215,8 +215,8 @@ namespace Com.SelveDex.Common.Controls.Items
                         val = HttpUtility.HtmlEncode(HttpUtility.HtmlDecode(item.DisplayName));
                     }
 
-                    // Rows marked deleted or with State 2 stay visible but get the deleted style.
-                    string liclass = (!item.IsDeleted && item.State != 2) ? string.Empty : "class=\"deleted\"";
+                    // Rows marked deleted or in the deleted state stay visible but get the deleted style.
+                    string liclass = (!item.IsDeleted && item.State != DataRowState.Deleted) ? string.Empty : "class=\"deleted\"";
 
                     this._panel.Controls.Add(new Literal
                     {

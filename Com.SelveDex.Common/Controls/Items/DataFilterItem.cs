@@ -125,7 +125,7 @@ namespace Com.SelveDex.Common.Controls.Items
 
                     if (col.ColumnType == ColumnType.ClassLink)
                     {
-                        dotType = (col.ClassLinkIsPerson.Value ? "Osoba" : "Trida") + (col.ClassLinkType.Value == 1 ? "N" : "1");
+                        dotType = (col.ClassLinkIsPerson.Value ? "Osoba" : "Trida") + (col.ClassLinkType.Value == (int)ClassLinkCardinality.ManyToOne ? "N" : "1");
                         linkForeingClassDef = col.ClassLinkForeingClassDefId == null ? string.Empty : col.ClassLinkForeingClassDefId.Value.ToString();
                     }
                     else if (col.ColumnType == ColumnType.DateTime)

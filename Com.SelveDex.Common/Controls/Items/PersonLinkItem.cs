@@ -163,8 +163,8 @@ namespace Com.SelveDex.Common.Controls.Items
                 {
                     PersonInfo p = list[i];
                     string name = LinkInDetailIsClickable ? String.Format(@"<a href=""/Person/View?id={1}""><span>{0}</span></a>", HttpUtility.HtmlEncode(p.DisplayName), p.Id) : HttpUtility.HtmlEncode(p.DisplayName);                    
-                    // Deleted people and those with state 2 get the "dead" class.
-                    string append = (p.IsDeleted || p.State == 2) ? "dead" : String.Empty;
+                    // Deleted people and those in the deleted state get the "dead" class.
+                    string append = (p.IsDeleted || p.State == DataRowState.Deleted) ? "dead" : String.Empty;
 
                     // textové pole
                     panel.Controls.Add(new Literal() { EnableViewState = false, Text = "<span class=\"" + append + "\">" + name + "</span>" });
