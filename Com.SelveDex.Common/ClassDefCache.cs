@@ -46,7 +46,7 @@ internal sealed partial class ClassDefCache : IClassDefRepository, IInitializabl
     public ClassDefList ListAllClassDefs()
     {
         // The cast picks the transaction overload, so this call reads and fills the shared cache.
-        return ListClassDefs((SqlTransaction)null);
+        return ListClassDefs(null);
     }
 
     public void Initialize()
@@ -58,7 +58,7 @@ internal sealed partial class ClassDefCache : IClassDefRepository, IInitializabl
     {
         // Passing a null transaction still skips the cache, because filtered results are never
         // stored.
-        return ListClassDefsByFilterInTransaction((SqlTransaction)null, filter);
+        return ListClassDefsByFilterInTransaction(null, filter);
     }
 
     public ClassDefList ListClassDefsByFilterInTransaction(SqlTransaction tran, ClassDefFilter filter)

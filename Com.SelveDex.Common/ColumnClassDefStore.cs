@@ -451,7 +451,7 @@ internal sealed class ColumnClassDefStore : EntityManagerBase<ColumnClassDef, Co
     {
       if (check != null)
       {
-        ((IDisposable)check).Dispose();
+        check.Dispose();
       }
     }
 

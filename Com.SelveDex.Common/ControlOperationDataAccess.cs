@@ -31,7 +31,7 @@ internal sealed class ControlOperationDataAccess : EntityManagerBase<ControlOper
             query.Add("OwnerQueryId", filter.OwnerQueryId);
             query.Add("OwnerContentPageId", filter.OwnerContentPageId);
             if (filter.Filter_OnlyActive)
-                query.Add("Enabled", (bool?)true);
+                query.Add("Enabled", true);
         }
         string sql = SelectSql + query.Where + FilterQuery.OrderBy(filter == null ? null : filter.Filter_Sort, SortColumns, "Code, Id");
         ControlOperationList list = FilterQuery.Page(GetAccessor().QueryEntityListInTransaction(transaction, sql, ReadControlOperation, query.Parameters), filter);

@@ -29,7 +29,7 @@ internal sealed class DataParameterDataAccess : EntityManagerBase<DataParameter,
             query.Add("ModelId", filter.ModelId);
             query.AddExactly("Code", filter.Code);
             if (filter.IsSystem)
-                query.Add("Type", (int?)(int)DataParameterType.System);
+                query.Add("Type", (int)DataParameterType.System);
         }
         string sql = SelectSql + query.Where + FilterQuery.OrderBy(filter == null ? null : filter.Filter_Sort, SortColumns, "Code, Id");
         DataParameterList list = GetAccessor().QueryEntityList(sql, ReadDataParameter, query.Parameters);

@@ -1180,7 +1180,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
           {
             // A link whose target has a deletion date is flagged as deleted, so the UI can show
             // it.
-            entity.SetClassLinkState(colId, (int)DataRowState.Deleted);
+            entity.SetClassLinkState(colId, DataRowState.Deleted);
           }
         }
       }
@@ -1204,7 +1204,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
     entity.Deleted = reader.GetNullDateTime("Deleted");
 
     if (entity.IsDeleted)
-      entity.State = (int)DataRowState.Deleted;
+      entity.State = DataRowState.Deleted;
 
     return entity;
   }
@@ -1221,7 +1221,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
     entity.Deleted = reader.GetNullDateTime("Deleted");
 
     if (entity.IsDeleted)
-      entity.State = (int)DataRowState.Deleted;
+      entity.State = DataRowState.Deleted;
 
     return entity;
   }
@@ -1635,7 +1635,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
         return SqlParameterCreator.CreateNullUniqueIdentifierParameter(cd.DBColumnName, dataRow.GetGuid(cd.Id));
       case ColumnType.ClassLink:
         if (cd.ClassLinkIsPerson.HasValue && cd.ClassLinkIsPerson.Value)
-          return SqlParameterCreator.CreateNullIntParameter(cd.DBColumnName, (EntityBase)dataRow.GetPerson(cd.Id));
+          return SqlParameterCreator.CreateNullIntParameter(cd.DBColumnName, dataRow.GetPerson(cd.Id));
         return SqlParameterCreator.CreateNullIntParameter(cd.DBColumnName, dataRow.GetClassLink(cd.Id));
       case ColumnType.ClassDef:
         return SqlParameterCreator.CreateNullIntParameter(cd.DBColumnName, dataRow.GetInteger(cd.Id));

@@ -770,7 +770,7 @@ internal sealed class EntityDataAccess : EntityManagerBase<EntityBase, EntityLis
     /// </summary>
     internal bool IsSchemaReady()
     {
-        object result = GetAccessor().ExecuteScalar("Select (request_session_id) from sys.dm_tran_locks where resource_type = 'Object' and request_status = 'WAIT'", null) ?? (object)0;
+        object result = GetAccessor().ExecuteScalar("Select (request_session_id) from sys.dm_tran_locks where resource_type = 'Object' and request_status = 'WAIT'", null) ?? 0;
         return (int)result == 0;
     }
 

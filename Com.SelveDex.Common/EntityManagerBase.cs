@@ -191,7 +191,7 @@ internal abstract class EntityManagerBase<T1,T2,T3,T4> where T1 : EntityBase,new
 		SqlParameter[] parameters = new SqlParameter[]
 		                          {
 			                            SqlParameterCreator.CreateNVarcharParameter(ResourceStrings3.GetString(-607790909),expression.BuildLocalizedText()),
-										SqlParameterCreator.CreateNVarcharParameter(ResourceStrings3.GetString(-607865271),((T4)GetDataLayer()).GetLoginUser()),
+										SqlParameterCreator.CreateNVarcharParameter(ResourceStrings3.GetString(-607865271),GetDataLayer().GetLoginUser()),
 										SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607864836),fk_id)
 		                          };
 
@@ -199,7 +199,7 @@ internal abstract class EntityManagerBase<T1,T2,T3,T4> where T1 : EntityBase,new
 		// prepared from it.
 		this.GetAccessor().ExecuteNonQuery(ResourceStrings3.GetString(-607790895) + tableName + ResourceStrings3.GetString(-607791057) + columnName + ResourceStrings3.GetString(-607791045), parameters);
 
-		((T4)GetDataLayer()).GetScriptBlockDL().PrepareScriptBlockContent(null,fk_id, parentLocalizeType,expression,true);
+		GetDataLayer().GetScriptBlockDL().PrepareScriptBlockContent(null,fk_id, parentLocalizeType,expression,true);
 	}
 
 	#endregion

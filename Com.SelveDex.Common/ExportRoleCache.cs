@@ -31,7 +31,7 @@ internal sealed partial class ExportRoleCache : IExportRoleRepository, IInitiali
 		// again so it sees its own uncommitted rows.
 		if (result == null || tx != null)
 		{
-			result = ListExportRolesByFilter(tx, (ExportRoleFilter)null);
+			result = ListExportRolesByFilter(tx, null);
 			// A list read inside a transaction is never cached, since it may hold rows that are
 			// later rolled back.
 			if(tx == null)

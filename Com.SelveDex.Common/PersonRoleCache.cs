@@ -24,7 +24,7 @@ internal sealed partial class PersonRoleCache : IPersonRoleDao, IInitializable {
         // Not synchronized. Concurrent first calls may each run the search, and the last one
         // assigned is kept.
         if (prl == null) {
-            prl = SearchPersonRoles((PersonRoleFilter)null);
+            prl = SearchPersonRoles(null);
             prl.SetReadOnly(true);
         }
         return prl;

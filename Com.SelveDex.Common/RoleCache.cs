@@ -23,7 +23,7 @@ internal sealed partial class RoleCache : IRoleDao, IInitializable
         if (roleList == null)
         {
             // Only the unfiltered list is cached; SearchRoles with a filter always queries.
-            roleList = SearchRoles((RoleFilter)null);
+            roleList = SearchRoles(null);
             roleList.SetReadOnly(true);
         }
         return roleList;

@@ -29,7 +29,7 @@ internal sealed class ScriptBlockDataLayer : EntityManagerBase<ScriptBlock, Scri
             query.Add("Id", filter.Ids);
             query.Add("ModelId", filter.ModelId);
             if (filter.Filter_OnlyActive)
-                query.Add("Enabled", (bool?)true);
+                query.Add("Enabled", true);
         }
         string sql = SelectSql + query.Where + FilterQuery.OrderBy(filter == null ? null : filter.Filter_Sort, SortColumns, "Code, Id");
         return FilterQuery.Page(GetAccessor().QueryEntityList(sql, ReadScriptBlock, query.Parameters), filter);

@@ -29,7 +29,7 @@ internal sealed class UserDocumentationDataLayer : EntityManagerBase<UserDocumen
             query.Add("Id", filter.Id);
             query.Add("Id", filter.Ids);
             if (filter.ModelId != 0)
-                query.Add("ModelId", (int?)filter.ModelId);
+                query.Add("ModelId", filter.ModelId);
         }
         string sql = SelectSql + query.Where + FilterQuery.OrderBy(filter == null ? null : filter.Filter_Sort, SortColumns, "ModelId, FileName, Id");
         return FilterQuery.Page(GetAccessor().QueryEntityList(sql, ReadUserDocumentation, query.Parameters), filter);

@@ -122,7 +122,7 @@ internal sealed class UserUsedAccess : EntityManagerBase<UserUsed, UserUsedList,
 		{
 			SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607854374), item.ClassDefId),
 			SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607887910), item.ColumnClassDefId),
-			SqlParameterCreator.CreateNullIntParameter(ResourceStrings3.GetString(-607663509), (EntityBase)item.ContactPerson),
+			SqlParameterCreator.CreateNullIntParameter(ResourceStrings3.GetString(-607663509), item.ContactPerson),
 			SqlParameterCreator.CreateNVarcharParameter("@Creator", item.Creator),
 			SqlParameterCreator.CreateNVarcharParameter("@Description", item.Description),
 		};
@@ -135,7 +135,7 @@ internal sealed class UserUsedAccess : EntityManagerBase<UserUsed, UserUsedList,
 	{
 		SqlParameter[] paras = new SqlParameter[]
 		{
-			SqlParameterCreator.CreateNullIntParameter(ResourceStrings3.GetString(-607663509), (EntityBase)item.ContactPerson),
+			SqlParameterCreator.CreateNullIntParameter(ResourceStrings3.GetString(-607663509), item.ContactPerson),
 			SqlParameterCreator.CreateNVarcharParameter("@Description", item.Description),
 			SqlParameterCreator.CreateNVarcharParameter("@Modifier", item.Modifier),
 			SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607854374), item.ClassDefId),

@@ -25,7 +25,7 @@ internal sealed class UserUsedCache : IUserUsedDao, IInitializable
         if (userUsedList == null)
         {
             // Only the unfiltered list is cached; filtered queries always go to the repository.
-            userUsedList = GetUserUsedByFilter((UserUsedFilter)null);
+            userUsedList = GetUserUsedByFilter(null);
             userUsedList.SetReadOnly(true);
         }
         return userUsedList;

@@ -674,7 +674,7 @@ internal sealed class WorkflowSeqStore : EntityManagerBase<WorkflowSeq, Workflow
 		SqlParameter[] parameters = {
 			SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607664356), workflowSeqRun.WorkflowSeqVersionId),
 			SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607822562), (int)workflowSeqRun.State),
-			SqlParameterCreator.CreateNullIntParameter(ResourceStrings3.GetString(-607693184), (EntityBase)workflowSeqRun.StartUser),
+			SqlParameterCreator.CreateNullIntParameter(ResourceStrings3.GetString(-607693184), workflowSeqRun.StartUser),
 			SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607693168), workflowSeqRun.StartFromType),
 			SqlParameterCreator.CreateNullIntParameter(ResourceStrings3.GetString(-607693084), workflowSeqRun.StartFromTypeId),
 			SqlParameterCreator.CreateDateTimeParameter(ResourceStrings3.GetString(-607722783), workflowSeqRun.StartDate),
@@ -987,7 +987,7 @@ internal sealed class WorkflowSeqStore : EntityManagerBase<WorkflowSeq, Workflow
 			SqlParameterCreator.CreateDateTimeParameter(ResourceStrings3.GetString(-607879765), workflowSeqRunLog.Date),
 			SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607905621), (int)workflowSeqRunLog.Type),
 			SqlParameterCreator.CreateNVarcharParameter(ResourceStrings3.GetString(-607718648), workflowSeqRunLog.Message),
-			SqlParameterCreator.CreateNullIntParameter(ResourceStrings3.GetString(-607910332), (EntityBase)workflowSeqRunLog.Person),
+			SqlParameterCreator.CreateNullIntParameter(ResourceStrings3.GetString(-607910332), workflowSeqRunLog.Person),
 			SqlParameterCreator.CreateNullIntParameter(ResourceStrings3.GetString(-607698451), workflowSeqRunLog.WorkflowSeqActivityId),
 			SqlParameterCreator.CreateNullIntParameter(ResourceStrings3.GetString(-607697117), workflowSeqRunLog.PreviousWorkflowSeqActivityId)
 		};
