@@ -20,25 +20,25 @@ internal sealed class AutomaticTimeOperationDataAccess : EntityManagerBase<Autom
         // Sorts by Name unless the filter already sets a sort order.
         FilterBase.SetSortIsEmpty(filter, "Name");
 
-        var l = new SqlBuilder(filter,
+        var sqlBuilder = new SqlBuilder(filter,
                               "select *",
                               "from AutomaticTimeOperation");
         if (filter != null)
         {
-            l.Add("Id", filter.Id);
-            l.Add("Id", filter.Ids);
-            l.Add("OwnerClassDefId", filter.OwnerClassDefId);
-            l.Add("OwnerQueryId", filter.OwnerQueryId);
-            l.AddIfTrue("Enabled", filter.Enabled);
-            l.Add("RunInMinute", filter.RunInMinute);
+            sqlBuilder.Add("Id", filter.Id);
+            sqlBuilder.Add("Id", filter.Ids);
+            sqlBuilder.Add("OwnerClassDefId", filter.OwnerClassDefId);
+            sqlBuilder.Add("OwnerQueryId", filter.OwnerQueryId);
+            sqlBuilder.AddIfTrue("Enabled", filter.Enabled);
+            sqlBuilder.Add("RunInMinute", filter.RunInMinute);
             // When Filter_OnlyActive is true, the condition is added with a null parameter, so the
             // SqlBuilder supplies the value the active date range is checked against.
-            l.AddIsNullIfTrue("((ActiveFromDate is null or ActiveFromDate <= @gn{0}) and (ActiveToDate is null or ActiveToDate >= @gn{0}))", filter.Filter_OnlyActive);
+            sqlBuilder.AddIsNullIfTrue("((ActiveFromDate is null or ActiveFromDate <= @gn{0}) and (ActiveToDate is null or ActiveToDate >= @gn{0}))", filter.Filter_OnlyActive);
         }
 
-        AutomaticTimeOperationList list = GetAccessor().QueryEntityList(l.Sql,
+        AutomaticTimeOperationList list = GetAccessor().QueryEntityList(sqlBuilder.Sql,
                                                          new SqlDataAccess<AutomaticTimeOperation, AutomaticTimeOperationList>.EntityMapper(Select_Load),
-                                                         l.Parameters);
+                                                         sqlBuilder.Parameters);
         // Persons and the data filter are loaded only when asked for, since each costs extra
         // queries per operation.
         if (filter != null && filter.Filter_LoadSubEntity)
@@ -360,11 +360,11 @@ internal sealed class AutomaticTimeOperationDataAccess : EntityManagerBase<Autom
         {
             foreach (var item in list)
             {
-                PersonInfoList p0 = new PersonInfoList();
-                PersonInfoList p1 = new PersonInfoList();
-                PersonInfoList p2 = new PersonInfoList();
-                PersonInfoList p3 = new PersonInfoList();
-                PersonInfoList p4 = new PersonInfoList();
+                PersonInfoList def0Persons = new PersonInfoList();
+                PersonInfoList def1Persons = new PersonInfoList();
+                PersonInfoList def2Persons = new PersonInfoList();
+                PersonInfoList def3Persons = new PersonInfoList();
+                PersonInfoList def4Persons = new PersonInfoList();
 
                 SqlParameter[] param = new SqlParameter[1];
                 param[0] = SqlParameterCreator.CreateIntParameter("OperationId", item.Id);
@@ -381,11 +381,11 @@ internal sealed class AutomaticTimeOperationDataAccess : EntityManagerBase<Autom
                         PersonInfoList pl = null;
                         switch (persType)
                         {
-                            case 0: pl = p0; break;
-                            case 1: pl = p1; break;
-                            case 2: pl = p2; break;
-                            case 3: pl = p3; break;
-                            case 4: pl = p4; break;
+                            case 0: pl = def0Persons; break;
+                            case 1: pl = def1Persons; break;
+                            case 2: pl = def2Persons; break;
+                            case 3: pl = def3Persons; break;
+                            case 4: pl = def4Persons; break;
                             // Any PersonType outside 0 to 4 leaves pl null, so pl.Add below throws
                             // for such a row.
                             default:
@@ -403,11 +403,11 @@ internal sealed class AutomaticTimeOperationDataAccess : EntityManagerBase<Autom
                 }
                 // Person lists are assigned only when they have entries, so a definition without
                 // persons keeps whatever list the entity already had.
-                if (p0.Count > 0) item.Def0_Persons = p0;
-                if (p1.Count > 0) item.Def1_Persons = p1;
-                if (p2.Count > 0) item.Def2_Persons = p2;
-                if (p3.Count > 0) item.Def3_Persons = p3;
-                if (p4.Count > 0) item.Def4_Persons = p4;
+                if (def0Persons.Count > 0) item.Def0_Persons = def0Persons;
+                if (def1Persons.Count > 0) item.Def1_Persons = def1Persons;
+                if (def2Persons.Count > 0) item.Def2_Persons = def2Persons;
+                if (def3Persons.Count > 0) item.Def3_Persons = def3Persons;
+                if (def4Persons.Count > 0) item.Def4_Persons = def4Persons;
             }
         }
     }

@@ -45,19 +45,19 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
         {
           // This generic text is the fallback when the column id cannot be parsed from the
           // message. The empty catch keeps that fallback instead of losing the constraint error.
-          string tmp = LocalizedResources.LocalizedText593();
+          string message = LocalizedResources.LocalizedText593();
           try
           {
             int idx = sqlex.Message.IndexOf(ResourceStrings3.GetString(-607795053));
-            int idx3 = sqlex.Message.IndexOf(ResourceStrings3.GetString(-607899206), idx + 1);
+            int endIdx = sqlex.Message.IndexOf(ResourceStrings3.GetString(-607899206), idx + 1);
             // The offset 7 and the offset 8 below skip the fixed length of the found marker text.
             // If those markers change, these offsets must change with them.
-            int columnClassDefId = int.Parse(sqlex.Message.Substring(idx + 7, idx3 - idx - 7));
+            int columnClassDefId = int.Parse(sqlex.Message.Substring(idx + 7, endIdx - idx - 7));
             ColumnClassDef colClassDef = GetDataLayer().GetColumnClassDefs().GetList().GetById(columnClassDefId);
-            tmp = string.Format(LocalizedResources.LocalizedText594(), colClassDef.Name);
+            message = string.Format(LocalizedResources.LocalizedText594(), colClassDef.Name);
           }
           catch { }
-          throw new ApplicationException(tmp);
+          throw new ApplicationException(message);
         }
 
         // for class unique constraint
@@ -65,8 +65,8 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
         {
           // get class name from unique code
           int idx = sqlex.Message.IndexOf(ResourceStrings3.GetString(-607894485));
-          int idx3 = sqlex.Message.IndexOf(ResourceStrings3.GetString(-607899206), idx + 1);
-          string colName = sqlex.Message.Substring(idx + 8, idx3 - idx - 8);
+          int endIdx = sqlex.Message.IndexOf(ResourceStrings3.GetString(-607899206), idx + 1);
+          string colName = sqlex.Message.Substring(idx + 8, endIdx - idx - 8);
           int classDefId = 0;
           // When the text after the marker is a class def id, the class's localized
           // unique-constraint message is shown. Otherwise the raw text is kept.
@@ -169,7 +169,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
 
     ClassDefList classDefList = GetDataLayer().GetClassDefs().GetList();
     ClassDef classDef = classDefList.GetById(filter.ParentId);
-    ColumnClassDefList cdList1 = GetDataLayer().GetColumnClassDefs().GetList(transaction, classDef);
+    ColumnClassDefList classCdList = GetDataLayer().GetColumnClassDefs().GetList(transaction, classDef);
 
     // The child link columns are selected only when the class def has child class defs.
     // CreateEntity reads them only when HasChildClassDefs is set.
@@ -183,7 +183,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
     // The parent joins are written into joinParent here. The list returned is also reused to
     // select the parents' short descriptions and routed ids.
     List<int> parentClassDefIds = GetParentClassDefIds(classDefList, classDef, joinParent, filter.Filter_Archive);
-    ColumnClassDefList loadCdList = cdList1.GetByDBColumnEmptiness(true);
+    ColumnClassDefList loadCdList = classCdList.GetByDBColumnEmptiness(true);
 
     // load parent class defins routed id's
     if (parentClassDefIds != null && filter.PropertiesLoad.ParentShortDescription)
@@ -236,7 +236,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
       // Add file columns
       if (filter.Filter_LoadFiles)
       {
-        foreach (ColumnClassDef cd in cdList1)
+        foreach (ColumnClassDef cd in classCdList)
         {
           if (cd.ColumnType == ColumnType.File)
           {
@@ -282,7 +282,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
     filterSql.SubSelect = string.Concat(from.ToString(), ResourceStrings3.GetString(-607830089), filter.ParentId, orderByForId,
       ResourceStrings3.GetString(-607830117), filter.ParentId, ResourceStrings3.GetString(-607863650), joinParent.ToString());
 
-    ApplyCondition(filter, cdList1, filterSql, classDef);
+    ApplyCondition(filter, classCdList, filterSql, classDef);
     ApplyCustomCondition(filter, filterSql);
 
     DataRowList dataRowList = null;
@@ -290,7 +290,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
     {
       ReadContext context = new ReadContext();
       context.Filter = filter;
-      context.ColumnClassDefList = GetColumnClassDefListWithClassLinkMulti(filter.Filter_LoadFiles ? cdList1 : loadCdList, filter.PropertiesLoad);
+      context.ColumnClassDefList = GetColumnClassDefListWithClassLinkMulti(filter.Filter_LoadFiles ? classCdList : loadCdList, filter.PropertiesLoad);
       context.ParentColumnType = filter.ParentColumnType;
       context.Archive = filter.Filter_Archive;
       context.RoutedClassDefIds = parentClassDefIds;
@@ -333,13 +333,13 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
     // Load sub entities
     if (!filter.Filter_RegimeCount && filter.Filter_LoadSubEntity)
     {
-      ColumnClassDefList entityCdList1 = cdList1.GetByDBColumnEmptiness(false);
+      ColumnClassDefList entityCdList = classCdList.GetByDBColumnEmptiness(false);
 
-      if (entityCdList1.Count > 0)
+      if (entityCdList.Count > 0)
       {
-        ColumnClassDefList allCdList1 = GetDataLayer().GetColumnClassDefs().GetList();
+        ColumnClassDefList allCdList = GetDataLayer().GetColumnClassDefs().GetList();
 
-        foreach (ColumnClassDef cd in cdList1)
+        foreach (ColumnClassDef cd in classCdList)
         {
           // Only instance-type class links are multi-value. Single links already came through the
           // main select.
@@ -347,7 +347,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
           {
             ColumnClassDef sourceCd = null;
             if (cd.ClassLinkMasterColumnClassDefId.HasValue)
-              sourceCd = allCdList1.GetById(cd.ClassLinkMasterColumnClassDefId.Value);
+              sourceCd = allCdList.GetById(cd.ClassLinkMasterColumnClassDefId.Value);
 
             SaveClassLinkValues(transaction, dataRowList, cd, cd.Id, sourceCd, orderByForId, filter.ArchiveId, parentClassDefIds, false);
           }
@@ -412,14 +412,14 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
               ColumnClassDef cdForPerson = GetDataLayer().GetColumnClassDefs().GetList().GetById(row.PersonColumnClassDefId.Value);
               ColumnClassDef cdForOrgPerson = GetDataLayer().GetColumnClassDefs().GetList().GetById(structure.PersonColumnClassDefId.Value);
 
-              ColumnClassDef cd1 = null;
+              ColumnClassDef parentCd = null;
               string aliasName = string.Concat(ResourceStrings3.GetString(-607830027), row.Id);
 
               // Parent access needs a recursive pre-select. The first one opens it and each later
               // one is separated, so several parent roles share one prefix.
               if (row.OrgStructureAccesslevel == OrgStructureAccessLevel.Parent)
               {
-                cd1 = GetDataLayer().GetColumnClassDefs().GetList().GetById(structure.ParentColumnClassDefId);
+                parentCd = GetDataLayer().GetColumnClassDefs().GetList().GetById(structure.ParentColumnClassDefId);
 
                 if (preSelect.Length == 0)
                   preSelect.Append(ResourceStrings3.GetString(-607830066));
@@ -451,7 +451,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
                 else if (row.OrgStructureAccesslevel == OrgStructureAccessLevel.Parent)
                 {
                   preSelect.AppendFormat(ResourceStrings3.GetString(-607830427),
-                    AppObject.LoginUserId.Value, aliasName, structure.ClassDefId, cdForOrgPerson.DBColumnName, cd1.DBColumnName, level);
+                    AppObject.LoginUserId.Value, aliasName, structure.ClassDefId, cdForOrgPerson.DBColumnName, parentCd.DBColumnName, level);
                   preSelect.AppendLine();
 
                   if (cdForPerson.ClassLinkType == (int)ClassLinkType.SingleLink)
@@ -509,7 +509,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
                   }
 
                   preSelect.AppendFormat(string.Concat(ResourceStrings3.GetString(-607832162), cmp1, ResourceStrings3.GetString(-607832258)),
-                    AppObject.LoginUserId.Value, aliasName, structure.ClassDefId, cdForOrgPerson.DBColumnName, cd1.DBColumnName, cdForOrgPerson.Id, level);
+                    AppObject.LoginUserId.Value, aliasName, structure.ClassDefId, cdForOrgPerson.DBColumnName, parentCd.DBColumnName, cdForOrgPerson.Id, level);
                   preSelect.AppendLine();
 
                   if (cdForPerson.ClassLinkType == (int)ClassLinkType.SingleLink)
@@ -561,7 +561,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
                 else if (row.OrgStructureAccesslevel == OrgStructureAccessLevel.Parent)
                 {
                   preSelect.AppendFormat(ResourceStrings3.GetString(-607833232),
-                    unitClause, aliasName, structure.ClassDefId, cdForOrgPerson.DBColumnName, cd1.DBColumnName, cdForOrgPerson.Id, level);
+                    unitClause, aliasName, structure.ClassDefId, cdForOrgPerson.DBColumnName, parentCd.DBColumnName, cdForOrgPerson.Id, level);
                   preSelect.AppendLine();
 
                   if (cdForPerson.ClassLinkType == (int)ClassLinkType.SingleLink)
@@ -899,17 +899,17 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
             throw new ApplicationException(string.Format(ResourceStrings2.WhereClauseColumnUndefined(), classDefBase, id));
           }
 
-          string rr1 = string.Concat(ResourceStrings3.GetString(-607866695), cd.ParentId, ResourceStrings3.GetString(-607876049));
+          string columnPrefix = string.Concat(ResourceStrings3.GetString(-607866695), cd.ParentId, ResourceStrings3.GetString(-607876049));
           string conditionParameterName = string.Concat("C", cd.Id);
           string columnName = ResourceStrings3.GetString(-607834520) + cd.DBColumnName + ResourceStrings3.GetString(-607834528);
 
           if (cd.ColumnType == ColumnType.SmallText || cd.ColumnType == ColumnType.MiddleText || cd.ColumnType == ColumnType.LongText || cd.ColumnType == ColumnType.Guid)
           {
-            sqlBuilder.Add(rr1 + columnName, filter.GetColumnDataString(cd.Id));
+            sqlBuilder.Add(columnPrefix + columnName, filter.GetColumnDataString(cd.Id));
           }
           else if (cd.ColumnType == ColumnType.Integer || cd.ColumnType == ColumnType.Color)
           {
-            sqlBuilder.Add(rr1 + columnName, filter.GetColumnDataNullInteger(cd.Id));
+            sqlBuilder.Add(columnPrefix + columnName, filter.GetColumnDataNullInteger(cd.Id));
           }
           else if (cd.ColumnType == ColumnType.ClassLink)
           {
@@ -921,18 +921,18 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
               {
                 if (cd.ClassLinkIsPerson.Value)
                 {
-                  sqlBuilder.AddSql(string.Concat(rr1, ResourceStrings3.GetString(-607834504), cd.ParentId, ResourceStrings3.GetString(-607873961), cd.Id,
+                  sqlBuilder.AddSql(string.Concat(columnPrefix, ResourceStrings3.GetString(-607834504), cd.ParentId, ResourceStrings3.GetString(-607873961), cd.Id,
                     ResourceStrings3.GetString(-607834537), conditionParameterName, ResourceStrings3.GetString(-607834743)));
                 }
                 else
                 {
-                  sqlBuilder.AddSql(string.Concat(rr1, ResourceStrings3.GetString(-607834504), cd.ParentId, ResourceStrings3.GetString(-607862953), cd.ClassLinkForeingClassDefId.Value,
+                  sqlBuilder.AddSql(string.Concat(columnPrefix, ResourceStrings3.GetString(-607834504), cd.ParentId, ResourceStrings3.GetString(-607862953), cd.ClassLinkForeingClassDefId.Value,
                     ResourceStrings3.GetString(-607874089), cd.Id, ResourceStrings3.GetString(-607834537), conditionParameterName, ResourceStrings3.GetString(-607834743)));
                 }
               }
               else
               {
-                sqlBuilder.Add(rr1 + columnName, classLinkIds);
+                sqlBuilder.Add(columnPrefix + columnName, classLinkIds);
               }
             }
             else
@@ -945,25 +945,25 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
                 {
                   if (cd.ClassLinkIsPerson.Value)
                   {
-                    sqlBuilder.AddSql(string.Concat(rr1, ResourceStrings3.GetString(-607834504), cd.ParentId, ResourceStrings3.GetString(-607873961), cd.Id,
+                    sqlBuilder.AddSql(string.Concat(columnPrefix, ResourceStrings3.GetString(-607834504), cd.ParentId, ResourceStrings3.GetString(-607873961), cd.Id,
                       ResourceStrings3.GetString(-607834750), classLinkId.Value, ResourceStrings3.GetString(-607869758)));
                   }
                   else
                   {
-                    sqlBuilder.AddSql(string.Concat(rr1, ResourceStrings3.GetString(-607834504), cd.ParentId, ResourceStrings3.GetString(-607862953), cd.ClassLinkForeingClassDefId.Value,
+                    sqlBuilder.AddSql(string.Concat(columnPrefix, ResourceStrings3.GetString(-607834504), cd.ParentId, ResourceStrings3.GetString(-607862953), cd.ClassLinkForeingClassDefId.Value,
                       ResourceStrings3.GetString(-607874089), cd.Id, ResourceStrings3.GetString(-607834750), classLinkId.Value, ResourceStrings3.GetString(-607869758)));
                   }
                 }
               }
               else
               {
-                sqlBuilder.Add(rr1 + columnName, classLinkId);
+                sqlBuilder.Add(columnPrefix + columnName, classLinkId);
               }
             }
           }
           else if (cd.ColumnType == ColumnType.Double)
           {
-            sqlBuilder.Add(rr1 + columnName, filter.GetColumnDataNullDouble(cd.Id));
+            sqlBuilder.Add(columnPrefix + columnName, filter.GetColumnDataNullDouble(cd.Id));
           }
           else if (cd.ColumnType == ColumnType.DateTime)
           {
@@ -976,12 +976,12 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
               DateTime minute = tmpDt.Value.Date.AddHours(tmpDt.Value.Hour).AddMinutes(tmpDt.Value.Minute);
               DateTime minuteNext = minute.AddMinutes(1);
 
-              sqlBuilder.AddDatTimeInterval(rr1 + columnName, SqlBuilder.GetColParName(cd.DBColumnName), minute, minuteNext);
+              sqlBuilder.AddDatTimeInterval(columnPrefix + columnName, SqlBuilder.GetColParName(cd.DBColumnName), minute, minuteNext);
             }
           }
           else if (cd.ColumnType == ColumnType.Boolean)
           {
-            sqlBuilder.Add(rr1 + columnName, filter.GetColumnDataNullBoolean(cd.Id));
+            sqlBuilder.Add(columnPrefix + columnName, filter.GetColumnDataNullBoolean(cd.Id));
           }
         }
       }
@@ -1160,12 +1160,12 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
   {
     if (!cd.IsEmptyDBColumnName)
     {
-      object tmp = reader.GetObject(colIdText);
+      object value = reader.GetObject(colIdText);
       // Small integers are widened to int before storage, so readers of the column table always
       // find an int.
-      if (tmp is Int16)
-        tmp = (int)(Int16)tmp;
-      entity.SetColumnData(colId, cd.ColumnType, tmp);
+      if (value is Int16)
+        value = (int)(Int16)value;
+      entity.SetColumnData(colId, cd.ColumnType, value);
 
       // Load class links string
       if (cd.ColumnType == ColumnType.ClassLink)

@@ -69,20 +69,20 @@ internal sealed class DataSchemeDao : EntityManagerBase<DataScheme, DataSchemeLi
 
     private DataScheme __Fill(TypeDataReader reader)
     {
-        var t = new DataScheme();
+        var scheme = new DataScheme();
         // Column names here must match the select in SearchSchemes, including the Name_l alias for
         // the localized name.
-        t.Id = reader.GetInteger("Id");
-        t.ClassDefId = reader.GetInteger("ClassDefId");
-        t.Code = reader.GetString("Code");
-        t.Name_Loc = reader.GetString("Name_l");
-        t.Description = reader.GetString("Description");
-        t.DefaultScheme = reader.GetBoolean("DefaultScheme");
-        t.Version = reader.GetInteger("Version");
+        scheme.Id = reader.GetInteger("Id");
+        scheme.ClassDefId = reader.GetInteger("ClassDefId");
+        scheme.Code = reader.GetString("Code");
+        scheme.Name_Loc = reader.GetString("Name_l");
+        scheme.Description = reader.GetString("Description");
+        scheme.DefaultScheme = reader.GetBoolean("DefaultScheme");
+        scheme.Version = reader.GetInteger("Version");
 
         // Reads the audit columns into the scheme along with its own fields.
-        ReadAuditFields(t, reader, true, false);
-        return t;
+        ReadAuditFields(scheme, reader, true, false);
+        return scheme;
     }
 
     #endregion
@@ -244,38 +244,38 @@ internal sealed class DataSchemeDao : EntityManagerBase<DataScheme, DataSchemeLi
 
     private DataSchemeObject __FillDataSchemeObject(TypeDataReader reader)
     {
-        var t = new DataSchemeObject();
-        t.Id = reader.GetInteger("Id");
-        t.ParentId = reader.GetInteger("ParentId");
-        t.ObjectId = reader.GetString("ObjectId");
-        t.ParentObjectId = reader.GetString("ParentObjectId");
-        t.AliasName = reader.GetString("AliasName");
+        var schemeObject = new DataSchemeObject();
+        schemeObject.Id = reader.GetInteger("Id");
+        schemeObject.ParentId = reader.GetInteger("ParentId");
+        schemeObject.ObjectId = reader.GetString("ObjectId");
+        schemeObject.ParentObjectId = reader.GetString("ParentObjectId");
+        schemeObject.AliasName = reader.GetString("AliasName");
         // Position, size, offset and colours may be null in the database, so they are read as
         // nullable.
-        t.X = reader.GetNullInteger("X");
-        t.Y = reader.GetNullInteger("Y");
-        t.W = reader.GetNullInteger("W");
-        t.H = reader.GetNullInteger("H");
-        t.DX = reader.GetNullInteger("DX");
-        t.DY = reader.GetNullInteger("DY");
-        t.BackColor = reader.GetNullInteger("BackColor");
-        t.ForeColor = reader.GetNullInteger("ForeColor");
-        t.ShowType = (DataSchemeObjectShowType)reader.GetInteger("ShowType");
-        t.MultiShowDirection = (DataSchemeObjectMultiShowDirection)reader.GetInteger("MultiShowDirection");
-        t.PropertyColumns = reader.GetString("PropertyColumns");
-        t.ShowShadow = reader.GetBoolean("ShowShadow");
-        t.ShowBorder = reader.GetBoolean("ShowBorder");
-        t.RoundCorners = reader.GetBoolean("RoundCorners");
-        t.BorderLineType = (LineType)reader.GetInteger("BorderLineType");
-        t.OwnImageUrl = reader.GetString("OwnImageUrl");
+        schemeObject.X = reader.GetNullInteger("X");
+        schemeObject.Y = reader.GetNullInteger("Y");
+        schemeObject.W = reader.GetNullInteger("W");
+        schemeObject.H = reader.GetNullInteger("H");
+        schemeObject.DX = reader.GetNullInteger("DX");
+        schemeObject.DY = reader.GetNullInteger("DY");
+        schemeObject.BackColor = reader.GetNullInteger("BackColor");
+        schemeObject.ForeColor = reader.GetNullInteger("ForeColor");
+        schemeObject.ShowType = (DataSchemeObjectShowType)reader.GetInteger("ShowType");
+        schemeObject.MultiShowDirection = (DataSchemeObjectMultiShowDirection)reader.GetInteger("MultiShowDirection");
+        schemeObject.PropertyColumns = reader.GetString("PropertyColumns");
+        schemeObject.ShowShadow = reader.GetBoolean("ShowShadow");
+        schemeObject.ShowBorder = reader.GetBoolean("ShowBorder");
+        schemeObject.RoundCorners = reader.GetBoolean("RoundCorners");
+        schemeObject.BorderLineType = (LineType)reader.GetInteger("BorderLineType");
+        schemeObject.OwnImageUrl = reader.GetString("OwnImageUrl");
         // If UseSmallImg cannot be read, it defaults to false.
-        t.UseSmallImg = reader.GetBoolean("UseSmallImg", false);
+        schemeObject.UseSmallImg = reader.GetBoolean("UseSmallImg", false);
 
         // A stored text "null", in any letter case, is read as no image, so callers only ever see
         // a real null here.
-        if (string.Compare(t.OwnImageUrl, "null", true) == 0) t.OwnImageUrl = null;
+        if (string.Compare(schemeObject.OwnImageUrl, "null", true) == 0) schemeObject.OwnImageUrl = null;
 
-        return t;
+        return schemeObject;
     }
 
     internal void SaveSchemeObjects(SqlTransaction trans, int dataSchemeId, DataSchemeObjectList items)
@@ -355,27 +355,27 @@ internal sealed class DataSchemeDao : EntityManagerBase<DataScheme, DataSchemeLi
 
     private DataSchemeColumn __FillDataSchemeObjectColumn(TypeDataReader reader)
     {
-        var t = new DataSchemeColumn();
-        t.StartColumnClassDefId = reader.GetInteger("StartColumnClassDefId");
-        t.Label = reader.GetString("Label");
-        t.LineColor = reader.GetNullInteger("LineColor");
-        t.EndObjectId = reader.GetString("EndObjectId");
-        t.EndParentId = reader.GetInteger("EndParentId");
-        t.LineWidth = reader.GetNullInteger("LineWidth");
-        t.ArrowLength = reader.GetNullInteger("ArrowLength");
-        t.ArrowWidth = reader.GetNullInteger("ArrowWidth");
+        var column = new DataSchemeColumn();
+        column.StartColumnClassDefId = reader.GetInteger("StartColumnClassDefId");
+        column.Label = reader.GetString("Label");
+        column.LineColor = reader.GetNullInteger("LineColor");
+        column.EndObjectId = reader.GetString("EndObjectId");
+        column.EndParentId = reader.GetInteger("EndParentId");
+        column.LineWidth = reader.GetNullInteger("LineWidth");
+        column.ArrowLength = reader.GetNullInteger("ArrowLength");
+        column.ArrowWidth = reader.GetNullInteger("ArrowWidth");
         // LineStyle, ArrowOrientation and LineType fall back to 0 when absent, and the point lists
         // fall back to an empty string.
-        t.LineStyle = (DataSchemeColumnLineStyle)reader.GetInteger("LineStyle", 0);
-        t.ArrowOrientation = (DataSchemeColumnArrowOrientation)reader.GetInteger("ArrowOrientation", 0);
-        t.LineType = (DataSchemeColumnLineType)reader.GetInteger("LineType", 0);
-        t.StartPoints = reader.GetString("StartPoints", "");
-        t.EndPoints = reader.GetString("EndPoints", "");
+        column.LineStyle = (DataSchemeColumnLineStyle)reader.GetInteger("LineStyle", 0);
+        column.ArrowOrientation = (DataSchemeColumnArrowOrientation)reader.GetInteger("ArrowOrientation", 0);
+        column.LineType = (DataSchemeColumnLineType)reader.GetInteger("LineType", 0);
+        column.StartPoints = reader.GetString("StartPoints", "");
+        column.EndPoints = reader.GetString("EndPoints", "");
         // Every loaded line is marked shown because SaveObjectColumns stores only lines with Show
         // set. A line the user hides is therefore dropped on the next save, not kept as hidden.
-        t.Show = true;
+        column.Show = true;
 
-        return t;
+        return column;
     }
 
     internal void SaveObjectColumns(SqlTransaction trans, DataSchemeObject item)
@@ -435,14 +435,14 @@ internal sealed class DataSchemeDao : EntityManagerBase<DataScheme, DataSchemeLi
 
     private DataSchemeUserPosition __FillDataSchemeUserPosition(TypeDataReader reader)
     {
-        var t = new DataSchemeUserPosition();
-        t.ObjectId = reader.GetString("ObjectId");
+        var position = new DataSchemeUserPosition();
+        position.ObjectId = reader.GetString("ObjectId");
         // Stored user positions always have X and Y; only the width and height may be null.
-        t.X = reader.GetInteger("X");
-        t.Y = reader.GetInteger("Y");
-        t.W = reader.GetNullInteger("W");
-        t.H = reader.GetNullInteger("H");
-        return t;
+        position.X = reader.GetInteger("X");
+        position.Y = reader.GetInteger("Y");
+        position.W = reader.GetNullInteger("W");
+        position.H = reader.GetNullInteger("H");
+        return position;
     }
 
     internal void SaveUserPositions(SqlTransaction trans, int dataSchemeId, int objectId,

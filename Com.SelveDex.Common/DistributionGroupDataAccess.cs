@@ -193,11 +193,11 @@ internal sealed class DistributionGroupDataAccess : EntityManagerBase<Entities.D
             //Conctact persons
             for (int i = 0; i < entity.Persons.Count; i++)
             {
-                PersonInfo p = entity.Persons[i];
-                SqlParameter[] p1 = new SqlParameter[2];
-                p1[0] = SqlParameterCreator.CreateIntParameter("DistributionGroupId", entity.Id);
-                p1[1] = SqlParameterCreator.CreateIntParameter("PersonId", p.Id);
-                this.GetAccessor().ExecuteNonQueryInTransaction(transaction, "MS_DistributionGroup_CreatePerson", p1);
+                PersonInfo person = entity.Persons[i];
+                SqlParameter[] personParameters = new SqlParameter[2];
+                personParameters[0] = SqlParameterCreator.CreateIntParameter("DistributionGroupId", entity.Id);
+                personParameters[1] = SqlParameterCreator.CreateIntParameter("PersonId", person.Id);
+                this.GetAccessor().ExecuteNonQueryInTransaction(transaction, "MS_DistributionGroup_CreatePerson", personParameters);
             }
         }
     }

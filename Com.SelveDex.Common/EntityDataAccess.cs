@@ -790,9 +790,9 @@ internal sealed class EntityDataAccess : EntityManagerBase<EntityBase, EntityLis
     /// <summary>
     /// Metoda provádějící update v tabulkách v rámci DML commit/rollback.
     /// </summary>
-    internal void DeleteByName(SqlTransaction transaction, string str)
+    internal void DeleteByName(SqlTransaction transaction, string tableName)
     {
-        GetAccessor().ExecuteNonQueryInTransaction(transaction, "update " + str + " set [Description] = [Description]", null);
+        GetAccessor().ExecuteNonQueryInTransaction(transaction, "update " + tableName + " set [Description] = [Description]", null);
     }
 
     /// <summary>
@@ -806,13 +806,13 @@ internal sealed class EntityDataAccess : EntityManagerBase<EntityBase, EntityLis
     /// <summary>
     /// Metoda provádějící zmínu asosiace projekce
     /// </summary>
-    internal void RenameEntry(SqlTransaction transaction, string cd, string to, string cd2)
+    internal void RenameEntry(SqlTransaction transaction, string oldDescription, string description, string name)
     {
         SqlParameter[] parameters = new SqlParameter[3]
         {
-            SqlParameterCreator.CreateNVarcharParameter("@description", to),
-            SqlParameterCreator.CreateNVarcharParameter("@name", cd2),
-            SqlParameterCreator.CreateNVarcharParameter("@oldDescription", cd),
+            SqlParameterCreator.CreateNVarcharParameter("@description", description),
+            SqlParameterCreator.CreateNVarcharParameter("@name", name),
+            SqlParameterCreator.CreateNVarcharParameter("@oldDescription", oldDescription),
         };
 
         GetAccessor().ExecuteNonQueryInTransaction(transaction, "UPDATE EXT_ClasDef SET [Description] = @description WHERE NAME = @name AND [Description] = @oldDescription", parameters);
@@ -831,12 +831,12 @@ internal sealed class EntityDataAccess : EntityManagerBase<EntityBase, EntityLis
     /// </summary>
     internal void SetLanguageForEntry(SqlTransaction transaction, int metamodelId, string from, int? metamodelInstance)
     {
-        string s2 = metamodelInstance.HasValue ? " AND [MetamodelInstance] = " + metamodelInstance.Value.ToString() : string.Empty;
+        string instanceCondition = metamodelInstance.HasValue ? " AND [MetamodelInstance] = " + metamodelInstance.Value.ToString() : string.Empty;
         SqlParameter[] parameters = new SqlParameter[1]
         {
             SqlParameterCreator.CreateNVarcharParameter("@from", from),
         };
-        GetAccessor().ExecuteNonQueryInTransaction(transaction, string.Format("UPDATE EXT_ClasDef SET [Description] = @from WHERE [Name] = 'MM_UpdateAction' And [Description] = '{0}'{1}", metamodelId, s2), parameters);
+        GetAccessor().ExecuteNonQueryInTransaction(transaction, string.Format("UPDATE EXT_ClasDef SET [Description] = @from WHERE [Name] = 'MM_UpdateAction' And [Description] = '{0}'{1}", metamodelId, instanceCondition), parameters);
     }
 
     /// <summary>

@@ -155,22 +155,22 @@ select * from ExportColumns where ExportId = @ExportId order by Id
 
   private ExportColumn LoadExportColumn(TypeDataReader reader)
   {
-    var s = new ExportColumn();
+    var column = new ExportColumn();
 
-    s.Id = reader.GetInteger("Id");
-    s.ExportId = reader.GetInteger("ExportId");
-    s.ColumnClassDefId = reader.GetInteger("COLUMNCLASSDEFID");
-    s.ColumnOrder = reader.GetInteger("COLUMNORDER");
-    s.Code = reader.GetString("Code");
-    s.Ex_Selected = reader.GetBoolean("Ex_Selected");
-    s.Ex_Id = reader.GetBoolean("Ex_Id");
-    s.Ex_Name = reader.GetBoolean("Ex_Name");
+    column.Id = reader.GetInteger("Id");
+    column.ExportId = reader.GetInteger("ExportId");
+    column.ColumnClassDefId = reader.GetInteger("COLUMNCLASSDEFID");
+    column.ColumnOrder = reader.GetInteger("COLUMNORDER");
+    column.Code = reader.GetString("Code");
+    column.Ex_Selected = reader.GetBoolean("Ex_Selected");
+    column.Ex_Id = reader.GetBoolean("Ex_Id");
+    column.Ex_Name = reader.GetBoolean("Ex_Name");
     // Pouzito primo v Exportu, zda pouzit formatovani radku
-    s.ColorFormat = reader.GetString("ColorFormat");
-    s.TextBefore = reader.GetString("TextBefore");
-    s.TextAfter = reader.GetString("TextAfter");
+    column.ColorFormat = reader.GetString("ColorFormat");
+    column.TextBefore = reader.GetString("TextBefore");
+    column.TextAfter = reader.GetString("TextAfter");
 
-    return s;
+    return column;
   }
 
   /// <summary>
@@ -188,24 +188,24 @@ delete ExportColumns where ExportId = @ExportId
     // The loop reuses the same SQL text, so each insert gets its own parameter array.
     if (o.ExportColumns != null && o.ExportColumns.Count > 0)
     {
-      foreach (var oc in o.ExportColumns)
+      foreach (var column in o.ExportColumns)
       {
         sql = @"
 insert into ExportColumns ( ExportId,COLUMNCLASSDEFID,COLUMNORDER,Ex_Id,Ex_Name,Ex_Selected,ColorFormat,TextBefore,TextAfter,Code)
  values (@ExportId, @COLUMNCLASSDEFID, @COLUMNORDER, @Ex_Id, @Ex_Name, @Ex_Selected, @ColorFormat, @TextBefore, @TextAfter,@Code)
 ";
-        SqlParameter[] pars2 = new SqlParameter[10]; 
-        pars2[0]=SqlParameterCreator.CreateIntParameter("ExportId", o.Id);
-        pars2[1]=SqlParameterCreator.CreateIntParameter("COLUMNCLASSDEFID", oc.ColumnClassDefId);
-        pars2[2]=SqlParameterCreator.CreateIntParameter("COLUMNORDER", oc.ColumnOrder);
-        pars2[3]=SqlParameterCreator.CreateBitParameter("Ex_Id", oc.Ex_Id);
-        pars2[4]=SqlParameterCreator.CreateBitParameter("Ex_Name", oc.Ex_Name);
-        pars2[5]=SqlParameterCreator.CreateBitParameter("Ex_Selected", oc.Ex_Selected);
-        pars2[6]=SqlParameterCreator.CreateNVarcharParameter("ColorFormat", oc.ColorFormat);
-        pars2[7]=SqlParameterCreator.CreateNVarcharParameter("TextBefore", oc.TextBefore);
-        pars2[8]=SqlParameterCreator.CreateNVarcharParameter("TextAfter", oc.TextAfter);
-        pars2[9]=SqlParameterCreator.CreateNVarcharParameter("Code", oc.Code);
-        GetAccessor().ExecuteNonQueryInTransaction(trans, sql, pars2);
+        SqlParameter[] columnPars = new SqlParameter[10]; 
+        columnPars[0]=SqlParameterCreator.CreateIntParameter("ExportId", o.Id);
+        columnPars[1]=SqlParameterCreator.CreateIntParameter("COLUMNCLASSDEFID", column.ColumnClassDefId);
+        columnPars[2]=SqlParameterCreator.CreateIntParameter("COLUMNORDER", column.ColumnOrder);
+        columnPars[3]=SqlParameterCreator.CreateBitParameter("Ex_Id", column.Ex_Id);
+        columnPars[4]=SqlParameterCreator.CreateBitParameter("Ex_Name", column.Ex_Name);
+        columnPars[5]=SqlParameterCreator.CreateBitParameter("Ex_Selected", column.Ex_Selected);
+        columnPars[6]=SqlParameterCreator.CreateNVarcharParameter("ColorFormat", column.ColorFormat);
+        columnPars[7]=SqlParameterCreator.CreateNVarcharParameter("TextBefore", column.TextBefore);
+        columnPars[8]=SqlParameterCreator.CreateNVarcharParameter("TextAfter", column.TextAfter);
+        columnPars[9]=SqlParameterCreator.CreateNVarcharParameter("Code", column.Code);
+        GetAccessor().ExecuteNonQueryInTransaction(trans, sql, columnPars);
       }
     }
   }

@@ -293,8 +293,8 @@ internal sealed class RuleDataLayer : EntityManagerBase<Rule, RuleList, RuleFilt
                 parameters[5] = SqlParameterCreator.CreateNullIntParameter("text_color", item.TextColor);
                 parameters[6] = SqlParameterCreator.CreateNullIntParameter("back_ground_color", item.BackGroundColor);
 
-                String spName2 = "rule_format_save";
-                GetAccessor().ExecuteNonQueryInTransaction(trans, spName2, parameters);
+                String saveSpName = "rule_format_save";
+                GetAccessor().ExecuteNonQueryInTransaction(trans, saveSpName, parameters);
             }
         }
     }
@@ -347,8 +347,8 @@ internal sealed class RuleDataLayer : EntityManagerBase<Rule, RuleList, RuleFilt
                 parameters[2] = SqlParameterCreator.CreateIntParameter("column_class_def_id", item.ColumnClassDefId);
                 parameters[3] = SqlParameterCreator.CreateNVarcharParameter("formula", item.Formula);
 
-                String spName2 = "function_rule_calculate_value_save";
-                GetAccessor().ExecuteNonQueryInTransaction(trans, spName2, parameters);
+                String saveSpName = "function_rule_calculate_value_save";
+                GetAccessor().ExecuteNonQueryInTransaction(trans, saveSpName, parameters);
             }
         }
     }
