@@ -95,8 +95,7 @@ internal sealed class ApiDbViewRepository : EntityManagerBase<ApiDbView, ApiDbVi
 
     private string GetViewPreffix(ApiDbView view) {
         string status = view.Status == ApiDbViewStatus.Actual ? "ACTUAL" : "OUTDATED";
-        string res = String.Format(ResourceStrings3.GetString(-607904942), status, view.Name.Trim());
-        return res;
+        return String.Format(ResourceStrings3.GetString(-607904942), status, view.Name.Trim());
     }
 
     internal void ApplyViewByType(SqlTransaction tran, ApiDbView iview) {
