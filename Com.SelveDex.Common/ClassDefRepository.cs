@@ -855,7 +855,7 @@ internal sealed class ClassDefRepository : EntityManagerBase<ClassDef, ClassDefL
                 // column table for the foreign class. Any case other than type 1 needs
                 // ClassLinkIsPerson to have a value, and the last case also needs
                 // ClassLinkForeingClassDefId.
-                if (storedColumn.ClassLinkType == 1)
+                if (storedColumn.ClassLinkType == (int)ClassLinkType.SingleLink)
                 {
                     tableName = ResourceStrings3.GetString(-607875169) + storedColumn.ParentId;
                 }

@@ -433,7 +433,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
                 createdSql.Append(ResourceStrings3.GetString(-607830054));
 
               // Current entity org structure
-              if (structure.Type == 0)
+              if (structure.Type == (int)OrgStructureType.PersonManager)
               {
                 if (row.OrgStructureAccesslevel == OrgStructureAccessLevel.OneLevel)
                 {
@@ -465,7 +465,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
                 }
               }
               // One level up org structure
-              else if (structure.Type == 1)
+              else if (structure.Type == (int)OrgStructureType.Team)
               {
                 if (row.OrgStructureAccesslevel == OrgStructureAccessLevel.OneLevel)
                 {
@@ -524,7 +524,7 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
                 }
               }
               // Through column class def
-              else if (structure.Type == 2)
+              else if (structure.Type == (int)OrgStructureType.Unit)
               {
                 ColumnClassDef cdUnit = GetDataLayer().GetColumnClassDefs().GetList().GetById(structure.UnitColumnClassDefId);
                 string unitClause = string.Empty;
