@@ -649,45 +649,45 @@ internal sealed class AutomaticTimeOperationDataAccess : EntityManagerBase<Autom
                 return new EntityInfo() { DisplayName = dr.GetString("DisplayName"), DisplayName2 = dr.GetNullGuid("DisplayName2").HasValue ? dr.GetNullGuid("DisplayName2").Value.ToString() : null };
             }), param);
 
-        EntityInfoList<EntityInfo> nlist = new EntityInfoList<EntityInfo>();
+        EntityInfoList<EntityInfo> resultList = new EntityInfoList<EntityInfo>();
         int count = 0;
-        EntityInfo ni = null;
+        EntityInfo resultRow = null;
         // Packs the flat recipient rows four to a result row: row k's DisplayName/DisplayName2
         // land in slot pair (k mod 4)+1 of result row k/4. Example: 9 rows give 3 result rows; the
         // last holds only row 8 in DisplayName/DisplayName2 and leaves the other six fields null.
         for (int i = 0; i < list.Count; i++)
         {
-            EntityInfo li = list[i];
+            EntityInfo sourceRow = list[i];
             // count is 0 only before the first row and reaches 4 when a result row is full, so
-            // either case starts a new result row; an empty list returns an empty nlist.
+            // either case starts a new result row; an empty list returns an empty resultList.
             if (count >= 4 || count == 0)
             {
                 count = 0;
-                nlist.Add(ni = new EntityInfo());
+                resultList.Add(resultRow = new EntityInfo());
             }
             count++;
             switch (count)
             {
                 case 1:
-                    ni.DisplayName = li.DisplayName;
-                    ni.DisplayName2 = li.DisplayName2;
+                    resultRow.DisplayName = sourceRow.DisplayName;
+                    resultRow.DisplayName2 = sourceRow.DisplayName2;
                     break;
                 case 2:
-                    ni.DisplayName3 = li.DisplayName;
-                    ni.DisplayName4 = li.DisplayName2;
+                    resultRow.DisplayName3 = sourceRow.DisplayName;
+                    resultRow.DisplayName4 = sourceRow.DisplayName2;
                     break;
                 case 3:
-                    ni.DisplayName5 = li.DisplayName;
-                    ni.DisplayName6 = li.DisplayName2;
+                    resultRow.DisplayName5 = sourceRow.DisplayName;
+                    resultRow.DisplayName6 = sourceRow.DisplayName2;
                     break;
                 case 4:
-                    ni.DisplayName7 = li.DisplayName;
-                    ni.DisplayName8 = li.DisplayName2;
+                    resultRow.DisplayName7 = sourceRow.DisplayName;
+                    resultRow.DisplayName8 = sourceRow.DisplayName2;
                     break;
                 default:
                     break;
             }
         }
-        return nlist;
+        return resultList;
     }
 }

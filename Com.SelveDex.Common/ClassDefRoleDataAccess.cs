@@ -13,7 +13,7 @@ using Entities = Com.SelveDex.Common.Entities;
 internal sealed class ClassDefRoleDataAccess : EntityManagerBase<Entities.ClassDefRole,
 	ClassDefRoleList, ClassDefRoleFilter, DataLayer>
 {
-	private ExceptionInfo __errorDocumentExists;
+	private ExceptionInfo roleExistsError;
 
 	#region Constructor
 	internal ClassDefRoleDataAccess(DataLayer dl)
@@ -21,7 +21,7 @@ internal sealed class ClassDefRoleDataAccess : EntityManagerBase<Entities.ClassD
 	{
 		// 2627 is SQL Server's unique key violation number. The info is kept so SaveRole can
 		// attach it.
-		__errorDocumentExists = this.GetAccessor().RegisterExceptionInfo(2627, "ErrorSchemeRoleExists", null, "ErrorSchemeRoleExistsDetail");
+		roleExistsError = this.GetAccessor().RegisterExceptionInfo(2627, "ErrorSchemeRoleExists", null, "ErrorSchemeRoleExistsDetail");
 	}
 	#endregion
 
@@ -139,7 +139,7 @@ internal sealed class ClassDefRoleDataAccess : EntityManagerBase<Entities.ClassD
 
         // Only with clean true does a unique key violation get the registered
         // ErrorSchemeRoleExists message; otherwise no exception info is passed.
-        ExceptionInfo ei = clean ? __errorDocumentExists : null;
+        ExceptionInfo ei = clean ? roleExistsError : null;
         object resultObj = this.GetAccessor().ExecuteScalarInTransactionWithInfo(transaction, "MS_ClassDefRole_CleanUpCache", parameters, ei);
         // The scalar arrives boxed as decimal, so it is unboxed to decimal before the int
         // conversion; a direct (int) cast would throw InvalidCastException. A null result leaves

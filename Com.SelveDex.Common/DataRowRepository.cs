@@ -870,21 +870,21 @@ internal sealed class DataRowRepository : EntityManagerBase<DataRow, DataRowList
   {
     if (filter != null)
     {
-      string rr = string.Concat(ResourceStrings3.GetString(-607866695), filter.ParentId, ResourceStrings3.GetString(-607876049));
+      string classColumnPrefix = string.Concat(ResourceStrings3.GetString(-607866695), filter.ParentId, ResourceStrings3.GetString(-607876049));
 
-      sqlBuilder.Add(rr + "Id", filter.Id);
-      sqlBuilder.Add(rr + "Id", filter.Ids);
-      sqlBuilder.AddGe(rr + ResourceStrings3.GetString(-607834614), filter.IdMin);
-      sqlBuilder.AddLe(rr + ResourceStrings3.GetString(-607834599), filter.IdMax);
+      sqlBuilder.Add(classColumnPrefix + "Id", filter.Id);
+      sqlBuilder.Add(classColumnPrefix + "Id", filter.Ids);
+      sqlBuilder.AddGe(classColumnPrefix + ResourceStrings3.GetString(-607834614), filter.IdMin);
+      sqlBuilder.AddLe(classColumnPrefix + ResourceStrings3.GetString(-607834599), filter.IdMax);
 
       // Active-only filtering is skipped in archive mode, where archived copies may carry a
       // Deleted value.
-      sqlBuilder.AddIsNullIfTrue(rr + "Deleted", filter.Filter_OnlyActive && !filter.Filter_Archive);
+      sqlBuilder.AddIsNullIfTrue(classColumnPrefix + "Deleted", filter.Filter_OnlyActive && !filter.Filter_Archive);
       if (filter.OnlyDeletedRows)
-        sqlBuilder.AddIsNotNull(rr + "Deleted");
+        sqlBuilder.AddIsNotNull(classColumnPrefix + "Deleted");
 
       if (filter.ArchiveId.HasValue)
-        sqlBuilder.Add(rr + "ArchId", filter.ArchiveId.Value);
+        sqlBuilder.Add(classColumnPrefix + "ArchId", filter.ArchiveId.Value);
 
       // Filter column values
       if (cdList != null && filter.GetColumnKey().Count > 0)

@@ -504,13 +504,13 @@ internal sealed class EntityDataAccess : EntityManagerBase<EntityBase, EntityLis
     /// </summary>
     internal int DeleteInBatches(int count, string from, SqlParameter[] parameters)
     {
-        string trunc = String.Format("delete top({0}) from {1}", count, from);
+        string deleteSql = String.Format("delete top({0}) from {1}", count, from);
 
         int sum = 0; // pokud záznamů je více než Int.MaxValue (2 147 483 647 řádků), které v tabulce smaže, pak je to chyba
         int result = 0;
         do
         {
-            result = GetAccessor().ExecuteNonQuery(trunc, parameters);
+            result = GetAccessor().ExecuteNonQuery(deleteSql, parameters);
             sum += result;
         } while (result > 0);
         return sum;

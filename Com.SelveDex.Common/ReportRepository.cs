@@ -202,10 +202,10 @@ internal sealed partial class ReportRepository : EntityManagerBase<Report, Repor
     {
         // The formatted id string selects which localized texts are removed for each of the three
         // localize types. The same parameter array then serves both delete statements that follow.
-        string flp = String.Format(ResourceStrings3.GetString(-607673253), id);
-        GetDataLayer().GetLocalizer().Localize(transaction, flp, ParentLocalizeType.ReportName);
-        GetDataLayer().GetLocalizer().Localize(transaction, flp, ParentLocalizeType.ReportGroupName);
-        GetDataLayer().GetLocalizer().Localize(transaction, flp, ParentLocalizeType.ReportDescription);
+        string parentName = String.Format(ResourceStrings3.GetString(-607673253), id);
+        GetDataLayer().GetLocalizer().Localize(transaction, parentName, ParentLocalizeType.ReportName);
+        GetDataLayer().GetLocalizer().Localize(transaction, parentName, ParentLocalizeType.ReportGroupName);
+        GetDataLayer().GetLocalizer().Localize(transaction, parentName, ParentLocalizeType.ReportDescription);
         SqlParameter[] parameters = new SqlParameter[1];
         parameters[0] = SqlParameterCreator.CreateIntParameter(ResourceStrings3.GetString(-607907766), id);
         GetAccessor().ExecuteNonQueryInTransaction(transaction, ResourceStrings3.GetString(-607673450), parameters);
