@@ -197,7 +197,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                 if (int.TryParse(params_value, out result))
                 {
-                    return (int?)result;
+                    return result;
                 }
                 else
                 {

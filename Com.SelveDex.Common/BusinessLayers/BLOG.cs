@@ -22,7 +22,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         }
 
         public ScriptBlock GetById(int? id) => 
-            ((ScriptBlockList) this.GetAll()).GetById(id);
+            this.GetAll().GetById(id);
 
         public ScriptBlockList GetAll() => 
             (ScriptBlockList) this.GetByFilter(null);
@@ -176,7 +176,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     StringBuilder builder = new StringBuilder();
                     // Blocks come in the order GetByIds gives. With no sort set, GetAll orders
                     // them by ScriptBlock_OrderNo.
-                    ScriptBlockList byIds = ((ScriptBlockList) this.GetAll()).GetByIds(ids);
+                    ScriptBlockList byIds = this.GetAll().GetByIds(ids);
                     for (int i = 0; i < byIds.Count; i++)
                     {
                         ScriptBlock block = byIds[i];
@@ -223,7 +223,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             DataLayer.ScriptCallDao.GetScriptCallsByFilter((ScriptCallFilter) filter);
 
         public ScriptCall GetById(int? id) => 
-            ((ScriptCallList) this.GetAll()).GetById(id);
+            this.GetAll().GetById(id);
 
         public ScriptCallList GetAll() => 
             DataLayer.ScriptCallDao.GetScriptCalls();
@@ -283,7 +283,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 throw new ApplicationException(ResourceStrings.GetResourceText245());
             }
-            ScriptCall byCode = ((ScriptCallList) this.GetAll()).GetByCode(code);
+            ScriptCall byCode = this.GetAll().GetByCode(code);
             if (byCode == null)
             {
                 throw new ApplicationException(ResourceStrings.GetResourceText246());

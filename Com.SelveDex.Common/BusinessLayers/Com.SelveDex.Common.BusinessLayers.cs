@@ -174,7 +174,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
 													dbColumnInfo.Name,
 													modelCodeToCheck}));
 								}
-								modelId = ((int)(modelToCheck.Id));
+								modelId = modelToCheck.Id;
 							}
 							classDefListToCheck = BusinessLayerRegistry.Instance.ClassDef.GetAll().GetByModelId(modelId).GetByCode(columnNameToCheckString);
 							if (((classDefListToCheck != null) 
@@ -566,7 +566,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
 				Com.SelveDex.Common.Entities.ColumnClassDef tmpColumn;
 				for (int j = 0; (j < columnADeleteOneToOneList.Count); j = (j + 1))
 				{
-					tmpColumn = ((Com.SelveDex.Common.Entities.ColumnClassDef)(columnADeleteOneToOneList[j]));
+					tmpColumn = columnADeleteOneToOneList[j];
 					used.Add(tmpColumn.Code);
 				}
 				// Each remaining incoming name is checked against all original codes and against

@@ -58,7 +58,7 @@ namespace Com.SelveDex.Common.BusinessLayers
           throw new ApplicationException(String.Format(ResourceStrings.GetResourceText303(), fileName, e.Message));
         }
 
-        if (assembly == (Assembly)null)
+        if (assembly == null)
         {
           throw new ApplicationException(String.Format(ResourceStrings.GetResourceText304(), fileName));
         }

@@ -1137,7 +1137,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                         // Stored as the negated position so it can be told apart from the positive
                         // column ids kept in the same table; position 0 stores 0, which still
                         // falls in the remap range checked below.
-                        remapColumnIdExcelLetter[remap.ColumnName] = (int)(-i);
+                        remapColumnIdExcelLetter[remap.ColumnName] = -i;
                       }
                     }
                   }
@@ -1204,7 +1204,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     {
                       // Converted to 0-based and negated the same way as in the header branch, so
                       // the row loop reads both kinds alike.
-                      remapColumnIdExcelLetter[remap.ColumnName] = (int)(-(colOrgin - 1));
+                      remapColumnIdExcelLetter[remap.ColumnName] = -(colOrgin - 1);
                     }
                   }
                   else

@@ -31,7 +31,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 JobStepFilter jsFilter = new JobStepFilter();
                 jsFilter.Id = (int)id;
-                return (JobStep)this.GetFirst<JobStep>(this.GetByFilter(jsFilter));
+                return this.GetFirst<JobStep>(this.GetByFilter(jsFilter));
             }
             return null;
         }
@@ -228,7 +228,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 if (list.Count == 1)
                 {
-                    JobStep jobStep = (JobStep)list[0];
+                    JobStep jobStep = list[0];
                     JobStepFilter jobFilter = new JobStepFilter();
                     jobFilter.JobId = jobStep.JobId;
                     jobFilter.Filter_Sort = "Filter_Sort";

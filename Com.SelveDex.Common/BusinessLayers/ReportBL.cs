@@ -564,7 +564,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     for (i = 0; i < report.ParentIds.Count; i++)
                     {
                         int parentId = report.ParentIds[i];
-                        RoleRight cr = BusinessLayerRegistry.Instance.Right.HaveUserRightByClassDef((int)parentId, ClassDefRoleOperation.ReadList);
+                        RoleRight cr = BusinessLayerRegistry.Instance.Right.HaveUserRightByClassDef(parentId, ClassDefRoleOperation.ReadList);
                         if (cr == RoleRight.Disabled) //Ha az egyik osztálynál nincs olvasási jog, akkor nem engedélyezzük az adott riport mutatását sem!
                         {
                             b=true;

@@ -1272,7 +1272,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             WorkflowSeqProperty p = (WorkflowSeqProperty)entity;
             if (p.IsNew)
             {
-                CodeHelper.CheckCode((ICode)p, false, false);
+                CodeHelper.CheckCode(p, false, false);
             }
             DL.WorkflowSeqPropertyDao.SaveWorkflowSeqProperty(trans, entity);
 
