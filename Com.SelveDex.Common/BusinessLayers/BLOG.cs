@@ -122,36 +122,36 @@ namespace Com.SelveDex.Common.BusinessLayers
                 ScriptBlockList all = this.GetAll();
                 // Splitting on both CR and LF gives empty pieces between CRLF pairs. These hold no
                 // marker and are passed over.
-                foreach (string str in script.ToLower().Split(Environment.NewLine.ToCharArray()))
+                foreach (string line in script.ToLower().Split(Environment.NewLine.ToCharArray()))
                 {
                     // The script is lower-cased above, so the marker is looked for in lower case.
-                    int index = str.IndexOf("og_scriptblock:");
+                    int index = line.IndexOf("og_scriptblock:");
                     if (index >= 0)
                     {
-                        string str2 = str.Substring(index + "og_scriptblock:".Length);
-                        if (!string.IsNullOrEmpty(str2))
+                        string codeList = line.Substring(index + "og_scriptblock:".Length);
+                        if (!string.IsNullOrEmpty(codeList))
                         {
-                            string str3;
-                            foreach (string str4 in str2.Split(new char[] { ',' }))
+                            string code;
+                            foreach (string entry in codeList.Split(new char[] { ',' }))
                             {
-                                if (string.IsNullOrEmpty(str4))
+                                if (string.IsNullOrEmpty(entry))
                                 {
                                     continue;
                                 }
-                                str3 = str4.Trim();
-                                if (!string.IsNullOrEmpty(str3))
+                                code = entry.Trim();
+                                if (!string.IsNullOrEmpty(code))
                                 {
                                     if (ids == null)
                                     {
                                         ids = new List<int>();
                                     }
-                                    ScriptBlock block = all.GetByCode(str3);
+                                    ScriptBlock block = all.GetByCode(code);
                                     if (block != null)
                                     {
                                         ids.Add(block.Id);
                                         continue;
                                     }
-                                    throw new ApplicationException(string.Format(ResourceStrings2.ScriptBlockCannotBeFoundError(), str3));
+                                    throw new ApplicationException(string.Format(ResourceStrings2.ScriptBlockCannotBeFoundError(), code));
                                 }
                             }
                         }
@@ -315,15 +315,15 @@ namespace Com.SelveDex.Common.BusinessLayers
             try
             {
                 JSOG og = new JSOG(new int?(byCode.ModelId), null);
-                JSScriptParameterList list2 = new JSScriptParameterList();
+                JSScriptParameterList scriptParameters = new JSScriptParameterList();
                 // The script always sees a "request" object, even when no parameters were sent.
-                Hashtable hashtable = parameters ?? new Hashtable();
-                list2.Add("request", hashtable);
-                list2.Add("response", rc);
+                Hashtable request = parameters ?? new Hashtable();
+                scriptParameters.Add("request", request);
+                scriptParameters.Add("response", rc);
                 // Linked blocks go in front of the call's own script, so anything they define is
                 // there when the call's code runs.
                 string blockScript = BusinessLayerRegistry.Instance.ScriptBlock.GetScriptByObject(byCode.Id, ScriptBlockType.ScriptCall);
-                BusinessLayerRegistry.Instance.JSScript.Run(string.Format("//OGScriptCall {0}", byCode.Code), BusinessLayerRegistry.Instance.ScriptBlock.AppendScript(blockScript, byCode.Script), true, true, list2, og, null, ErrorLogSourceObjectType.ScriptCall, new int?(byCode.Id));
+                BusinessLayerRegistry.Instance.JSScript.Run(string.Format("//OGScriptCall {0}", byCode.Code), BusinessLayerRegistry.Instance.ScriptBlock.AppendScript(blockScript, byCode.Script), true, true, scriptParameters, og, null, ErrorLogSourceObjectType.ScriptCall, new int?(byCode.Id));
             }
             catch
             {
@@ -341,8 +341,8 @@ namespace Com.SelveDex.Common.BusinessLayers
             OGScriptResult result = new OGScriptResult();
             try
             {
-                Hashtable hashtable = BusinessLayerRegistry.Instance.DataRow.FromWebServiceItems(parameters, null);
-                this.RunScript(code, hashtable, ScriptCallFrom.WebService, null);
+                Hashtable request = BusinessLayerRegistry.Instance.DataRow.FromWebServiceItems(parameters, null);
+                this.RunScript(code, request, ScriptCallFrom.WebService, null);
             }
             catch (Exception exception)
             {
@@ -436,30 +436,30 @@ namespace Com.SelveDex.Common.BusinessLayers
             // current role of the call through the loop at the end.
             if (roles != null)
             {
-                int num;
+                int i;
                 ScriptCallRoleList byScriptCallId = this.GetAll(trans).GetByScriptCallId(id);
                 // Walks backwards so that RemoveAt does not shift the entries still to be visited.
                 // A requested role that already exists is dropped from both lists, leaving only
                 // roles to add in one and roles to drop in the other.
-                for (num = roles.Count - 1; num >= 0; num--)
+                for (i = roles.Count - 1; i >= 0; i--)
                 {
-                    ScriptCallRole existing = byScriptCallId.FindByScriptCallRole(id, roles[num].RoleId, roles[num].Operation);
+                    ScriptCallRole existing = byScriptCallId.FindByScriptCallRole(id, roles[i].RoleId, roles[i].Operation);
                     if (existing != null)
                     {
-                        roles.RemoveAt(num);
+                        roles.RemoveAt(i);
                         byScriptCallId.Remove(existing);
                     }
                 }
-                for (num = 0; num < roles.Count; num++)
+                for (i = 0; i < roles.Count; i++)
                 {
-                    ScriptCallRole role = roles[num];
+                    ScriptCallRole role = roles[i];
                     this.AddRole(trans, id, role.RoleId, role.Operation);
                 }
-                for (num = 0; num < byScriptCallId.Count; num++)
+                for (i = 0; i < byScriptCallId.Count; i++)
                 {
                     // Rows left in this list matched none of the requested roles, so each is
                     // passed to the data layer by id as the last step of the sync.
-                    DataLayer.ScriptCallRoleDao.ActivateScriptCallRole(trans, byScriptCallId[num].Id);
+                    DataLayer.ScriptCallRoleDao.ActivateScriptCallRole(trans, byScriptCallId[i].Id);
                 }
             }
         }

@@ -646,25 +646,25 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// Compares the submitted row with the stored one over all non-system, non-file columns
         /// returned by GetColumnFor(false). It returns at the first difference. If every compared
         /// column is equal, InfoException reports that nothing was changed. With no columns at all,
-        /// onece stays null and nothing is thrown.
+        /// isEqual stays null and nothing is thrown.
         /// </summary>
         private void CheckAlreadyChanged(
             DataRow dataRow,
-            DataRow dataRow2,
+            DataRow storedDataRow,
             ColumnClassDefList allColumns)
         {
-            Boolean? onece = null;
+            Boolean? isEqual = null;
 
             foreach (ColumnClassDef cc in allColumns.GetColumnFor(false))
             {
-                // onece is set to true before the type test, so a system or file column, or a type
+                // isEqual is set to true before the type test, so a system or file column, or a type
                 // the switch does not handle, counts as equal.
-                onece = true;
+                isEqual = true;
 
                 if (!cc.IsSystemColumn && cc.ColumnType != ColumnType.File)
                 {
                     Object value1 = dataRow.GetColumnData(cc.Id);
-                    Object value2 = dataRow2.GetColumnData(cc.Id);
+                    Object value2 = storedDataRow.GetColumnData(cc.Id);
 
                     switch (cc.ColumnType)
                     {
@@ -672,24 +672,24 @@ namespace Com.SelveDex.Common.BusinessLayers
                         case ColumnType.LongText:
                         case ColumnType.MiddleText:
                         case ColumnType.ServerImage:
-                            onece = String.Compare((String)value1, (String)value2) == 0;
+                            isEqual = String.Compare((String)value1, (String)value2) == 0;
                             break;
                         case ColumnType.Integer:
                         case ColumnType.ClassDef:
                         case ColumnType.Color:
-                            onece = (Int32?)value1 == (Int32?)value2;
+                            isEqual = (Int32?)value1 == (Int32?)value2;
                             break;
                         case ColumnType.Double:
                             // An Int32 in a double column is widened first, so 5 and 5.0 compare
                             // as equal instead of failing the cast.
                             Double? doubleValue1 = (value1 is Int32) ? (Int32?)value1 : (Double?)value1;
-                            onece = doubleValue1 == (Double?)value2;
+                            isEqual = doubleValue1 == (Double?)value2;
                             break;
                         case ColumnType.DateTime:
-                            onece = (DateTime?)value1 == (DateTime?)value2;
+                            isEqual = (DateTime?)value1 == (DateTime?)value2;
                             break;
                         case ColumnType.Boolean:
-                            onece = (Boolean?)value1 == (Boolean?)value2;
+                            isEqual = (Boolean?)value1 == (Boolean?)value2;
                             break;
                         case ColumnType.ClassLink:
                             // ClassLinkType 1 is a single link. The value may arrive as a bare id,
@@ -741,7 +741,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                                     }
                                 }
 
-                                onece = pValue1 == pValue2;
+                                isEqual = pValue1 == pValue2;
                             }
                             else
                             {
@@ -772,7 +772,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                                 if (v1ids.Count != v2ids.Count)
                                 {
-                                    onece = false;
+                                    isEqual = false;
                                 }
                                 else
                                 {
@@ -780,18 +780,18 @@ namespace Com.SelveDex.Common.BusinessLayers
                                     {
                                         if (!v2ids.Contains(i))
                                         {
-                                            onece = false;
+                                            isEqual = false;
                                             break;
                                         }
                                     }
 
-                                    if (onece.Value)
+                                    if (isEqual.Value)
                                     {
                                         foreach (int i in v2ids)
                                         {
                                             if (!v1ids.Contains(i))
                                             {
-                                                onece = false;
+                                                isEqual = false;
                                                 break;
                                             }
                                         }
@@ -801,18 +801,18 @@ namespace Com.SelveDex.Common.BusinessLayers
                             }
                             break;
                         case ColumnType.Guid:
-                            onece = (Guid?)value1 == (Guid?)value2;
+                            isEqual = (Guid?)value1 == (Guid?)value2;
                             break;
                     }
 
-                    if (!onece.Value)
+                    if (!isEqual.Value)
                     {
                         return;
                     }
                 }
             }
 
-            if (onece.HasValue && onece.Value)
+            if (isEqual.HasValue && isEqual.Value)
             {
                 throw new InfoException(LocalizedResources.LocalizedText384());
             }
@@ -910,11 +910,11 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         private void CopyForInsert(SqlTransaction trans, DataRow dataRow, ColumnClassDefList colHierarchy, RuleEventType ret, RuleList ruleList)
         {
-            RuleList ruleList1 = ruleList.GetByEventActionType(ret, RuleActionType.CalculateValue);
-            if (ruleList1 == null) return;
+            RuleList calculateValueRules = ruleList.GetByEventActionType(ret, RuleActionType.CalculateValue);
+            if (calculateValueRules == null) return;
 
             ColumnClassDef cCIns;
-            foreach (Rule r in ruleList1)
+            foreach (Rule r in calculateValueRules)
             {
                 if (r.Enabled)
                 {
@@ -950,8 +950,8 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 			if (ruleList != null)
 			{
-                JSScriptParameterList jSScriptParameterList;
-                JSActualMessage jSActualMessage;
+                JSScriptParameterList scriptParameters;
+                JSActualMessage actualMessage;
                 Object ret;
 
 				foreach (Rule r in ruleList)
@@ -959,8 +959,8 @@ namespace Com.SelveDex.Common.BusinessLayers
 					if (r.Enabled && r.EventType == ruleEventType 
                         && r.ActionType == RuleActionType.RunScript)
 					{
-                        jSScriptParameterList = new JSScriptParameterList();
-                        jSScriptParameterList.Add("DataRow", dataRow);
+                        scriptParameters = new JSScriptParameterList();
+                        scriptParameters.Add("DataRow", dataRow);
 
                         // The original row is passed to scripts only for the save-exist events, so
                         // other scripts must not expect OriginalRow.
@@ -968,27 +968,27 @@ namespace Com.SelveDex.Common.BusinessLayers
                             ruleEventType == RuleEventType.AfterSaveExistEntity ||
                             ruleEventType == RuleEventType.BeforeSaveExistEntity)
                         {
-                            jSScriptParameterList.Add("OriginalRow", originalDataRow);
+                            scriptParameters.Add("OriginalRow", originalDataRow);
                         }
 
-                        jSActualMessage = new JSActualMessage();
-                        jSScriptParameterList.Add("ActualErrorMessage", jSActualMessage);
+                        actualMessage = new JSActualMessage();
+                        scriptParameters.Add("ActualErrorMessage", actualMessage);
 
                         // Each script gets a new script context bound to the class's model and the
                         // current transaction, so its database work joins the save.
-                        JSOG jSOG = new JSOG(pClassDef.ModelId, trans);
+                        JSOG og = new JSOG(pClassDef.ModelId, trans);
                         String scr = BusinessLayerRegistry.Instance.ScriptBlock.GetScriptByObject(r.Id, ScriptBlockType.RuleStartScript);
 
                         ret = BusinessLayerRegistry.Instance.JSScript.Run(
                             String.Format(ResourceStrings.GetResourceText192(), r.Code, pClassDef.Name), 
                             BusinessLayerRegistry.Instance.ScriptBlock.AppendScript(scr, r.Script), 
-                            true, true, jSScriptParameterList, jSOG, null, 
+                            true, true, scriptParameters, og, null, 
                             ErrorLogSourceObjectType.Rule, r.Id, null);
 
                         if (ret != null && ret is Boolean && (Boolean)ret &&
-                            !String.IsNullOrEmpty(jSActualMessage.ErrorMessage))
+                            !String.IsNullOrEmpty(actualMessage.ErrorMessage))
                         {
-                            throw new ApplicationException(jSActualMessage.ErrorMessage);
+                            throw new ApplicationException(actualMessage.ErrorMessage);
                         }
 					}
 				}
@@ -3018,35 +3018,35 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public OGDataResult GetData1FromWS(OGData filter)
         {
-            OGData filter2 = null;
+            OGData identityFilter = null;
             if (filter != null)
             {
-                filter2 = new OGData();
-                filter2.ParentId = filter.ParentId;
-                filter2.Id = filter.Id;
-                filter2.ReturnMetadata = filter.ReturnMetadata;
-                filter2.LanguageCode = filter.LanguageCode;
-                filter2.ModelCode = filter.ModelCode;
-                filter2.ParentCode = filter.ParentCode;
-                filter2.ParentType = filter.ParentType;
+                identityFilter = new OGData();
+                identityFilter.ParentId = filter.ParentId;
+                identityFilter.Id = filter.Id;
+                identityFilter.ReturnMetadata = filter.ReturnMetadata;
+                identityFilter.LanguageCode = filter.LanguageCode;
+                identityFilter.ModelCode = filter.ModelCode;
+                identityFilter.ParentCode = filter.ParentCode;
+                identityFilter.ParentType = filter.ParentType;
             }
 
             IClassDefBase pParent;
             ColumnClassDefList pColums;
 
             OGDataResult odr = this.do_work(
-                filter2,
+                identityFilter,
                 ClassDefRoleOperation.ReadDetail, false, out pParent,
                 out pColums);
 
-            // IsOk confirms that the parent was resolved, so filter2.ParentId is set here.
+            // IsOk confirms that the parent was resolved, so identityFilter.ParentId is set here.
             if (odr.IsOk)
             {
                 try
                 {
                     DataRowFilter f = new DataRowFilter();
-                    f.Id = filter2.Id;
-                    f.ParentId = filter2.ParentId.Value;
+                    f.Id = identityFilter.Id;
+                    f.ParentId = identityFilter.ParentId.Value;
                     f.ParentColumnType = pParent.EntityType;
                     f.Filter_LoadSubEntity = true;
 
@@ -3063,7 +3063,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     if (dr != null)
                     {
                         odr.AddData(
-                            Do_InOut(dr, filter2.ReturnMetadata));
+                            Do_InOut(dr, identityFilter.ReturnMetadata));
 
                         Do_GetClassMetadata(odr, dr, filter);
                     }
@@ -3317,18 +3317,18 @@ namespace Com.SelveDex.Common.BusinessLayers
 		{
 			try
 			{
-                DataRow dataRo2 = new DataRow();
+                DataRow row = new DataRow();
 
-                dataRo2.ParentId = data.ParentId.Value;
-                dataRo2.ParentType = parent.EntityType;
+                row.ParentId = data.ParentId.Value;
+                row.ParentType = parent.EntityType;
                 // Marks the row as created through the web service source, as 2 does in the update
                 // and delete paths.
-                dataRo2.CreatedDataSourceId = 2;
+                row.CreatedDataSourceId = 2;
 
-                dataRo2.SetColumnTable(this.FromWebServiceItems(data.ColumnData, columns.GetIds()));
+                row.SetColumnTable(this.FromWebServiceItems(data.ColumnData, columns.GetIds()));
                 // Each row is saved in its own transaction. An error is added to the result and
                 // the next row is still processed.
-                this.Save(dataRo2);
+                this.Save(row);
 			}
 			catch (ApplicationException ae)
 			{
@@ -3346,15 +3346,15 @@ namespace Com.SelveDex.Common.BusinessLayers
 		{
 			try
 			{
-                DataRow dataRo2 = new DataRow();
+                DataRow row = new DataRow();
 
-                dataRo2.Id = data.Id;
-                dataRo2.ParentId = data.ParentId.Value;
-                dataRo2.ParentType = parent.EntityType;
-                dataRo2.ModifiedDataSourceId = 2;
+                row.Id = data.Id;
+                row.ParentId = data.ParentId.Value;
+                row.ParentType = parent.EntityType;
+                row.ModifiedDataSourceId = 2;
 
-                dataRo2.SetColumnTable(this.FromWebServiceItems(data.ColumnData, columns.GetIds()));
-                this.Save(dataRo2);
+                row.SetColumnTable(this.FromWebServiceItems(data.ColumnData, columns.GetIds()));
+                this.Save(row);
 			}
 			catch (ApplicationException ae)
 			{

@@ -438,10 +438,10 @@ namespace Com.SelveDex.Common.BusinessLayers
                 jobFilter.OnlyForProces = true;
                 jobFilter.Filter_OnlyActive = true;
                 jobFilter.Enabled = true;
-                JobList jobs2 = (JobList)GetByFilter(jobFilter);
-                if (jobs2 != null && jobs2.Count > 0)
+                JobList dueJobs = (JobList)GetByFilter(jobFilter);
+                if (dueJobs != null && dueJobs.Count > 0)
                 {
-                    foreach (Job job in jobs2)
+                    foreach (Job job in dueJobs)
                     {
                         try
                         {

@@ -136,42 +136,42 @@ namespace Com.SelveDex.Common.BusinessLayers
                 string msgHtml;
                 string sourceObjInfo = id == 0 || !witchContext ? string.Empty : string.Format("<p><a href=\"{0}/Private/LogList.aspx?filter={1}\" target=\"_blank\">Chyba v aplikácii (log {1})</a></p>", UrlResolver.GetBaseUrl(), id);
 
-                string str1 = string.Empty;
+                string sourceObjectText = string.Empty;
 
                 if (sourceObjectType != ErrorLogSourceObjectType.None)
-                    str1 = sourceObjectType.ToString() + ", Id = " + (sourceObjectId.HasValue ? sourceObjectId.Value.ToString() : string.Empty);
+                    sourceObjectText = sourceObjectType.ToString() + ", Id = " + (sourceObjectId.HasValue ? sourceObjectId.Value.ToString() : string.Empty);
 
-                // str2 is set to a new marker before each step, so the fallback mail shows which
+                // stepMarker is set to a new marker before each step, so the fallback mail shows which
                 // step failed.
-                string str2 = "EW76EjD8CG";
+                string stepMarker = "EW76EjD8CG";
 
                 try
                 {
-                    str2 = ResourceStrings3.GetString(-607872785);
+                    stepMarker = ResourceStrings3.GetString(-607872785);
                     string subjectMessage = (string.IsNullOrEmpty(BusinessLayerRegistry.Instance.AppSettings.InstanceName) ? "_" : BusinessLayerRegistry.Instance.AppSettings.InstanceName) + "_ Error: " + errorMessage;
 
 
-                    str2 = "547fm4UGq5";
+                    stepMarker = "547fm4UGq5";
                     // The subject is kept to one line and at most 200 characters; the length is
                     // taken before the replace, which keeps it the same.
                     subjectMessage = subjectMessage.Replace('\n', '_').Replace('\r', '_').Substring(0, Math.Min(subjectMessage.Length, 200));
 
-                    str2 = "q68B7Dk9ZR";
-                    msgHtml = String.Format("<p>Zadaný čas: {0}<br />Užívateľ: {1}<br />Hlásenie chyby: {2}<br />Strata hlásenia chyby: {3}<br />Adresa: {4}<br />Verzia aplikácie: {5}<br />Referencia z internetovej stránky: {6}</p><p>Užívateľ počítača: {7}</p>{8}<p>{9}</p><p>http method: {10}<br />Browser: {11}</p>", DateTime.Now, HttpUtility.HtmlEncode(account), HttpUtility.HtmlEncode(errorMessage), HttpUtility.HtmlEncode(stackTrace), HttpUtility.HtmlEncode(url), BusinessLayerRegistry.Instance.AppSettings.WebAssemblyVersion, HttpUtility.HtmlEncode(urlFrom), HttpUtility.HtmlEncode(creatorInfo), sourceObjInfo, str1, HttpUtility.HtmlEncode(httpMethodName), HttpUtility.HtmlEncode(browserInfo));
+                    stepMarker = "q68B7Dk9ZR";
+                    msgHtml = String.Format("<p>Zadaný čas: {0}<br />Užívateľ: {1}<br />Hlásenie chyby: {2}<br />Strata hlásenia chyby: {3}<br />Adresa: {4}<br />Verzia aplikácie: {5}<br />Referencia z internetovej stránky: {6}</p><p>Užívateľ počítača: {7}</p>{8}<p>{9}</p><p>http method: {10}<br />Browser: {11}</p>", DateTime.Now, HttpUtility.HtmlEncode(account), HttpUtility.HtmlEncode(errorMessage), HttpUtility.HtmlEncode(stackTrace), HttpUtility.HtmlEncode(url), BusinessLayerRegistry.Instance.AppSettings.WebAssemblyVersion, HttpUtility.HtmlEncode(urlFrom), HttpUtility.HtmlEncode(creatorInfo), sourceObjInfo, sourceObjectText, HttpUtility.HtmlEncode(httpMethodName), HttpUtility.HtmlEncode(browserInfo));
 
                     // The alert is only queued in the e-mail table and linked to the log row when
                     // the insert returned a positive id.
                     if (id > 0)
                     {
-                        str2 = "cEJDzvFhAL";
+                        stepMarker = "cEJDzvFhAL";
                         Guid emailId = DataLayer.EmailMessageRepository.Create(true, ErrorToEmails, subjectMessage, msgHtml, NotificationPriority.Normal, false, EmailOwnerType.None, null, null);
 
-                        str2 = "Hdjkg4Ep6k";
+                        stepMarker = "Hdjkg4Ep6k";
                         DataLayer.GetLogData().LinkErrorLogEmail(id, emailId);
                     }
 
 
-                    str2 = "ULbEDDZ8q4";
+                    stepMarker = "ULbEDDZ8q4";
                 }
                 catch (Exception exSEND)
                 {
@@ -182,7 +182,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     {
                         System.Net.Mail.SmtpClient ca = new System.Net.Mail.SmtpClient();
 
-                        ca.Send(BusinessLayerRegistry.Instance.Email.EmailFrom, ErrorToEmails, "Log error", "Log error: " + str2 + "<br />Log error data: " + exSEND.Message);
+                        ca.Send(BusinessLayerRegistry.Instance.Email.EmailFrom, ErrorToEmails, "Log error", "Log error: " + stepMarker + "<br />Log error data: " + exSEND.Message);
                     }
                     catch
                     {

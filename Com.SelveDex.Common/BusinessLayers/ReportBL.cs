@@ -470,9 +470,9 @@ namespace Com.SelveDex.Common.BusinessLayers
             if (BusinessLayerRegistry.Instance.Right.IsUserInRole(null, AppObject.ReportRoleId, null))
                 return true;
 
-            List<int> list2 = BusinessLayerRegistry.Instance.Right.GetModelsIdForITOwner(AppObject.LoginUser.Id);
+            List<int> itOwnerModelIds = BusinessLayerRegistry.Instance.Right.GetModelsIdForITOwner(AppObject.LoginUser.Id);
             //Hozzárendelt modell esetén
-            if (list2 != null && list2.Count > 0)
+            if (itOwnerModelIds != null && itOwnerModelIds.Count > 0)
             {
                 return true;
             }
@@ -490,9 +490,9 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// </summary>
         public bool CanLoginUserEditOwner(Report r)
         {
-            List<int> list2 = BusinessLayerRegistry.Instance.Right.GetModelsIdForITOwner(AppObject.LoginUser.Id);
+            List<int> itOwnerModelIds = BusinessLayerRegistry.Instance.Right.GetModelsIdForITOwner(AppObject.LoginUser.Id);
             //Hozzárendelt modell esetén
-            if (list2 != null && list2.Count > 0)
+            if (itOwnerModelIds != null && itOwnerModelIds.Count > 0)
             {
                 //Ha még nincs elmentve, akkor ok
                 if (r.IsNew)
@@ -501,7 +501,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 //Ha be van mentve
                 IClassDefBase parent = GetDataParent(r);
 
-                if (parent != null && list2.Contains(parent.ModelId))
+                if (parent != null && itOwnerModelIds.Contains(parent.ModelId))
                     return true;
             }
 

@@ -672,9 +672,9 @@ namespace Com.SelveDex.Common.BusinessLayers
                 string domain = ResourceStrings3.GetString(-607847104);
                 log.StartDate = DateTime.Now;
 
-                DeleteOldData log2 = new DeleteOldData();
+                DeleteOldData purgeLog = new DeleteOldData();
                 // The purge record and the job log share the same start time.
-                log2.Date = (DateTime)log.StartDate;
+                purgeLog.Date = (DateTime)log.StartDate;
 
                 // Each purge step has its own try block, so one failing table does not stop the
                 // others. Failures are counted here and written to the error log.
@@ -686,7 +686,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847077), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.PageAccess = DL.GeneralDataAccess.DeletePageAccess(condAndDays.Item2);
+                        purgeLog.PageAccess = DL.GeneralDataAccess.DeletePageAccess(condAndDays.Item2);
                     }                    
                 }
                 catch (Exception ex)
@@ -700,7 +700,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847264), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.JobStartLog = DL.GeneralDataAccess.DeleteJobStartLog(condAndDays.Item2);
+                        purgeLog.JobStartLog = DL.GeneralDataAccess.DeleteJobStartLog(condAndDays.Item2);
                     }
                 }
                 catch (Exception ex)
@@ -714,7 +714,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847242), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.DeleteOldDataLog = DL.GeneralDataAccess.DeleteDeleteOldDataLog(condAndDays.Item2);
+                        purgeLog.DeleteOldDataLog = DL.GeneralDataAccess.DeleteDeleteOldDataLog(condAndDays.Item2);
                     }
                 }
                 catch (Exception ex)
@@ -728,7 +728,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847266), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.ExportRun = DL.GeneralDataAccess.DeleteExportRun(condAndDays.Item2);
+                        purgeLog.ExportRun = DL.GeneralDataAccess.DeleteExportRun(condAndDays.Item2);
                     }
                 }
                 catch (Exception ex)
@@ -742,7 +742,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847198), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.EmailSend = DL.GeneralDataAccess.DeleteEmailSend(condAndDays.Item2);
+                        purgeLog.EmailSend = DL.GeneralDataAccess.DeleteEmailSend(condAndDays.Item2);
                     }
                 }
                 catch (Exception ex)
@@ -756,7 +756,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847178), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.WorkflowRun = DL.GeneralDataAccess.DeleteWorkflowRun(condAndDays.Item2);
+                        purgeLog.WorkflowRun = DL.GeneralDataAccess.DeleteWorkflowRun(condAndDays.Item2);
                     }
                 }
                 catch (Exception ex)
@@ -770,7 +770,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847204), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.ImportRun = DL.GeneralDataAccess.DeleteImportRun(condAndDays.Item2);
+                        purgeLog.ImportRun = DL.GeneralDataAccess.DeleteImportRun(condAndDays.Item2);
                     }
                 }
                 catch (Exception ex)
@@ -784,7 +784,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     Tuple<bool, int> condAndDays = DODParse(BusinessLayerRegistry.Instance.DataParameter.GetParameterValue(ResourceStrings3.GetString(-607847392), domain));
                     if (condAndDays.Item1)
                     {
-                        log2.ErrorLog = DL.GeneralDataAccess.DeleteErrorLog(condAndDays.Item2);
+                        purgeLog.ErrorLog = DL.GeneralDataAccess.DeleteErrorLog(condAndDays.Item2);
                     }                    
                 }
                 catch (Exception ex)
@@ -816,7 +816,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                     // Both logs are written in separate try blocks, so a failure saving one does
                     // not prevent saving the other.
-                    DL.GeneralDataAccess.AddLog(log2);
+                    DL.GeneralDataAccess.AddLog(purgeLog);
                 }
                 catch (Exception ex)
                 {

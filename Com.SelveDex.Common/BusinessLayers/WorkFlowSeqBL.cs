@@ -1204,10 +1204,10 @@ namespace Com.SelveDex.Common.BusinessLayers {
             JSScriptParameterList jsPars = new JSScriptParameterList();
             jsPars.Add(JSScriptParameterName.ActualWorkflowRun, wfRunJS);
 
-            JSOG jSOG = new JSOG(cdForTask.ModelId, null);
+            JSOG og = new JSOG(cdForTask.ModelId, null);
             if (!String.IsNullOrEmpty(activity.Data_Task_Initialize_Script)) {
                 string sc = BusinessLayerRegistry.Instance.ScriptBlock.GetScriptByObject(activity.Id, ScriptBlockType.WFActivityDataTaskInitialize);
-                BusinessLayerRegistry.Instance.JSScript.Run(ResourceStrings3.GetString(-607848350), BusinessLayerRegistry.Instance.ScriptBlock.AppendScript(sc, activity.Data_Task_Initialize_Script), true, true, jsPars, jSOG, null,
+                BusinessLayerRegistry.Instance.JSScript.Run(ResourceStrings3.GetString(-607848350), BusinessLayerRegistry.Instance.ScriptBlock.AppendScript(sc, activity.Data_Task_Initialize_Script), true, true, jsPars, og, null,
                     ErrorLogSourceObjectType.WorkflowSeqRun, run.Id, null);
             }
 
@@ -1338,9 +1338,9 @@ namespace Com.SelveDex.Common.BusinessLayers {
             JSScriptParameterList jsPars = new JSScriptParameterList();
             JSActualWorkflowRun wfRunJS = new JSActualWorkflowRun(run, jstep);
             jsPars.Add(JSScriptParameterName.ActualWorkflowRun, wfRunJS);
-            JSOG jSOG = new JSOG(aa.ModelId, null);
+            JSOG og = new JSOG(aa.ModelId, null);
             string s = BusinessLayerRegistry.Instance.ScriptBlock.GetScriptByObject(activity.Id, ScriptBlockType.WFActivityDataCondition);
-            object ret = BusinessLayerRegistry.Instance.JSScript.Run(ResourceStrings.GetResourceText032() + ":" + activity.Name, BusinessLayerRegistry.Instance.ScriptBlock.AppendScript(s, activity.Data_Condition), true, true, jsPars, jSOG, null,
+            object ret = BusinessLayerRegistry.Instance.JSScript.Run(ResourceStrings.GetResourceText032() + ":" + activity.Name, BusinessLayerRegistry.Instance.ScriptBlock.AppendScript(s, activity.Data_Condition), true, true, jsPars, og, null,
                 ErrorLogSourceObjectType.WorkflowSeqRun, run.Id, null);
             if (ret == null) {
                 throw new ApplicationException(String.Format(ResourceStrings.GetResourceText092(), activity.Name));
@@ -1949,10 +1949,10 @@ namespace Com.SelveDex.Common.BusinessLayers {
                 wfRunJS.ActualTask = dr;
                 JSScriptParameterList jsPars = new JSScriptParameterList();
                 jsPars.Add(JSScriptParameterName.ActualWorkflowRun, wfRunJS);
-                JSOG jSOG = new JSOG(cd.ModelId, trans);
+                JSOG og = new JSOG(cd.ModelId, trans);
                 try {
                     string s = BusinessLayerRegistry.Instance.ScriptBlock.GetScriptByObject(activity.Id, ScriptBlockType.WFActivityDataTaskUserSave);
-                    BusinessLayerRegistry.Instance.JSScript.Run(ResourceStrings3.GetString(-607848384), BusinessLayerRegistry.Instance.ScriptBlock.AppendScript(s, activity.Data_Task_UserSave_Script), true, true, jsPars, jSOG, null,
+                    BusinessLayerRegistry.Instance.JSScript.Run(ResourceStrings3.GetString(-607848384), BusinessLayerRegistry.Instance.ScriptBlock.AppendScript(s, activity.Data_Task_UserSave_Script), true, true, jsPars, og, null,
                         ErrorLogSourceObjectType.WorkflowSeqRun, run.Id, null);
                 } catch (Exception ex) {
                     InsertRunLog(null, run.Id, activity.Id, WorkflowSeqRunLogType.Error, AppObject.LoginUserId, ex.Message);

@@ -328,8 +328,8 @@ namespace Com.SelveDex.Common.Helpers
                 el.Add(new Tuple<int, string>(classDef.Id, odsoName));
                 AddChildFromClassDef(classDef.Id, classDef, schemeChieldColumnIds, el);
 
-                ClassDef classDef3 = BusinessLayerRegistry.Instance.ClassDef.GetById(dso.ParentId);
-                prepareColumns(classDef3, schemeChieldColumnIds, sbRelation, columnJS);
+                ClassDef dsoClassDef = BusinessLayerRegistry.Instance.ClassDef.GetById(dso.ParentId);
+                prepareColumns(dsoClassDef, schemeChieldColumnIds, sbRelation, columnJS);
             }
             else
             {
@@ -346,12 +346,12 @@ namespace Com.SelveDex.Common.Helpers
 
                 scpJS += ResourceStrings3.GetString(-608137400) + id + ResourceStrings3.GetString(-608137378) + LocalizedResources.LocalizedText419() + ResourceStrings3.GetString(-608137588);
 
-                StringBuilder sb5 = new StringBuilder();
-                sb5.AppendLine();
+                StringBuilder relationsScript = new StringBuilder();
+                relationsScript.AppendLine();
                 // доступные классы для привязки
-                sb5.AppendLine("CRTs" + id + " = [" + sbRelation.ToString() + "];");
-                sb5.AppendLine(ResourceStrings3.GetString(-608137517) + id + ResourceStrings3.GetString(-608137672) + lineScheme + ResourceStrings3.GetString(-607870396) + LocalizedResources.LocalizedText419() + ResourceStrings3.GetString(-608137614));
-                sb5.AppendLine();
+                relationsScript.AppendLine("CRTs" + id + " = [" + sbRelation.ToString() + "];");
+                relationsScript.AppendLine(ResourceStrings3.GetString(-608137517) + id + ResourceStrings3.GetString(-608137672) + lineScheme + ResourceStrings3.GetString(-607870396) + LocalizedResources.LocalizedText419() + ResourceStrings3.GetString(-608137614));
+                relationsScript.AppendLine();
 
                 string s = "null";
                 if (el != null && el.Count > 0)
@@ -363,7 +363,7 @@ namespace Com.SelveDex.Common.Helpers
                         string ddis = childDso == null && parentForChieldDso.ParentId!=t3.Item1 ? "true" : "false";
                         int isCurrent = dso.ParentId == t3.Item1 ? 1 : 0;
                         string crtId = string.Format(ResourceStrings3.GetString(-608137801), id, t3.Item1);
-                        sb5.AppendLine(string.Format("ngnSchemeClass.AddCRT({0},{1},{2},{3},{4});", crtId, t3.Item2, isCurrent, s, ddis));
+                        relationsScript.AppendLine(string.Format("ngnSchemeClass.AddCRT({0},{1},{2},{3},{4});", crtId, t3.Item2, isCurrent, s, ddis));
                         s = string.Empty;
                     }
                 }
@@ -372,14 +372,14 @@ namespace Com.SelveDex.Common.Helpers
 
                 for (int i = 0; i < dso.Columns.Count; i++)
                 {
-                    GetDSOColumn(dso, data, sb5, s, dso.Columns[i]);
-                    sb5.AppendLine();
+                    GetDSOColumn(dso, data, relationsScript, s, dso.Columns[i]);
+                    relationsScript.AppendLine();
                     s = string.Empty;
                 }
 
-                sb5.Append(ResourceStrings3.GetString(-608137896) + id + ResourceStrings3.GetString(-608138084) + id + ResourceStrings3.GetString(-608137999));
+                relationsScript.Append(ResourceStrings3.GetString(-608137896) + id + ResourceStrings3.GetString(-608138084) + id + ResourceStrings3.GetString(-608137999));
 
-                pRelations.Controls.Add(new LiteralControl(sb5.ToString()));
+                pRelations.Controls.Add(new LiteralControl(relationsScript.ToString()));
             }
 
             if (!string.IsNullOrEmpty(dso.EditUrl))

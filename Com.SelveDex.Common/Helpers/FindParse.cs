@@ -93,7 +93,7 @@ namespace Com.SelveDex.Common.Helpers
         {
             string originalText = text;
             string groupText = string.Empty;
-            string num = string.Empty;
+            string itemText = string.Empty;
             int index;
 
             bool isNot = false;
@@ -105,38 +105,38 @@ namespace Com.SelveDex.Common.Helpers
             index = text.IndexOf(':');
             if (index == -1)
             {
-                num = text;
+                itemText = text;
             }
             else
             {
                 groupText = text.Substring(0, index);
-                num = text.Substring(index + 1);
+                itemText = text.Substring(index + 1);
             }
             if (!string.IsNullOrEmpty(groupText) && !_groups.ContainsKey(groupText.ToLower()))
             {
                 groupText = string.Empty;
                 // Uses text after the '-' was removed, so the negation is kept but the unknown
                 // prefix stays part of the text.
-                num = text;
+                itemText = text;
             }
-            if (!string.IsNullOrEmpty(num))
+            if (!string.IsNullOrEmpty(itemText))
             {
-                num = num.Trim();
+                itemText = itemText.Trim();
             }
             // Removes at most one quote from each end, independently, so an unmatched quote is
             // also removed.
-            if (num.Length >= 1 && num[0] == '"')
+            if (itemText.Length >= 1 && itemText[0] == '"')
             {
-                num = num.Substring(1);
+                itemText = itemText.Substring(1);
             }
-            if (num.Length >= 1 && num[num.Length - 1] == '"')
+            if (itemText.Length >= 1 && itemText[itemText.Length - 1] == '"')
             {
-                num = num.Substring(0, num.Length - 1);
+                itemText = itemText.Substring(0, itemText.Length - 1);
             }
 
             FindItem item = new FindItem();
             item.OriginalText = originalText;
-            item.Text = num;
+            item.Text = itemText;
             item.Not = isNot;
 
             if (string.IsNullOrEmpty(groupText))

@@ -270,9 +270,9 @@ namespace Com.SelveDex.Common.Helpers
         /// <summary>
         /// Adds a failed rule's message with its first letter lowered and separated by ", ".
         /// </summary>
-        private void SummaryText(StringBuilder sums, string text, bool flag)
+        private void SummaryText(StringBuilder sums, string text, bool isValid)
         {
-            if (!flag)
+            if (!isValid)
             {
                 if (sums.Length > 0)
                 {
