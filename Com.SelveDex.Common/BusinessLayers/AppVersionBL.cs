@@ -36,9 +36,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <returns>Запись версии БД</returns>
         public AppVersion GetActualVersion()
         {
-            AppVersion av;
-            av = DataLayer.AppVersionRepository.GetAppVersion();
-            return av;
+            return DataLayer.AppVersionRepository.GetAppVersion();
         }
         #endregion
 

@@ -75,9 +75,7 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 foreach (ScriptBlock block in all)
                 {
-                    int? modelId2 = block.ModelId;
-                    int num = modelId;
-                    if (((modelId2.GetValueOrDefault() == num) && modelId2.HasValue) ? true : false)
+                    if (block.ModelId == modelId)
                     {
                         this.Delete(trans, block.Id);
                     }

@@ -116,8 +116,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		public DataSchemeList GetByClassDefId(int classDefId)
 		{
 			DataSchemeList list = GetAll();
-			DataSchemeList list2 = list.GetByClassDefId(classDefId);
-			return list2;
+			return list.GetByClassDefId(classDefId);
 		}
 
 		public DataSchemeObjectList LoadObjects(int dataSchemeId)

@@ -55,8 +55,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		{
 			try
 			{
-				Guid guid = DL.EmailMessageRepository.Create(true, emailTo, subject, body, priority, isHtml, ownerType, ownerId, assignEmailFordataRow);
-				return guid;
+				return DL.EmailMessageRepository.Create(true, emailTo, subject, body, priority, isHtml, ownerType, ownerId, assignEmailFordataRow);
 			}
 			catch (Exception ex)
 			{ BusinessLayerRegistry.Instance.Log.Write(ex); BusinessLayerRegistry.Instance.Log.Write("Email ID: " + EmailFrom  + " EmailTo: " + emailTo, String.Empty); }

@@ -149,8 +149,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// </summary>
         /// <returns>Vrací seznam WorkflowSeq</returns>
         public WorkflowSeqList GetAll(SqlTransaction trans) {
-            WorkflowSeqList result = DL.WorkflowSeqDao.GetWorkflowSeqs(trans);
-            return result;
+            return DL.WorkflowSeqDao.GetWorkflowSeqs(trans);
         }
         #endregion
 

@@ -1220,8 +1220,7 @@ namespace Com.SelveDex.Common.DataLayers
 		/// </summary>
 		public static DataLayer GetNewInstance(string connectionString, string adminConnectionString)
 		{
-			DataLayer _dlnew = new DataLayer(connectionString, adminConnectionString);
-			return _dlnew;
+			return new DataLayer(connectionString, adminConnectionString);
 		}
 
 		/// <summary>

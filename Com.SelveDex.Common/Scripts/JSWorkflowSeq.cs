@@ -74,8 +74,7 @@ namespace Com.SelveDex.Common.Scripts
             if (task != null)
             {
                 // The row is loaded as a ClassDef row, using the task's row id and parent id.
-                DataRow dr = BusinessLayerRegistry.Instance.DataRow.GetById(null, task.DataRowId, task.DataRowParentId, ClassDefEntityType.ClassDef, null);
-                return dr;
+                return BusinessLayerRegistry.Instance.DataRow.GetById(null, task.DataRowId, task.DataRowParentId, ClassDefEntityType.ClassDef, null);
             }
 
             return null;
