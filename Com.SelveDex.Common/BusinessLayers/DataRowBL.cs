@@ -2165,8 +2165,8 @@ namespace Com.SelveDex.Common.BusinessLayers
 									}
 								}
 
-								// Marks the change as made through the bulk edit source.
-								drToBeChanged.ModifiedDataSourceId = 1;
+								// Marks the bulk edit as a change made through the web.
+								drToBeChanged.ModifiedDataSourceId = DataRow.DS_Web;
 
                                 // The "nothing changed" check is turned off, so a row that already
                                 // holds the new values is saved anyway instead of failing.
@@ -3321,9 +3321,9 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                 row.ParentId = data.ParentId.Value;
                 row.ParentType = parent.EntityType;
-                // Marks the row as created through the web service source, as 2 does in the update
+                // Marks the row as created through the web service source, as in the update
                 // and delete paths.
-                row.CreatedDataSourceId = 2;
+                row.CreatedDataSourceId = DataRow.DS_WebService;
 
                 row.SetColumnTable(this.FromWebServiceItems(data.ColumnData, columns.GetIds()));
                 // Each row is saved in its own transaction. An error is added to the result and
@@ -3351,7 +3351,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                 row.Id = data.Id;
                 row.ParentId = data.ParentId.Value;
                 row.ParentType = parent.EntityType;
-                row.ModifiedDataSourceId = 2;
+                row.ModifiedDataSourceId = DataRow.DS_WebService;
 
                 row.SetColumnTable(this.FromWebServiceItems(data.ColumnData, columns.GetIds()));
                 this.Save(row);
@@ -3371,7 +3371,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		{
 			try
 			{
-				this.Delete(data.Id, data.ParentId.Value, 2);
+				this.Delete(data.Id, data.ParentId.Value, DataRow.DS_WebService);
 			}
 			catch (ApplicationException ae)
 			{

@@ -416,7 +416,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 				e.SetInteger(wp.RatingColumnId.Value, newRating);
 				e.SetPerson(wp.UserColumnId.Value, new PersonInfo(loginUserId.Value, string.Empty, null));
 				e.SetClassLink(wp.ParentColumnClassDefId.Value, parentDataRowId);
-				e.CreatedDataSourceId = 1;
+				e.CreatedDataSourceId = DataRow.DS_Web;
 				BusinessLayerRegistry.Instance.DataRow.Save(trans, e, null);
 
 				// The average is calculated after the new rating row is saved inside the same
@@ -431,7 +431,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 				if ((currentRating.HasValue ? currentRating.Value : -100) != ratingResult)
 				{
 					e.SetDouble(wp.ResultRatingColumnId.Value, ratingResult);
-					e.ModifiedDataSourceId = 1;
+					e.ModifiedDataSourceId = DataRow.DS_Web;
 
 					// The result update is a system write on behalf of the rating, so change
 					// detection and rights checks are turned off for it.

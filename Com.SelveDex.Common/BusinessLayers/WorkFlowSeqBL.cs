@@ -1259,7 +1259,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                     dr.Id = 0;
                     dr.ParentId = cdForTask.Id;
                     dr.SetPerson(columnForTaskAssignTo.Id, person.ToPersonInfo());
-                    dr.CreatedDataSourceId = 5;
+                    dr.CreatedDataSourceId = DataRow.DS_Task;
                     if (containsAssignPerson) {
                         dr.SetClassLink(columnForTaskAssignGroupTo.Id, wfRunJS.ActualTaskAssignGroupTo);
                     }
@@ -1295,7 +1295,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                     dr.Id = 0;
                     dr.ParentId = cdForTask.Id;
                     dr.SetClassLink(columnForTaskAssignGroupTo.Id, wfRunJS.ActualTaskAssignGroupTo);
-                    dr.CreatedDataSourceId = 5;
+                    dr.CreatedDataSourceId = DataRow.DS_Task;
                     BusinessLayerRegistry.Instance.DataRow.Save(trans, dr, new DataRowSaveOptions() {
                         IgnoreMandatoryAttribute = true,
                         IgnoreTaskInsert = true,

@@ -559,7 +559,7 @@ namespace Com.SelveDex.Common.Helpers
                     // DayOfWeek gives Sunday as 0. Moving back 6 days makes the Monday-based week
                     // hold Sunday last. Example: a Sunday start goes back to the preceding Monday,
                     // and a Wednesday (3) goes back 2 days.
-                    if ((int)lastDate.DayOfWeek == 0)
+                    if (lastDate.DayOfWeek == DayOfWeek.Sunday)
                         lastDate = lastDate.AddDays(-6);
                     else
                         lastDate = lastDate.AddDays(-(int)lastDate.DayOfWeek + 1);
