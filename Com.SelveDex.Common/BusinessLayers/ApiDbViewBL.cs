@@ -104,7 +104,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                         if (!c.IsSystemColumn
                             && c.ColumnType != ColumnType.File
                             && !(c.ColumnType == ColumnType.ClassLink && (!c.ClassLinkIsPerson.GetValueOrDefault() && c.ClassLinkMasterColumnClassDefId.HasValue))
-                            && !(c.ColumnType == ColumnType.ClassLink && c.ClassLinkType == 2))
+                            && !(c.ColumnType == ColumnType.ClassLink && c.ClassLinkType == (int)ClassLinkType.MultiLink))
                         {
                             sca.Add(c.Code);
                         }

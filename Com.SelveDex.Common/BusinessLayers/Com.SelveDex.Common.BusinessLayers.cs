@@ -202,10 +202,10 @@ namespace Com.SelveDex.Common.BusinessLayers {
 													dbColumnInfo.Name,
 													fieldCodeToCheck}));
 								}
-								// Only class-link fields of link type 2 can be used as multi
+								// Only class-link fields of the multi link type can be used as multi
 								// columns.
 								if (((columnClassDefToCheck.ColumnType != ColumnType.ClassLink) 
-											|| (columnClassDefToCheck.ClassLinkType.Value != 2)))
+											|| (columnClassDefToCheck.ClassLinkType.Value != (int)ClassLinkType.MultiLink)))
 								{
 									throw new System.ApplicationException(string.Format(ResourceStrings2.ErrorFieldNotMultiNotify(), columnClassDefToCheck.Name));
 								}

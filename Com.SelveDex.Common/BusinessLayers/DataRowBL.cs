@@ -692,10 +692,10 @@ namespace Com.SelveDex.Common.BusinessLayers
                             isEqual = (Boolean?)value1 == (Boolean?)value2;
                             break;
                         case ColumnType.ClassLink:
-                            // ClassLinkType 1 is a single link. The value may arrive as a bare id,
+                            // For a single link the value may arrive as a bare id,
                             // as a list whose first item counts, or as a person. Any other form
                             // compares as null.
-                            if (cc.ClassLinkType == 1)
+                            if (cc.ClassLinkType == (int)ClassLinkType.SingleLink)
                             {
                                 Int32? pValue1 = null;
                                 Int32? pValue2 = null;
@@ -1118,9 +1118,9 @@ namespace Com.SelveDex.Common.BusinessLayers
 				}
 			}
 
-			// DeleteType 2 forbids deleting rows of this class. DeleteType 0 removes the row. Any
+			// NoDelete forbids deleting rows of this class. PhysicalDeleteFromDB removes the row. Any
 			// other value moves it to history after the binding check.
-			if (cl.DeleteType == 2)
+			if (cl.DeleteType == (int)ClassDefDeleteType.NoDelete)
 			{
 				throw new ApplicationException(String.Format(LocalizedResources.LocalizedText038(), cl.Name));
 			}
@@ -1133,10 +1133,10 @@ namespace Com.SelveDex.Common.BusinessLayers
 
             int? columnClassIdForMulticolumn = null;
 
-            // For DeleteType 0 the first class whose multi-column column is a non-person class
+            // For PhysicalDeleteFromDB the first class whose multi-column column is a non-person class
             // link pointing at the class being deleted is found. Its multi-column entries for the
             // row are then deleted along with the row.
-            if (cl.DeleteType == 0)
+            if (cl.DeleteType == (int)ClassDefDeleteType.PhysicalDeleteFromDB)
             {
                 foreach (ClassDef clM in BusinessLayerRegistry.Instance.ClassDef.GetAll())
                 {
@@ -1197,7 +1197,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 				Run(trans, myModel, d, ruleList, RuleEventType.AfterDeleteEntity);
 
 				#region Hierarchy constrains
-				if (cl.DeleteType == 0)
+				if (cl.DeleteType == (int)ClassDefDeleteType.PhysicalDeleteFromDB)
 				{
                     if (columnClassIdForMulticolumn != null)
                     {
@@ -1455,7 +1455,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                                     ColumnClassDef resHierarchy = BusinessLayerRegistry.Instance.ColumnClassDef.GetById(r.SendColumnClassDefId.Value);
 
                                     // SINGLE
-                                    if (resHierarchy.ClassLinkType == 1)
+                                    if (resHierarchy.ClassLinkType == (int)ClassLinkType.SingleLink)
                                     {
                                         PersonInfo p = dataRow.GetPerson(resHierarchy.Id);
                                         if (p != null)
@@ -2108,7 +2108,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 											if (cc.ColumnType == ColumnType.ClassLink)
 											{
-                                                if (cc.ClassLinkType == 1)
+                                                if (cc.ClassLinkType == (int)ClassLinkType.SingleLink)
                                                 {
                                                     if (!cc.ClassLinkIsPerson.Value)
                                                     {
@@ -2728,7 +2728,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                                             else
                                             {
                                                 if (foundedColumn.ColumnType == ColumnType.ClassLink &&
-                                                    foundedColumn.ClassLinkType == 2)
+                                                    foundedColumn.ClassLinkType == (int)ClassLinkType.MultiLink)
                                                 {
                                                     if (foundedColumn.ClassLinkIsPerson.Value)
                                                     {
@@ -2811,7 +2811,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
                                     DataRowFilter dF = new DataRowFilter();
 
-                                    if (ccd.ClassLinkType == 1)
+                                    if (ccd.ClassLinkType == (int)ClassLinkType.SingleLink)
                                     {
                                         dF.Id = drWithChild.GetClassLink(ccd.Id);
                                     }
@@ -3607,8 +3607,8 @@ namespace Com.SelveDex.Common.BusinessLayers
 						return ret;
 					}
 
-					// ParentType 0 is a class and 1 is a query. Any other value is rejected.
-					if (filter.ParentType == null || (filter.ParentType.Value != 0 && filter.ParentType.Value != 1))
+					// Only a class or a query parent is accepted. Any other value is rejected.
+					if (filter.ParentType == null || (filter.ParentType.Value != (int)ClassDefEntityType.ClassDef && filter.ParentType.Value != (int)ClassDefEntityType.Query))
 					{
 						ret.SetError(ResourceStrings.GetResourceText160());
 						return ret;

@@ -150,8 +150,8 @@ namespace Com.SelveDex.Common.BusinessLayers
         if (import.ImportDeletedRow)
         {
           var classDef = BusinessLayerRegistry.Instance.ClassDef.GetById(import.ClassDefId.Value);
-          // Importing deleted rows is allowed only when the class definition's DeleteType is 1.
-          if (classDef.DeleteType != 1)
+          // Importing deleted rows is allowed only when the class definition's DeleteType is LogicalDelete.
+          if (classDef.DeleteType != (int)ClassDefDeleteType.LogicalDelete)
           {
             throw new ApplicationException(LocalizedResources.LocalizedText428());
           }

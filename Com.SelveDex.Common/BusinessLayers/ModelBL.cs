@@ -379,7 +379,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 							//Search menu need to used
 							foreach (Com.SelveDex.Common.Entities.Menu menu in BusinessLayerRegistry.Instance.Menu.GetAll())
 							{
-								if (menu.Type == 8 || menu.Type == 5 || menu.Type == 4)
+								if (menu.Type == (int)MenuType.DataClassDef || menu.Type == (int)MenuType.ClassDefDetailNewRow || menu.Type == (int)MenuType.ClassDefGrid)
 								{
 									// GetValueOrDefault alone would match a table with id 0 to
 									// menus with no table, so HasValue is also required.
@@ -538,9 +538,9 @@ namespace Com.SelveDex.Common.BusinessLayers
 						//Search menu need to use query
 						foreach (Com.SelveDex.Common.Entities.Menu menu in BusinessLayerRegistry.Instance.Menu.GetAll())
 						{
-							// Menu types 9, 10 and 11 are the ones matched to queries here, as 4,
-							// 5 and 8 are for tables above.
-							if (menu.Type == 11 || menu.Type == 10 || menu.Type == 9)
+							// The query menu types are the ones matched to queries here, as the
+							// table menu types are above.
+							if (menu.Type == (int)MenuType.DataQuery || menu.Type == (int)MenuType.QueryDetail || menu.Type == (int)MenuType.QueryGrid)
 							{
 								if (menu.QueryId.GetValueOrDefault() == query.Id && menu.QueryId.HasValue)
 								{

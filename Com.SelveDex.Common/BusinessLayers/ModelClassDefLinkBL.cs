@@ -56,10 +56,10 @@ namespace Com.SelveDex.Common.BusinessLayers
 		{
 			ModelClassDefLink modelClassDefLink = (ModelClassDefLink)entity;
 
-			// The link is refused when the table's DeleteType is 0; GetById is assumed to find the
+			// The link is refused when the table's DeleteType is PhysicalDeleteFromDB; GetById is assumed to find the
 			// table, otherwise the check throws NullReferenceException.
 			ClassDef classDef = BusinessLayerRegistry.Instance.ClassDef.GetById(modelClassDefLink.ClassDefId);
-			if (classDef.DeleteType == 0)
+			if (classDef.DeleteType == (int)ClassDefDeleteType.PhysicalDeleteFromDB)
 				throw new ApplicationException(LocalizedResources.LocalizedText442());
 
 			// Runs with no transaction; the internal delete methods below instead take the

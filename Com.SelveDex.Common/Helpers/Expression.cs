@@ -520,7 +520,7 @@ namespace Com.SelveDex.Common.Helpers
                     // yet. The lookup runs inside SqlTransaction.
                     if (!column.ClassLinkIsPerson.Value)
                     {
-                        if (column.ClassLinkType == 1)
+                        if (column.ClassLinkType == (int)ClassLinkType.SingleLink)
                         {
                             int? classLink = dr.GetClassLink(column.Id);
                             if (classLink.HasValue)

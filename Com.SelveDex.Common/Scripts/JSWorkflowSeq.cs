@@ -359,7 +359,7 @@ namespace Com.SelveDex.Common.Scripts
 
             // Type codes used here: 1 string, 2 integer, 3 date, 4 boolean. A mismatch throws
             // instead of converting.
-            if (wfsProperty.Type != 1)
+            if (wfsProperty.Type != (int)WorkflowSeqPropertyType.Text)
                 throw new ApplicationException(
                     string.Format(ResourceStrings.GetResourceText088(), code));
 
@@ -375,7 +375,7 @@ namespace Com.SelveDex.Common.Scripts
         {
             WorkflowSeqProperty wfsProperty = GetWfSeqPropertyFromSystemAndRun(code);
 
-            if (wfsProperty.Type != 2)
+            if (wfsProperty.Type != (int)WorkflowSeqPropertyType.Integer)
                 throw new ApplicationException(
                     string.Format(ResourceStrings.GetResourceText089(), code));
 
@@ -390,7 +390,7 @@ namespace Com.SelveDex.Common.Scripts
         {
             WorkflowSeqProperty wfsProperty = GetWfSeqPropertyFromSystemAndRun(code);
 
-            if (wfsProperty.Type != 4)
+            if (wfsProperty.Type != (int)WorkflowSeqPropertyType.Boolean)
                 throw new ApplicationException(
                     string.Format(ResourceStrings.GetResourceText090(), code));
 
@@ -405,7 +405,7 @@ namespace Com.SelveDex.Common.Scripts
         {
             WorkflowSeqProperty wfsProperty = GetWfSeqPropertyFromSystemAndRun(code);
 
-            if (wfsProperty.Type != 3)
+            if (wfsProperty.Type != (int)WorkflowSeqPropertyType.DateTime)
                 throw new ApplicationException(
                     string.Format(ResourceStrings.GetResourceText091(), code));
 
@@ -421,7 +421,7 @@ namespace Com.SelveDex.Common.Scripts
         {
             WorkflowSeqProperty wfsProperty = GetWfSeqPropertyFromSystemAndRun(code);
 
-            if (wfsProperty.Type != 1)
+            if (wfsProperty.Type != (int)WorkflowSeqPropertyType.Text)
                 throw new ApplicationException(
                     string.Format(ResourceStrings.GetResourceText088(), code));
 
@@ -474,7 +474,7 @@ namespace Com.SelveDex.Common.Scripts
         {
             WorkflowSeqProperty wfsProperty = GetWfSeqPropertyFromSystemAndRun(code);
 
-            if (wfsProperty.Type != 2)
+            if (wfsProperty.Type != (int)WorkflowSeqPropertyType.Integer)
                 throw new ApplicationException(
                     string.Format(ResourceStrings.GetResourceText089(), code));
 
@@ -498,7 +498,7 @@ namespace Com.SelveDex.Common.Scripts
         {
             WorkflowSeqProperty wfsProperty = GetWfSeqPropertyFromSystemAndRun(code);
 
-            if (wfsProperty.Type != 4)
+            if (wfsProperty.Type != (int)WorkflowSeqPropertyType.Boolean)
                 throw new ApplicationException(
                     string.Format(ResourceStrings.GetResourceText090(), code));
 
@@ -517,7 +517,7 @@ namespace Com.SelveDex.Common.Scripts
         {
             WorkflowSeqProperty wfsProperty = GetWfSeqPropertyFromSystemAndRun(code);
 
-            if (wfsProperty.Type != 3)
+            if (wfsProperty.Type != (int)WorkflowSeqPropertyType.DateTime)
                 throw new ApplicationException(
                     string.Format(ResourceStrings.GetResourceText091(), code));
 
@@ -561,15 +561,15 @@ namespace Com.SelveDex.Common.Scripts
             }
 
             // Set value depending on property type.
-            if (wfsProperty.Type == 1 && value is string) // String
+            if (wfsProperty.Type == (int)WorkflowSeqPropertyType.Text && value is string) // String
                 SetString(strCode, (string)value);
-            else if (wfsProperty.Type == 2 && value is int) // Integer
+            else if (wfsProperty.Type == (int)WorkflowSeqPropertyType.Integer && value is int) // Integer
                 SetInteger(strCode, (int)value);
-            else if (wfsProperty.Type == 2 && value is double) // Integer
+            else if (wfsProperty.Type == (int)WorkflowSeqPropertyType.Integer && value is double) // Integer
                 SetInteger(strCode, (int)(double)value);
-            else if (wfsProperty.Type == 4 && value is bool) // Boolean
+            else if (wfsProperty.Type == (int)WorkflowSeqPropertyType.Boolean && value is bool) // Boolean
                 SetBoolean(strCode, (bool)value);
-            else if (wfsProperty.Type == 3 && value is DateTime) // DateTime
+            else if (wfsProperty.Type == (int)WorkflowSeqPropertyType.DateTime && value is DateTime) // DateTime
                 SetDateTime(strCode, (DateTime)value);
             else
                 throw new ApplicationException(
