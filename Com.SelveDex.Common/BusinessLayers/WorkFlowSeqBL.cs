@@ -617,8 +617,6 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// <param name="workflowSeqId">ID workflow.</param>
         /// <returns>Vrací ID běžící instance workflow.</returns>
         public int Run(SqlTransaction trans, int workflowSeqId, WorkflowSeqStartData startData, int? startPersonId, bool checkForRight) {
-            ActionInTransaction action = null;
-
             WorkflowSeq ws = CheckWorkflowForRun(workflowSeqId, checkForRight? WorkflowSeqRoleOperation.Run : (WorkflowSeqRoleOperation?) null);
             if (ws.ActualWorkflowSeqVersionId == null) {
                 throw new ApplicationException(ResourceStrings.GetResourceText016());
@@ -670,7 +668,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
 
             //Run
             if (trans == null) {
-                EnvelopeToTransaction(DL.ConnectionString, action ?? (action = delegate(SqlTransaction trans2) {
+                EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction trans2) {
                     DL.WorkflowSeqDao.SaveWorkflowSeqRun(trans2, run);
                     //Logovani
                     InsertRunLog(trans2, run.Id, null, WorkflowSeqRunLogType.Start, startPersonId, logTxt);
@@ -681,7 +679,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                     SetStartProperties(trans2, run, startData);
                     //Spusteni noveho threadu
                     DL.WorkflowSeqDao.SetWorkflowSeqRunDetails(trans2, run.Id, activityStartId.Value, 1, null);
-                }));
+                });
             } else {
                 DL.WorkflowSeqDao.SaveWorkflowSeqRun(trans, run);
                 //Logovani
@@ -725,19 +723,17 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// </summary>
         /// <param name="workflowSeqRunId">ID běžící instance.</param>
         public void Failed(int workflowSeqRunId, bool checkForEnableWebService) {
-            ActionInTransaction action = null;
-
             WorkflowSeqRun run = CheckRun(workflowSeqRunId, checkForEnableWebService, WorkflowSeqRoleOperation.Manage);
 
             if (run.State != WorkflowSeqRunState.Running && run.State != WorkflowSeqRunState.Paused) {
                 throw new ApplicationException(String.Format(ResourceStrings.GetResourceText013(), ConvertRunStateToString(run.State)));
             }
 
-            EnvelopeToTransaction(DL.ConnectionString, action ?? (action = delegate(SqlTransaction a) {
+            EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction a) {
                 DL.WorkflowSeqDao.SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Failed, DateTime.Now);
                 InsertRunLog(a, run.Id, null, WorkflowSeqRunLogType.Info, AppObject.LoginUserId, ResourceStrings.GetResourceText086());
                 InsertRunLog(a, run.Id, null, WorkflowSeqRunLogType.End, null, null);
-            }));
+            });
         }
         /// <summary>
         /// Metoda, která ukončí spuštěné workflow.
@@ -745,18 +741,16 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// </summary>
         /// <param name="workflowSeqRunId">ID běžící instance.</param>
         public void Cancel(int workflowSeqRunId, bool checkForEnableWebService) {
-            ActionInTransaction action = null;
-
             WorkflowSeqRun run = CheckRun(workflowSeqRunId, checkForEnableWebService, WorkflowSeqRoleOperation.Manage);
             if (run.State != WorkflowSeqRunState.Running && run.State != WorkflowSeqRunState.Paused) {
                 throw new ApplicationException(String.Format(ResourceStrings.GetResourceText013(), ConvertRunStateToString(run.State)));
             }
 
-            EnvelopeToTransaction(DL.ConnectionString, action ?? (action = delegate(SqlTransaction a) {
+            EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction a) {
                 DL.WorkflowSeqDao.SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Canceled, DateTime.Now);
                 InsertRunLog(a, run.Id, null, WorkflowSeqRunLogType.Info, AppObject.LoginUserId, ResourceStrings.GetResourceText021());
                 InsertRunLog(a, run.Id, null, WorkflowSeqRunLogType.End, null, null);
-            }));
+            });
         }
         /// <summary>
         /// Metoda, která pauzne spuštěné workflow.
@@ -764,17 +758,15 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// </summary>
         /// <param name="workflowSeqRunId">ID běžící instance.</param>
         public void Pause(int workflowSeqRunId, bool checkForEnableWebService) {
-            ActionInTransaction action = null;
-
             WorkflowSeqRun run = CheckRun(workflowSeqRunId, checkForEnableWebService, WorkflowSeqRoleOperation.Manage);
             if (run.State != WorkflowSeqRunState.Running) {
                 throw new ApplicationException(String.Format(ResourceStrings.GetResourceText014(), ConvertRunStateToString(run.State)));
             }
 
-            EnvelopeToTransaction(DL.ConnectionString, action ?? (action = delegate(SqlTransaction a) {
+            EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction a) {
                 DL.WorkflowSeqDao.SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Paused, null);
                 InsertRunLog(a, run.Id, null, WorkflowSeqRunLogType.Info, AppObject.LoginUserId, ResourceStrings.GetResourceText022());
-            }));
+            });
         }
         /// <summary>
         /// Metoda, která najede workflow, které je v pauze.
@@ -782,17 +774,15 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// </summary>
         /// <param name="workflowSeqRunId">ID běžící instance.</param>
         public void Continue(int workflowSeqRunId, bool checkForEnableWebService) {
-            ActionInTransaction action = null;
-
             WorkflowSeqRun run = CheckRun(workflowSeqRunId, checkForEnableWebService, WorkflowSeqRoleOperation.Manage);
             if (run.State != WorkflowSeqRunState.Paused) {
                 throw new ApplicationException(String.Format(ResourceStrings.GetResourceText015(), ConvertRunStateToString(run.State)));
             }
 
-            EnvelopeToTransaction(DL.ConnectionString, action ?? (action = delegate(SqlTransaction a) {
+            EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction a) {
                 DL.WorkflowSeqDao.SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Running, null);
                 InsertRunLog(a, run.Id, null, WorkflowSeqRunLogType.Info, AppObject.LoginUserId, ResourceStrings.GetResourceText023());
-            }));
+            });
         }
         /// <summary>
         /// Metoda, která vrací stav běžícího workflow.
@@ -1073,18 +1063,16 @@ namespace Com.SelveDex.Common.BusinessLayers {
         /// 
         /// </summary>
         private WorkflowSeqRunDoState? RunEnd(WorkflowSeqRun run, WorkflowSeqActivity activity, WorkflowSeqRunDo wfrDo, out bool finishOJobStep) {
-            ActionInTransaction action = null;
-
             //Log
             if (!string.IsNullOrEmpty(activity.Data_LogMessage)) {
                 InsertRunLog(null, run.Id, activity.Id, WorkflowSeqRunLogType.Info, null, activity.Data_LogMessage);
             }
             finishOJobStep = activity.Data_End_Stop == WorkflowSeqActivityEndType.StowWF;
             if (activity.Data_End_Stop == WorkflowSeqActivityEndType.StowWF) {
-                EnvelopeToTransaction(DL.ConnectionString, action ?? (action = delegate(SqlTransaction a) {
+                EnvelopeToTransaction(DL.ConnectionString, delegate(SqlTransaction a) {
                     InsertRunLog(a, run.Id, activity.Id, WorkflowSeqRunLogType.End, null, null);
                     DL.WorkflowSeqDao.SetWorkflowSeqRunState(a, run.Id, WorkflowSeqRunState.Finished, DateTime.Now);
-                }));
+                });
             }
 
             //Pokud je Container, pak musi dojit na konec
