@@ -266,24 +266,24 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 StringCollection checkList = new StringCollection();
                 
-                foreach (string str in searchGroups)
+                foreach (string searchGroup in searchGroups)
                 {
-                    if (!String.IsNullOrEmpty(str))
+                    if (!String.IsNullOrEmpty(searchGroup))
                     {
-                        string _str = str.ToLower();
+                        string lowerGroup = searchGroup.ToLower();
 
-                        if (_str == ResourceStrings3.GetString(-607863495))
+                        if (lowerGroup == ResourceStrings3.GetString(-607863495))
                         {
                             throw new ApplicationException(ResourceStrings2.GetSearchGroupCannotUseKeyword());
                         }
 
-                        if (checkList.Contains(_str))
+                        if (checkList.Contains(lowerGroup))
                         {
-                            throw new ApplicationException(string.Format(ResourceStrings2.GetSearchGroupIsDepilcate(), str));
+                            throw new ApplicationException(string.Format(ResourceStrings2.GetSearchGroupIsDepilcate(), searchGroup));
                         }
                         else
                         {
-                            checkList.Add(_str);
+                            checkList.Add(lowerGroup);
                         }
                     }
                 }

@@ -1033,37 +1033,37 @@ namespace Com.SelveDex.Common.BusinessLayers
         /// Builds a flag string from the script sections found. The detail form also checks F for
         /// Filter a second time, so F can appear twice.
         /// </summary>
-        internal string BuildScriptSummary(string str, bool saveObjectDisplayName)
+        internal string BuildScriptSummary(string script, bool saveObjectDisplayName)
         {
-            if (!String.IsNullOrEmpty(str))
+            if (!String.IsNullOrEmpty(script))
             {
-                string ret = CheckScript(str, 'L', "Datas") +
-                              CheckScript(str, 'F', "Filter") +
-                              CheckScript(str, 'R', "FormulaRead");
+                string ret = CheckScript(script, 'L', "Datas") +
+                              CheckScript(script, 'F', "Filter") +
+                              CheckScript(script, 'R', "FormulaRead");
                 if (!saveObjectDisplayName)
-                    ret += CheckScript(str, 'B', "BeforeEdit") +
-                            CheckScript(str, 'A', "AfterEdit") +
-                            CheckScript(str, 'S', "Save") +
-                            CheckScript(str, 'C', "CrmOperation") +
-                            CheckScript(str, 'F', "Filter") +
-                            CheckScript(str, 'O', "OperationCommonMethod");
+                    ret += CheckScript(script, 'B', "BeforeEdit") +
+                            CheckScript(script, 'A', "AfterEdit") +
+                            CheckScript(script, 'S', "Save") +
+                            CheckScript(script, 'C', "CrmOperation") +
+                            CheckScript(script, 'F', "Filter") +
+                            CheckScript(script, 'O', "OperationCommonMethod");
                 return ret;
             }
             else
                 return String.Empty;
         }
 
-        internal string BuildWebServiceScript(string str)
+        internal string BuildWebServiceScript(string script)
         {
-            if (!String.IsNullOrEmpty(str))
+            if (!String.IsNullOrEmpty(script))
             {
-                string ret = CheckScript(str, '1', "OpenTag") +
-                             CheckScript(str, '2', "CloseTag") +
-                             CheckScript(str, '5', "ValidateBeforeFormSending") +
-                             CheckScript(str, '6', "PreProcessFormSubmitting") +
-                             CheckScript(str, '7', "ValidateBeforeSaveDataObject") +
-                             CheckScript(str, '8', "PreProcessSaveDataObject") +
-                             CheckScript(str, '9', "PostProcessSaveDataObject");
+                string ret = CheckScript(script, '1', "OpenTag") +
+                             CheckScript(script, '2', "CloseTag") +
+                             CheckScript(script, '5', "ValidateBeforeFormSending") +
+                             CheckScript(script, '6', "PreProcessFormSubmitting") +
+                             CheckScript(script, '7', "ValidateBeforeSaveDataObject") +
+                             CheckScript(script, '8', "PreProcessSaveDataObject") +
+                             CheckScript(script, '9', "PostProcessSaveDataObject");
                 return ret;
             }
             else

@@ -3387,14 +3387,14 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 
 		/// <summary>
-		/// Returns the columns that GetColumnFor gives for the flag, on the parent's own level.
+		/// Returns the columns that GetColumnFor gives for isInsert, on the parent's own level.
 		/// </summary>
-		private ColumnClassDefList GetClassDefColumns(IClassDefBase parent, bool p)
+		private ColumnClassDefList GetClassDefColumns(IClassDefBase parent, bool isInsert)
 		{
 			ColumnClassDefList ccdl =
 				BusinessLayerRegistry.Instance.ColumnClassDef.GetAll().GetByParentId(parent.Id);
 
-			return ccdl.GetColumnFor(p);
+			return ccdl.GetColumnFor(isInsert);
 		}
 
 		/// <summary>
@@ -3778,7 +3778,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 		/// </summary>
 		internal OOItemList ToWebServiceItems(System.Collections.Hashtable cellValues)
 		{
-			Object value4;
+			Object value;
 			OOItemList oolCum = null;
 
 			if (cellValues != null)
@@ -3787,23 +3787,23 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 				foreach (object key in cellValues.Keys)
 				{
-					value4 = cellValues[key];
+					value = cellValues[key];
 
-					if (value4 != null)
+					if (value != null)
 					{
-						if (value4 is PersonInfo)
+						if (value is PersonInfo)
 						{
-							PersonInfo pi = (PersonInfo)value4;
+							PersonInfo pi = (PersonInfo)value;
 							OOItemPerson oop = new OOItemPerson();
 							oop.Id = pi.Id;
 							oop.Text = pi.DisplayName;
-							value4 = oop;
+							value = oop;
 						}
-						else if (value4 is PersonInfoList)
+						else if (value is PersonInfoList)
 						{
 							OOItemPersonList oopl = new OOItemPersonList();
-							PersonInfoList pil = (PersonInfoList)value4;
-							value4 = oopl;
+							PersonInfoList pil = (PersonInfoList)value;
+							value = oopl;
 
 							foreach (PersonInfo pi in pil)
 							{
@@ -3813,19 +3813,19 @@ namespace Com.SelveDex.Common.BusinessLayers
 								oopl.Add(oop);
 							}
 						}
-						else if (value4 is EntityInfo)
+						else if (value is EntityInfo)
 						{
-							EntityInfo pi = (EntityInfo)value4;
+							EntityInfo pi = (EntityInfo)value;
 							OOItemInfo oop = new OOItemInfo();
 							oop.Id = pi.Id;
 							oop.Text = pi.DisplayName;
-							value4 = oop;
+							value = oop;
 						}
-						else if (value4 is EntityInfoList<EntityInfo>)
+						else if (value is EntityInfoList<EntityInfo>)
 						{
-							EntityInfoList<EntityInfo> pil = (EntityInfoList<EntityInfo>)value4;
+							EntityInfoList<EntityInfo> pil = (EntityInfoList<EntityInfo>)value;
 							OOItemInfoList oopl = new OOItemInfoList();
-							value4 = oopl;
+							value = oopl;
 
 							foreach (EntityInfo pi in pil)
 							{
@@ -3839,7 +3839,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
 					OOItem ioc = new OOItem();
 					ioc.Key = key;
-					ioc.Value = value4;
+					ioc.Value = value;
 					oolCum.Add(ioc);
 				}
 			}

@@ -830,7 +830,7 @@ namespace Com.SelveDex.Common.BusinessLayers
       Import import;
 
       String message;
-      String message2 = null;
+      String successMessage = null;
 
       import = GetById(id);
 
@@ -872,7 +872,7 @@ namespace Com.SelveDex.Common.BusinessLayers
         {
           if (fromUrlWS != null && fromUrlWS == true)
           {
-            message2 = LocalizedResources.LocalizedText222();
+            successMessage = LocalizedResources.LocalizedText222();
           }
         }
         else if (ir.ResultStatus == (int)ResultStatusExportImportRun.AccountingBlocking)
@@ -900,7 +900,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
       // Null on success, except a success text for URL runs; callers treat an empty result as
       // success.
-      return message2;
+      return successMessage;
     }
 
     public ImportRun RunImport(Import import, bool runAsOriginal, String fileContent, String fileName, bool userRun, bool checkRight, ref int? importRunId)

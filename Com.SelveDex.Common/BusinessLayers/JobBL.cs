@@ -125,9 +125,9 @@ namespace Com.SelveDex.Common.BusinessLayers
                     if (trans == null)
                     {
                         EnvelopeToTransaction(DataLayer.ConnectionString,
-                                              delegate(SqlTransaction trans_1)
+                                              delegate(SqlTransaction newTrans)
                                               {
-                                                                BusinessLayerRegistry.Instance.Job.Save(trans_1, job, roles);
+                                                                BusinessLayerRegistry.Instance.Job.Save(newTrans, job, roles);
                                                                 return null;
                                               });
                         return;

@@ -42,25 +42,25 @@ namespace Com.SelveDex.Common.Helpers
             if (string.IsNullOrEmpty(text)) { throw new ApplicationException(ResourceStrings2.DottedText_InvalidInputText()); }
 
             // An empty part, as in "1..2", fails int.TryParse below and throws.
-            string[] chars = text.Split(this.Separator);
-            if (this.MinNumbers > 0 && chars.Length < this.MinNumbers) { throw new ApplicationException(string.Format(ResourceStrings2.DottedText_InvalidInputText2(), text, chars.Length, this.MinNumbers)); }
-            if (this.MaxNumbers > 0 && chars.Length > this.MaxNumbers) { throw new ApplicationException(string.Format(ResourceStrings2.DottedText_InvalidInputText3(), text, chars.Length, this.MaxNumbers)); }
+            string[] parts = text.Split(this.Separator);
+            if (this.MinNumbers > 0 && parts.Length < this.MinNumbers) { throw new ApplicationException(string.Format(ResourceStrings2.DottedText_InvalidInputText2(), text, parts.Length, this.MinNumbers)); }
+            if (this.MaxNumbers > 0 && parts.Length > this.MaxNumbers) { throw new ApplicationException(string.Format(ResourceStrings2.DottedText_InvalidInputText3(), text, parts.Length, this.MaxNumbers)); }
 
             long result = 0;
             // Each part is one digit of base 10^MaxNumberLength. With 3, max is 1000, and "1.2.3"
             // gives (1*1000+2)*1000+3 = 1002003.
             long max = (long)Math.Pow(10D, this.MaxNumberLength);
             int value;
-            foreach (string str in chars)
+            foreach (string part in parts)
             {
-                if (int.TryParse(str, out value))
+                if (int.TryParse(part, out value))
                 {
                     // A part must fit in MaxNumberLength digits, or the parts would overlap in the
                     // result.
                     if (value >= max) { throw new ApplicationException(string.Format(ResourceStrings2.DottedText_InvalidInputText4(), value, max)); }
                     result = result * max + value;
                 }
-                else { throw new ApplicationException(string.Format(ResourceStrings2.DottedText_InvalidInputText5(), str)); }
+                else { throw new ApplicationException(string.Format(ResourceStrings2.DottedText_InvalidInputText5(), part)); }
             }
             return result;
         }
