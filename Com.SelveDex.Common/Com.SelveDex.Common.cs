@@ -150,7 +150,7 @@ internal interface IQueryDao
     QueryList GetQueriesByFilter(SqlTransaction trans, QueryFilter filter);
     void SaveQuery(SqlTransaction trans, EntityBase entity);
     void RenameQuery(int id, string name);
-    TypeBaseList GetTypeBases(int? modelId, bool flag);
+    TypeBaseList GetTypeBases(int? modelId, bool onlyEnableShowList);
     ClassModelInfoList GetClassModelInfos(int modelId);
     DBColumnInfoList GetDbColumnInfos(string source);
     void SetQueryCaption(int id, LocalizeString caption);

@@ -79,9 +79,9 @@ internal sealed class QueryCache : IInitializable, IQueryDao
 	/// <summary>
 	/// Passed straight through and never cached.
 	/// </summary>
-	public TypeBaseList GetTypeBases(int? salesObjectTypeId, bool bByType)
+	public TypeBaseList GetTypeBases(int? modelId, bool onlyEnableShowList)
 	{
-		return this.parent.GetTypeBases(salesObjectTypeId, bByType);
+		return this.parent.GetTypeBases(modelId, onlyEnableShowList);
 	}
 
 	public ClassModelInfoList GetClassModelInfos(int classModelId)
