@@ -217,7 +217,7 @@ namespace Com.SelveDex
                 options.CheckForChangeData = false;
                 // Marks the source of the change as this page. The save skips change detection
                 // because only the chosen columns were copied.
-                dataRow.ModifiedDataSourceId = 1;
+                dataRow.ModifiedDataSourceId = DataRow.DS_Web;
 
                 BL.Instance.DataRow.Save(null, dataRow, options);
             }
