@@ -34,6 +34,13 @@ namespace Com.SelveDex
 		{
 			int? importId = Request.QueryString.GetInt(QueryStringList.ImportId);
 
+			Import import = BL.Instance.Import.GetById(importId);
+			if (import != null && !BL.Instance.Right.HaveUserRightByImport(import.Id, ImportRoleOperation.Run))
+			{
+				ClassDef classDef = BL.Instance.ClassDef.GetById(import.ClassDefId);
+				PageBase.NoRightPage(classDef != null ? (int?)classDef.ModelId : null);
+			}
+
 			ImportRun importRun;
 			string returnString = BL.Instance.Import.ImportStart(importId, true, true, out importRun);
 
