@@ -247,18 +247,17 @@ namespace Com.SelveDex.Common.BusinessLayers
                                 if (upDown)
                                 {
                                     // Moving up pushes the previous step past this one and pulls
-                                    // the next step up to just below it. For example, with the
-                                    // remainder 0 and steps 10, 15, 20 for i-1, i, i+1: 10 becomes
-                                    // 11 and 20 becomes 14.
+                                    // this step up. For example, with the remainder 0 and steps
+                                    // 10, 15 for i-1, i: 10 becomes 11 and 15 becomes 14.
                                     if ((stepOrderNo % JobStep.STEP_INCREASE) != 0)
                                     {
                                         srcList[i - 1].Step = srcList[i - 1].Step + (stepOrderNo % JobStep.STEP_INCREASE) + 1; //Move to the bottom by one
-                                        srcList[i + 1].Step = srcList[i].Step - (stepOrderNo % JobStep.STEP_INCREASE); //Move to the top by one
+                                        srcList[i].Step = srcList[i].Step - (stepOrderNo % JobStep.STEP_INCREASE); //Move to the top by one
                                     }
                                     else
                                     {
                                         srcList[i - 1].Step = srcList[i - 1].Step + 1; //Move to the bottom by one
-                                        srcList[i + 1].Step = srcList[i].Step - 1; //Move to the top by one
+                                        srcList[i].Step = srcList[i].Step - 1; //Move to the top by one
                                     }
                                 }
                                 else
