@@ -1205,7 +1205,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
             } else if (wfRunJS.ActualTaskDone > 100) {
                 wfRunJS.ActualTaskDone = 100;
             }
-            dr.SetColumnData(columnForTaskDone.Id, columnForTaskDeadline.ColumnType, wfRunJS.ActualTaskDone);
+            dr.SetColumnData(columnForTaskDone.Id, columnForTaskDone.ColumnType, wfRunJS.ActualTaskDone);
 
             //Test na vyplneni assign to
             bool containsAssignPerson = false;
