@@ -276,8 +276,8 @@ namespace Com.SelveDex.Common.BusinessLayers
                                     }
                                 }
                             }
-                            // Every step of the job is saved in one transaction, changed or not.
-                            DL.JobStepRepository.Save(trans, srcList[i]); //Save all the changed.
+                            // Every step's number is stored in one transaction, changed or not.
+                            DL.JobStepRepository.UpdateStepNumber(trans, srcList[i].Id, srcList[i].Step); //Save all the changed.
                         }
                     });
                 }
