@@ -259,6 +259,8 @@ namespace Com.SelveDex.Common.BusinessLayers
                                         srcList[i - 1].Step = srcList[i - 1].Step + 1; //Move to the bottom by one
                                         srcList[i].Step = srcList[i].Step - 1; //Move to the top by one
                                     }
+                                    // The previous step was stored in the last round; its new number is stored here.
+                                    DL.JobStepRepository.UpdateStepNumber(trans, srcList[i - 1].Id, srcList[i - 1].Step);
                                 }
                                 else
                                 {
