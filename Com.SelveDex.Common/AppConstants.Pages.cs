@@ -16,6 +16,7 @@ namespace Com.SelveDex.Common
 
         public const string ClassListUrl = "ClassDefs.aspx";
         public const string QueryListUrl = "Queries.aspx";
+        public const string AutomaticTimeOperationListUrl = "AutomaticTimeOperations.aspx";
         public const string AutomaticTimeOperationFormUrl = "AutomaticTimeOperationDetail.aspx";
 
         public const string AutomaticTimeOperationRunUrl = "AutomaticTimeOperationRuns.aspx";

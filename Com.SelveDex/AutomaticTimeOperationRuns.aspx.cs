@@ -135,7 +135,9 @@ namespace Com.SelveDex
 
             dnATORun.HRef = AppConstants.AutomaticTimeOperationRunUrl + "?" + AppConstants.AutomaticTimeOperationRunIdQuery + "=" + automaticTimeOperation.Id;
 
-            backButton.NavigateUrl = AppConstants.AutomaticTimeOperationRunUrl + "?" + AppConstants.AutomaticTimeOperationRunIdQuery + "=" + automaticTimeOperation.Id;
+            backButton.NavigateUrl = AppConstants.AutomaticTimeOperationListUrl + "?" + (classDef != null
+                ? AppConstants.ClassDefIdQuery + "=" + classDef.Id
+                : AppConstants.QueryIdQuery + "=" + query.Id);
 
             // Bound on every request, including postbacks, so the grid always reflects the current
             // filter text.
