@@ -1,14 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Web.UI;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
+using Com.SelveDex.Controls.Dns;
 using Xunit;
 
 namespace Com.SelveDex.Tests
 {
-    // Rules behind the web site's pages: password rules, report checks and content page layouts.
+    // Rules behind the web site's pages: password rules, report checks, content page layouts and navigation tokens.
     public class SiteRulesTests
     {
         [Fact]
@@ -60,6 +63,17 @@ namespace Com.SelveDex.Tests
         private static int[] Zones(List<Tuple<PageDesignEntity, int, string>> items)
         {
             return items.Where(i => i.Item1 == PageDesignEntity.WebPartZone).Select(i => i.Item2).OrderBy(z => z).ToArray();
+        }
+
+        [Fact]
+        public void DataParameterNavigationShowsTheDetailOfTheGivenParameter()
+        {
+            DnDataParameter dn = new DnDataParameter { ShowDetail = true, DataParameter = new DataParameter { Id = 7, Code = "AppInfoMessage" } };
+
+            typeof(Control).GetMethod("OnPreRender", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dn, new object[] { EventArgs.Empty });
+
+            Assert.Equal("{@cms:DnDataParameterDetailConstructor-7:LPM-DEVELOPMENT/DataParameter/Detail/Id-AppInfoMessage}",
+                ((LiteralControl)dn.Controls[0]).Text);
         }
 
         [Fact]

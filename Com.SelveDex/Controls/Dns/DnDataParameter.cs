@@ -72,7 +72,15 @@ namespace Com.SelveDex.Controls.Dns
                 html = html + "{@cms:DnDataParameterSeznamConstructor:dnDpsmdp-" + this.DataParameter.ModelId + ":LPM-DEVELOPMENT/DataParameter/" + C.SysW_AlwaysDesign + "}";
             }
             // Display the DataParameter detail.
-            if (this.ShowDetail && this.Model != null)
+            if (this.ShowDetail && this.DataParameter != null)
+            {
+                html = html + "{@cms:DnDataParameterDetailConstructor-" + this.DataParameter.Id + ":LPM-DEVELOPMENT/DataParameter/" + C.P_Detail + "/" + C.P_Id + "-" + this.DataParameter.Code + "}";
+            }
+            else if (this.ShowDetail && this.DataParameterId != null)
+            {
+                html = html + "{@cms:DnDataParameterDetailConstructor-" + this.DataParameterId.Value + ":LPM-DEVELOPMENT/DataParameter/" + C.P_Detail + "/" + C.P_Id + "-" + this.DataParameterCode + "}";
+            }
+            else if (this.ShowDetail && this.Model != null)
             {
                 html = html + "{@cms:DnDataParameterDetailConstructor-" + this.Model.Id + ":LPM-DEVELOPMENT/DataParameter/" + C.P_New + "/" + C.P_PMoId + "-" + "}";
             }
