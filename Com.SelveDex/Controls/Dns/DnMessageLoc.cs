@@ -75,11 +75,11 @@ namespace Com.SelveDex.Controls.Dns
             // ModelId, and with neither the list link carries no model filter.
             if (this.ShowSeznam && this.Model != null)
             {
-                render += "<a href=\"MessageLocList.aspx?MolId=" + this.Model.Id + "&Backlink=" + backlink + "\" title=\"" + Query.S("023") + "\">" + Query.S("044") + "</a>";
+                render += "<a href=\"MessageLocList.aspx?ModId=" + this.Model.Id + "&Backlink=" + backlink + "\" title=\"" + Query.S("023") + "\">" + Query.S("044") + "</a>";
             }
             else if (this.ShowSeznam && this.MessageLoc != null)
             {
-                render += "<a href=\"MessageLocList.aspx?MolId=" + this.MessageLoc.ModelId + "&Backlink=" + backlink + "\" title=\"" + Query.S("023") + "\">" + Query.S("044") + "</a>";
+                render += "<a href=\"MessageLocList.aspx?ModId=" + this.MessageLoc.ModelId + "&Backlink=" + backlink + "\" title=\"" + Query.S("023") + "\">" + Query.S("044") + "</a>";
             }
             else if (this.ShowSeznam)
             {

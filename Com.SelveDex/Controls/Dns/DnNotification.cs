@@ -75,11 +75,11 @@ namespace Com.SelveDex.Controls.Dns
             // neither the list opens without a model filter.
             if (this.ShowSeznam && this.Model != null)
             {
-                render += "<a href=\"NotificationList.aspx?NotId=" + this.Model.Id + "&Backlink=" + backlink + "\" title=\"" + Query.S("025") + "\">" + Query.S("067") + "</a>";
+                render += "<a href=\"NotificationList.aspx?ModId=" + this.Model.Id + "&Backlink=" + backlink + "\" title=\"" + Query.S("025") + "\">" + Query.S("067") + "</a>";
             }
             else if (this.ShowSeznam && this.Notification != null)
             {
-                render += "<a href=\"NotificationList.aspx?NotId=" + this.Notification.ModelId + "&Backlink=" + backlink + "\" title=\"" + Query.S("025") + "\">" + Query.S("067") + "</a>";
+                render += "<a href=\"NotificationList.aspx?ModId=" + this.Notification.ModelId + "&Backlink=" + backlink + "\" title=\"" + Query.S("025") + "\">" + Query.S("067") + "</a>";
             }
             else if (this.ShowSeznam)
             {

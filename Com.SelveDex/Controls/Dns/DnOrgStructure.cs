@@ -74,7 +74,7 @@ namespace Com.SelveDex.Controls.Dns
             // and with neither the list is unfiltered.
             if (this.ShowSeznam && this.Model != null)
             {
-                render += "<a href=\"OrgStructureList.aspx?OstId=" + this.Model.Id + "&Backlink=" + backlink + "\" title=\"" + Query.S("028") + "\">" + Query.S("062") + "</a>";
+                render += "<a href=\"OrgStructureList.aspx?ModId=" + this.Model.Id + "&Backlink=" + backlink + "\" title=\"" + Query.S("028") + "\">" + Query.S("062") + "</a>";
             }
             else if (this.ShowSeznam && this.OrgStructure != null)
             {
@@ -82,7 +82,7 @@ namespace Com.SelveDex.Controls.Dns
                 // from that class definition. This costs one lookup per render and needs GetById
                 // to return a record.
                 Common.Entities.ClassDef classDef = BL.Instance.ClassDef.GetById(OrgStructure.ClassDefId);
-                render += "<a href=\"OrgStructureList.aspx?OstId=" + classDef.ModelId + "&Backlink=" + backlink + "\" title=\"" + Query.S("028") + "\">" + Query.S("062") + "</a>";
+                render += "<a href=\"OrgStructureList.aspx?ModId=" + classDef.ModelId + "&Backlink=" + backlink + "\" title=\"" + Query.S("028") + "\">" + Query.S("062") + "</a>";
             }
             else if (this.ShowSeznam)
             {

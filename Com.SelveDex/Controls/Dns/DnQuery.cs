@@ -69,11 +69,11 @@ namespace Com.SelveDex.Controls.Dns
             // neither set no list link appears.
             if (this.ShowSeznam && this.Model != null)
             {
-                render += "<a href=\"QueryList.aspx?QueId=" + this.Model.Id + "&Backlink=" + backlink + "\" title=\"" + DnTexts.S("027") + "\">" + DnTexts.S("065") + "</a>";
+                render += "<a href=\"QueryList.aspx?ModId=" + this.Model.Id + "&Backlink=" + backlink + "\" title=\"" + DnTexts.S("027") + "\">" + DnTexts.S("065") + "</a>";
             }
             else if (this.ShowSeznam && this.Query != null)
             {
-                render += "<a href=\"QueryList.aspx?QueId=" + this.Query.ModelId + "&Backlink=" + backlink + "\" title=\"" + DnTexts.S("027") + "\">" + DnTexts.S("065") + "</a>";
+                render += "<a href=\"QueryList.aspx?ModId=" + this.Query.ModelId + "&Backlink=" + backlink + "\" title=\"" + DnTexts.S("027") + "\">" + DnTexts.S("065") + "</a>";
             }
 
             // The detail source is chosen in order: loaded query, then bare id with QueryName,
