@@ -456,8 +456,8 @@ namespace Com.SelveDex.Common.BusinessLayers
                 for (i = 0; i < byScriptCallId.Count; i++)
                 {
                     // Rows left in this list matched none of the requested roles, so each is
-                    // passed to the data layer by id as the last step of the sync.
-                    DataLayer.ScriptCallRoleDao.ActivateScriptCallRole(trans, byScriptCallId[i].Id);
+                    // deleted by its id as the last step of the sync.
+                    DataLayer.ScriptCallRoleDao.DeleteScriptCallRole(trans, byScriptCallId[i].Id);
                 }
             }
         }
