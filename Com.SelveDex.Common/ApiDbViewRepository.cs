@@ -72,6 +72,7 @@ internal sealed class ApiDbViewRepository : EntityManagerBase<ApiDbView, ApiDbVi
             }
 
             query_text += string.Format(@" FROM dbo.O_{0}", iview.Parent.Id);
+            reader.Close();
             GetAccessor().ExecuteNonQueryInTransaction(tran, query_text, null);
         }
     }
