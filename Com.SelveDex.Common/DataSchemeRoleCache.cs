@@ -49,9 +49,9 @@ internal sealed class DataSchemeRoleCache : IDataSchemeRoleRepository, IInitiali
     #endregion
 
     #region DataLayer wrappers
-    public void DeleteDataSchemeRoleById(SqlTransaction transaction, int modelId)
+    public void DeleteDataSchemeRoleById(SqlTransaction transaction, int id)
     {
-        this.dataAccess.DeleteRole(transaction, modelId);
+        this.dataAccess.DeleteById(transaction, id);
 
         this.Initialize();
     }
