@@ -244,7 +244,12 @@ namespace Com.SelveDex.Common.BusinessLayers
             {
                 CodeHelper.CheckCode((ICode) entity, false, false);
             }
-            base.EnvelopeToTransaction(DataLayer.ConnectionString, new ActionInTransaction(call => BusinessLayerRegistry.Instance.ScriptCallRole.SyncRoles(call, ((ScriptCall) entity).Id, roles)));
+            base.EnvelopeToTransaction(DataLayer.ConnectionString, new ActionInTransaction(call =>
+            {
+                // The call is stored first, so that a new one has its id for its roles.
+                DataLayer.ScriptCallDao.SaveScriptCall(call, entity);
+                BusinessLayerRegistry.Instance.ScriptCallRole.SyncRoles(call, ((ScriptCall) entity).Id, roles);
+            }));
         }
 
         public override void Delete(int id)
