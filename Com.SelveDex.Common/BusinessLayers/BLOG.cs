@@ -377,7 +377,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         public override void Delete(int id)
         {
-            base.EnvelopeToTransaction(DataLayer.ConnectionString, new ActionInTransaction(trans => BusinessLayerRegistry.Instance.ScriptCallRole.DeleteByRoleId(trans, this.GetId(id))));
+            base.EnvelopeToTransaction(DataLayer.ConnectionString, new ActionInTransaction(trans => BusinessLayerRegistry.Instance.ScriptCallRole.DeleteRoleInTransaction(trans, this.GetId(id))));
         }
 
         /// <summary>
