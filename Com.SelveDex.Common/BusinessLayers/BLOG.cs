@@ -255,8 +255,12 @@ namespace Com.SelveDex.Common.BusinessLayers
         public override void Delete(int id)
         {
             // The role rows of the call are deleted inside the role layer's own transaction
-            // wrapper, which runs within the outer transaction.
-            base.EnvelopeToTransaction(DataLayer.ConnectionString, new ActionInTransaction(call => BusinessLayerRegistry.Instance.ScriptCallRole.ExecInTransactionOfScriptCallRole(call, roleTrans => BusinessLayerRegistry.Instance.ScriptCallRole.DeleteByScriptCallId(roleTrans, this.GetId(id)))));
+            // wrapper, which runs within the outer transaction; the call itself follows them.
+            base.EnvelopeToTransaction(DataLayer.ConnectionString, new ActionInTransaction(call =>
+            {
+                BusinessLayerRegistry.Instance.ScriptCallRole.ExecInTransactionOfScriptCallRole(call, roleTrans => BusinessLayerRegistry.Instance.ScriptCallRole.DeleteByScriptCallId(roleTrans, this.GetId(id)));
+                DataLayer.ScriptCallDao.DeleteScriptCall(call, this.GetId(id));
+            }));
         }
 
         /// <summary>
