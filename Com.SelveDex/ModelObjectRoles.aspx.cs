@@ -272,21 +272,35 @@ namespace Com.SelveDex
             }
 
             int count = 0;
+            int roleId = newClassDefRole.SelectedId.Value;
 
-            // Passes key 1 of each checked row; count is raised only when the action completes, so
-            // it equals the number of rows handled without an exception.
+            // Passes key 1 of each checked row, the class id; the role gets each checked operation
+            // on it, and count is raised for each right stored, not for one the role already has.
             int? pom = BindGrid(gvClassDef, false, false, delegate(int id)
                 {
-                    BL.Instance.ClassDefRole.Delete(id);
-                    count++;
+                    if (chbClassDefOperReadList.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, ClassDefRoleOperation.ReadList, true, null, OrgStructureAccessLevel.None, null))
+                        count++;
+                    if (chbClassDefOperReadDetail.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, ClassDefRoleOperation.ReadDetail, true, null, OrgStructureAccessLevel.None, null))
+                        count++;
+                    if (chbClassDefOperInsert.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, ClassDefRoleOperation.Insert, true, null, OrgStructureAccessLevel.None, null))
+                        count++;
+                    if (chbClassDefOperUpdate.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, ClassDefRoleOperation.Update, true, null, OrgStructureAccessLevel.None, null))
+                        count++;
+                    if (chbClassDefOperDelete.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, ClassDefRoleOperation.Delete, true, null, OrgStructureAccessLevel.None, null))
+                        count++;
+                    if (chbClassDefOperMultiChange.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, ClassDefRoleOperation.MultiChange, true, null, OrgStructureAccessLevel.None, null))
+                        count++;
+                    if (chbClassDefOperMultiDelete.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, ClassDefRoleOperation.MultiDelete, true, null, OrgStructureAccessLevel.None, null))
+                        count++;
                 });
 
             // A null result means BindGrid already showed the error, so no further message is set
             // here.
             if (pom.HasValue)
             {
-                // A count of zero means no checked row had a positive key, which is reported as
-                // already existing rather than as an error.
+                // A count of zero means no right was stored: no checked row had a positive key, or
+                // the role already had every chosen right, which is reported as already existing
+                // rather than as an error.
                 if (count > 0)
                 {
                     // The count is put into the message, so the resource text must take one format
@@ -423,11 +437,14 @@ namespace Com.SelveDex
             }
 
             int count = 0;
+            int roleId = newQueryRole.SelectedId.Value;
 
             int? pom = BindGrid(gvQuery, false, false, delegate(int id)
             {
-                BL.Instance.ClassDefRole.Delete(id);
-                count++;
+                if (chbQueryOperReadList.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.Query, roleId, ClassDefRoleOperation.ReadList, true, null, OrgStructureAccessLevel.None, null))
+                    count++;
+                if (chbQueryOperReadDetail.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.Query, roleId, ClassDefRoleOperation.ReadDetail, true, null, OrgStructureAccessLevel.None, null))
+                    count++;
             });
 
             if (pom.HasValue)
@@ -566,8 +583,8 @@ namespace Com.SelveDex
 
             int? pom = BindGrid(gvContentPage, false, false, delegate(int id)
             {
-                BL.Instance.ContentPageRole.Delete(id);
-                count++;
+                if (BL.Instance.ContentPageRole.AddRole(null, id, newContentPageRole.SelectedId.Value, ContentPageRoleOperation.Show, true))
+                    count++;
             });
 
             if (pom.HasValue)
@@ -705,11 +722,14 @@ namespace Com.SelveDex
             }
 
             int count = 0;
+            int roleId = newImportRole.SelectedId.Value;
 
             int? pom = BindGrid(gvImport, false, false, delegate(int id)
             {
-                BL.Instance.ImportRole.Delete(id);
-                count++;
+                if (chbImportOperShowLog.Checked && BL.Instance.ImportRole.AddRole(null, id, roleId, ImportRoleOperation.ShowLog, true))
+                    count++;
+                if (chbImportOperRun.Checked && BL.Instance.ImportRole.AddRole(null, id, roleId, ImportRoleOperation.Run, true))
+                    count++;
             });
 
             if (pom.HasValue)
@@ -847,12 +867,15 @@ namespace Com.SelveDex
             }
 
             int count = 0;
+            int roleId = newExportRole.SelectedId.Value;
 
             int? pom = BindGrid(gvExport, false, false, delegate(int id)
             {
-                BL.Instance.ExportRole.Delete(id);
-                // Counts only rows where the action did not throw.
-                count++;
+                // Counts only rights stored, not those the role already has.
+                if (chbExportOperShowLog.Checked && BL.Instance.ExportRole.AddRole(null, id, roleId, ExportRoleOperation.ShowLog, true))
+                    count++;
+                if (chbExportOperRun.Checked && BL.Instance.ExportRole.AddRole(null, id, roleId, ExportRoleOperation.Run, true))
+                    count++;
             });
 
             if (pom.HasValue)
