@@ -142,16 +142,16 @@ namespace Com.SelveDex.Controls
 
                 this.trClassLinkNew.Visible = false;
 				// ClassLinkIsPerson must have a value for class-link columns, or .Value throws;
-				// person links offer fixed pseudo-columns named with a leading underscore.
+				// person links offer fixed pseudo-columns numbered 1 to 7, the ids the import reads.
 				if (column.ClassLinkIsPerson.Value)
 				{
-					this.ddlClassLinkColumn.Items.Add(new ListItem(Resources.Strings.PersonColumnTypeFullNameDisplayName, "_fullName"));
-                    this.ddlClassLinkColumn.Items.Add(new ListItem(Resources.Strings.PersonColumnTypeLoginDisplayName, "_login"));
-                    this.ddlClassLinkColumn.Items.Add(new ListItem(Resources.Strings.PersonColumnTypeEmailDisplayName, "_email"));
-                    this.ddlClassLinkColumn.Items.Add(new ListItem(Resources.Strings.PersonColumnTypePhoneDisplayName, "_phone"));
-                    this.ddlClassLinkColumn.Items.Add(new ListItem(Resources.Strings.PersonColumnTypeHiredDisplayName, "_hired"));
-                    this.ddlClassLinkColumn.Items.Add(new ListItem(Resources.Strings.PersonColumnTypeFiredDisplayName, "_fired"));
-                    this.ddlClassLinkColumn.Items.Add(new ListItem(Resources.Strings.PersonColumnTypeStatusDisplayName, "_status"));
+					this.ddlClassLinkColumn.Items.Add(new ListItem(Resources.Strings.PersonColumnTypeFullNameDisplayName, "1"));
+                    this.ddlClassLinkColumn.Items.Add(new ListItem(Resources.Strings.PersonColumnTypeLoginDisplayName, "2"));
+                    this.ddlClassLinkColumn.Items.Add(new ListItem(Resources.Strings.PersonColumnTypeEmailDisplayName, "3"));
+                    this.ddlClassLinkColumn.Items.Add(new ListItem(Resources.Strings.PersonColumnTypePhoneDisplayName, "4"));
+                    this.ddlClassLinkColumn.Items.Add(new ListItem(Resources.Strings.PersonColumnTypeHiredDisplayName, "5"));
+                    this.ddlClassLinkColumn.Items.Add(new ListItem(Resources.Strings.PersonColumnTypeFiredDisplayName, "6"));
+                    this.ddlClassLinkColumn.Items.Add(new ListItem(Resources.Strings.PersonColumnTypeStatusDisplayName, "7"));
 				}
 				else
 				{
