@@ -89,9 +89,9 @@ namespace Com.SelveDex.Common.Controls.Buttons
         int pos = formText.IndexOf("__EVENTTARGET");
         if (pos > -1)
         {
-          // Offsets are fixed character counts around "__EVENTTARGET"; a differently shaped posted
-          // value makes Int32.Parse throw.
-          string sender = formText.Substring(pos + 9, formText.Length - pos - 8 - 3 - 1);
+          // The number is read from just after "__EVENTTARGET" up to the last 3 characters; a
+          // differently shaped posted value makes Int32.Parse throw.
+          string sender = formText.Substring(pos + 13, formText.Length - pos - 13 - 3);
 
           if (!String.IsNullOrEmpty(sender))
           {
