@@ -308,8 +308,8 @@ namespace Com.SelveDex.WebParts.Systems
                 ColumnClassDefList linksIncludingPictures = new ColumnClassDefList();
                 ColumnClassDefList categories = new ColumnClassDefList();
 
-                // Picture and category candidates are taken from all columns, not the trimmed
-                // list, since picture and class-link types would already be removed.
+                // Link, picture and category candidates are taken from all columns, not the
+                // trimmed list, since picture and class-link types would already be removed.
                 foreach (ColumnClassDef columnForPictures in columnsAll)
                 {
                     if (columnForPictures.ColumnType == ColumnType.ServerImage)
@@ -319,6 +319,8 @@ namespace Com.SelveDex.WebParts.Systems
 
                     if (columnForPictures.ColumnType == ColumnType.ClassLink)
                     {
+                        linksIncludingPictures.Add(columnForPictures);
+
                         // A category is a non-person class link of link type 1 without a master
                         // column; ClassLinkIsPerson is read with .Value, so it must be set on
                         // every class-link column.
