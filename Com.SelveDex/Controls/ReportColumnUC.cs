@@ -187,8 +187,8 @@ namespace Com.SelveDex.Controls
                     {
                         // Disabling items assumes the bound list contains these values.
                         // FindByValue returning null would throw here.
-                        ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Max).ToString()).Enabled = false;
-                        ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Min).ToString()).Enabled = false;
+                        ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Sum).ToString()).Enabled = false;
+                        ddlAgr.Items.FindByValue(((int)ReportColumnAggregationFunction.Avg).ToString()).Enabled = false;
                     }
                     else if (ccd.ColumnType == ColumnType.ClassLink
                         || ccd.ColumnType == ColumnType.File
