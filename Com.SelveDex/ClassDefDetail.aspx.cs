@@ -296,7 +296,7 @@ namespace Com.SelveDex
             if (id != null)
             {
                 var idStr = id.ToString();
-                this.codeChange.HRef = "/editor/image-editor.php?target_id=" + idStr + "&theme_id=" + idStr;
+                this.codeChange.HRef = string.Format(Constant.PageUrl.CodeChange, EntityCodeType.ClassDef, idStr, HttpUtility.UrlEncode(Request.RawUrl));
                 //
                 ClassDef classDef = BL.Instance.ClassDef.GetById(id);
                 // The multi-column link appears only when the stored class has multi-column

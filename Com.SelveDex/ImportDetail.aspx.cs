@@ -105,7 +105,7 @@ namespace Com.SelveDex
             ib.EntityId = importId;
             if (importId != null) {
                 string id = importId.Value.ToString();
-                codeChange.HRef="setup.tr?returnUrl=%2fControls%2fDns%2fImportDetail.aspx%3fid%3d" + id + "&id=" + id;
+                codeChange.HRef = string.Format(Constant.PageUrl.CodeChange, EntityCodeType.Import, id, HttpUtility.UrlEncode(Request.RawUrl));
             }
             tdCode.Visible = (importId != null);
             Code.ReadOnly = (importId != null);

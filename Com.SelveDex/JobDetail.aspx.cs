@@ -87,7 +87,7 @@ namespace Com.SelveDex
             if (entityId.HasValue)
             {
                 string id = entityId.Value.ToString();
-                codeChange.HRef = "javascript:ofShowCodeResolv(" + id + ",'" + id + "')";
+                codeChange.HRef = string.Format(Constant.PageUrl.CodeChange, EntityCodeType.Job, id, HttpUtility.UrlEncode(Request.RawUrl));
             }
 
 
