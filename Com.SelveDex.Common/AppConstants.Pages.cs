@@ -16,7 +16,6 @@ namespace Com.SelveDex.Common
 
         public const string ClassListUrl = "ClassDefs.aspx";
         public const string QueryListUrl = "Queries.aspx";
-        public const string AutomaticTimeOperationListUrl = "AutomaticTimeOperations.aspx";
         public const string AutomaticTimeOperationFormUrl = "AutomaticTimeOperationDetail.aspx";
 
         public const string AutomaticTimeOperationRunUrl = "AutomaticTimeOperationRuns.aspx";

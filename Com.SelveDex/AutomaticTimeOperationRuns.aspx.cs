@@ -135,7 +135,7 @@ namespace Com.SelveDex
 
             dnATORun.HRef = AppConstants.AutomaticTimeOperationRunUrl + "?" + AppConstants.AutomaticTimeOperationRunIdQuery + "=" + automaticTimeOperation.Id;
 
-            backButton.NavigateUrl = AppConstants.AutomaticTimeOperationListUrl + "?" + (classDef != null
+            backButton.NavigateUrl = UrlBuilder.DbSqlEventList + "?" + (classDef != null
                 ? AppConstants.ClassDefIdQuery + "=" + classDef.Id
                 : AppConstants.QueryIdQuery + "=" + query.Id);
 
