@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -273,25 +274,26 @@ namespace Com.SelveDex
 
             int count = 0;
             int roleId = newClassDefRole.SelectedId.Value;
+            Dictionary<CheckBox, ClassDefRoleOperation> operations = new Dictionary<CheckBox, ClassDefRoleOperation>
+            {
+                { chbClassDefOperReadList, ClassDefRoleOperation.ReadList },
+                { chbClassDefOperReadDetail, ClassDefRoleOperation.ReadDetail },
+                { chbClassDefOperInsert, ClassDefRoleOperation.Insert },
+                { chbClassDefOperUpdate, ClassDefRoleOperation.Update },
+                { chbClassDefOperDelete, ClassDefRoleOperation.Delete },
+                { chbClassDefOperMultiChange, ClassDefRoleOperation.MultiChange },
+                { chbClassDefOperMultiDelete, ClassDefRoleOperation.MultiDelete },
+            };
 
             // Passes key 1 of each checked row, the class id; the role gets each checked operation
             // on it, and count is raised for each right stored, not for one the role already has.
             int? pom = BindGrid(gvClassDef, false, false, delegate(int id)
                 {
-                    if (chbClassDefOperReadList.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, ClassDefRoleOperation.ReadList, true, null, OrgStructureAccessLevel.None, null))
-                        count++;
-                    if (chbClassDefOperReadDetail.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, ClassDefRoleOperation.ReadDetail, true, null, OrgStructureAccessLevel.None, null))
-                        count++;
-                    if (chbClassDefOperInsert.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, ClassDefRoleOperation.Insert, true, null, OrgStructureAccessLevel.None, null))
-                        count++;
-                    if (chbClassDefOperUpdate.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, ClassDefRoleOperation.Update, true, null, OrgStructureAccessLevel.None, null))
-                        count++;
-                    if (chbClassDefOperDelete.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, ClassDefRoleOperation.Delete, true, null, OrgStructureAccessLevel.None, null))
-                        count++;
-                    if (chbClassDefOperMultiChange.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, ClassDefRoleOperation.MultiChange, true, null, OrgStructureAccessLevel.None, null))
-                        count++;
-                    if (chbClassDefOperMultiDelete.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, ClassDefRoleOperation.MultiDelete, true, null, OrgStructureAccessLevel.None, null))
-                        count++;
+                    foreach (KeyValuePair<CheckBox, ClassDefRoleOperation> operation in operations)
+                    {
+                        if (operation.Key.Checked && BL.Instance.ClassDefRole.AddRole(null, id, ClassDefEntityType.ClassDef, roleId, operation.Value, true, null, OrgStructureAccessLevel.None, null))
+                            count++;
+                    }
                 });
 
             // A null result means BindGrid already showed the error, so no further message is set
