@@ -64,10 +64,10 @@ namespace Com.SelveDex
                 if (id.HasValue)
                 {
                     this.ModelId.TrySetData(id.Value);
-                    // A preselected model from the URL also needs its class and column lists
-                    // filled.
-                    this.RefreshClassDefId();
                 }
+                // The model preselected from the URL, or the first one where the list has no null
+                // row, also needs its class and column lists filled.
+                this.RefreshClassDefId();
             }
             ToModelIdError(this.ModelId.SelectedId);
         }
