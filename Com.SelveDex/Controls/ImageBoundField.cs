@@ -56,13 +56,13 @@ namespace Com.SelveDex.Controls
             string param = string.Empty;
             if (dataItem.ParentType == ClassDefEntityType.ClassDef)
             {
-                parentObjectDefId = dataItem.ParentId;
-                param = "Do=" + dataItem.ParentId;
+                parentClassDefId = dataItem.ParentId;
+                param = "Cd=" + dataItem.ParentId;
             }
             else
             {
-                parentClassDefId = dataItem.ParentId;
-                param = "Cd=" + dataItem.ParentId;
+                parentObjectDefId = dataItem.ParentId;
+                param = "Do=" + dataItem.ParentId;
             }
             string outputText = "<a href=\"" + this.LinkFormat + "\"><img border=0 alt=\"" + this.AlternateText + "\" src=\"" + this.ImageUrl + "\"></a>";
             return String.Format(outputText, parentObjectDefId, parentClassDefId, param, dataItem.Id, dataItem.ArchiveId);

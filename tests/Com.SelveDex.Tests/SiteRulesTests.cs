@@ -89,5 +89,18 @@ namespace Com.SelveDex.Tests
                 Tuple.Create(PageDesignEntity.WebPartZone, 2, "Main"),
                 Tuple.Create(PageDesignEntity.Text, 0, "</p>") }, items);
         }
+
+        [Fact]
+        public void HistoryLinkOfAClassRowPassesTheClassId()
+        {
+            Controls.ImageBoundField field = new Controls.ImageBoundField { LinkFormat = "{0}|{1}|{2}" };
+            System.Web.UI.WebControls.GridViewRow row = new System.Web.UI.WebControls.GridViewRow(0, 0,
+                System.Web.UI.WebControls.DataControlRowType.DataRow, System.Web.UI.WebControls.DataControlRowState.Normal);
+            row.DataItem = new DataRow { ParentId = 5, ParentType = ClassDefEntityType.ClassDef };
+
+            string html = (string)typeof(Controls.ImageBoundField).GetMethod("GetValue", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(field, new object[] { row });
+
+            Assert.StartsWith("<a href=\"|5|Cd=5\">", html);
+        }
     }
 }
