@@ -351,7 +351,7 @@ namespace Com.SelveDex
 
             if ((int)DestinationalTypeIm.SelectedId == (int)DestinationalTypeIm_Enum.ToClassDef)
             {
-                ClassDef classDef = BL.Instance.ClassDef.GetAll().GetById(ClassDefId.SelectedId.Value);
+                ClassDef classDef = BL.Instance.ClassDef.GetAll().GetById(ClassDefId.SelectedId);
 
                 if (classDef != null)
                 {
