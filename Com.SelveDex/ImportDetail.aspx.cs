@@ -497,13 +497,13 @@ namespace Com.SelveDex
         {
             if (add)
             {
-                if (!GetImportColumnSet().ContainsColumnClassDefId(historyDateTime.Id))
+                if (historyDateTime != null && !GetImportColumnSet().ContainsColumnClassDefId(historyDateTime.Id))
                 {
                     ImportColumn importColumn = new ImportColumn();
                     importColumn.ColumnClassDefId = historyDateTime.Id;
                     GetImportColumnSet().Add(importColumn);
                 }
-                if (!GetImportColumnSet().ContainsColumnClassDefId(historyUser.Id))
+                if (historyUser != null && !GetImportColumnSet().ContainsColumnClassDefId(historyUser.Id))
                 {
                     ImportColumn importColumn = new ImportColumn();
                     importColumn.ColumnClassDefId = historyUser.Id;
@@ -512,9 +512,9 @@ namespace Com.SelveDex
             }
             else
             {
-                // The null checks matter on removal because the ClassDef overload looks the
-                // columns up by code, and a ClassDef without SYS_DEL_TIME or SYS_DEL_USER yields
-                // null here. The add branch has no such check.
+                // The null checks matter, here and when adding, because the ClassDef overload
+                // looks the columns up by code, and a ClassDef without SYS_DEL_TIME or SYS_DEL_USER
+                // yields null here.
                 if (historyDateTime != null)
                 {
                     GetImportColumnSet().DeleteColumnClassDefId(historyDateTime.Id);
