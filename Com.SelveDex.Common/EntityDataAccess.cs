@@ -858,6 +858,6 @@ internal sealed class EntityDataAccess : EntityManagerBase<EntityBase, EntityLis
 
         const string query = "select [Description] as [DisplayName], [Name] as [DisplayName2] from MM_ModelInstance where Name = @projectsName";
 
-        return GetAccessor().QueryTypedList<EntityInfo, EntityInfoList<EntityInfo>>(query, EntityLoaderMo, parameters);
+        return GetAccessor().QueryTypedList<EntityInfo, EntityInfoList<EntityInfo>>(query, (r) => new EntityInfo { DisplayName = r.GetString("DisplayName"), DisplayName2 = r.GetString("DisplayName2") }, parameters);
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Web.UI;
@@ -74,6 +75,20 @@ namespace Com.SelveDex.Tests
 
             Assert.Equal("{@cms:DnDataParameterDetailConstructor-7:LPM-DEVELOPMENT/DataParameter/Detail/Id-AppInfoMessage}",
                 ((LiteralControl)dn.Controls[0]).Text);
+        }
+
+        [Fact]
+        public void HelpDataOfAModelInstanceShowsItsDescriptionAndInsertsItsName()
+        {
+            TestApp.Start();
+            string name = "help" + Guid.NewGuid().ToString("N");
+            TestApp.Scalar("INSERT INTO MM_ModelInstance (Name, Description) VALUES (@Name, @Description)",
+                new SqlParameter("@Name", name), new SqlParameter("@Description", "Orders"));
+
+            EntityInfo item = Assert.Single(BL.Instance.System.GetHelpData(name));
+
+            Assert.Equal("Orders", item.DisplayName);
+            Assert.Equal(name, item.DisplayName2);
         }
 
         [Fact]
