@@ -109,7 +109,7 @@ internal sealed partial class DataOrderDataAccess : EntityManagerBase<Entities.D
     /// </summary>
     protected override void OnUpdating(SqlTransaction transaction, Entities.DataOrder entity)
     {
-        SqlParameter[] parameters = new SqlParameter[8];
+        SqlParameter[] parameters = new SqlParameter[9];
         parameters[0] = SqlParameterCreator.CreateIntParameter("ParentId", entity.ParentId);
         parameters[1] = SqlParameterCreator.CreateIntParameter("ParentType", (int)entity.ParentType);
         parameters[2] = SqlParameterCreator.CreateNullIntParameter("ColumnClassDefId", entity.ColumnClassDefId);
@@ -118,6 +118,7 @@ internal sealed partial class DataOrderDataAccess : EntityManagerBase<Entities.D
         parameters[5] = SqlParameterCreator.CreateIntParameter("Version", entity.Version);
         parameters[6] = SqlParameterCreator.CreateIntParameter("Id", entity.Id);
 		parameters[7] = SqlParameterCreator.CreateNullIntParameter("LinkId", entity.LinkId);
+        parameters[8] = SqlParameterCreator.CreateIntParameter("Order", entity.Order);
 		
         int rowsAffected = this.GetAccessor().ExecuteNonQueryInTransaction(transaction, "MS_DataOrder_Edit", parameters);
         this.CheckVersion(rowsAffected, "[MS_DataOrder]", entity);
