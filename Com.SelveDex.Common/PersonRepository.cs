@@ -152,7 +152,7 @@ internal sealed class PersonRepository : EntityManagerBase<Person, PersonList, P
 			osFilter.Id = AppObject.PersonOrgStructureId.Value;
 			OrgStructure os = GetDataLayer().GetOrgStructure().GetList(osFilter)[0];
 			
-			sqlWhere = string.Format(@" (dbo.udf_RightOrgStructureUnitsByUserId([ClassDefId] ,[dbColId] ,@DL_AppObject_LoginUserId) > 0)",
+			sqlWhere = string.Format(@" (dbo.udf_RightOrgStructureUnitsByUserId({0} ,{1} ,{2}) > 0)",
 			                         os.ClassDefId, os.PersonColumnClassDefId.Value, AppObject.LoginUserId.Value);
 		}
 		
