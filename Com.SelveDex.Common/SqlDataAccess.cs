@@ -501,8 +501,12 @@ internal sealed class SqlDataAccess<TEntity, TList> where TEntity : EntityBase w
     }
 
     internal PersonInfoList QueryPersonInfos(string spSelectPersonById, SqlParameter[] parms, string colPersonId, string colPersonName, string colDisplayName) {
-        // The colDisplayName column is read as a nullable DateTime, not as a string.
-        return QueryTypedList<PersonInfo, PersonInfoList>(spSelectPersonById, (r) => PersonInfo.Create(r.GetNullInteger(colPersonId), r.GetString(colPersonName), r.GetNullDateTime(colDisplayName)), parms);
+        // The colDisplayName text is kept in DisplayName2; the shown name is colPersonName.
+        return QueryTypedList<PersonInfo, PersonInfoList>(spSelectPersonById, (r) => {
+            PersonInfo info = PersonInfo.Create(r.GetNullInteger(colPersonId), r.GetString(colPersonName));
+            if (info != null) info.DisplayName2 = r.GetString(colDisplayName);
+            return info;
+        }, parms);
     }
 
     #region  SqlConnection
