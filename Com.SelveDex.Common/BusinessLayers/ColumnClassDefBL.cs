@@ -664,12 +664,11 @@ namespace Com.SelveDex.Common.BusinessLayers
                             if (insertInfoSystemColumns)
                             {
                                 // In insert-info mode, no swap and no repeat happen when the
-                                // neighbour is a non-system column, or is the system column whose
-                                // DB name is Info_001 or Info_002 (case-insensitive).
+                                // neighbour is the system column whose DB name is Info_001 or
+                                // Info_002 (case-insensitive).
                                 if (toBeRepeat
                                     && (string.Compare(theOtherTwin.DBColumnName, "Info_001", true) == 0 
-                                        || string.Compare(theOtherTwin.DBColumnName, "Info_002", true) == 0)
-                                    || !theOtherTwin.IsSystemColumn)
+                                        || string.Compare(theOtherTwin.DBColumnName, "Info_002", true) == 0))
                                 {
                                     toBeRepeat = false;
 
