@@ -1638,6 +1638,7 @@ namespace Com.SelveDex.Common.BusinessLayers
                     try
                     {
                         this.UpdateShortDescription(null, dataRow, columnList, classDef, false);
+                        DataLayer.DataRowRepository.UpdateRowText(dataRow.Id, classDef.Id, dataRow.ShortDescription);
                     }
                     catch (Exception e)
                     {
