@@ -79,7 +79,7 @@ namespace Com.SelveDex.Common.BusinessLayers
 			{
 				// Dependent rows go first inside the same transaction so the scheme row is removed
 				// last.
-				this.DeleteByClassDefId(trans, id);
+				BusinessLayerRegistry.Instance.DataSchemeRole.DeleteByDataSchemeId(trans, id);
 				DL.DataSchemeDao.DeleteScheme(trans, id);
 			});
 		}
