@@ -216,8 +216,8 @@ namespace Com.SelveDex.Common.BusinessLayers
 
         /// <summary>
         /// upDown set to true moves the step up, and false moves it down. Neighbours are taken as
-        /// srcList[i-1] and srcList[i+1]. So moving the first step up, or the last step down,
-        /// indexes outside the list.
+        /// srcList[i-1] and srcList[i+1]; the first step moved up or the last step moved down
+        /// stays where it is.
         /// </summary>
         public void ChangeStepOrder(int id, bool upDown)
         {
@@ -244,6 +244,8 @@ namespace Com.SelveDex.Common.BusinessLayers
                         {
                             if (srcList[i].Id == id)
                             {
+                                if (upDown ? i == 0 : i == srcList.Count - 1)
+                                    break;
                                 if (upDown)
                                 {
                                     // Moving up pushes the previous step past this one and pulls
