@@ -440,7 +440,7 @@ namespace Com.SelveDex.Common.Entities
             for (int i = 0; i < Count; i++)
             {
                 ColumnClassDef current = this[i];
-                if (current.DBColumnName == null && current.ColumnType == type)
+                if (current.ColumnType == type)
                 {
                     clist.Add(current);
                 }

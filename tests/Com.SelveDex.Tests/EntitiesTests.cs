@@ -39,6 +39,17 @@ namespace Com.SelveDex.Tests
         }
 
         [Fact]
+        public void ColumnsOfATypeAreFoundWhateverTheirDbColumnName()
+        {
+            ColumnClassDefList list = new ColumnClassDefList();
+            ColumnClassDef file = Column(1, 5); file.ColumnType = ColumnType.File;
+            ColumnClassDef text = Column(2, 5); text.ColumnType = ColumnType.SmallText;
+            list.AddRange(new[] { file, text });
+
+            Assert.Equal(new[] { 1 }, list.GetByType(ColumnType.File).Select(c => c.Id).ToArray());
+        }
+
+        [Fact]
         public void FormColumnsDependOnInsertOrUpdate()
         {
             ColumnClassDefList list = new ColumnClassDefList();
