@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Web.UI;
 using Com.SelveDex.Common.BusinessLayers;
+using Com.SelveDex.Common.Controls.UIs;
 using Com.SelveDex.Common.Entities;
 using Com.SelveDex.Common.Helpers;
 using Com.SelveDex.Controls.Dns;
@@ -45,6 +46,22 @@ namespace Com.SelveDex.Tests
         {
             TestApp.Start();
             Assert.Throws<ApplicationException>(() => BL.Instance.Report.Save(new Report()));
+        }
+
+        [Fact]
+        public void PivotOfADoubleColumnKeepsTheFractionOfItsValues()
+        {
+            UIPivot pivot = new UIPivot(ColumnType.Double, ReportColumnAggregationFunction.Sum);
+            pivot.AddColumn("Group", "col_1", true);
+            pivot.ColumnsHeader = new System.Data.DataTable();
+            pivot.ColumnsHeader.Columns.Add();
+            pivot.ColumnsHeader.Rows.Add("Value");
+            System.Data.DataTable data = new System.Data.DataTable();
+            data.Columns.Add();
+            data.Columns.Add();
+            data.Rows.Add("A", 1.5.ToString());
+
+            Assert.Contains("A;" + 1.5 + ";" + 1.5 + ";", pivot.Render(data, false).ToString());
         }
 
         [Fact]

@@ -70,9 +70,8 @@ namespace Com.SelveDex.Common.Controls.UIs
                 if (string.IsNullOrEmpty(numberFormat))
                 {
                     numberFormat = "#,##0";
-                    // For Double columns the default "#,##0." has no digits after the point, so
-                    // values are shown rounded to whole numbers.
-                    if (_columnDataType == Entities.ColumnType.Double) numberFormat = "#,##0.";
+                    // Double columns show up to two digits after the point.
+                    if (_columnDataType == Entities.ColumnType.Double) numberFormat = "#,##0.##";
                     else if (_columnDataType == Entities.ColumnType.Integer) numberFormat = "#,##0";
                     // The default format is wrapped as "{0:...}" so it can be used as a composite
                     // format string. A NumberFormat set by the caller is used as given, so it must
