@@ -102,7 +102,7 @@ namespace Com.SelveDex.WebParts.Systems
                 {
                     // The key is the fixed "script" with this widget's type, so when two script
                     // widgets share a page, only the first block registered is emitted.
-                    this.Page.ClientScript.RegisterClientScriptBlock(this.GetType(), "script", this._WPScript.JavaScript);
+                    this.Page.ClientScript.RegisterClientScriptBlock(this.GetType(), "script", this._WPScript.JavaScript, true);
                 }
 
                 if (!string.IsNullOrEmpty(this._WPScript.JavaScriptUrl))
