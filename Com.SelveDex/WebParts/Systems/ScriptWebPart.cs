@@ -100,9 +100,9 @@ namespace Com.SelveDex.WebParts.Systems
 
                 if (!string.IsNullOrEmpty(this._WPScript.JavaScript))
                 {
-                    // The key is the fixed "script" with this widget's type, so when two script
-                    // widgets share a page, only the first block registered is emitted.
-                    this.Page.ClientScript.RegisterClientScriptBlock(this.GetType(), "script", this._WPScript.JavaScript, true);
+                    // The key holds this widget's id, so each script widget on a page emits its
+                    // own block.
+                    this.Page.ClientScript.RegisterClientScriptBlock(this.GetType(), "script" + this._WPScript.Id, this._WPScript.JavaScript, true);
                 }
 
                 if (!string.IsNullOrEmpty(this._WPScript.JavaScriptUrl))
