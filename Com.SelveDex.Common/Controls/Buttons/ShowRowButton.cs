@@ -17,12 +17,12 @@ namespace Com.SelveDex.Common.Controls.Buttons
     public ShowRowButton()
     {
       ID = "showRows";
+      HaveSubmenu = true;
       ImageUrl = "~/App_Design/icons/actionRowNumber.gif";
       AlternateText = LocalizedStrings.GetResourceText229();
       Text = AlternateText;
       NavigateUrl = "#";
       Css = "ddroundButtonStyle";
-      HaveSubmenu = true;
     }
 
     private ToolbarButton _showRows20Link;
