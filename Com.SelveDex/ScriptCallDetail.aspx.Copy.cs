@@ -163,7 +163,7 @@ namespace Com.SelveDex
             foreach (ScriptCallRoleItem gridItem in (IEnumerable)gvRoles.DataSource)
             {
                 EScriptCallRole scriptCallRole = new EScriptCallRole();
-                scriptCallRole.ScriptCallId = int.Parse(Request.Params["Id"]);
+                scriptCallRole.ScriptCallId = entityForm.GetEntityId().Value;
                 scriptCallRole.RoleId = gridItem.Id;
                 // If the changed data holds an "Operation" entry, its saved value is used for
                 // every row. Otherwise each row keeps its own operation.
