@@ -414,7 +414,7 @@ namespace Com.SelveDex
                 BL.Instance.AppSettings.AddMainError(ex.Message);
             }
 
-            return role.Id;
+            return role == null ? 0 : role.Id;
         }
 
         internal static void Application_AcquireRequestState()

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Com.SelveDex.Common.BusinessLayers;
 using Com.SelveDex.Common.DataLayers;
 using Com.SelveDex.Common.Entities;
@@ -28,6 +29,17 @@ namespace Com.SelveDex.Tests
             Assert.Equal(text, rows[0].ErrorMessage);
             Assert.Equal(ErrorLogType.StartApplication, rows[0].LogType);
             Assert.Equal("1.4.1.0", rows[0].AppVersion);
+        }
+
+        [Fact]
+        public void FixedRoleThatCannotBeReadGivesNoRoleIdAndTheStartGoesOn()
+        {
+            // The role lookup stops at the data layer's hidden SQL; the start logs it and gives no role id.
+            TestApp.Start();
+            MethodInfo check = typeof(Com.SelveDex.WebParts.Systems.ScriptWebPart).Assembly.GetType("Com.SelveDex.EGlobal")
+                .GetMethod("CheckAndCreateRoleObject", BindingFlags.Static | BindingFlags.NonPublic);
+
+            Assert.Equal(0, check.Invoke(null, new object[] { Role.Code_AuthenticateUsers, "", "", "" }));
         }
     }
 }
