@@ -1892,7 +1892,7 @@ namespace Com.SelveDex.Common.BusinessLayers {
                 //Kontrola administratora modelu
                 if (BusinessLayerRegistry.Instance.Right.HaveUserRightByWorkflowSeq(list[0].WorkFlowSeqId, WorkflowSeqRoleOperation.Manage)) {
                     list[0].IsOk = false;
-                } else if (!BusinessLayerRegistry.Instance.PersonDeputy.HasActiveDeputy(list[0].TaskAssignTo.Id, list[0].ModelId, list[0].WorkFlowSeqId)) {
+                } else if (list[0].TaskAssignTo == null || !BusinessLayerRegistry.Instance.PersonDeputy.HasActiveDeputy(list[0].TaskAssignTo.Id, list[0].ModelId, list[0].WorkFlowSeqId)) {
                     throw new ApplicationException(ResourceStrings.GetResourceText113());
                 }
             }
