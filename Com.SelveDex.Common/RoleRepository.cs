@@ -143,11 +143,11 @@ if not exists (select Id from RoleH where Id = @Id)
 update RoleL set
 Code = @Code, Name = @Name, Description = @Description, Note = @Note,
 Enabled = @Enabled, LastModifier = @Modifier, LastModified = getdate(), ADName = @ADName,
-Version = @Version, DefaultAssigned = @DefaultAssigned
+Version = Version + 1, DefaultAssigned = @DefaultAssigned
 OUTPUT INSERTED.Id, INSERTED.Name, INSERTED.Code, INSERTED.Description, INSERTED.Note, INSERTED.Enabled, INSERTED.Creator, INSERTED.Created, INSERTED.LastModifier, INSERTED.LastModified, INSERTED.Version, INSERTED.ADName, INSERTED.Type
 into RoleH (Id, Name, Code, Description, Note, Enabled, Creator, Created, LastModifier, LastModified, Version, ADName, Type)
 output inserted.Id, inserted.Name, inserted.Code, inserted.Description, inserted.Note, inserted.Enabled, inserted.Creator, inserted.Created, inserted.LastModifier, inserted.LastModified, inserted.Version, inserted.ADName, inserted.Type
-where id = @Id";
+where id = @Id and Version = @Version";
         // CheckVersion uses the affected row count to detect a row that is missing or was changed
         // concurrently.
         CheckVersion(GetAccessor().ExecuteNonQueryInTransaction(transaction, sql, parameters), "RoleL", obj);
