@@ -1249,9 +1249,8 @@ WHERE rnum BETWEEN {2} AND {3}"
                     if (colDef.ColumnType == ColumnType.ClassLink)
                     {
                         colCounter++;
-                        // colIndex counts links within the column fields only, so join chaining
-                        // here restarts from the column part instead of continuing after the row
-                        // links.
+                        // colIndex counts links within the column fields only. The joins chain on
+                        // the previous join alias colCounter - 1, as in the column-header query.
                         colIndex++;
 
                         string leftClassTableColumnName = (colDef.ParentColumnType == ClassDefEntityType.ClassDef) ? colDef.DBColumnName : (@"f" + colDef.Id);
@@ -1260,14 +1259,14 @@ WHERE rnum BETWEEN {2} AND {3}"
                         {
                             pivots.AppendFormat(@"ISNULL(p{0}.[ShortName], tbl{0}.[f{1}]) AS [Aggr{0}]", colCounter, colDef.Id);
                             groupBy.AppendFormat(@"[Aggr{0}]", colCounter);
-                            fromBuilder.AppendFormat(@" LEFT JOIN [F{0}] AS [p{1}] ON [p{2}].[Id]=[{3}] ", colDef.ClassLinkForeingClassDefId, colCounter, colIndex - 1, leftClassTableColumnName);
+                            fromBuilder.AppendFormat(@" LEFT JOIN [F{0}] AS [p{1}] ON [p{2}].[Id]=[{3}] ", colDef.ClassLinkForeingClassDefId, colCounter, colCounter - 1, leftClassTableColumnName);
                             whereBuilder.AppendFormat(ResourceStrings3.GetString(-607876010), colCounter);
                         }
                         else
                         {
                             pivots.AppendFormat(@"link{0}.[NameColumn{1}] AS [Aggr{0}]", colCounter, colDef.Id, colDef.ClassLinkForeingClassDefId);
                             groupBy.AppendFormat(ResourceStrings3.GetString(-607876436), colCounter, colDef.Id, colDef.ClassLinkForeingClassDefId);
-                            fromBuilder.AppendFormat(ResourceStrings3.GetString(-607876130), colDef.ClassLinkForeingClassDefId, colCounter, colIndex - 1, leftClassTableColumnName);
+                            fromBuilder.AppendFormat(ResourceStrings3.GetString(-607876130), colDef.ClassLinkForeingClassDefId, colCounter, colCounter - 1, leftClassTableColumnName);
                             whereBuilder.AppendFormat(ResourceStrings3.GetString(-607876010), colCounter);
                         }
                     }
