@@ -36,7 +36,10 @@ internal sealed class PersonDeputyDataAccess : EntityManagerBase<PersonDeputy, P
             sqlBuilder.Add("D.PersonId = @personId", filter.PersonId);
             // With the active-only flag set, a row matches when now is on or after DateFrom and no
             // later than DateTo; a null DateTo counts as open-ended.
-            sqlBuilder.AddIsNullIfTrue("GetDate() BETWEEN D.DateFrom AND ISNULL(D.DateTo, GetDate())", filter.Filter_OnlyActive);
+            if (filter.Filter_OnlyActive)
+            {
+                sqlBuilder.AddSql("GetDate() BETWEEN D.DateFrom AND ISNULL(D.DateTo, GetDate())");
+            }
         }
 
         return GetAccessor().QueryEntityList(sqlBuilder.Sql, SelectPersonDeputyFromDataReader, sqlBuilder.Parameters);
