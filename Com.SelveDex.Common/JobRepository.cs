@@ -317,9 +317,8 @@ internal sealed class JobRepository : EntityManagerBase<Job, JobList, FilterBase
         // Newest starts come first when the filter gives no other sort.
         FilterBase.SetSort(filter, "StartDate DESC");
         var sqlBuilder = new SqlBuilder(filter, "SELECT StartDate, EndDateMax, EndDateOperations, EndDateWF, ProcessedWFActivities, ProcessedJobs, ProcessType, ResultType ResultEnumId, ResultText, ResultErrorId FROM Job_Start_Log ", ResourceStrings3.GetString(-607723344));
-        // Each bound is truncated to its date, so StartDate matches from midnight on. EndDate also
-        // becomes midnight, which makes the upper bound inclusive only of starts at exactly 00:00
-        // on that day. Example: EndDate 2024-05-10 excludes a start at 2024-05-10 08:00.
+        // Each bound is truncated to its date, so StartDate matches from midnight on and EndDate
+        // takes in its whole day. Example: EndDate 2024-05-10 includes a start at 2024-05-10 08:00.
         if (filter.StartDate != null || filter.EndDate != null) {
             if (filter.StartDate != null) {
                 sqlBuilder.AddSql("StartDate>=convert(datetime,convert(nvarchar(10),@StartDate,121))");
@@ -327,7 +326,7 @@ internal sealed class JobRepository : EntityManagerBase<Job, JobList, FilterBase
             }
 
             if (filter.EndDate != null) {
-                sqlBuilder.AddSql("StartDate<=convert(datetime,convert(nvarchar(10),@EndDate,121))");
+                sqlBuilder.AddSql("StartDate<dateadd(day,1,convert(datetime,convert(nvarchar(10),@EndDate,121)))");
                 sqlBuilder.AddParameter(SqlParameterCreator.CreateNullDateTimeParameter("EndDate", filter.EndDate));
             }
         }
