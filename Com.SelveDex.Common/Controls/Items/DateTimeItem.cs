@@ -378,8 +378,8 @@ namespace Com.SelveDex.Common.Controls.Items
                     }
                     else
                     {
-                        // Times are checked by hand and not through Date. Each part only has to be
-                        // an integer no greater than its limit, so "8:5" passes.
+                        // The time format is checked by hand and not through Date. Each part only has
+                        // to be an integer no greater than its limit, so "8:5" passes.
                         string[] parts = this.Text.Split(':');
                         if (this.DateTimeType == DateTimeType.Time)
                         {
@@ -400,6 +400,19 @@ namespace Com.SelveDex.Common.Controls.Items
                                 bool m = this.Validate(parts[1], 59);
                                 bool s = this.Validate(parts[2], 59);
                                 if (!h || !m || !s) { valid = this.reqValidator.IsValid = false; }
+                            }
+                        }
+                        // A valid time is compared with the time of day of the bounds.
+                        if (valid)
+                        {
+                            TimeSpan time = this.Date.Value.TimeOfDay;
+                            if (this.MinValue.HasValue && time < this.MinValue.Value.TimeOfDay)
+                            {
+                                valid = this.rgValidator.IsValid = false;
+                            }
+                            else if (this.MaxValue.HasValue && time > this.MaxValue.Value.TimeOfDay)
+                            {
+                                valid = this.rgValidator.IsValid = false;
                             }
                         }
                     }
