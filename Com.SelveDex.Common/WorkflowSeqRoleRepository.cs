@@ -77,9 +77,7 @@ from Model inner join WorkflowSeq on Model.BasicWorkflowId = WorkflowSeq.Workflo
     {
         WorkflowSeqRole obj = new WorkflowSeqRole();
         obj.Id = reader.GetInteger("Id");
-        // ModelId is always set from the row, so a stored null becomes whatever GetInteger returns
-        // for it.
-        obj.ModelId = new int?(reader.GetInteger("ModelId"));
+        obj.ModelId = reader.GetNullInteger("ModelId");
         obj.WorkflowSeqId = reader.GetInteger("WorkflowSeqId");
         obj.RoleId = reader.GetInteger("RoleId");
         obj.Operation = (WorkflowSeqRoleOperation)(reader.GetInteger("Operation"));
